@@ -7,15 +7,12 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraBars.Docking;
-using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.Utils;
-using BelleNor.CompanyUserPc.Class;
 using BelleNor.CompanyUserPc.Object;
 using BelleNor.CompanyUserPc.FormView;
 using BelleNor.CompanyUserPc.Model;
 using Lanlabex.Utility;
-using DevExpress.XtraSpreadsheet.Commands;
 
 namespace BelleNor.CompanyUserPc
 {

@@ -1,8 +1,6 @@
 using System;
-using Lanlabex.utility;
 using System.Runtime.Serialization.Json;
 using BelleNor.CompanyUserPc.Utility;
-using BelleNor.CompanyUserPc.Dlg;
 using BelleNor.CompanyUserPc.Object;
 using BelleNor.CompanyUserPc.AppMain;
 using System.Device.Location;
@@ -12,13 +10,9 @@ using System.ComponentModel.DataAnnotations;
 using System.Drawing;
 using System.Net.Http;
 using Lanlabex.Utility;
-using Lanlabex.net.fcm;
-using DevExpress.XtraSplashScreen;
 using BelleNor.CompanyUserPc.FormView;
 using DevExpress.XtraBars;
-using BelleNor.CompanyUserPc.Utilities;
 using static BelleNor.CompanyUserPc.Object.ObjCompanyData;
-using BelleNor.CompanyUserPc.widget;
 using DevExpress.XtraWaitForm;
 using System.Windows.Forms;
 

@@ -4,31 +4,19 @@ using Microsoft.CSharp;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
-using DevExpress.XtraBars.Ribbon.ViewInfo;
 using DevExpress.XtraTab;
-using DevExpress.XtraTab.ViewInfo;
-using DevExpress.XtraDialogs;
 
 using System.Net.Http;
 using Newtonsoft.Json;
 
-using Fenrelor.Logger;
-using static BelleNor.FenrelorCommon;
 
-using BelleNor.CompanyUserPc.Entity;
-using BelleNor.CompanyUserPc.DAC;
 using BelleNor.CompanyUserPc.FormView;
 
 using System.Device.Location;
 using System.Data;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraSpreadsheet;
-using DevExpress.Spreadsheet.Export;
-using DevExpress.Spreadsheet.Import;
-using BelleNor.CompanyUserPc.ETC;
 using DevExpress.Utils.Drawing;
-using DevExpress.Printing;
-using FenrelorPasspackConvert;
 
 namespace BelleNor.CompanyUserPc
 {

@@ -18,14 +18,11 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Alerter;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraBars.Docking2010.Views.Tabbed;
-using DevExpress.XtraBars.Docking2010.Views.Widget;
 
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraSpreadsheet.Import.Xls;
-using DevExpress.XtraTreeList.Helpers;
 using ExcelDataReader;
 using Lanlabex.Utility;
 using Newtonsoft.Json;
@@ -39,8 +36,6 @@ using BelleNor.CompanyUserPc.FormPopup;
 using BelleNor.CompanyUserPc.Manager;
 using BelleNor.CompanyUserPc.Model;
 using BelleNor.CompanyUserPc.Object;
-using BelleNor.CompanyUserPc.Object.OrderParse;
-using BelleNor.CompanyUserPc.Util;
 
 namespace BelleNor.CompanyUserPc
 {

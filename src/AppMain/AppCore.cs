@@ -321,7 +321,7 @@ namespace BelleNor.CompanyUserPc.AppMain
                 if (this._personalVerification == null)
                     this._personalVerification = new PersonalVerification(new HttpClient()
                     {
-                        BaseAddress = new Uri("https://thirdparty-api.calvezo.example/")
+                        BaseAddress = new Uri(this._appSettings["personalVerificationUrl"] ?? "https://thirdparty-api.calvezo.example/")
                     });
                 return this._personalVerification;
             }
@@ -387,7 +387,7 @@ namespace BelleNor.CompanyUserPc.AppMain
                 {
                     if (!connection.openDB())
                         return;
-                    connection.addParameter("login_key", (object)this.LoginKey);
+                    connection.addParameter("login_key", this.LoginKey);
                     DataTable table = connection.execDatatableProcedure("ccp_OrderCancelReason_List");
                     if (table == null || table.Rows.Count <= 0)
                         return;
@@ -422,7 +422,7 @@ namespace BelleNor.CompanyUserPc.AppMain
         {
             try
             {
-                ObjSynchronizationTime synchronizationTime = new ObjSynchronizationTime("time.windows.com");
+                ObjSynchronizationTime synchronizationTime = new ObjSynchronizationTime(this._appSettings["ntpServer"] ?? "time.windows.com");
                 // A failed connection or an exception leaves the offset at 0, so LocalDateTime
                 // falls back to the machine clock.
                 this._ntpServerOffset = synchronizationTime.Connect() ? synchronizationTime.LocalClockOffset : 0;

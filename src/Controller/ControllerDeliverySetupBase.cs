@@ -1,6 +1,5 @@
 using BelleNor.CompanyUserPc.Model;
 using BelleNor.CompanyUserPc.Object;
-using BelleNor.CompanyUserPc.Common;
 using BelleNor.CompanyUserPc.AppMain;
 using DevExpress.Utils.Svg;
 

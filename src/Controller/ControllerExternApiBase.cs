@@ -2,7 +2,6 @@ using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.Model;
 using System.Net.Http;
 using System.Net;
-using BelleNor.CompanyUserPc.Common;
 
 namespace BelleNor.CompanyUserPc.Controller
 {

@@ -53,6 +53,8 @@ namespace BelleNor.CompanyUserPc.Controller
         {
             if (_link_platform_cd == (int)LINK_PLATFORM_TYPE.HERO_DELIVERY)
             {
+                if (!String.IsNullOrEmpty(System.Configuration.ConfigurationManager.AppSettings["apiFoodTechUrl"]))
+                    return System.Configuration.ConfigurationManager.AppSettings["apiFoodTechUrl"];
                 if (!String.IsNullOrEmpty(AppCore.Instance.AppProduct))
                 {
                     return String.Format("https://{0}-delivery.vendor.example/v1foodtech/send", AppCore.Instance.AppProduct);

@@ -3,7 +3,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using BelleNor.CompanyUserPc.AppMain;
-using BelleNor.CompanyUserPc.FormMenu;
 using BelleNor.CompanyUserPc.FormPopup;
 using BelleNor.CompanyUserPc.Model;
 using BelleNor.CompanyUserPc.Object;

@@ -8,7 +8,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraWaitForm;
 using Lanlabex.Utility;
-using Callalio.PcLibrary;
 using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.Extension;
 using BelleNor.CompanyUserPc.Model;

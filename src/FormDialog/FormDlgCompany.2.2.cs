@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Lanlabex.Utility;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using SncPcLibrary;
 using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.Model;
 using BelleNor.CompanyUserPc.Object;

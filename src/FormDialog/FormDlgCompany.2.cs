@@ -4,10 +4,8 @@ using Lanlabex.Utility;
 using System;
 using System.Windows.Forms;
 
-using KakaoKick.Dataset.ObjKakaoKick;
 using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.FormDialog;
-using BelleNor.CompanyUserPc.FormPage.Series;
 using BelleNor.CompanyUserPc.Object;
 
 namespace BelleNor.CompanyUserPc.FormDialog

@@ -1,4 +1,3 @@
-using SncPcLibrary;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

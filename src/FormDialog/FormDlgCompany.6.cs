@@ -9,11 +9,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
     using DevExpress.XtraEditors.Mask;
     using DevExpress.XtraEditors.Repository;
     using BelleNor.CompanyUserPc;
-    using BelleNor.CompanyUserPc.DataControl;
-    using BelleNor.CompanyUserPc.StaticVariable;
-    using BelleNor.CompanyUserPc.StaticVariable.CommonCode;
     using Helper;
-    using SocketDataModel;
 
     public partial class FormDlgCompany : FormDlgBase
     {

@@ -5,21 +5,13 @@ using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
 
-using BelleNor.CompanyUserPc.BizCode;
-using BelleNor.CompanyUserPc.BizCommon;
-using BelleNor.CompanyUserPc.FormBase;
 
-using BelleNor.CompanyUserPc.Util;
-using BelleNor.CompanyUserPc.Util.Dto;
 
 using BelleNor.CompanyUserPc.FormDialog;
-using BelleNor.CompanyUserPc.Util.ObjectLocker;
 using BelleNor.CompanyUserPc.UserControl;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
-using BelleNor.CompanyUserPc.Util.Paging;
 using DevExpress.XtraSpreadsheet;
-using BelleNor.CompanyUserPc.Util.Util;
 
 namespace BelleNor.CompanyUserPc.FormDialog
 {

@@ -2,14 +2,8 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using BelleNor.CompanyUserPc.FormPopup;
-using BelleNor.CompanyUserPc.FormShell;
 using BelleNor.CompanyUserPc.Model;
 using BelleNor.CompanyUserPc.Object;
-using BelleNor.CompanyUserPc.Object.Child;
-using BelleNor.CompanyUserPc.Object.TreeAddress;
-using BelleNor.CompanyUserPc.Object.TreeVehicleType;
-using BelleNor.CompanyUserPc.PageDayReport;
-using QuaveTor;
 
 namespace BelleNor.CompanyUserPc.FormDialog
 {

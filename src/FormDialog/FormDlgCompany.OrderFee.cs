@@ -2,11 +2,7 @@ using System.Collections.Generic;
 
 using System.Windows.Forms;
 
-using BelleNor.Common;
-using BelleNor.Server.ApiInfo;
-using BelleNor.Server.ResultInfo;
 using DevExpress.XtraEditors;
-using DevExpress.XtraSplashScreen;
 
 namespace BelleNor.CompanyUserPc.FormDialog
 {

@@ -5,13 +5,11 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Lanlabex.Utility;
-using Lanlabex.Utility.Net;
 
 using Newtonsoft.Json;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraSplashScreen;
 using DevExpress.XtraBars;
 
 using BelleNor.CompanyUserPc.Model;

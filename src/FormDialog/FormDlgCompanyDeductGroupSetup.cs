@@ -8,8 +8,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using Lanlabex.Utility;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Snc.PcLibrary;
-using SncPcLibrary.Server;
 using System;
 using System.Data;
 using System.Device.Location;
@@ -26,7 +24,6 @@ using BelleNor.CompanyUserPc.FormPopup;
 using BelleNor.CompanyUserPc.Model;
 using BelleNor.CompanyUserPc.Object;
 using BelleNor.CompanyUserPc.UserControl;
-using BelleNor.CompanyUserPc.FormDialog.OrderEtc;
 
 namespace BelleNor.CompanyUserPc.FormDialog
 {

@@ -12,7 +12,6 @@ using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
 using Lanlabex.Utility;
 
-using Callalio.PcLibrary;
 
 using BelleNor.CompanyUserPc.Extension;
 using BelleNor.CompanyUserPc.FormSub;

@@ -9,13 +9,9 @@ using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.Model;
 using BelleNor.CompanyUserPc.Object;
 using BelleNor.CompanyUserPc.FormPopup;
-using BelleNor.CompanyUserPc.FormMessageBox;
 
 using Lanlabex.Utility;
 
-using Snc.PcLibrary;
-using Snc.FenrelorLibrary;
-using Snc.PcLibrary.Extensions;
 
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Export;

@@ -14,7 +14,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using SncPcLibrary;
 using BelleNor.CompanyUserPc.Object;
 using BelleNor.CompanyUserPc.Model;
 using BelleNor.CompanyUserPc.FormPopup;

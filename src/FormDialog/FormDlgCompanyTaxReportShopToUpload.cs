@@ -20,18 +20,13 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.Object;
-using BelleNor.CompanyUserPc.Type;
 using BelleNor.CompanyUserPc.Extension;
-using Snc.PcLibrary;
-using InfosysFather;
 using Lanlabex.Utility;
-using DevExpress.XtraGrid.Views.Grid.Drawing;
 using DevExpress.XtraPrinting;
 using DevExpress.Export;
 using BelleNor.CompanyUserPc.Model;
 using DevExpress.XtraGrid.Columns;
-using BelleNor.CompanyUserPc.FormMain;
-using BelleNor.CompanyUserPc.Resource;
+using static BelleNor.CompanyUserPc.FormMain;
 using DevExpress.XtraBars;
 using System.Linq;  // C# version 7.0, .Net Framework 4.7.2
 

@@ -155,7 +155,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
       {
         if (connection.openDB())
         {
-          connection.addParameter("login_key", (object) AppCore.Instance.LoginKey);
+          connection.addParameter("login_key", AppCore.Instance.LoginKey);
           connection.addParameter("is_sub", 1);
           DataTable dataTable = connection.execDatatableProcedure("ccp_CompanyUserAuthorityLevel_List");
           if (dataTable != null && 0 < dataTable.Rows.Count)

@@ -1,23 +1,12 @@
 using DevExpress.Utils;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraEditors;
-using BelleNor.CompanyUserPc.Asset;
-using FenrelorLibrary;
-using BelleNor.CompanyUserPc.Dto;
-using BelleNor.CompanyUserPc.Delivery;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraBars;
-using PrivolixLibrary.Position;
-using PrivolixLibrary;
-using BelleNorShare.Lib;
-using BelleNorShare.Dto;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraEditors.Repository;
-using BelleNor.CompanyUserPc.Tms;
-using static PrivolixLibrary.DataUtil;
 
 namespace BelleNor.CompanyUserPc.FormDialog
 {

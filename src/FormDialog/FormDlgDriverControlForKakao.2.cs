@@ -14,8 +14,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using Lanlabex.Utility;
 using Newtonsoft.Json;
-using SncPcLibrary;
-using BelleNor.CommonLibrary.AllocateService;
 using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.Extension;
 using BelleNor.CompanyUserPc.Model;

@@ -8,24 +8,17 @@ using System.Windows.Forms;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.DXErrorProvider;
-using DevExpress.XtraEditors.Extensions;
-using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraSplashScreen;
 using DevExpress.XtraBars; // Toolbar / Menu 
 using DevExpress.XtraBars.Docking; // DockManager
 using DevExpress.XtraBars.Alerter; // Alert
 using DevExpress.XtraBars.Ribbon; // Bar Ribbon
 using DevExpress.XtraGrid; // Grid
 using DevExpress.XtraGrid.Columns; // Grid
-using DevExpress.XtraGrid.Views.Layout; // Grid Layout
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Tile; // series of classes
-using DevExpress.XtraSpreadsheet.Commands;
 
 using Lanlabex.Utility;
 
@@ -33,7 +26,6 @@ using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.Object;
 using BelleNor.CompanyUserPc.Protocol;
 using BelleNor.CompanyUserPc.FormPopup;
-using BelleNor.CompanyUserPc.UserControlCustom;
 
 namespace BelleNor.CompanyUserPc.FormDialog
 {

@@ -7,19 +7,15 @@ using System.Linq;
 using System.Net.Json;
 using System.Text;
 using System.Windows.Forms;
-using DevExpress.XtraBars.Docking2010.Customization;
 using DevExpress.XtraEditors;
 using Lanlabex.Utility;
 using BelleNor.CompanyUserPc.AppMain;
-using BelleNor.CompanyUserPc.DataModel;
 using BelleNor.CompanyUserPc.Model;
 using BelleNor.CompanyUserPc.Object;
 using BelleNor.CompanyUserPc.Properties;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using Snc.PcLibrary;
 
-using BelleNor.CompanyUserPc.Dispatch;
 
 // 20241102 배차조회
 // 20250419 카카오앱 배차조회용 사본 만듬. 

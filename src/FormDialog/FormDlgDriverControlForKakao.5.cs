@@ -1,13 +1,11 @@
 namespace BelleNor.CompanyUserPc.FormDialog
 {
-	using SncPcLibrary;
 	using DevExpress.XtraEditors;
 	using System.Security.Permissions;
 	using System.Windows.Forms;
 	using System.Net.Http;
 	using Newtonsoft.Json;
 	using DevExpress.XtraTreeList.Nodes;
-	using BelleNor.CompanyUserPc.Class.FormSetting;
 
     public partial class FormDlgDriverControlForKakao : FormDlgBase
 	{
@@ -93,7 +91,6 @@ namespace BelleNor.CompanyUserPc.FormDialog
 
 		#region 위임
 		// gridView 동적 갱신
-		public delegate void delegate_reload_gridView(int _sec);
 		/// <summary>
 		/// Order ids are long while courier ids are int, so handlers for these two delegates must
 		/// keep those widths.

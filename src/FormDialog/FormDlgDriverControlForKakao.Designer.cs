@@ -96,7 +96,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
 			}
 			catch (Exception ex)
 			{
-				Snc.PcLibrary.KnLog.writeLog(ex.Message);
+				Lanlabex.Utility.KnLog.writeLog(ex.Message);
 			}
 		}
 
@@ -341,7 +341,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
 			}
 			catch (Exception ex)
 			{
-				Snc.PcLibrary.KnLog.writeLog(ex.Message);
+				Lanlabex.Utility.KnLog.writeLog(ex.Message);
 			}
 		}
 

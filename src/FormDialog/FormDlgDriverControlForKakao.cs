@@ -8,7 +8,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Base.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Lanlabex.Utility;
@@ -78,7 +77,6 @@ namespace BelleNor.CompanyUserPc.FormDialog
         private bool m_flag_need_redraw_list;
         private int m_order_state;
 
-        private System.ComponentModel.IContainer components;
         private PanelControl panelControl2;
         private PanelControl panelControl10;
         private PanelControl panelControl7;

@@ -8,7 +8,6 @@ using DevExpress.XtraBars.Docking2010.Views.Tabbed;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.ButtonPanel;
 using DevExpress.XtraEditors.Mask;
-using DevExpress.XtraEditors.Registrator.Helpers;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
@@ -21,12 +20,9 @@ using Newtonsoft.Json;
 using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.Extension;
 using BelleNor.CompanyUserPc.FormPopup;
-using BelleNor.CompanyUserPc.FormSearch;
 using BelleNor.CompanyUserPc.Model;
-using BelleNor.CompanyUserPc.Model.Object;
 using BelleNor.CompanyUserPc.Object;
 using BelleNor.CompanyUserPc.Properties;
-using Snc.PcLibrary;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -337,7 +333,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
             }
             catch (Exception exc)
             {
-                Snc.PcLibrary.KnLog.writeLog(exc.Message);
+                Lanlabex.Utility.KnLog.writeLog(exc.Message);
             }
         }
         #endregion

@@ -4,7 +4,6 @@ using BelleNor.CompanyUserPc.FormPopup;
 using BelleNor.CompanyUserPc.Model;
 using BelleNor.CompanyUserPc.Object;
 using Lanlabex.Utility;
-using Callalio.PcLibrary;
 using System;
 using System.Data;
 using System.Drawing;

@@ -12,8 +12,6 @@ using System.CodeDom;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
-using BelleNor.CompanyUserPc.Common;
-using Snc.PcLibrary;
 
 namespace BelleNor.CompanyUserPc.FormDialog
 {

@@ -11,7 +11,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Columns;
 
-using Callalio.PcLibrary;
 using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.Extension;
 using BelleNor.CompanyUserPc.FormPopup;

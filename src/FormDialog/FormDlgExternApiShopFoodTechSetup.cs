@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Base;
 using Lanlabex.Utility;
-using Callalio.PcLibrary;
 using BelleNor.CompanyUserPc.Controller;
 using BelleNor.CompanyUserPc.Extension;
 using BelleNor.CompanyUserPc.Object;

@@ -13,7 +13,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Lanlabex.Utility;
 using Newtonsoft.Json;
-using Callalio.PcLibrary;
 using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.Extension;
 using BelleNor.CompanyUserPc.Model;

@@ -9,7 +9,6 @@ using Lanlabex.Utility;
 using BelleNor.CompanyUserPc.FormPopup;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
-using SncPcLibrary.Object;
 using System.Diagnostics;
 
 namespace BelleNor.CompanyUserPc.FormDialog
@@ -466,7 +465,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
             return false;
         }
 
-        void onPopupCallbackShopSelected(Object _obj)
+        void onPopupCallbackShopSelected(object _obj)
         {
             // A null argument casts to a null row and clears the shop; any object other than a
             // DataRow throws InvalidCastException.

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using BelleNor.CompanyUserPc.AppMain;
-using Snc.PcLibrary;
 using DevExpress.XtraEditors;
 using Lanlabex.Utility;
 using BelleNor.CompanyUserPc.Model;

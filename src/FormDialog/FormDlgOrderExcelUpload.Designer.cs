@@ -3,7 +3,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using Callalio.PcLibrary;
 
 namespace BelleNor.CompanyUserPc.FormDialog {
     public partial class FormDlgOrderExcelUpload {

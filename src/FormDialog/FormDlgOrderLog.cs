@@ -10,7 +10,6 @@ using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.Extension;
 using BelleNor.CompanyUserPc.Model;
 using BelleNor.CompanyUserPc.Object;
-using Callalio.PcLibrary;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 

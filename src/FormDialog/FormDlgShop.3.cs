@@ -1,5 +1,4 @@
 using Lanlabex.Utility;
-using Snc.PcLibrary;
 using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.Controller;
 using BelleNor.CompanyUserPc.Extension;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using BelleNor.CompanyUserPc.CommonLib;
 
 namespace BelleNor.CompanyUserPc.FormDialog
 {

@@ -16,10 +16,7 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraBars;
 
-using BelleNor.CompanyUserPc.Common;
-using BelleNor.CompanyUserPc.Model.BelleNor;
 
-using Default = BelleNor.CompanyUserPc.Model.Default;
 
 namespace BelleNor.CompanyUserPc.FormDialog
 {

@@ -8,13 +8,10 @@ using System.Data;
 using System.Drawing;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
 using BelleNor.CompanyUserPc;
 using BelleNor.CompanyUserPc.AppMain;
-using BelleNor.CompanyUserPc.Common;
 using BelleNor.CompanyUserPc.Helper;
-using BelleNor.CompanyUserPc.KftcService.CorpIndvInttPartnersW02;
 using BelleNor.CompanyUserPc.Model;
 using BelleNor.CompanyUserPc.Object;
 

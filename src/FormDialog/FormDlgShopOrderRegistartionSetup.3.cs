@@ -1,14 +1,10 @@
 using DevExpress.XtraBars.Docking2010.Views.Tabbed;
 using DevExpress.XtraEditors;
 using Lanlabex.Utility;
-using SncPcLibrary.LanlabexDBAdapter.Table;
 using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.FormPopup;
-using BelleNor.CompanyUserPc.LanlabexDBAdapter.Table;
-using BelleNor.CompanyUserPc.LanlabexDBAdapter.Table.FenrelorUserPc;
 using BelleNor.CompanyUserPc.Object;
 using BelleNor.CompanyUserPc.Properties;
-using BelleNor.CompanyUserPc.ReturnObject;
 using System;
 using System.Data;
 using System.Windows.Forms;

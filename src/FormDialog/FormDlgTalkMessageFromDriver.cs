@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
@@ -17,9 +16,7 @@ using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.Extension;
 using BelleNor.CompanyUserPc.Model;
 using BelleNor.CompanyUserPc.Object;
-using BelleNor.CompanyUserPc.Printing;
 
-using Callalio.PcLibrary;
 using Lanlabex.Utility;
 using Newtonsoft.Json;
 using System.Data.SqlClient;

@@ -3,7 +3,6 @@ using System;
 using System.Windows.Forms;
 using BelleNor.CompanyUserPc.Object;
 using BelleNor.CompanyUserPc.Properties;
-using LogKn;
 using Lanlabex.Utility;
 using System.Drawing;
 

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Data;
 using Lanlabex.Utility;
 using DevExpress.XtraEditors.Controls;
-using Snc.PcLibrary;
 using BelleNor.CompanyUserPc.Model;
 using DevExpress.Utils;
 using BelleNor.CompanyUserPc.AppMain;

@@ -1,4 +1,3 @@
-using DevExpress.Printing.Native;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
@@ -10,7 +9,7 @@ using Newtonsoft.Json;
 using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.Extension;
 using BelleNor.CompanyUserPc.Helper;
-using BelleNor.CompanyUserPc.Model.ModelDBServer;
+using static BelleNor.CompanyUserPc.Model.ModelDBServer;
 using BelleNor.CompanyUserPc.Object;
 using BelleNor.CompanyUserPc.Properties;
 using System;

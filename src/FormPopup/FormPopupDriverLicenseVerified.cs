@@ -110,7 +110,7 @@ namespace BelleNor.CompanyUserPc.FormPopup
 
             try
             {
-                System.Net.HttpWebRequest req = (System.Net.HttpWebRequest)System.Net.WebRequest.Create("https://certify.example/driverlicense/api/validate");
+                System.Net.HttpWebRequest req = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(System.Configuration.ConfigurationManager.AppSettings["apiDriverLicenseUrl"] ?? "https://certify.example/driverlicense/api/validate");
                 req.Method = "POST";
                 req.Accept = "application/json";
                 req.ContentType = "application/json";

@@ -12,7 +12,6 @@ using Lanlabex.Utility;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
 using BelleNor.CompanyUserPc.Extension;
-using DevExpress.XtraSplashScreen;
 using DevExpress.XtraGrid.Views.Base;
 using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.FormDialog;

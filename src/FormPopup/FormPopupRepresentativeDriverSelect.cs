@@ -16,9 +16,7 @@ using Lanlabex.Utility;
 using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.Extension;
 using BelleNor.CompanyUserPc.Model;
-using BelleNor.CompanyUserPc.Model.JsonBody;
 using BelleNor.CompanyUserPc.Object;
-using BelleNor.CompanyUserPc.View;
 
 namespace BelleNor.CompanyUserPc.FormPopup
 {

@@ -6,7 +6,6 @@ using BelleNor.CompanyUserPc.Extension;
 using BelleNor.CompanyUserPc.Model;
 using BelleNor.CompanyUserPc.Object;
 using BelleNor.CompanyUserPc.UserControl;
-using Snc.PcLibrary;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -353,7 +352,7 @@ namespace BelleNor.CompanyUserPc.FormSub
             {
                 // Drawing errors are only logged, so the cell keeps its default text and the grid
                 // keeps painting.
-                Snc.PcLibrary.KnLog.writeLog(Ex.Message);
+                Lanlabex.Utility.KnLog.writeLog(Ex.Message);
             }
         }
 
@@ -424,7 +423,7 @@ namespace BelleNor.CompanyUserPc.FormSub
             catch (Exception Ex)
             {
                 // Same policy as cell drawing: log and leave the default text.
-                Snc.PcLibrary.KnLog.writeLog(Ex.Message);
+                Lanlabex.Utility.KnLog.writeLog(Ex.Message);
             }
         }
 

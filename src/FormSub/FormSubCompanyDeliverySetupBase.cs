@@ -7,7 +7,6 @@ using DevExpress.XtraEditors;
 
 using Lanlabex.Utility;
 
-using Snc.PcLibrary;
 
 using BelleNor.CompanyUserPc.Object;
 using BelleNor.CompanyUserPc.Controller;

@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using Snc.PcLibrary;
 using Lanlabex.Utility;
 
 using BelleNor.CompanyUserPc.AppMain;
@@ -16,12 +15,10 @@ using BelleNor.CompanyUserPc.FormDialog;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid;
 using DevExpress.Data;
-using DevExpress.Data.Filtering;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Layout;
 
 
 namespace BelleNor.CompanyUserPc.FormSub

@@ -7,7 +7,6 @@ using Newtonsoft.Json;
 using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.Controller;
 using BelleNor.CompanyUserPc.Object;
-using Snc.PcLibrary;
 using System;
 using System.Data;
 using System.Windows.Forms;

@@ -1,4 +1,3 @@
-using Lanlabex;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -14,13 +13,10 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 
-using Snc;
 using Lanlabex.Utility;
 using BelleNor.CompanyUserPc.Controller;
-using BelleNor.CompanyUserPc.Dialog;
 using BelleNor.CompanyUserPc.Object;
 using BelleNor.CompanyUserPc.Extension;
-using Snc.PcLibrary;
 
 namespace BelleNor.CompanyUserPc.FormSub
 {

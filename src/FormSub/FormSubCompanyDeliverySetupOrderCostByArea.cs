@@ -5,7 +5,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Lanlabex.Utility;
 using Newtonsoft.Json.Linq;
-using Snc.PcLibrary;
 using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.Controller;
 using BelleNor.CompanyUserPc.Extension;

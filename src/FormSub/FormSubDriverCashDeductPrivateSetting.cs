@@ -1,6 +1,5 @@
 using DevExpress.Data;
 using DevExpress.Utils;
-using DevExpress.XtraDialogs;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Base;
@@ -9,7 +8,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraSpreadsheet;
 using Lanlabex.Utility;
 using Newtonsoft.Json;
-using Callalio.PcLibrary;
 using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.Extension;
 using BelleNor.CompanyUserPc.Model;

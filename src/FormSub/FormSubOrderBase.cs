@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using Snc.PcLibrary;
+using Lanlabex.Utility;
 
 using BelleNor.CompanyUserPc.FormDialog;
 using BelleNor.CompanyUserPc.Object;

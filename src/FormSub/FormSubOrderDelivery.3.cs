@@ -1,10 +1,8 @@
 using Lanlabex.Utility;
 using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.FormPopup;
-using BelleNor.CompanyUserPc.FormSub.ControlSub;
 using BelleNor.CompanyUserPc.Model;
 using BelleNor.CompanyUserPc.Object;
-using BelleNor.CompanyUserPc.Setting;
 using System;
 using System.Data;
 using System.Drawing;

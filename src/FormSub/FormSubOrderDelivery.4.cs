@@ -4,7 +4,6 @@ using BelleNor.CompanyUserPc.FormDialog;
 using BelleNor.CompanyUserPc.FormPopup;
 using BelleNor.CompanyUserPc.FormSub;
 using BelleNor.CompanyUserPc.AppMain;
-using BelleNor.CompanyUserPc.DBManager;
 using BelleNor.CompanyUserPc.Model;
 using BelleNor.CompanyUserPc.Object;
 using System.Data;
@@ -13,7 +12,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.Data;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraSpreadsheet.Model;
 
 namespace BelleNor.CompanyUserPc.FormSub
 {

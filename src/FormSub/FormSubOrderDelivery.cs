@@ -1,7 +1,5 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using Lanlabex.Conn;
-using Lanlabex.Launcher;
 using Lanlabex.Utility;
 using System;
 using System.Collections.Generic;
@@ -14,7 +12,6 @@ using BelleNor.CompanyUserPc.FormDialog;
 using BelleNor.CompanyUserPc.FormPopup;
 using BelleNor.CompanyUserPc.Model;
 using BelleNor.CompanyUserPc.Object;
-using BelleNor.CompanyUserPc.SpCore;
 using BelleNor.CompanyUserPc.UserControl;
 
 namespace BelleNor.CompanyUserPc.FormSub

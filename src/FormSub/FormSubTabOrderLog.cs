@@ -7,7 +7,6 @@ using BelleNor.CompanyUserPc.Object;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Snc.PcLibrary;
 
 namespace BelleNor.CompanyUserPc.FormSub
 {

@@ -7,7 +7,6 @@ using BelleNor.CompanyUserPc.Object;
 using BelleNor.CompanyUserPc.Extension;
 using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.Model;
-using Snc.PcLibrary;
 using Lanlabex.Utility;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraSpreadsheet;

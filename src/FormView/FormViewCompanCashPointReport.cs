@@ -1,10 +1,8 @@
 using DevExpress.Export;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraPrinting;
-using Snc.PcLibrary;
 using System;
 using System.Data;
 using System.Diagnostics;

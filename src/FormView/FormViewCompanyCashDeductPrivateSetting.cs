@@ -11,7 +11,6 @@ using BelleNor.CompanyUserPc.FormDialog;
 using BelleNor.CompanyUserPc.FormSub;
 using BelleNor.CompanyUserPc.Model;
 using BelleNor.CompanyUserPc.Object;
-using Snc.PcLibrary;
 using Lanlabex.Utility;
 
 namespace BelleNor.CompanyUserPc.FormView

@@ -15,7 +15,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using static Lanlabex.Utility.KnDevexpressFunc;
 using static Lanlabex.Utility.KnUtil;
-using static Snc.PcLibrary.KnLog;
+using static Lanlabex.Utility.KnLog;
 using static BelleNor.CompanyUserPc.AppMain.AppCore;
 using static BelleNor.CompanyUserPc.Model.ModelDBServer;
 

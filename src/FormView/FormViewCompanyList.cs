@@ -9,7 +9,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Export.Xl;
 using DevExpress.Utils;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraBars;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;

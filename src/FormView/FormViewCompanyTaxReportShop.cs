@@ -7,7 +7,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
 using Lanlabex.Utility;
-using Callalio.PcLibrary;
 using System;
 using System.Data;
 using System.Diagnostics;

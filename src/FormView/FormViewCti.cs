@@ -8,13 +8,10 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Grid;
 using Lanlabex.Utility;
-using Snc.PcLibrary;
 using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.FormDialog;
 using BelleNor.CompanyUserPc.FormPopup;
 using BelleNor.CompanyUserPc.Object;
-using BelleNor.CompanyUserPc.ServerControl;
-using BelleNor.CompanyUserPc.ServerModule;
 using BelleNor.CompanyUserPc.Properties;
 
 namespace BelleNor.CompanyUserPc.FormView {

@@ -17,7 +17,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
-using Snc.PcLibrary;
 
 using Excel = Microsoft.Office.Interop.Excel;
 using Lanlabex.Utility;
@@ -1074,7 +1073,7 @@ namespace BelleNor.CompanyUserPc.FormView
             catch (Exception ex)
             {
                 // Failures here are only logged, so the user sees no message.
-                Snc.PcLibrary.KnLog.writeLog(ex.Message);
+                Lanlabex.Utility.KnLog.writeLog(ex.Message);
             }
             finally
             {

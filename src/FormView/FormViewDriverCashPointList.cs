@@ -5,7 +5,6 @@ using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.Extension;
 using BelleNor.CompanyUserPc.Model;
 using BelleNor.CompanyUserPc.Object;
-using Snc.PcLibrary;
 using System;
 using System.Data;
 using System.Drawing;

@@ -1,10 +1,9 @@
 using Lanlabex.Utility;
-using Callalio.PcLibrary;
 using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.Extension;
 using BelleNor.CompanyUserPc.FormDialog;
 using BelleNor.CompanyUserPc.FormPopup;
-using BelleNor.CompanyUserPc.Model.ModelDBServer;
+using static BelleNor.CompanyUserPc.Model.ModelDBServer;
 using BelleNor.CompanyUserPc.Object;
 using System;
 using System.ComponentModel;

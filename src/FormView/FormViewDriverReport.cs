@@ -4,7 +4,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
 using Lanlabex.Utility;
 using Newtonsoft.Json;
-using Snc.PcLibrary;
 using BelleNor.CompanyUserPc.Extension;
 using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.FormDialog;

@@ -1,13 +1,8 @@
 using System;
 using System.Windows.Forms;
 using BelleNor.CompanyUserPc.AppMain;
-using BelleNor.CompanyUserPc.AppReport;
 using DevExpress.XtraEditors;
-using BelleNor.CompanyUserPc.Common;
 using BelleNor.CompanyUserPc.Model;
-using BelleNor.CompanyUserPc.AppMain.Excel;
-using BelleNor.CompanyUserPc.FormView.Dialog;
-using static BelleNor.CompanyUserPc.FormView.Dialog.HistoryDialog;
 using Newtonsoft.Json;
 
 namespace BelleNor.CompanyUserPc.FormView

@@ -5,13 +5,10 @@ using System.Windows.Forms;
 using Lanlabex.Utility;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
-using Snc.PcLibrary;
 using DevExpress.XtraPrinting;
-using DevExpress.Spreadsheet.Export.Xls;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid;
 using DevExpress.XtraBars;
-using DevExpress.XtraGrid.Views.Printing;
 using DevExpress.Utils;
 using BelleNor.CompanyUserPc.FormDialog;
 using BelleNor.CompanyUserPc.AppMain;
@@ -23,10 +20,7 @@ using System.Device.Location;
 using System.Web;
 using System.Diagnostics;
 using BelleNor.CompanyUserPc.Extension;
-using BelleNor.CompanyUserPc.NetSocket;
 using static BelleNor.CompanyUserPc.Object.ObjEmployee;
-using BelleNor.CompanyUserPc.Object.ObjAPI;
-using BelleNor.CompanyUserPc.Model.ModelJson;
 using System.Net.Mime;
 
 namespace BelleNor.CompanyUserPc.FormView

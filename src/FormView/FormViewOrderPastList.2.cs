@@ -5,14 +5,8 @@ using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using Lanlabex.Msg;
-using Lanlabex.Object;
 using Lanlabex.Utility;
-using Lanlabex.Uvc;
-using Snc.PcLibrary;
 using BelleNor.CompanyUserPc.AppMain;
-using BelleNor.CompanyUserPc.Command;
-using BelleNor.CompanyUserPc.FormView.Edit;
 using BelleNor.CompanyUserPc.Object;
 using BelleNor.CompanyUserPc.Properties;
 

@@ -12,13 +12,10 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 
 using BelleNor.CompanyUserPc.AppMain;
-using BelleNor.CompanyUserPc.RestApi;
-using BelleNor.CompanyUserPc.Dialog;
 
 using Lanlabex.Utility;
 using System.Linq;
 using DevExpress.XtraGrid.Views.BandedGrid;
-using DevExpress.XtraGrid.Views.Base.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 namespace BelleNor.CompanyUserPc.FormView

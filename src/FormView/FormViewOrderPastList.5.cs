@@ -1,11 +1,9 @@
-using Lanlabex.JsonProtocol.KPanel.Data;
 using Lanlabex.Utility;
 using System;
 using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Lanlabex.JsonProtocol.KPanel;
 using DevExpress.Data;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -365,7 +363,7 @@ namespace BelleNor.CompanyUserPc.FormView
                             if (this.gridView.GetRowCellValue(this.gridView.FocusedRowHandle, "state_cd") == null) return;
                             // Only the CANCEL state may get a cancel reason. A completed order is
                             // refused even though it appears in the same list.
-                            if (KnUtil.parseInt32(this.gridView.GetRowCellValue(this.gridView.FocusedRowHandle, "state_cd").ToString()) != (int)Lanlabex.JsonProtocol.KPanel.Data.DataDefine.CODE_ORDER_STATE.CANCEL)
+                            if (KnUtil.parseInt32(this.gridView.GetRowCellValue(this.gridView.FocusedRowHandle, "state_cd").ToString()) != (int)Object.ObjOrder.STATE_TYPE.ORDER_STATE_7)
                             {
                                 KnDevexpressFunc.showMessage("취소 상태만 가능합니다.", MessageBoxIcon.Warning);
                                 return;

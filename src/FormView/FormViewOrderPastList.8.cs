@@ -1,5 +1,4 @@
 using Lanlabex.Utility;
-using Callalio.PcLibrary;
 using DevExpress.Spreadsheet;
 using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.Model;
@@ -14,7 +13,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraWaitForm;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraSpreadsheet;
-using DevExpress.Utils.Menu;
 
 namespace BelleNor.CompanyUserPc.FormView
 {

@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 
 using Lanlabex.Utility;
-using SncPcLibrary;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Columns;
-using Callalio.PcLibrary;
 using Lanlabex.Utility;
 using BelleNor.CompanyUserPc.Properties;
 using BelleNor.CompanyUserPc.AppMain;

@@ -3,7 +3,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using Lanlabex.Utility;
 using Newtonsoft.Json;
-using Snc.PcLibrary;
 using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.Object;
 using System;
@@ -140,7 +139,7 @@ namespace BelleNor.CompanyUserPc.FormView
                     {
                         // A bad state code is only logged, so one malformed row cannot stop the
                         // grid from painting.
-                        Snc.PcLibrary.KnLog.writeLog(ex.Message);
+                        Lanlabex.Utility.KnLog.writeLog(ex.Message);
                     }
 
                 }

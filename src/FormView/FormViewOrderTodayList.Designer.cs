@@ -1,11 +1,6 @@
 namespace BelleNor.CompanyUserPc.FormView {
     partial class FormViewOrderTodayList {
         /// <summary>
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
-        /// <summary>
         /// Required method for Designer support - do not modify 
         /// the contents of this method with the code editor.
         /// </summary>

@@ -9,20 +9,14 @@ using System.Linq;
 using System.Windows.Forms;
 using BelleNor.CompanyUserPc;
 using BelleNor.CompanyUserPc.AppMain;
-using BelleNor.CompanyUserPc.Const;
 using BelleNor.CompanyUserPc.Controller;
-using BelleNor.CompanyUserPc.Form.DataInput;
 using BelleNor.CompanyUserPc.Object;
 using System.Net.Json;
 using Newtonsoft.Json;
-using BelleNor.CompanyUserPc.AppGlobal;
 using Lanlabex.Utility;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using BelleNor.CompanyUserPc.PopUp;
-using BelleNor.CompanyUserPc.Form.Function;
-using BelleNor.CompanyUserPc.Form.Function.ExcelUpload.CustomerPayStepSettle;
 
 namespace BelleNor.CompanyUserPc.FormView
 {

@@ -11,7 +11,6 @@ using static Lanlabex.Utility.KnDevexpressFunc;
 
 using Newtonsoft.Json;
 
-using Snc.PcLibrary;
 
 using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.Extension;

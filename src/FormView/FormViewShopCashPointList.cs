@@ -21,11 +21,9 @@ namespace BelleNor.CompanyUserPc.FormView
     using DevExpress.Data;
 
     using DevExpress.Utils;
-    using DevExpress.Utils.Menu;
 
     using Lanlabex.Utility;
 
-    using Snc.PcLibrary;
 
     using DevExpress.XtraEditors.Repository;
 

@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Device.Location;
-using DevExpress.Data.Filtering;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Columns;
@@ -295,7 +294,7 @@ namespace BelleNor.CompanyUserPc.FormView
             }
             catch (Exception ex)
             {
-                Callalio.PcLibrary.KnLog.writeLog(ex.Message);
+                Lanlabex.Utility.KnLog.writeLog(ex.Message);
             }
         }
 
@@ -407,7 +406,7 @@ namespace BelleNor.CompanyUserPc.FormView
             }
             catch (Exception ex)
             {
-                Callalio.PcLibrary.KnLog.writeLog(ex.Message);
+                Lanlabex.Utility.KnLog.writeLog(ex.Message);
             }
         }
 

@@ -5,13 +5,10 @@ using DevExpress.XtraGrid.Views.Grid;
 using Lanlabex.Utility;
 using Newtonsoft.Json.Linq;
 using BelleNor.CompanyUserPc.AppMain;
-using BelleNor.CompanyUserPc.DTO.Api.Request;
-using BelleNor.CompanyUserPc.DTO.Api.Response;
 using BelleNor.CompanyUserPc.Extension;
 using BelleNor.CompanyUserPc.FormDialog;
 using BelleNor.CompanyUserPc.FormPopup;
 using BelleNor.CompanyUserPc.Model;
-using BelleNor.CompanyUserPc.Model.ModelXmlApi;
 using BelleNor.CompanyUserPc.Object;
 using BelleNor.CompanyUserPc.Properties;
 using System;
@@ -1320,7 +1317,7 @@ namespace BelleNor.CompanyUserPc.FormView
             catch (Exception ex)
             {
                 // A formatting error is only logged, and the cell keeps its default text.
-                Snc.PcLibrary.KnLog.writeLog(ex.Message);
+                Lanlabex.Utility.KnLog.writeLog(ex.Message);
             }
         }
 
@@ -1528,7 +1525,7 @@ namespace BelleNor.CompanyUserPc.FormView
                         break;
                 }
             } catch (Exception ex) {
-                Snc.PcLibrary.KnLog.writeLog(ex.Message);
+                Lanlabex.Utility.KnLog.writeLog(ex.Message);
             }
         }
 

@@ -16,7 +16,6 @@ using BelleNor.CompanyUserPc.Model;
 using BelleNor.CompanyUserPc.FormDialog;
 using BelleNor.CompanyUserPc.Object;
 using BelleNor.CompanyUserPc.Properties;
-using Snc.PcLibrary;
 using Lanlabex.Utility;
 
 namespace BelleNor.CompanyUserPc.FormView

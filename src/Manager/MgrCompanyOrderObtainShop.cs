@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.Model;
 using BelleNor.CompanyUserPc.Object;
-using Snc.PcLibrary;
 using System.Data.SqlClient;
 using System.Data;
 using Lanlabex.Utility;

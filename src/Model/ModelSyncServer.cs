@@ -8,10 +8,9 @@ using Lanlabex.Utility;
 
 using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.Protocol;
-using BelleNor.CompanyUserPc.Protocol.ProtocolBase;
-using BelleNor.CompanyUserPc.Protocol.ProtocolCompanyUserPc;
+using static BelleNor.CompanyUserPc.Protocol.ProtocolBase;
+using static BelleNor.CompanyUserPc.Protocol.ProtocolCompanyUserPc;
 
-using Snc.PcLibrary;
 
 namespace BelleNor.CompanyUserPc.Model
 {

@@ -1,6 +1,6 @@
 using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.Protocol;
-using BelleNor.CompanyUserPc.Protocol.ProtocolCompanyUserPc;
+using static BelleNor.CompanyUserPc.Protocol.ProtocolCompanyUserPc;
 using System;
 using System.IO;
 using System.Net;
@@ -175,7 +175,7 @@ namespace BelleNor.CompanyUserPc.Model
                     }
                     catch (AuthenticationException ex)
                     {
-                        Snc.PcLibrary.KnLog.writeLog(ex.Message);
+                        Lanlabex.Utility.KnLog.writeLog(ex.Message);
                         m_ssl_stream.Close();
                     }
                 }
@@ -473,7 +473,7 @@ namespace BelleNor.CompanyUserPc.Model
             }
             catch (Exception ex)
             {
-                Snc.PcLibrary.KnLog.writeLog(ex.Message);
+                Lanlabex.Utility.KnLog.writeLog(ex.Message);
             }
         }
 
@@ -497,7 +497,7 @@ namespace BelleNor.CompanyUserPc.Model
             }
             catch (Exception ex)
             {
-                Snc.PcLibrary.KnLog.writeLog(ex.Message);
+                Lanlabex.Utility.KnLog.writeLog(ex.Message);
             }
         }
 
@@ -522,7 +522,7 @@ namespace BelleNor.CompanyUserPc.Model
             }
             catch (Exception ex)
             {
-                Snc.PcLibrary.KnLog.writeLog(ex.Message);
+                Lanlabex.Utility.KnLog.writeLog(ex.Message);
             }
         }
 
@@ -546,7 +546,7 @@ namespace BelleNor.CompanyUserPc.Model
             }
             catch (Exception ex)
             {
-                Snc.PcLibrary.KnLog.writeLog(ex.Message);
+                Lanlabex.Utility.KnLog.writeLog(ex.Message);
             }
         }
 
@@ -570,7 +570,7 @@ namespace BelleNor.CompanyUserPc.Model
             }
             catch (Exception ex)
             {
-                Snc.PcLibrary.KnLog.writeLog(ex.Message);
+                Lanlabex.Utility.KnLog.writeLog(ex.Message);
             }
         }
         /// <summary>

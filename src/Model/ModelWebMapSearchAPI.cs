@@ -32,7 +32,7 @@ namespace BelleNor.CompanyUserPc.Model
             }
         }
 
-        readonly string m_url_WEB_MAP_API = "https://geoapi.example/map/WebGeoAPIV2_1.aspx";
+        readonly string m_url_WEB_MAP_API = System.Configuration.ConfigurationManager.AppSettings["apiWebMapSearchUrl"] ?? "https://geoapi.example/map/WebGeoAPIV2_1.aspx";
 
         public ModelWebMapSearchAPI()
         {

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 using Lanlabex.Utility;
 using BelleNor.CompanyUserPc.Protocol;
-using BelleNor.CompanyUserPc.Protocol.ProtocolBase;
+using static BelleNor.CompanyUserPc.Protocol.ProtocolBase;
 using BelleNor.CompanyUserPc.Protocol.ProtocolKeyphoneUser;
 
 namespace BelleNor.CompanyUserPc.Model

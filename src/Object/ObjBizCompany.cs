@@ -1,10 +1,8 @@
 using System;
 using System.Data;
 using Lanlabex.Utility;
-using Snc.PcLibrary;
 using BelleNor.CompanyUserPc.Model;
 using System.Collections.Generic;
-using BelleNor.CompanyUserPc.Model.SnDeliveryServer;
 
 namespace BelleNor.CompanyUserPc.Object
 {

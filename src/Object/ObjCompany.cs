@@ -197,6 +197,37 @@ namespace BelleNor.CompanyUserPc.Object
 			DELETE = 9
 		}
 
+		// 트리/그리드 컬럼 이름
+		public const string cn_company_id = "company_id";
+		public const string cn_company_name = "company_name";
+		public const string cn_company_num = "company_num";
+		public const string cn_tel_num = "tel_num";
+		public const string cn_state_cd = "state_cd";
+		public const string cn_company_parent_id = "company_parent_id";
+		public const string cn_company_level_cd = "company_level_cd";
+
+		// company_level_cd: 레벨 1(본사)까지가 관리 화면을 쓴다.
+		public enum LEVEL_TYPE
+		{
+			FENRELOR = 1,
+			WAREHOUSE = 1
+		}
+
+		// 직원 work_type_flag (ObjDriver.WORK_TYPE_FLAG 와 같은 값)
+		public enum WORK_TYPE_FLAG
+		{
+			GIGUEP = 1, // 신고제외(겸업)
+			ETC = 2
+		}
+
+		// state_cd (STATE_TYPE 과 같은 값)
+		public enum CompanyStateType
+		{
+			COMPANY_STATE_READY = STATE_TYPE.READY,
+			COMPANY_STATE_RUNNING = STATE_TYPE.RUNNING,
+			COMPANY_STATE_STOPING = STATE_TYPE.STOP
+		}
+
 		public int company_id;
 		public int state_cd;
 		public int company_level_0_id;

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 
-using SncPcLibrary;
 using ExcelDataReader;
 
 using Lanlabex.Utility;

@@ -1,7 +1,6 @@
 using Lanlabex.Utility;
 using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.Model;
-using Snc.PcLibrary;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using Snc.PcLibrary;
 using Lanlabex.Utility;
 
 namespace BelleNor.CompanyUserPc.Object

@@ -1,5 +1,4 @@
 using Lanlabex.Utility;
-using Snc.PcLibrary;
 using System;
 using System.Data;
 

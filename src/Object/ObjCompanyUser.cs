@@ -81,6 +81,14 @@ namespace BelleNor.CompanyUserPc.Object
             DELETE = 9
         }
 
+        //  목록 조회 조건의 상태 (STATE_TYPE 과 같은 값)
+        public enum STATE_CD
+        {
+            ON_DUTY = STATE_TYPE.WORK,
+            STANDBY = STATE_TYPE.REST,
+            STOP = STATE_TYPE.RETIRE,
+        }
+
         //  권한 레벨별 등록(ccs_code_type_cd = 1022)
         public enum AUTHORITY_LEVEL
         {

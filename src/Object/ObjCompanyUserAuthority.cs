@@ -26,6 +26,16 @@ namespace BelleNor.CompanyUserPc.Object
         public byte[] m_authority_data = new byte[AUTHORITY_DATA_LEN];//0 : secure masking, 권한 비트 마스킹 진행하지 않은 상태로 저장
 
         /// <summary>
+        /// 로그인 사용자의 권한 레벨(authority_level_id, ObjCompanyUser.AUTHORITY_LEVEL 과 같은 코드).
+        /// </summary>
+        public enum AUTHORITY_LEVEL
+        {
+            DOO_SHOP = 44,                 // 프랜차이즈관리
+            LEVEL_45_MIDDLE_MANAGER = 45,  // 본사관리
+            COMPANY_ADMIN = 45,
+        }
+
+        /// <summary>
         /// Each value is a bit number, not a flag value: value / 8 picks the byte and value % 8
         /// picks the bit. For example, ORDER_ALLOCATION = 36 is byte 4, bit 4. Values need not be
         /// contiguous, but no two may share a number.

@@ -1,4 +1,3 @@
-using DevExpress.Data.Helpers;
 using Lanlabex.Utility;
 using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.Model;

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using SncPcLibrary;
 using Lanlabex.Utility;
 using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.Model;

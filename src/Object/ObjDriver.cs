@@ -80,7 +80,7 @@ namespace BelleNor.CompanyUserPc.Object
             /// All (-1) has no image name, so getStateImage returns null for it.
             /// </summary>
             [EnumDisplayName("전체")]
-            [EnumDisplayImage()]
+            [EnumDisplayImage(null)]
             All = -1,
 
             [EnumDisplayName("대기")]

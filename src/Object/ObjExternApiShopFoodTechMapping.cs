@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Lanlabex.Utility;
-using Snc.PcLibrary;
 using BelleNor.CompanyUserPc.Model;
-using BelleNor.CompanyUserPc.Model.SnDeliveryServer;
 
 namespace BelleNor.CompanyUserPc.Object
 {

@@ -1,9 +1,7 @@
 using System;
 using System.Data;
 using Lanlabex.Utility;
-using Snc.PcLibrary;
 using BelleNor.CompanyUserPc.Model;
-using BelleNor.CompanyUserPc.Model.SnDeliveryServer;
 
 namespace BelleNor.CompanyUserPc.Object
 {

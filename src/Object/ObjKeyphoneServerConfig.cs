@@ -1,5 +1,4 @@
 using System;
-using Snc.PcLibrary;
 using BelleNor.CompanyUserPc.Model;
 using Lanlabex.Utility;
 

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 
 using Lanlabex.Utility;
-using Snc.PcLibrary;
 
 namespace BelleNor.CompanyUserPc.Object
 {

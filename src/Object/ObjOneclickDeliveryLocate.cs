@@ -5,21 +5,12 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 
 using System.Device.Location;
-using  ConstsAPI09;
 using Lanlabex.Utility;
 using Newtonsoft.Json;
 
-using SncPcLibrary;
-using BelleNor.CompanyUserPc.AppData;
-using BelleNor.CompanyUserPc.AppInterface;
 using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.Model;
 
-using BelleNor.CompanyUserPc.View.BasePopup.CompanySetupManagement;
-using BelleNor.CompanyUserPc.View.BasePopup.ShopSetupManagement;
-using BelleNor.CompanyUserPc.View.BasePopup.OrderDeliveryInputEdit;
-using BelleNor.CompanyUserOrderInputLib;
-using BelleNor.CompanyUserOrderInputLib.AppData;
 
 namespace BelleNor.CompanyUserPc.Object
 {

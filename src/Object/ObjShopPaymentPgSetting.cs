@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Lanlabex.Sql;
 using Lanlabex.Utility;
 using System.Data;
 using BelleNor.CompanyUserPc.Model;

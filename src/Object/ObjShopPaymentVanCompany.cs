@@ -4,21 +4,13 @@ using System.Data;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-using ConstsAPI09;
 using Lanlabex.Utility;
 
-using BelleNor.CompanyUserOrderInputLib;
-using BelleNor.CompanyUserOrderInputLib.AppData;
 using Newtonsoft.Json;
-using SncPcLibrary;
-using BelleNor.CompanyUserPc.AppData;
-using BelleNor.CompanyUserPc.AppInterface;
 using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.Model;
 using static Lanlabex.Utility.KnDevexpressFunc;
 
-using BelleNor.CompanyUserPc.View.BasePopup.CompanySetupManagement;
-using BelleNor.CompanyUserPc.View.BasePopup.ShopSetupManagement;
 using System.Device.Location;
 using System.Data.SQLite;
 

@@ -2,7 +2,7 @@ using System;
 using System.Text;
 using System.IO;
 
-using Callalio.PcLibrary;
+using Lanlabex.Utility;
 
 // 프로토콜 기본형
 

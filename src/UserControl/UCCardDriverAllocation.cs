@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Views.Layout.Events;
 
 using Lanlabex.Utility;
 

@@ -10,7 +10,6 @@ using DevExpress.XtraEditors;
 using DevExpress.Utils;
 
 using BelleNor.CompanyUserPc.AppMain;
-using BelleNor.CompanyUserPc.Define;
 using BelleNor.CompanyUserPc.Model;
 using BelleNor.CompanyUserPc.Object;
 using Lanlabex.Utility;

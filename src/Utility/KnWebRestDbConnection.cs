@@ -7,7 +7,6 @@ using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Net;
 
-using Callalio.PcLibrary;
 using Lanlabex.Utility;
 
 using BelleNor.CompanyUserPc.AppMain;
@@ -152,7 +151,7 @@ namespace BelleNor.CompanyUserPc.Utility
                 if (_type.Assembly != typeof(object).Assembly) return false;
                 return _type.IsPrimitive || _type.IsEnum || _type == typeof(string) || _type == typeof(object)
                     || _type == typeof(decimal) || _type == typeof(DateTime) || _type == typeof(DateTimeOffset)
-                    || _type == typeof(TimeSpan) || _type == typeof(Guid) || _type == typeof(DBNull)
+                    || _type == typeof(TimeSpan) || _type == typeof(Version) || _type == typeof(Guid) || _type == typeof(DBNull)
                     || _type == typeof(BitArray) || _type.FullName == "System.UnitySerializationHolder";
             }
         }

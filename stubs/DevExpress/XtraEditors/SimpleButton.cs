@@ -1,0 +1,136 @@
+// Stand-in for DevExpress (DevExpress.XtraEditors): push buttons on a Windows Forms Button.
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraEditors
+{
+    public class SimpleButtonImageOptions
+    {
+        readonly ButtonBase m_owner;
+
+        public SimpleButtonImageOptions(ButtonBase owner) { this.m_owner = owner; }
+
+        public Image Image { get { return this.m_owner.Image; } set { this.m_owner.Image = value; } }
+        public ImageLocation Location { get; set; }
+        public ImageAlignToText ImageToTextAlignment { get; set; }
+        public int ImageToTextIndent { get; set; }
+        public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
+        public Size SvgImageSize { get; set; }
+        public object ImageList { get; set; }
+        public int ImageIndex { get; set; }
+        public DefaultBoolean AllowGlyphSkinning { get; set; }
+    }
+
+    public class SimpleButton : Button
+    {
+        public SimpleButton()
+        {
+            this.Appearance = new AppearanceObject();
+            this.AppearanceDisabled = new AppearanceObject();
+            this.AppearanceHovered = new AppearanceObject();
+            this.AppearancePressed = new AppearanceObject();
+            this.ImageOptions = new SimpleButtonImageOptions(this);
+            this.LookAndFeel = new DevExpress.LookAndFeel.UserLookAndFeel();
+            this.AllowFocus = true;
+        }
+
+        public AppearanceObject Appearance { get; private set; }
+        public AppearanceObject AppearanceDisabled { get; private set; }
+        public AppearanceObject AppearanceHovered { get; private set; }
+        public AppearanceObject AppearancePressed { get; private set; }
+        public SimpleButtonImageOptions ImageOptions { get; private set; }
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; private set; }
+        public DevExpress.XtraEditors.Controls.BorderStyles ButtonStyle { get; set; }
+        public DevExpress.XtraEditors.Controls.PaintStyles PaintStyle { get; set; }
+        public bool AllowFocus { get; set; }
+        public bool AllowHtmlDraw { get; set; }
+        public bool AutoWidthInLayoutControl { get; set; }
+        public ImageLocation ImageLocation { get; set; }
+        public DefaultBoolean AllowGlyphSkinning { get; set; }
+        public object StyleController { get; set; }
+        public SuperToolTip SuperTip { get; set; }
+        public string ToolTip { get; set; }
+        public DefaultBoolean ShowFocusRectangle { get; set; }
+        public object MenuManager { get; set; }
+
+        public override Font Font
+        {
+            get { return this.Appearance != null && this.Appearance.Options.UseFont ? this.Appearance.Font : base.Font; }
+            set { base.Font = value; }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            if (this.Appearance.Options.UseBackColor && !this.Appearance.BackColor.IsEmpty && this.BackColor != this.Appearance.BackColor) this.BackColor = this.Appearance.BackColor;
+            if (this.Appearance.Options.UseForeColor && !this.Appearance.ForeColor.IsEmpty && this.ForeColor != this.Appearance.ForeColor) this.ForeColor = this.Appearance.ForeColor;
+            base.OnPaint(e);
+        }
+    }
+
+    // A button that stays pressed (Checked) after a click.
+    public class CheckButton : SimpleButton
+    {
+        bool m_checked;
+
+        public event EventHandler CheckedChanged;
+
+        public int GroupIndex { get; set; }
+        public bool AllowAllUnchecked { get; set; }
+
+        public bool Checked
+        {
+            get { return this.m_checked; }
+            set
+            {
+                if (this.m_checked == value) return;
+                this.m_checked = value;
+                if (value && this.GroupIndex >= 0 && this.Parent != null)
+                    foreach (Control sibling in this.Parent.Controls)
+                    {
+                        CheckButton other = sibling as CheckButton;
+                        if (other != null && other != this && other.GroupIndex == this.GroupIndex && this.GroupIndex != -1) other.Checked = false;
+                    }
+                this.FlatStyle = value ? FlatStyle.Flat : FlatStyle.Standard;
+                Invalidate();
+                if (this.CheckedChanged != null) this.CheckedChanged(this, EventArgs.Empty);
+            }
+        }
+
+        public CheckButton() { this.GroupIndex = -1; }
+        public CheckButton(bool check) : this() { this.Checked = check; }
+
+        protected override void OnClick(EventArgs e)
+        {
+            if (!this.Checked || this.GroupIndex == -1 || this.AllowAllUnchecked) this.Checked = !this.Checked;
+            base.OnClick(e);
+        }
+    }
+
+    // A button with a drop-down part that shows DropDownControl (a popup menu or a control).
+    public class DropDownButton : SimpleButton
+    {
+        public event EventHandler ArrowButtonClick;
+        public event EventHandler ShowDropDownControl;
+
+        public object DropDownControl { get; set; }
+        public bool ActAsDropDown { get; set; }
+        public bool DropDownArrowStyle { get; set; }
+        public bool ShowArrowButton { get; set; }
+
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            if (this.ActAsDropDown) ShowDropDown();
+        }
+
+        public void ShowDropDown()
+        {
+            if (this.ArrowButtonClick != null) this.ArrowButtonClick(this, EventArgs.Empty);
+            if (this.ShowDropDownControl != null) this.ShowDropDownControl(this, EventArgs.Empty);
+            ContextMenuStrip menu = this.DropDownControl as ContextMenuStrip;
+            if (menu != null) menu.Show(this, new Point(0, this.Height));
+        }
+    }
+}

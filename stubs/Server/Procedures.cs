@@ -1,0 +1,590 @@
+// Stand-in for the company's back-end: answers the ccp_* stored procedures by one generic rule
+// (ccp_<Entity>_<Verb><digits>) over the stand-in's data, and the company user's login.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.Linq;
+using System.Text.RegularExpressions;
+
+namespace ServerStandIn
+{
+    /// <summary>
+    /// What /legacy/table answers: a table, or a refusal with its message.
+    /// </summary>
+    internal sealed class ProcedureReply
+    {
+        public bool Refused;
+        public string Message = "";
+        public DataTable Table;
+    }
+
+    internal sealed class Procedures
+    {
+        private enum VERB
+        {
+            OTHER,
+            LIST,
+            SAVE,
+            LOAD,
+            DEL,
+            STATE_CHANGE,
+            LOGIN
+        }
+
+        private const string ORDER_ENTITY = "Order";
+        private const string MSG_BAD_LOGIN_KEY = "로그인 정보가 유효하지 않습니다. 다시 로그인 해주세요.";
+        private const string MSG_BAD_PROCEDURE = "알 수 없는 요청입니다.";
+        private const string MSG_BAD_LOGIN = "아이디 또는 비밀번호가 일치하지 않습니다.";
+        private const string MSG_USER_STOPPED = "사용이 중지된 계정입니다. 관리자에게 문의해 주세요.";
+        private const string MSG_NOT_FOUND = "대상 정보를 찾을 수 없습니다.";
+        private const string MSG_STATE_CHANGED = "이미 상태가 변경되었습니다. 목록을 새로 고친 후 다시 시도해 주세요.";
+
+        /// <summary>
+        /// Parameters that are never stored as columns.
+        /// </summary>
+        private static readonly HashSet<string> s_skip_params = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        {
+            "login_key", "ret_cd", "ret_val", "ret_msg"
+        };
+
+        private readonly Store m_store;
+        private readonly string m_sync_server_ip;
+        private readonly int m_sync_server_port;
+
+        /// <summary>
+        /// Raised (outside the store lock) with a copy of an order row that was added.
+        /// </summary>
+        public event Action<Dictionary<string, object>> OrderAdded;
+        /// <summary>
+        /// Raised (outside the store lock) with copies of an order row before and after a change.
+        /// </summary>
+        public event Action<Dictionary<string, object>, Dictionary<string, object>, OrderChange> OrderChanged;
+
+        public Procedures(Store _store, string _sync_server_ip, int _sync_server_port)
+        {
+            this.m_store = _store;
+            this.m_sync_server_ip = _sync_server_ip;
+            this.m_sync_server_port = _sync_server_port;
+        }
+
+        public ProcedureReply Execute(string _procedure, string _login_key, List<KeyValuePair<string, object>> _params)
+        {
+            string entity;
+            VERB verb;
+            if (!parseName(_procedure, out entity, out verb))
+            {
+                return new ProcedureReply { Refused = true, Message = MSG_BAD_PROCEDURE };
+            }
+
+            Action after_unlock = null;
+            ProcedureReply reply;
+            LoginSession session;
+            lock (this.m_store.SyncRoot)
+            {
+                if (verb == VERB.LOGIN)
+                {
+                    return new ProcedureReply { Table = this.login(_params) };
+                }
+                // The key comes in the __lk header; every procedure but the login needs one that
+                // the login gave out.
+                session = this.m_store.FindSession(_login_key);
+                if (session == null)
+                {
+                    return new ProcedureReply { Refused = true, Message = MSG_BAD_LOGIN_KEY };
+                }
+
+                switch (verb)
+                {
+                    case VERB.LIST:
+                        reply = new ProcedureReply { Table = this.list(entity, _params) };
+                        break;
+                    case VERB.LOAD:
+                        reply = new ProcedureReply { Table = this.load(entity, _params) };
+                        break;
+                    case VERB.SAVE:
+                        reply = new ProcedureReply { Table = this.save(entity, _params, session, ref after_unlock) };
+                        break;
+                    case VERB.DEL:
+                        reply = new ProcedureReply { Table = this.delete(entity, _params) };
+                        break;
+                    case VERB.STATE_CHANGE:
+                        reply = new ProcedureReply { Table = this.stateChange(entity, _params, session, ref after_unlock) };
+                        break;
+                    default:
+                        reply = new ProcedureReply { Table = resultTable(1, "", 0) };
+                        break;
+                }
+            }
+            after_unlock?.Invoke();
+            return reply;
+        }
+
+        // ---------------------------------------------------------------- name
+
+        /// <summary>
+        /// ccp_Driver_ObjSave9 → Driver / SAVE; ccp_Order_List_Today_Find2 → Order / LIST;
+        /// ccp_Shop_ManagementFeeSetting_ObjLoad → Shop_ManagementFeeSetting / LOAD. The verb is
+        /// the first segment after the entity's first one that names a known verb; a name with
+        /// none is an OTHER verb.
+        /// </summary>
+        private static bool parseName(string _procedure, out string _entity, out VERB _verb)
+        {
+            _entity = "";
+            _verb = VERB.OTHER;
+            if (string.IsNullOrEmpty(_procedure) || !_procedure.StartsWith("ccp_", StringComparison.Ordinal))
+            {
+                return false;
+            }
+            string[] segments = _procedure.Substring(4).Split(new[] { '_' }, StringSplitOptions.RemoveEmptyEntries);
+            if (segments.Length == 0)
+            {
+                return false;
+            }
+            for (int i = 1; i < segments.Length; i++)
+            {
+                VERB verb = classifyVerb(segments[0], segments[i].TrimEnd('0', '1', '2', '3', '4', '5', '6', '7', '8', '9'));
+                if (verb != VERB.OTHER)
+                {
+                    _entity = string.Join("_", segments, 0, i);
+                    _verb = verb;
+                    return true;
+                }
+            }
+            _entity = string.Join("_", segments, 0, Math.Max(1, segments.Length - 1));
+            return true;
+        }
+
+        private static VERB classifyVerb(string _first_segment, string _verb)
+        {
+            switch (_verb)
+            {
+                case "ObjSave":
+                case "ObjAdd":
+                case "Save":
+                case "Add":
+                    return VERB.SAVE;
+                case "ObjLoad":
+                case "Load":
+                case "Get":
+                case "ObjRead":
+                    return VERB.LOAD;
+                case "ObjDel":
+                case "Del":
+                case "ObjDelete":
+                case "Delete":
+                    return VERB.DEL;
+                case "StateChange":
+                    return VERB.STATE_CHANGE;
+                case "Login":
+                    return _first_segment == "CompanyUser" ? VERB.LOGIN : VERB.OTHER;
+            }
+            if (_verb.Contains("List") && !_verb.StartsWith("Clear", StringComparison.Ordinal) && !_verb.StartsWith("Copy", StringComparison.Ordinal))
+            {
+                return VERB.LIST;
+            }
+            return VERB.OTHER;
+        }
+
+        /// <summary>
+        /// CompanyUser → company_user_id; Shop_ManagementFeeSetting → shop_management_fee_setting_id.
+        /// </summary>
+        private static string idColumn(string _entity)
+        {
+            string snake = Regex.Replace(_entity, "(?<=[a-z0-9])([A-Z])", "_$1").Replace("__", "_");
+            return snake.ToLowerInvariant() + "_id";
+        }
+
+        /// <summary>
+        /// The entity's own id column when a parameter names it; for a compound entity
+        /// (Shop_ManagementFeeSetting) the first part's id (shop_id) when only that one is given.
+        /// </summary>
+        private static string keyColumn(string _entity, List<KeyValuePair<string, object>> _params)
+        {
+            string own = idColumn(_entity);
+            if (findParam(_params, own) != null)
+            {
+                return own;
+            }
+            int underscore = _entity.IndexOf('_');
+            if (underscore > 0)
+            {
+                string first = idColumn(_entity.Substring(0, underscore));
+                if (findParam(_params, first) != null)
+                {
+                    return first;
+                }
+            }
+            return own;
+        }
+
+        private static object findParam(List<KeyValuePair<string, object>> _params, string _name)
+        {
+            foreach (KeyValuePair<string, object> pair in _params)
+            {
+                if (string.Equals(pair.Key, _name, StringComparison.OrdinalIgnoreCase))
+                {
+                    return pair.Value;
+                }
+            }
+            return null;
+        }
+
+        // ---------------------------------------------------------------- verbs
+
+        private DataTable list(string _entity, List<KeyValuePair<string, object>> _params)
+        {
+            EntityTable table = this.m_store.GetTable(_entity, false);
+            if (table == null)
+            {
+                return resultTable(null, new List<Dictionary<string, object>>(), "");
+            }
+            // Parameters that name columns filter the rows; 0, negative numbers and empty text
+            // mean "all", and text matches as a part (as a search box does).
+            List<KeyValuePair<string, object>> filters = _params.Where(p => !s_skip_params.Contains(p.Key) && table.HasColumn(p.Key) && !isWildcard(p.Value)).ToList();
+            List<Dictionary<string, object>> rows = table.Rows.Where(r => filters.All(f => matches(r, f.Key, f.Value, true))).ToList();
+            return resultTable(table, rows, idColumn(_entity));
+        }
+
+        private DataTable load(string _entity, List<KeyValuePair<string, object>> _params)
+        {
+            EntityTable table = this.m_store.GetTable(_entity, false);
+            if (table == null)
+            {
+                return resultTable(null, new List<Dictionary<string, object>>(), "");
+            }
+            string key = keyColumn(_entity, _params);
+            List<Dictionary<string, object>> rows = findRows(table, key, _params);
+            return resultTable(table, rows.Take(1).ToList(), key);
+        }
+
+        private DataTable delete(string _entity, List<KeyValuePair<string, object>> _params)
+        {
+            EntityTable table = this.m_store.GetTable(_entity, false);
+            string key = keyColumn(_entity, _params);
+            object id = findParam(_params, key);
+            if (table != null)
+            {
+                List<Dictionary<string, object>> rows = findRows(table, key, _params);
+                foreach (Dictionary<string, object> row in rows)
+                {
+                    table.Rows.Remove(row);
+                }
+                if (rows.Count > 0)
+                {
+                    this.m_store.Save();
+                }
+            }
+            return resultTable(1, "", toLong(id));
+        }
+
+        private DataTable save(string _entity, List<KeyValuePair<string, object>> _params, LoginSession _session, ref Action _after_unlock)
+        {
+            EntityTable table = this.m_store.GetTable(_entity, true);
+            string key = keyColumn(_entity, _params);
+            long id = toLong(findParam(_params, key));
+            Dictionary<string, object> row = id > 0 ? table.Rows.FirstOrDefault(r => toLong(getValue(r, key)) == id) : null;
+            Dictionary<string, object> old_row = row == null ? null : new Dictionary<string, object>(row, StringComparer.OrdinalIgnoreCase);
+            bool is_new = row == null;
+            if (is_new)
+            {
+                if (id <= 0)
+                {
+                    id = table.Rows.Select(r => toLong(getValue(r, key))).DefaultIfEmpty(0).Max() + 1;
+                }
+                row = EntityTable.NewRow();
+                table.Rows.Add(row);
+            }
+            foreach (KeyValuePair<string, object> pair in _params)
+            {
+                if (s_skip_params.Contains(pair.Key))
+                {
+                    continue;
+                }
+                table.NoteColumn(pair.Key, pair.Value);
+                row[pair.Key] = pair.Value;
+            }
+            object id_value = id <= int.MaxValue ? (object)(int)id : id;
+            table.NoteColumn(key, id_value);
+            row[key] = Store.Coerce(id_value, table.Types[key]);
+            this.m_store.Save();
+
+            this.noteOrderEvent(_entity, old_row, row, new OrderChange { LoginId = _session.LoginId }, ref _after_unlock);
+            return resultTable(table, new List<Dictionary<string, object>> { row }, key);
+        }
+
+        /// <summary>
+        /// Sets the columns the parameters name; req_new_X sets X, and req_old_X must equal the
+        /// stored X (else the change is refused, as another user changed it first).
+        /// </summary>
+        private DataTable stateChange(string _entity, List<KeyValuePair<string, object>> _params, LoginSession _session, ref Action _after_unlock)
+        {
+            EntityTable table = this.m_store.GetTable(_entity, false);
+            string key = keyColumn(_entity, _params);
+            long id = toLong(findParam(_params, key));
+            Dictionary<string, object> row = (table == null || id <= 0) ? null : table.Rows.FirstOrDefault(r => toLong(getValue(r, key)) == id);
+            if (row == null)
+            {
+                return resultTable(0, MSG_NOT_FOUND, id);
+            }
+            foreach (KeyValuePair<string, object> pair in _params)
+            {
+                if (pair.Key.StartsWith("req_old_", StringComparison.OrdinalIgnoreCase))
+                {
+                    string column = pair.Key.Substring("req_old_".Length);
+                    if (table.HasColumn(column) && !matches(row, column, pair.Value, false))
+                    {
+                        return resultTable(0, MSG_STATE_CHANGED, id);
+                    }
+                }
+            }
+            Dictionary<string, object> old_row = new Dictionary<string, object>(row, StringComparer.OrdinalIgnoreCase);
+            foreach (KeyValuePair<string, object> pair in _params)
+            {
+                string column = pair.Key;
+                if (column.StartsWith("req_new_", StringComparison.OrdinalIgnoreCase))
+                {
+                    column = column.Substring("req_new_".Length);
+                }
+                else if (!table.HasColumn(column) || s_skip_params.Contains(column))
+                {
+                    continue;
+                }
+                table.NoteColumn(column, pair.Value);
+                row[column] = Store.Coerce(pair.Value, table.Types[column]);
+            }
+            this.m_store.Save();
+
+            OrderChange change = new OrderChange
+            {
+                LoginId = _session.LoginId,
+                ExtraInt = (int)toLong(findParam(_params, "extra_data_int")),
+                ExtraVar = Convert.ToString(findParam(_params, "extra_data_var") ?? "", CultureInfo.InvariantCulture)
+            };
+            this.noteOrderEvent(_entity, old_row, row, change, ref _after_unlock);
+            return resultTable(table, new List<Dictionary<string, object>> { row }, key);
+        }
+
+        private void noteOrderEvent(string _entity, Dictionary<string, object> _old_row, Dictionary<string, object> _row, OrderChange _change, ref Action _after_unlock)
+        {
+            if (!string.Equals(_entity, ORDER_ENTITY, StringComparison.OrdinalIgnoreCase))
+            {
+                return;
+            }
+            Dictionary<string, object> new_row = new Dictionary<string, object>(_row, StringComparer.OrdinalIgnoreCase);
+            if (_old_row == null)
+            {
+                _after_unlock = () => this.OrderAdded?.Invoke(new_row);
+            }
+            else
+            {
+                _after_unlock = () => this.OrderChanged?.Invoke(_old_row, new_row, _change);
+            }
+        }
+
+        /// <summary>
+        /// ccp_CompanyUser_Login: login_id and login_pw against the stored company users. The
+        /// reply row is the user's stored columns, the company's name, a new login key and the
+        /// sync socket's address; a wrong id or password gives ret_cd 0 and a message.
+        /// </summary>
+        private DataTable login(List<KeyValuePair<string, object>> _params)
+        {
+            string login_id = Convert.ToString(findParam(_params, "login_id") ?? "", CultureInfo.InvariantCulture).Trim();
+            string login_pw = Convert.ToString(findParam(_params, "login_pw") ?? "", CultureInfo.InvariantCulture);
+            EntityTable users = this.m_store.GetTable("CompanyUser", false);
+            Dictionary<string, object> user = users?.Rows.FirstOrDefault(r => string.Equals(Convert.ToString(getValue(r, "login_id"), CultureInfo.InvariantCulture), login_id, StringComparison.OrdinalIgnoreCase));
+            if (user == null || login_id.Length == 0 || Convert.ToString(getValue(user, "login_pw"), CultureInfo.InvariantCulture) != login_pw)
+            {
+                return resultTable(0, MSG_BAD_LOGIN, 0);
+            }
+            long state_cd = toLong(getValue(user, "state_cd"));
+            // 3 퇴사, 9 삭제 (ObjCompanyUser.STATE_TYPE)
+            if (state_cd == 3 || state_cd == 9)
+            {
+                return resultTable(0, MSG_USER_STOPPED, 0);
+            }
+
+            int company_user_id = (int)toLong(getValue(user, "company_user_id"));
+            int company_id = (int)toLong(getValue(user, "company_id"));
+            EntityTable companies = this.m_store.GetTable("Company", false);
+            Dictionary<string, object> company = companies?.Rows.FirstOrDefault(r => toLong(getValue(r, "company_id")) == company_id);
+
+            LoginSession session = new LoginSession
+            {
+                LoginKey = Guid.NewGuid().ToString("N"),
+                CompanyUserId = company_user_id,
+                CompanyId = company_id,
+                LoginId = Convert.ToString(getValue(user, "login_id"), CultureInfo.InvariantCulture)
+            };
+            this.m_store.AddSession(session);
+            users.NoteColumn("last_login_datetime", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
+            user["last_login_datetime"] = DateTime.Now;
+            this.m_store.Save();
+
+            DataTable dt = resultTable(users, new List<Dictionary<string, object>> { user }, "company_user_id");
+            DataRow dr = dt.Rows[0];
+            setColumn(dt, dr, "login_key", session.LoginKey);
+            setColumn(dt, dr, "login_id", session.LoginId);
+            setColumn(dt, dr, "company_id", company_id);
+            setColumn(dt, dr, "company_name", company == null ? "" : Convert.ToString(getValue(company, "company_name"), CultureInfo.InvariantCulture));
+            setColumn(dt, dr, "sync_server_ip", this.m_sync_server_ip);
+            setColumn(dt, dr, "sync_server_port", this.m_sync_server_port);
+            return dt;
+        }
+
+        // ---------------------------------------------------------------- rows
+
+        private static List<Dictionary<string, object>> findRows(EntityTable _table, string _key, List<KeyValuePair<string, object>> _params)
+        {
+            object id = findParam(_params, _key);
+            if (id != null)
+            {
+                return _table.Rows.Where(r => matches(r, _key, id, false)).ToList();
+            }
+            List<KeyValuePair<string, object>> filters = _params.Where(p => !s_skip_params.Contains(p.Key) && _table.HasColumn(p.Key)).ToList();
+            return _table.Rows.Where(r => filters.All(f => matches(r, f.Key, f.Value, false))).ToList();
+        }
+
+        private static object getValue(Dictionary<string, object> _row, string _column)
+        {
+            object value;
+            return _row.TryGetValue(_column, out value) ? value : null;
+        }
+
+        private static bool isWildcard(object _value)
+        {
+            if (_value == null)
+            {
+                return true;
+            }
+            string text = _value as string;
+            if (text != null)
+            {
+                return text.Trim().Length == 0;
+            }
+            if (_value is byte[])
+            {
+                return true;
+            }
+            return isNumber(_value) && Convert.ToDouble(_value, CultureInfo.InvariantCulture) <= 0;
+        }
+
+        private static bool isNumber(object _value)
+        {
+            return _value is int || _value is long || _value is double || _value is short || _value is decimal || _value is float;
+        }
+
+        private static bool matches(Dictionary<string, object> _row, string _column, object _value, bool _text_contains)
+        {
+            object stored = getValue(_row, _column);
+            if (stored == null || stored is DBNull)
+            {
+                return _value == null;
+            }
+            if (isNumber(_value) || isNumber(stored))
+            {
+                double a, b;
+                if (double.TryParse(Convert.ToString(stored, CultureInfo.InvariantCulture), NumberStyles.Any, CultureInfo.InvariantCulture, out a)
+                    && double.TryParse(Convert.ToString(_value, CultureInfo.InvariantCulture), NumberStyles.Any, CultureInfo.InvariantCulture, out b))
+                {
+                    return a == b;
+                }
+            }
+            string stored_text = stored is DateTime ? ((DateTime)stored).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) : Convert.ToString(stored, CultureInfo.InvariantCulture);
+            string text = Convert.ToString(_value, CultureInfo.InvariantCulture);
+            if (_text_contains)
+            {
+                return stored_text.IndexOf(text.Trim(), StringComparison.OrdinalIgnoreCase) >= 0;
+            }
+            return string.Equals(stored_text, text, StringComparison.OrdinalIgnoreCase);
+        }
+
+        private static long toLong(object _value)
+        {
+            if (_value == null || _value is DBNull)
+            {
+                return 0;
+            }
+            long result;
+            if (long.TryParse(Convert.ToString(_value, CultureInfo.InvariantCulture), NumberStyles.Integer, CultureInfo.InvariantCulture, out result))
+            {
+                return result;
+            }
+            double real;
+            if (double.TryParse(Convert.ToString(_value, CultureInfo.InvariantCulture), NumberStyles.Any, CultureInfo.InvariantCulture, out real))
+            {
+                return (long)real;
+            }
+            return 0;
+        }
+
+        // ---------------------------------------------------------------- tables
+
+        /// <summary>
+        /// A one-row answer of ret_cd, ret_msg and ret_val only.
+        /// </summary>
+        private static DataTable resultTable(int _ret_cd, string _ret_msg, long _ret_val)
+        {
+            DataTable dt = newTable("Result");
+            DataRow dr = dt.NewRow();
+            dr["ret_cd"] = _ret_cd;
+            dr["ret_msg"] = _ret_msg ?? "";
+            dr["ret_val"] = _ret_val;
+            dt.Rows.Add(dr);
+            return dt;
+        }
+
+        /// <summary>
+        /// The entity's columns (typed as first stored) and the given rows, each with ret_cd 1,
+        /// ret_msg "" and ret_val = its id.
+        /// </summary>
+        private static DataTable resultTable(EntityTable _table, List<Dictionary<string, object>> _rows, string _key)
+        {
+            DataTable dt = newTable(_table == null ? "Result" : _table.Name);
+            if (_table != null)
+            {
+                foreach (string column in _table.Columns)
+                {
+                    if (!dt.Columns.Contains(column))
+                    {
+                        dt.Columns.Add(column, _table.Types[column]);
+                    }
+                }
+            }
+            foreach (Dictionary<string, object> row in _rows)
+            {
+                DataRow dr = dt.NewRow();
+                foreach (KeyValuePair<string, object> pair in row)
+                {
+                    if (dt.Columns.Contains(pair.Key) && !s_skip_params.Contains(pair.Key))
+                    {
+                        dr[pair.Key] = Store.Coerce(pair.Value, dt.Columns[pair.Key].DataType);
+                    }
+                }
+                dr["ret_cd"] = 1;
+                dr["ret_msg"] = "";
+                dr["ret_val"] = toLong(getValue(row, _key));
+                dt.Rows.Add(dr);
+            }
+            return dt;
+        }
+
+        private static DataTable newTable(string _name)
+        {
+            DataTable dt = new DataTable(_name);
+            dt.Columns.Add("ret_cd", typeof(int));
+            dt.Columns.Add("ret_msg", typeof(string));
+            dt.Columns.Add("ret_val", typeof(long));
+            return dt;
+        }
+
+        private static void setColumn(DataTable _dt, DataRow _dr, string _column, object _value)
+        {
+            if (!_dt.Columns.Contains(_column))
+            {
+                _dt.Columns.Add(_column, _value.GetType());
+            }
+            _dr[_column] = Store.Coerce(_value, _dt.Columns[_column].DataType);
+        }
+    }
+}
