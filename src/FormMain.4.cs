@@ -254,6 +254,20 @@ namespace BelleNor.CompanyUserPc
         }
 
         /// <summary>
+        /// 감시 타이머 시작. 0 이하는 곧바로(1ms) 첫 Tick 을 부른다.
+        /// </summary>
+        private void startWatchDogTimer(int _interval)
+        {
+            this.timer_watch_dog.Interval = Math.Max(1, _interval);
+            this.timer_watch_dog.Start();
+        }
+
+        private void stopWatchDogTimer()
+        {
+            this.timer_watch_dog.Stop();
+        }
+
+        /// <summary>
         /// Reads today's company cash from the server and shows it in the status bar. On error or
         /// an empty result the caption shows 0, not the old value.
         /// </summary>
@@ -298,6 +312,96 @@ namespace BelleNor.CompanyUserPc
             DataTable _schemaDriverControl = new DataTable();
             ObjDriverControl.makeTableSchema(ref _schemaDriverControl);
             mainDriverSchemaSQLite = mainExecuteSQLite.createTableDriverControlSQLite(_schemaDriverControl);
+        }
+
+        /// <summary>
+        /// 금일 주문 목록을 백그라운드에서 서버로부터 받아, UI 스레드에서 로컬(SQLite) 목록에 합친다.
+        /// _upd_datetime 이 주어지면 그 시각 이후 변경분을 요청한다(재연결 후 누락분).
+        /// </summary>
+        private void startOrderListTodayTask(string _upd_datetime = "")
+        {
+            DateTime _request_datetime = DateTime.Now;
+            System.Threading.Tasks.Task.Run(() =>
+            {
+                DataTable _result_dt = null;
+                try
+                {
+                    using (var _conn = ModelDBServer.getConnection())
+                    {
+                        if (_conn.openDB())
+                        {
+                            _conn.addParameter("login_key", AppCore.Instance.LoginKey);
+                            _conn.addParameter("company_id", AppCore.Instance.LoginUserCompanyID);
+                            if (!string.IsNullOrEmpty(_upd_datetime))
+                            {
+                                _conn.addParameter("last_upd_datetime", _upd_datetime);
+                            }
+                            _result_dt = _conn.execDatatableProcedure("ccp_Order_List_Today_Find");
+                        }
+                    }
+                }
+                catch (Exception ex)
+                {
+                    AppCore.detectException(ex.Message, false, false);
+                }
+
+                if (!IsHandleCreated || IsDisposed) return;
+                BeginInvoke(new callbackMergeLoadDataTable(async (DataTable _dt) =>
+                {
+                    if (await mergeOrderListToday(_dt))
+                    {
+                        m_save_upd_datetime = _request_datetime;
+                    }
+                }), _result_dt);
+            });
+        }
+
+        /// <summary>
+        /// 받은 주문을 로컬 목록 스키마로 옮겨 SQLite 에 넣고, 수신 중 막아 둔 주문/기사 버튼을 연다.
+        /// </summary>
+        private async System.Threading.Tasks.Task<bool> mergeOrderListToday(DataTable _result_dt)
+        {
+            bool _is_ok = false;
+            try
+            {
+                if (_result_dt != null)
+                {
+                    ObjProcedureResult _result = new ObjProcedureResult(0, 0, "");
+                    _result.setResult(_result_dt);
+                    if (_result.ResultCode != 1 && !string.IsNullOrEmpty(_result.ResultMessage))
+                    {
+                        KnDevexpressFunc.showMessage(_result.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                    else
+                    {
+                        DataTable _dt = mainOrderSchemaSQLite.Clone();
+                        foreach (DataRow _src_row in _result_dt.Rows)
+                        {
+                            ObjOrder _order = new ObjOrder();
+                            _order.setObj(_src_row);
+                            if (0 >= _order.order_id) continue;
+
+                            DataRow _row = _dt.NewRow();
+                            ObjOrder.setTableData(ref _row, _order);
+                            DateTime _upd_datetime = KnUtil.getDataRowDateTime(_src_row, "upd_datetime");
+                            _row["upd_datetime"] = (DateTime.MinValue == _upd_datetime ? DateTime.Now : _upd_datetime).ToString("yyyy-MM-dd HH:mm:ss.fff");
+                            _dt.Rows.Add(_row);
+                        }
+                        await mainExecuteSQLite.insertIntoOrderListSQLite(_dt);
+                        _is_ok = true;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                AppCore.detectException(ex.Message, false, false);
+            }
+
+            this.btn_order_list.Enabled = true;
+            this.btn_driver_control.Enabled = true;
+            this.btn_order_list.Hint = "";
+            this.btn_driver_control.Hint = "";
+            return _is_ok;
         }
 
         /// <summary>
@@ -778,6 +882,25 @@ namespace BelleNor.CompanyUserPc
             {
                 onReceiveSyncServerPacket((ushort)_what, _obj);
             });
+        }
+
+        /// <summary>
+        /// 로그인 시 받은 동기화 서버에 접속한다. 수신 패킷은 onNotifySyncServer 로 들어온다.
+        /// </summary>
+        private void startSyncServer()
+        {
+            m_sync_server = new ModelSyncServerSsl(AppCore.Instance.SyncServerIP, AppCore.Instance.SyncServerPort);
+            m_sync_server.addObserver(onNotifySyncServer);
+            m_sync_server.start();
+        }
+
+        private void stopSyncServer()
+        {
+            if (m_sync_server == null) return;
+
+            m_sync_server.removeObserver(onNotifySyncServer);
+            m_sync_server.stop();
+            m_sync_server = null;
         }
 
         private void onReceiveSyncServerPacket(ushort _cmd, object _obj)

@@ -263,6 +263,181 @@ namespace BelleNor.CompanyUserPc
             return null;
         }
 
+        /// <summary>
+        /// 주문 수정/복사 창. 저장하거나 닫으면 숨겨지는 주문창을 다시 쓰고, 없으면 최대 갯수까지 만든다.
+        /// </summary>
+        public void showDlgOrder(string _title, long _order_id, bool _is_order_copy)
+        {
+            FormDialog.FormDlgOrder _dlg = getDlgOrder();
+            if (null == _dlg) return;
+
+            _dlg.setDlgBasicData(_title, _order_id, _is_order_copy);
+            _dlg.Show();
+            _dlg.Activate();
+        }
+
+        /// <summary>
+        /// 신규 주문 창 (CTI 수신 번호로 채움)
+        /// </summary>
+        public void showDlgOrder(string _title, int _company_id, string _caller_line, string _cid)
+        {
+            FormDialog.FormDlgOrder _dlg = getDlgOrder();
+            if (null == _dlg) return;
+
+            _dlg.setDlgBasicData(_title, _company_id, _caller_line, _cid);
+            _dlg.Show();
+            _dlg.Activate();
+        }
+
+        private FormDialog.FormDlgOrder getDlgOrder()
+        {
+            _orderDialogList.RemoveAll(_item => _item.IsDisposed);
+
+            FormDialog.FormDlgOrder _dlg = _orderDialogList.FirstOrDefault(_item => !_item.Visible);
+            if (null != _dlg) return _dlg;
+
+            if (Consts.MAX_ORDER_ADD_WND_COUNT <= _orderDialogList.Count)
+            {
+                KnDevexpressFunc.showMessage(string.Format("주문창은 최대 {0}개까지 열 수 있습니다.", Consts.MAX_ORDER_ADD_WND_COUNT), MessageBoxIcon.Information);
+                return null;
+            }
+
+            _dlg = new FormDialog.FormDlgOrder(this);
+            _orderDialogList.Add(_dlg);
+            return _dlg;
+        }
+
+        /// <summary>
+        /// 공지 등록(0)/수정 창
+        /// </summary>
+        public void showDlgNotice(long _nid, ObjNoticeBoard.TARGET_TYPE _target_type)
+        {
+            FormDialog.FormDlgNotice _dlg = new FormDialog.FormDlgNotice(this, _nid, _target_type);
+            _dlg.Show();
+        }
+
+        /// <summary>
+        /// 금일배차 창이 닫힐 때 그 창이 알려 온다.
+        /// </summary>
+        public void closeOrderTodayListForm(FormViewOrderTodayList _form)
+        {
+            if (m_form_view_order_today_list == _form)
+            {
+                m_form_view_order_today_list = null;
+            }
+        }
+
+        /// <summary>
+        /// 효과음 재생. 환경설정에서 켜 둔 효과음만 울린다. STATE_NOTIFY 는 _param 의 주문 상태 음성.
+        /// </summary>
+        private void callback_playSound(PLAY_SOUND_TYPE _type, object _param)
+        {
+            System.IO.Stream _sound = null;
+            switch (_type)
+            {
+                case PLAY_SOUND_TYPE.ORDER_RUN:          if (m_is_use_state_3_sound) _sound = Properties.Resources.order_run; break;
+                case PLAY_SOUND_TYPE.ORDER_STATE_CHANGE: if (m_is_use_state_change_sound) _sound = Properties.Resources.state_change; break;
+                case PLAY_SOUND_TYPE.ORDER_INFO_CHANGE:  if (m_is_use_order_change_sound) _sound = Properties.Resources.info_chage; break;
+                case PLAY_SOUND_TYPE.NOTIFY:             if (m_is_use_notice_sound) _sound = Properties.Resources.notify; break;
+                case PLAY_SOUND_TYPE.MESSAGE_RECV:       if (m_is_use_message_sound) _sound = Properties.Resources.windows_notify_messaging; break;
+                case PLAY_SOUND_TYPE.STATE_NOTIFY:
+                    if (!m_is_use_state_notify_sound || !(_param is ObjOrder.STATE_TYPE)) break;
+                    switch ((ObjOrder.STATE_TYPE)_param)
+                    {
+                        case ObjOrder.STATE_TYPE.ORDER_STATE_2: _sound = Properties.Resources.state_2; break;
+                        case ObjOrder.STATE_TYPE.ORDER_STATE_4: _sound = Properties.Resources.state_4; break;
+                        case ObjOrder.STATE_TYPE.ORDER_STATE_5: _sound = Properties.Resources.state_5; break;
+                        case ObjOrder.STATE_TYPE.ORDER_STATE_6: _sound = Properties.Resources.state_6; break;
+                        case ObjOrder.STATE_TYPE.ORDER_STATE_7: _sound = Properties.Resources.state_7; break;
+                    }
+                    break;
+            }
+            if (null == _sound) return;
+
+            try
+            {
+                System.Media.SoundPlayer _soundPlayer = new System.Media.SoundPlayer(_sound);
+                _soundPlayer.Play();
+            }
+            catch (Exception ex)
+            {
+                AppMain.AppCore.detectException(ex.Message, false, false);
+            }
+        }
+
+        /// <summary>
+        /// 대화상자가 결과를 알려 온다. 환경설정 저장 후에는 효과음 사용 설정을 다시 읽는다.
+        /// </summary>
+        private void onCallbackFormDlg(FormDialog.FormDlgBase.DLG_TYPE _who, object _obj)
+        {
+            switch (_who)
+            {
+                case FormDialog.FormDlgBase.DLG_TYPE.PROGRAM_SETUP:
+                    LoadSoundUsing();
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// 키폰서버로 전화걸기
+        /// </summary>
+        public void makeCall(int _user_id, string _tel_no)
+        {
+            if (null == m_client_socket_keyphone_server || !m_client_socket_keyphone_server.isRunning())
+            {
+                KnDevexpressFunc.showMessage("키폰서버에 연결되어 있지 않습니다.", MessageBoxIcon.Information);
+                return;
+            }
+
+            m_client_socket_keyphone_server.sendMakeCall(_user_id.ToString(), _tel_no);
+        }
+
+        /// <summary>
+        /// 키폰서버 설정창을 열고, 저장하면 저장된 설정으로 키폰서버에 다시 접속한다.
+        /// </summary>
+        public void keyphoneServerSetting()
+        {
+            FormDialog.FormDlgKeyphoneServerConfig _dlg = new FormDialog.FormDlgKeyphoneServerConfig(this);
+            if (DialogResult.OK != _dlg.ShowDialog()) return;
+
+            m_keyphone_server_conf.loadFromLocalConfigFile();
+
+            if (null != m_client_socket_keyphone_server)
+            {
+                m_client_socket_keyphone_server.removeObserver(onNotifyKeyphoneServer);
+                m_client_socket_keyphone_server.stop();
+                m_client_socket_keyphone_server = null;
+            }
+            statusbar_item_keyphone_svr.Caption = "키폰:미사용";
+
+            if (1 != m_keyphone_server_conf.m_keyphone_server_is_use) return;
+
+            m_client_socket_keyphone_server = new ThreadSocketKeyphoneServer(m_keyphone_server_conf.m_keyphone_server_ip, m_keyphone_server_conf.m_keyphone_server_port, m_keyphone_server_conf.m_keyphone_server_login_id);
+            m_client_socket_keyphone_server.addObserver(onNotifyKeyphoneServer);
+            m_client_socket_keyphone_server.start();
+        }
+
+        /// <summary>
+        /// 키폰서버 스레드에서 불린다. 1002: 로그인 응답, 1101: 전화 수신(CID)
+        /// </summary>
+        private void onNotifyKeyphoneServer(int _what, object _obj)
+        {
+            if (!IsHandleCreated) return;
+
+            Invoke((MethodInvoker)delegate ()
+            {
+                switch (_what)
+                {
+                    case 1002:
+                        statusbar_item_keyphone_svr.Caption = string.IsNullOrEmpty(AppMain.AppCore.Instance.TelServerKey) ? "키폰:접속실패" : "키폰:연결";
+                        break;
+                    case 1101:
+                        m_form_cti_view?.setNeedLoadFromDB(true);
+                        break;
+                }
+            });
+        }
+
         #endregion
 
         #region /// 초기화 함수
@@ -449,6 +624,14 @@ namespace BelleNor.CompanyUserPc
             // The status bar shows the agency name and the login id of the signed-in account.
             this.status_login_company.Caption = $"대리점:{AppMain.AppCore.Instance.LoginCompanyObj.company_name}";
             this.status_login_user.Caption = $"계정:{AppMain.AppCore.Instance.LoginUser.m_login_id}";
+        }
+
+        /// <summary>
+        /// 도킹 패널을 초기화 합니다. 수신목록(CTI) 패널은 로드 때 키폰 설정(initControlAuthority)에 따라 보입니다.
+        /// </summary>
+        private void initDock()
+        {
+            this.dockPanel_Item_CtiRecvList.Visibility = DevExpress.XtraBars.Docking.DockVisibility.Hidden;
         }
 
         #endregion

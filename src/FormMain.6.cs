@@ -12,7 +12,6 @@ using System.Net.Http;
 using Lanlabex.Utility;
 using BelleNor.CompanyUserPc.FormView;
 using DevExpress.XtraBars;
-using static BelleNor.CompanyUserPc.Object.ObjCompanyData;
 using DevExpress.XtraWaitForm;
 using System.Windows.Forms;
 

@@ -69,6 +69,14 @@ namespace BelleNor.CompanyUserPc
         }
 
         /// <summary>
+        /// 동기화 서버 로그인 응답(PK_LOGIN_RES.m_result_value) 값
+        /// </summary>
+        public enum LOGIN_RESULT
+        {
+            RES_OK = 1
+        }
+
+        /// <summary>
         /// The values must match the position of each page in the ribbon, since code may select a
         /// page by this index; reordering pages without renumbering selects the wrong one.
         /// </summary>

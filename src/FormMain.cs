@@ -486,6 +486,43 @@ namespace BelleNor.CompanyUserPc
 			Microsoft.Win32.SystemEvents.TimeChanged += new EventHandler(SystemEvents_TimeChanged);
 		}
 
+		// 모든 창 닫기 (탭뷰의 창들)
+		private void status_button_close_all_tab_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			foreach (Form _child in this.MdiChildren)
+			{
+				_child.Close();
+			}
+		}
+
+		// 알림창이 뜰 때 메세지/공지 효과음
+		private void alertControl_BeforeFormShow(object sender, AlertFormEventArgs e)
+		{
+			object _tag = e.AlertForm.Info.Tag;
+			if (_tag is ObjTalkMessage)
+				callback_playSound(PLAY_SOUND_TYPE.MESSAGE_RECV, _tag);
+			else if (_tag is ObjNoticeBoard)
+				callback_playSound(PLAY_SOUND_TYPE.NOTIFY, _tag);
+		}
+
+		// 알림창 클릭: 받은 쪽지는 대화창, 공지는 공지창을 연다.
+		private void alertControl_AlertClick(object sender, AlertClickEventArgs e)
+		{
+			if (e.Info.Tag is ObjTalkMessage)
+			{
+				ObjTalkMessage _msg = (ObjTalkMessage)e.Info.Tag;
+				if (ObjTalkMessage.MESSAGE_DIRECTION.DRIVER_TO_COMPANY == _msg.getMessageDirection())
+					new FormDlgTalkMessageFromDriver(this, _msg).Show();
+				else if (ObjTalkMessage.MESSAGE_DIRECTION.SHOP_TO_COMPANY == _msg.getMessageDirection())
+					new FormDlgTalkMessageFromShop(this, _msg.from_id).Show();
+			}
+			else if (e.Info.Tag is ObjNoticeBoard)
+			{
+				ObjNoticeBoard _notice = (ObjNoticeBoard)e.Info.Tag;
+				showDlgNotice(_notice.nid, (ObjNoticeBoard.TARGET_TYPE)_notice.target_type_cd);
+			}
+		}
+
 		#endregion
 
 		/// <summary>
@@ -544,9 +581,9 @@ namespace BelleNor.CompanyUserPc
 
 		public bool  AskProgramClosing()
 		{
-			// In Login or Unknown mode, closing goes ahead without a confirmation prompt.
+			// In Login or None mode, closing goes ahead without a confirmation prompt.
 			if (AppCore.Instance.CurrentAppMode == AppCore.ApplicationLaunchMode.Login ||
-				AppCore.Instance.CurrentAppMode == AppCore.ApplicationLaunchMode.Unknown)
+				AppCore.Instance.CurrentAppMode == AppCore.ApplicationLaunchMode.None)
 			{ // 기본 모드에서는 안물어봄
 				return true;
 			}

@@ -839,6 +839,15 @@ namespace BelleNor.CompanyUserPc.AppMain
             [BelleNor.CompanyUserPc.Attributes.EnumDisplayName("다크 모드")]
             DARK,
         }
+        /// <summary>
+        /// Bits of the level-1 company's config flag (LoginUser.m_company_lev_1_config_flag) that
+        /// deeper levels read. VAN use takes the bit that ObjCompany.COMPANY_CONFIG_FLAG skips.
+        /// </summary>
+        public enum COMPANY_LEV_1_CONFIG_FLAG
+        {
+            MASK_VAN_USE = 32768,
+            MASK_COMPANY_MOVE = (int)ObjCompany.COMPANY_CONFIG_FLAG.USING_SUB_COMPANY_DRVSHP_CHANGE_COMPANY,
+        }
         public enum ApplicationLaunchMode
         {
             None,
@@ -855,6 +864,8 @@ namespace BelleNor.CompanyUserPc.AppMain
             KAKAO,
             NAVER,
         }
+        // 오더 창이 처음 여는 탭 (default_order_dlg_tab_type)
+        public enum OrderDlgType { DELIVERY_NORMAL_ORDER, }
         public enum TenantType
         {
             [Description("영웅배송")]

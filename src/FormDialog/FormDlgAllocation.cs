@@ -62,7 +62,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                 // back to an int.
                 Lanlabex.Utility.KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_driver_state, type.ToString(), ObjDriver.getStateString(type));
             }
-            Lanlabex.Utility.KnDevexpressFunc.ComboBoxSetSelectByKey(this.ctr_cbx_driver_state, ((int)ObjDriver.STATE_TYPE.BUSY).ToString(), true);
+            Lanlabex.Utility.KnDevexpressFunc.ComboBoxSetSelectByKey(this.ctr_cbx_driver_state, ((int)ObjDriver.STATE_TYPE.RUNNING).ToString(), true);
             // 검색 종류
             Lanlabex.Utility.KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_search_type, "0", "기사닉네임");
             Lanlabex.Utility.KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_search_type, "1", "휴대폰번호");

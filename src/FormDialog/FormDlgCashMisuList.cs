@@ -11,6 +11,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using Lanlabex.Utility;
 using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.Extension;
+using BelleNor.CompanyUserPc.Model;
 using static BelleNor.CompanyUserPc.Model.ModelDBServer;
 using BelleNor.CompanyUserPc.Object;
 using BelleNor.CompanyUserPc.Properties;

@@ -16,7 +16,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
         {
             InitializeComponent();
 
-            setBaseFormData(_parent, null, DLG_TYPE.TYPE_NORMAL, isSingleTon: false);
+            setBaseFormData(_parent, null, DLG_TYPE.TYPE_NORMAL);
             KnUtil.setDlgLocationParentCenter(_parent, this);
 
             if (_title != "")

@@ -84,7 +84,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
       m_obj_selected_company = new global::BelleNor.CompanyUserPc.Object.ObjCompany();
       this.InitializeComponent();
       this.ControlBox = true;
-      this.setBaseFormData(_parent, (object) null, FormDlgBase.DLG_TYPE.COMPANY_USER_ADD, false);
+      this.setBaseFormData(_parent, null, FormDlgBase.DLG_TYPE.COMPANY_USER_ADD, false);
       KnUtil.setDlgLocationParentCenter(_parent, (Form) this);
       this.m_load_object_key = _obj_key;
       this.m_onChangeObjectDelegate = _callback;

@@ -256,7 +256,7 @@ namespace BelleNor.CompanyUserPc.FormDialog {
             foreach (ObjDriver.STATE_TYPE state in Enum.GetValues(typeof(ObjDriver.STATE_TYPE))) {
                 // NONE and HANDLE are never offered, so staff cannot pick either state in this
                 // dialog.
-                if( ObjDriver.STATE_TYPE.NONE == state || ObjDriver.STATE_TYPE.HANDLE == state ) continue;
+                if( ObjDriver.STATE_TYPE.All == state ) continue;
                 KnDevexpressFunc.ComboBoxAddItem(ctr_cbx_state_cd, ((int)state).ToString(), ObjDriver.getStateString((int)state));
             }
             // A new driver starts in the RUNNING state.

@@ -122,7 +122,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                 return;
             }
 
-            ulong loginKey = AppMain.AppCore.Instance.LoginKey;
+            string loginKey = AppMain.AppCore.Instance.LoginKey;
             int company_id = m_obj_selected_company.company_id;
 
             using (ModelDBServer.MyDbConnection conn = ModelDBServer.getConnection())
@@ -225,7 +225,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
             getGridView_deduct_DataSource().Clear();
 
 
-            ulong loginKey = AppMain.AppCore.Instance.LoginKey;
+            string loginKey = AppMain.AppCore.Instance.LoginKey;
 
             using (ModelDBServer.MyDbConnection conn = ModelDBServer.getConnection())
             {

@@ -101,9 +101,9 @@ namespace BelleNor.CompanyUserPc.FormDialog
 
             // Keys are the MapType integer values as strings. LoadMapType selects by these keys
             // and SaveMapType parses them back.
-            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_map_type, ((int)AppMain.AppCore.MapType.KAKAO).ToString(), "카카오");
-            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_map_type, ((int)AppMain.AppCore.MapType.NAVER).ToString(), "네이버");
-            KnDevexpressFunc.ComboBoxSetSelectByKey(this.ctr_cbx_map_type, ((int)AppMain.AppCore.MapType.KAKAO).ToString(), true);
+            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_map_type, ((int)AppMain.AppCore.MapVendor.KAKAO).ToString(), "카카오");
+            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_map_type, ((int)AppMain.AppCore.MapVendor.NAVER).ToString(), "네이버");
+            KnDevexpressFunc.ComboBoxSetSelectByKey(this.ctr_cbx_map_type, ((int)AppMain.AppCore.MapVendor.KAKAO).ToString(), true);
 
             // 스킨
             foreach (int _value in Enum.GetValues(typeof(AppMain.AppCore.SkinMode)))
@@ -188,7 +188,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
             }
             else
             {
-                KnDevexpressFunc.ComboBoxSetSelectByKey(this.ctr_cbx_skin, ((int)AppMain.AppCore.SkinMode.LANLABEX).ToString(), true);
+                KnDevexpressFunc.ComboBoxSetSelectByKey(this.ctr_cbx_skin, ((int)AppMain.AppCore.SkinMode.LIGHT).ToString(), true);
             }
         }
 
@@ -217,7 +217,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
             if (model_device != null)
             {
                 // Falls back to Kakao when no map type is stored.
-                int map_type = model_device.readConfigInt(Model.ModelDevice.DEVICE_SECTION.PROGRAM_SETUP.ToString(), AppMain.AppCore.Instance.LoginUser.m_login_id, "map_type", ((int)AppMain.AppCore.MapType.KAKAO));
+                int map_type = model_device.readConfigInt(Model.ModelDevice.DEVICE_SECTION.PROGRAM_SETUP.ToString(), AppMain.AppCore.Instance.LoginUser.m_login_id, "map_type", ((int)AppMain.AppCore.MapVendor.KAKAO));
                 KnDevexpressFunc.ComboBoxSetSelectByKey(this.ctr_cbx_map_type, map_type.ToString(), true);
             }
         }

@@ -23,7 +23,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
 
 		public FormDlgReceiverComboboxSelector(Form _parent=null, string _title = "", ArrayList _item_list=null, string _default_selected_key="")
 		{
-			setBaseFormData(_parent);
+			setBaseFormData(_parent, null);
 			InitializeComponent();
 
 			if (_title != null && 0 < _title.Length)

@@ -37,7 +37,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
 
         public FormDlgSessionTimeoutSetting(Form _parent)
 		{
-			setBaseFormData(_parent);
+			setBaseFormData(_parent, null);
 			InitializeComponent();
 			
 			KnUtil.setDlgLocationParentCenter(_parent, this);

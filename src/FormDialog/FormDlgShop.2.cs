@@ -643,7 +643,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                                           , Model.ObjWebMapSearchResult _data)
         {
             // 상점 위치가 선택된 경우에만 처리.
-            if (FormDlgMapSearch.RESULT_POS_TYPE.LOCATE != _pos_type)
+            if (FormDlgMapSearch.RESULT_POS_TYPE.ADDRESS != _pos_type)
             {
                 // Results of any other position type are ignored by this dialog.
                 return;

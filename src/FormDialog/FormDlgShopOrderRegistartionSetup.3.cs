@@ -69,7 +69,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
         {
             // Only companies of the franchise head office type are offered as the profit share
             // target.
-            FormPopupCompanySelect ctrCompanySelectForm = new FormPopupCompanySelect(this, ObjCompany.COMPANY_TYPE.프랜차이즈본사, 0, 0)
+            FormPopupCompanySelect ctrCompanySelectForm = new FormPopupCompanySelect(this, -1, 0, (int)ObjCompany.COMPANY_TYPE.프랜차이즈본사)
             {
                 Location = PointToScreen(this.ctr_cbx_profit_share_biz_person_type_cd.Location)
             };

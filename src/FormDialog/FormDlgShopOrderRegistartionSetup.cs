@@ -1,3 +1,4 @@
+using static BelleNor.CompanyUserPc.FormDialog.FormDlgShopOrderSetup;
 using System;
 using System.Data;
 using System.Windows.Forms;

@@ -708,7 +708,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                 // 0, 1 and 2.
                 obj_file.file_id = file_seq++;
 
-                var rlt = obj_file.saveToWeb();
+                obj_file.saveToWeb();
             }
 
             return true;

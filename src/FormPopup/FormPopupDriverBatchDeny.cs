@@ -9,6 +9,7 @@ using Newtonsoft.Json;
 using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.Extension;
 using BelleNor.CompanyUserPc.Helper;
+using BelleNor.CompanyUserPc.Model;
 using static BelleNor.CompanyUserPc.Model.ModelDBServer;
 using BelleNor.CompanyUserPc.Object;
 using BelleNor.CompanyUserPc.Properties;

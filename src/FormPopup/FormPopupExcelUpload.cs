@@ -20,6 +20,15 @@ namespace BelleNor.CompanyUserPc.FormPopup
 {
     public partial class FormPopupExcelUpload : FormPopupBase
     {
+        /// <summary>
+        /// The company kind the company popup searches for (its company_type parameter).
+        /// </summary>
+        private enum CS_TYPE
+        {
+            TYPE_AGENCY = (int)ObjCompany.COMPANY_TYPE.NORMAL,
+            TYPE_BRAND = (int)ObjCompany.COMPANY_TYPE.FRANCHISE,
+        }
+
         private int m_selected_company_id = 0;          //선택한 회사 또는 대리점
         private int m_selected_brand_company_id = 0;    //선택한 브랜드 회사 ID
         private int m_upload_type = 0;

@@ -297,7 +297,7 @@ namespace BelleNor.CompanyUserPc.FormView
             try
             {
                 // 하위 대리점 포함 Validation 체크
-                if (ctr_cbx_company_select.UCSelectedObject.company_level_cd == (int)ObjMemuDelegate.CompanyLevelCode.AREA)
+                if (ctr_cbx_company_select.UCSelectedObject.company_level_cd == (int)ObjCompany.COMPANY_LEVEL.Level2)
                 {
                     // Area-level agencies may not be searched together with their sub-agencies.
                     // The search stops before any parameters are built.

@@ -795,7 +795,7 @@ namespace BelleNor.CompanyUserPc.FormView
                 KnDevexpressFunc.ComboBoxAddItem(ctr_cbx_driver_state, value.ToString(), ObjDriver.getStateString(value));
             }
             // The default state filter is WORK.
-            KnDevexpressFunc.ComboBoxSetSelectByKey(ctr_cbx_driver_state, ((int)ObjDriver.STATE_TYPE.WORK).ToString(), true);
+            KnDevexpressFunc.ComboBoxSetSelectByKey(ctr_cbx_driver_state, ((int)ObjDriver.STATE_TYPE.RUNNING).ToString(), true);
 
             // These keys are sent as nation_code as-is. "000" is the entry for all.
             KnDevexpressFunc.ComboBoxAddItem(ctr_cbx_nation_code, "000", "전체");

@@ -14,13 +14,11 @@ using BelleNor.CompanyUserPc.FormDialog;
 using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.Object;
 using static BelleNor.CompanyUserPc.Object.ObjNoticeBoard;
-using static BelleNor.CompanyUserPc.Object.ObjTerritory;
 using BelleNor.CompanyUserPc.Model;
 using System.Device.Location;
 using System.Web;
 using System.Diagnostics;
 using BelleNor.CompanyUserPc.Extension;
-using static BelleNor.CompanyUserPc.Object.ObjEmployee;
 using System.Net.Mime;
 
 namespace BelleNor.CompanyUserPc.FormView

@@ -89,7 +89,7 @@ namespace BelleNor.CompanyUserPc.FormView
             bool driver_deduction_visible = false;
             // The deduction, premium and refund columns and their sums appear only for companies
             // of level 1 or lower whose user is at least COMPANY_ADMIN.
-            if (AppCore.Instance.LoginCompanyObj.company_level_cd <= 1 && AppCore.Instance.LoginUser.getAuthorityLevel() >= ObjCompanyUserAuthority.AUTH_LEVEL.COMPANY_ADMIN)
+            if (AppCore.Instance.LoginCompanyObj.company_level_cd <= 1 && AppCore.Instance.LoginUser.getAuthorityLevel() >= ObjCompanyUserAuthority.AUTHORITY_LEVEL.COMPANY_ADMIN)
             {
                 driver_deduction_visible = true;
             }

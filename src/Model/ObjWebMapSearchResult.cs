@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using static Lanlabex.Utility.KnUtil;
-using static Lanlabex.Utility.KnJson;
 using BelleNor.CompanyUserPc.AppMain;
 
 namespace BelleNor.CompanyUserPc.Model

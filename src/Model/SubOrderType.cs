@@ -1,5 +1,4 @@
 using static Lanlabex.Utility.KnUtil;
-using static Lanlabex.Utility.KnJson;
 using BelleNor.CompanyUserPc.AppMain;
 
 namespace BelleNor.CompanyUserPc.Model

@@ -28,11 +28,18 @@ namespace BelleNor.CompanyUserPc.Object
         public enum PROC_STATE
         {
             REQUEST = 0, // 요청
-            SEND    = 1, // 송금
+            SENDING = 1, // 송금
             HOLD    = 2, // 대기
             ERROR   = 7, // 에러
             CANCEL  = 8, // 취소
-            DELETE  = 9  // 삭제
+            DELETED = 9  // 삭제
+        };
+
+        // is_work 값
+        public enum YN
+        {
+            NO = 0,
+            YES = 1,
         };
 
         /// <summary>
@@ -364,7 +371,7 @@ namespace BelleNor.CompanyUserPc.Object
                 case PROC_STATE.REQUEST:
                     return "요청";
 
-                case PROC_STATE.SEND:
+                case PROC_STATE.SENDING:
                     return "송금";
 
                 case PROC_STATE.HOLD:
@@ -376,7 +383,7 @@ namespace BelleNor.CompanyUserPc.Object
                 case PROC_STATE.CANCEL:
                     return "취소";
 
-                case PROC_STATE.DELETE:
+                case PROC_STATE.DELETED:
                     return "삭제";
             }
 
@@ -390,7 +397,7 @@ namespace BelleNor.CompanyUserPc.Object
                 case PROC_STATE.REQUEST:
                     return Properties.Resources.additem_16x16;
 
-                case PROC_STATE.SEND:
+                case PROC_STATE.SENDING:
                     return Properties.Resources.state_running_16x16;
 
                 case PROC_STATE.HOLD:
@@ -402,7 +409,7 @@ namespace BelleNor.CompanyUserPc.Object
                 case PROC_STATE.CANCEL:
                     return Properties.Resources.state_stop_16x16;
 
-                case PROC_STATE.DELETE:
+                case PROC_STATE.DELETED:
                     return Properties.Resources.state_del_16x16;
             }
 

@@ -83,7 +83,16 @@ namespace BelleNor.CompanyUserPc.Object
 			[EnumDisplayName("프랜차이즈")]
 			FRANCHISE = 1,
 			[EnumDisplayName("직영")]
-			DIRECT = 2
+			DIRECT = 2,
+			// 업체 창과 상점 설정 창이 부르는 이름
+			[EnumDisplayName("직영")]
+			Directly = DIRECT,
+			[EnumDisplayName("프랜차이즈")]
+			Brench = FRANCHISE,
+			[EnumDisplayName("일반")]
+			Control = NORMAL,
+			[EnumDisplayName("프랜차이즈")]
+			프랜차이즈본사 = FRANCHISE
 		}
 
 		[Flags]
@@ -194,7 +203,20 @@ namespace BelleNor.CompanyUserPc.Object
 			STOP = 2,
 			[EnumDisplayName("삭제")]
 			[EnumDisplayImage("state_del_16x16")]
-			DELETE = 9
+			DELETE = 9,
+			// 업체 창과 보고서 화면이 부르는 이름
+			[EnumDisplayName("운영")]
+			[EnumDisplayImage("state_running_16x16")]
+			Normal = RUNNING,
+			[EnumDisplayName("운영")]
+			[EnumDisplayImage("state_running_16x16")]
+			RUN = RUNNING,
+			[EnumDisplayName("대기")]
+			[EnumDisplayImage("state_ready_16x16")]
+			Onetime = READY,
+			[EnumDisplayName("정지")]
+			[EnumDisplayImage("state_stop_16x16")]
+			Stop = STOP
 		}
 
 		// 트리/그리드 컬럼 이름

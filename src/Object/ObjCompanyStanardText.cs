@@ -14,6 +14,12 @@ namespace BelleNor.CompanyUserPc.Object
     /// </summary>
     public class ObjCompanyStanardText
     {
+        // 그리드 열 이름
+        public static class table_key
+        {
+            public const string standard_text = "standard_text";
+        }
+
         public int m_company_id;		//소파트너 아이디
         public int m_view_seq;		//표시순서
         public string m_standard_text;	//상용문구

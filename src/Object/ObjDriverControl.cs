@@ -14,6 +14,16 @@ namespace BelleNor.CompanyUserPc.Object
     public class ObjDriverControl
     {
         /// <summary>
+        /// 관제 창의 기사 활동 상태 값(ObjDriver.WORKING_STATE 의 마감/활동/휴식). changeWorkingState(int, int) 에 바로 넘긴다.
+        /// </summary>
+        public static class eWorkingState
+        {
+            public const int NOT_DELIVERY = (int)ObjDriver.WORKING_STATE.FINISH;
+            public const int NORMAL = (int)ObjDriver.WORKING_STATE.ACTIVE;
+            public const int PAUSE = (int)ObjDriver.WORKING_STATE.BREAK;
+        }
+
+        /// <summary>
         /// 업체 ID 변수
         /// </summary>
         public int company_id;

@@ -22,7 +22,8 @@ namespace BelleNor.CompanyUserPc.Object
         {
             SHOP = 1,
             DRIVER = 2,
-            BIZ_OPEN_NUM = 3
+            BIZ_OPEN_NUM = 3,
+            BIZ = BIZ_OPEN_NUM
         }
 
         /// <summary>

@@ -38,7 +38,20 @@ namespace BelleNor.CompanyUserPc.Object
     {
       TO_TARGET,
       IN_COMPANY,
-      INCLUDE_SUB_COMPANY
+      INCLUDE_SUB_COMPANY,
+      SELECT = TO_TARGET,                // 고른 대상에게
+      ALL = IN_COMPANY,                  // 대상을 고르지 않으면 소속 전체
+      INCLUDE_SUB = INCLUDE_SUB_COMPANY
+    }
+
+    /// <summary>
+    /// 공지 창의 상태 선택 값(STATE_TYPE 과 같은 state_cd).
+    /// </summary>
+    public enum STATE_CODE
+    {
+      WAIT = STATE_TYPE.NORMAL,
+      VALID = STATE_TYPE.TEMP,
+      DELETE = STATE_TYPE.DELETE
     }
 
     /// <summary>

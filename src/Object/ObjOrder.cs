@@ -79,6 +79,17 @@ namespace BelleNor.CompanyUserPc.Object
         }
 
         /// <summary>
+        /// shop_cost_pay_type_cd 값 (getShopCostPayType 과 같은 이름).
+        /// </summary>
+        public enum SHOP_COST_PAY_TYPE
+        {
+            [EnumDisplayName("적립금")]
+            CASH_POINT = 0, // 상점 적립금에서 차감
+            [EnumDisplayName("현금")]
+            CASH = 1,       // 현장(현금) 결제
+        }
+
+        /// <summary>
         /// driver_order_flag 비트: 현금 오더의 고객 현금을 기사가 받음.
         /// </summary>
         public const int DRIVER_ORDER_FLAG_CASH_ORDER_RECV_DRIVER_CASH = 4096;
@@ -1177,6 +1188,8 @@ namespace BelleNor.CompanyUserPc.Object
         }
 
         //--------------------------------------------------------------------------------------------------------------
+        public static string getStateString(STATE_TYPE _state) { return getStateString((int)_state); }
+
         public static Bitmap getStateImage(int _state_cd)
         {
             switch ((STATE_TYPE)_state_cd)

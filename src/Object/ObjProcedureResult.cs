@@ -8,7 +8,7 @@ namespace BelleNor.CompanyUserPc.Object
     /// Holds the code, value and message returned by a stored procedure call; RESULT_OK marks
     /// success.
     /// </summary>
-    public class ObjProcedureResult
+    public class ObjProcedureResult : ObjBase
     {
         public const int RESULT_OK = 1;
 

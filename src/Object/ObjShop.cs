@@ -29,13 +29,13 @@ namespace BelleNor.CompanyUserPc.Object
         }
 
         /// <summary>
-        /// 상태 변경 버튼이 쓰는 state_cd 값.
+        /// 상태 변경 버튼과 목록 조건이 int 로 바로 쓰는 state_cd 값.
         /// </summary>
-        public enum TYPE
+        public static class TYPE
         {
-            READY = 0,
-            RUNNING = 1,
-            STOP = 2,
+            public const int READY = (int)STATE_TYPE.WAIT;
+            public const int RUNNING = (int)STATE_TYPE.RUNNING;
+            public const int STOP = (int)STATE_TYPE.STOP;
         }
 
         /// <summary>
@@ -55,6 +55,21 @@ namespace BelleNor.CompanyUserPc.Object
             FRANCHISE = 1,
             [EnumDisplayName("직영")]
             DIRECT = 2,
+        }
+
+        /// <summary>
+        /// shop_tax_management_kind_cd 값.
+        /// </summary>
+        public enum SHOP_TAX_MANAGEMENT_KIND_CD
+        {
+            [EnumDisplayName("미사용")]
+            NONE = 0,
+            [EnumDisplayName("일반과세")]
+            GENERAL = 1,
+            [EnumDisplayName("간이과세")]
+            SIMPLIFIED = 2,
+            [EnumDisplayName("면세")]
+            TAX_FREE = 3,
         }
 
         public enum DIRECT_MANAGEMENT_AGREED

@@ -17,6 +17,14 @@ namespace BelleNor.CompanyUserPc.Object
         /// </summary>
         public ObjShopOrderRegistrationSetting() { initObj(); }
 
+        // order_bind_option_flag 값
+        [Flags]
+        public enum ORDER_BIND_OPTION_FLAG
+        {
+            DEFAULT = 0,
+            ORDER_BIND_DISCOUNT_COST = 1, // 묶음 주문 할인액 사용
+        }
+
         // db column list
 
         public int              shop_id;                                   

@@ -14,6 +14,14 @@ namespace BelleNor.CompanyUserPc.Object
     {
         public ObjShopPaymentPgSetting() { initObj(); }
 
+        // 상점 정산금 충전 PG사 코드
+        public enum CHARGE_COPANY_CD
+        {
+            DANAL_CASHBEE = 1, // 다날PG
+            KICC = 2,
+            NICEPAY = 3,
+        }
+
         // db column list
         public int shop_id;         //상점 ID
         public string shop_login_id; // PG 로그인 아이디

@@ -5,7 +5,6 @@ using System.Data;
 using System.Web;
 
 using Lanlabex.Utility;
-using Lanlabex.Utility.JsonNet;
 
 using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.Model;

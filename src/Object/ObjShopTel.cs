@@ -3,7 +3,6 @@ using System;
 using System.Data;
 
 using Lanlabex.Utility;
-using Lanlabex.Utility.JsonNet;
 
 
 using BelleNor.CompanyUserPc.AppMain;

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -113,9 +112,20 @@ namespace Lanlabex.Utility
         }
 
         /// <summary>
-        /// Reports an exception's message: shown when _isShow, appended to the log when _isSaveLog.
+        /// Reports an exception's message from code that must not open a window (socket threads):
+        /// it is appended to the log only.
         /// </summary>
-        public static void detectException(string _message, bool _isShow = false, bool _isSaveLog = false)
+        public static void detectException(string _message)
+        {
+            detectException(_message, false, true);
+        }
+
+        /// <summary>
+        /// Reports an exception's message: shown when _isShow, appended to the log when _isSaveLog.
+        /// The flags have no defaults: with defaults, a one-argument call in a file that imports
+        /// both this class and AppCore statically would be ambiguous.
+        /// </summary>
+        public static void detectException(string _message, bool _isShow, bool _isSaveLog)
         {
             if (_isSaveLog)
             {
@@ -151,7 +161,7 @@ namespace Lanlabex.Utility
             GridViewExtension.SetCommonStyle(_view, _font);
         }
 
-        public static void gridviewColumnClearAll(this GridView _view)
+        public static void gridviewColumnClearAll(GridView _view)
         {
             if (_view == null)
             {
@@ -166,7 +176,7 @@ namespace Lanlabex.Utility
         /// columns (ids, codes, the area shares the cost cells print) that rows carry but the grid
         /// does not show. _readonly stops in-place editing when the view is made editable.
         /// </summary>
-        public static GridColumn gridviewColumnAdd(this GridView _view, string _caption, string _field_name, int _width,
+        public static GridColumn gridviewColumnAdd(GridView _view, string _caption, string _field_name, int _width,
             bool _editable = true, HorzAlignment _halign = HorzAlignment.Default, bool _allow_focus = true,
             bool _showButton = false, bool _readonly = false)
         {
@@ -184,7 +194,7 @@ namespace Lanlabex.Utility
         /// The form the excel upload grid uses: a minimum width, visibility, read-only and whether
         /// the user may drag the column elsewhere.
         /// </summary>
-        public static GridColumn gridviewColumnAdd(this GridView _view, string _caption, string _field_name, int minWidth,
+        public static GridColumn gridviewColumnAdd(GridView _view, string _caption, string _field_name, int minWidth,
             bool visible, HorzAlignment _halign, bool readOnly, bool allowReorder)
         {
             GridColumn column = GridViewExtension.AddColumn(_view, _caption, _field_name, minWidth, _halign, visible, true, !readOnly, true, "", null);
@@ -199,9 +209,24 @@ namespace Lanlabex.Utility
         }
 
         /// <summary>
+        /// The form with explicit options: whether the user may move, edit and sort the column,
+        /// and a display format ("" keeps the default).
+        /// </summary>
+        public static GridColumn gridviewColumnAdd(GridView _view, string _caption, string _field_name, int _width,
+            bool _visible, HorzAlignment _halign, bool isAllowMove, bool isAllowEdit, bool isAllowSort, string formatString = "")
+        {
+            GridColumn column = GridViewExtension.AddColumn(_view, _caption, _field_name, _width, _halign, _visible, isAllowSort, isAllowEdit, true, formatString, null);
+            if (column != null)
+            {
+                column.OptionsColumn.AllowMove = isAllowMove;
+            }
+            return column;
+        }
+
+        /// <summary>
         /// Adds a check box column. _editable lets the user tick it when the view is editable.
         /// </summary>
-        public static GridColumn gridviewCheckColumnAdd(this GridView _view, string _caption, string _field_name, int _width,
+        public static GridColumn gridviewCheckColumnAdd(GridView _view, string _caption, string _field_name, int _width,
             bool _visible, HorzAlignment _halign, bool _allow_focus, bool _editable)
         {
             GridColumn column = GridViewExtension.AddColumn(_view, _caption, _field_name, _width, _halign, _visible, true, _editable, true, "", new RepositoryItemCheckEdit());
@@ -216,7 +241,7 @@ namespace Lanlabex.Utility
         /// <summary>
         /// Adds a footer summary to the field's column and turns the footer on.
         /// </summary>
-        public static void gridviewViewSummaryAdd(this GridView _view, string _field_name, SummaryItemType _summary_type, string _display_format)
+        public static void gridviewViewSummaryAdd(GridView _view, string _field_name, DevExpress.Data.SummaryItemType _summary_type, string _display_format)
         {
             if (_view == null)
             {
@@ -263,7 +288,7 @@ namespace Lanlabex.Utility
 
         #region tree list
 
-        public static void treelistSetCommonStyle(this TreeList _tree, Font _font)
+        public static void treelistSetCommonStyle(TreeList _tree, Font _font)
         {
             if (_tree == null)
             {
@@ -279,7 +304,7 @@ namespace Lanlabex.Utility
             }
         }
 
-        public static void treelistColumnClearAll(this TreeList _tree)
+        public static void treelistColumnClearAll(TreeList _tree)
         {
             if (_tree == null)
             {
@@ -291,7 +316,7 @@ namespace Lanlabex.Utility
         /// <summary>
         /// Adds a column bound to the field, its header centred and its cells aligned as asked.
         /// </summary>
-        public static TreeListColumn treelistColumnAdd(this TreeList _tree, string _caption, string _field_name, int _width,
+        public static TreeListColumn treelistColumnAdd(TreeList _tree, string _caption, string _field_name, int _width,
             bool _visible, HorzAlignment _halign, bool _allow_focus, bool _editable)
         {
             if (_tree == null)
@@ -342,7 +367,7 @@ namespace Lanlabex.Utility
         /// Adds a key/value entry. Keys and values are kept as text; a null key stays null, so a
         /// null-key entry and a ""-key entry are different entries.
         /// </summary>
-        public static KnDevExpressComboItem ComboBoxAddItem(this ComboBoxEdit _cbx, object _key, object _value)
+        public static KnDevExpressComboItem ComboBoxAddItem(ComboBoxEdit _cbx, object _key, object _value)
         {
             if (_cbx == null)
             {
@@ -366,10 +391,10 @@ namespace Lanlabex.Utility
 
         /// <summary>
         /// Selects the first entry whose key equals the key's text (a null key matches only a null
-        /// key). When none matches, _select_first_when_none selects the first entry; otherwise the
+        /// key). When none matches, inCaseNotFoundSelectFirst selects the first entry; otherwise the
         /// selection stays. Returns whether an entry with the key was found.
         /// </summary>
-        public static bool ComboBoxSetSelectByKey(this ComboBoxEdit _cbx, object _key, bool _select_first_when_none = false)
+        public static bool ComboBoxSetSelectByKey(ComboBoxEdit _cbx, object _key, bool inCaseNotFoundSelectFirst = false)
         {
             if (_cbx == null)
             {
@@ -385,7 +410,7 @@ namespace Lanlabex.Utility
                     return true;
                 }
             }
-            if (_select_first_when_none && 0 < _cbx.Properties.Items.Count)
+            if (inCaseNotFoundSelectFirst && 0 < _cbx.Properties.Items.Count)
             {
                 _cbx.SelectedIndex = 0;
             }
@@ -396,7 +421,7 @@ namespace Lanlabex.Utility
         /// The selected entry's key; "" when nothing (or no key/value entry) is selected. A
         /// null-key entry gives null.
         /// </summary>
-        public static string ComboBoxGetSelectedItemKey(this ComboBoxEdit _cbx)
+        public static string ComboBoxGetSelectedItemKey(ComboBoxEdit _cbx)
         {
             KnDevExpressComboItem item = (_cbx == null) ? null : _cbx.SelectedItem as KnDevExpressComboItem;
             return (item == null) ? "" : item.m_key;
@@ -405,7 +430,7 @@ namespace Lanlabex.Utility
         /// <summary>
         /// The selected entry's shown text; "" when nothing is selected.
         /// </summary>
-        public static string ComboBoxGetSelectedItemValue(this ComboBoxEdit _cbx)
+        public static string ComboBoxGetSelectedItemValue(ComboBoxEdit _cbx)
         {
             KnDevExpressComboItem item = (_cbx == null) ? null : _cbx.SelectedItem as KnDevExpressComboItem;
             return (item == null) ? "" : (item.m_value ?? "");
@@ -451,6 +476,21 @@ namespace Lanlabex.Utility
             if (_handler != null)
             {
                 item.ItemClick += _handler;
+            }
+            return item;
+        }
+
+        /// <summary>
+        /// A popup menu button without an image that opens _drop_down_menu as its drop-down when
+        /// one is given (null gives a plain button).
+        /// </summary>
+        public static BarButtonItem createPopupmenuButton(string _caption, string _name, PopupMenu _drop_down_menu, ItemClickEventHandler _handler, bool _begin_group = false)
+        {
+            BarButtonItem item = createPopupmenuButton(_caption, _name, (Image)null, _handler, _begin_group);
+            if (_drop_down_menu != null)
+            {
+                item.ButtonStyle = BarButtonStyle.DropDown;
+                item.DropDownControl = _drop_down_menu;
             }
             return item;
         }

@@ -31,7 +31,7 @@ namespace Lanlabex.Utility
             insureTableColumn(_des_table, _column_name, _column_type);
         }
 
-        public static void insureTableColumn(this DataTable _des_table, string _column_name, Type _column_type)
+        public static void insureTableColumn(DataTable _des_table, string _column_name, Type _column_type)
         {
             if (_des_table == null || string.IsNullOrEmpty(_column_name))
             {
@@ -47,7 +47,7 @@ namespace Lanlabex.Utility
         /// Writes one value. A column the row's table lacks is skipped, and null is stored as
         /// DBNull.
         /// </summary>
-        public static void setDataRowData(this DataRow _des_row, string _column_name, object _value)
+        public static void setDataRowData(DataRow _des_row, string _column_name, object _value)
         {
             if (_des_row == null || !_des_row.Table.Columns.Contains(_column_name))
             {
@@ -70,7 +70,7 @@ namespace Lanlabex.Utility
             return (value == DBNull.Value) ? null : value;
         }
 
-        public static int getDataRowInt32(this DataRow _src_row, string _column_name)
+        public static int getDataRowInt32(DataRow _src_row, string _column_name)
         {
             object value = getDataRowValue(_src_row, _column_name);
             if (value == null)
@@ -87,7 +87,7 @@ namespace Lanlabex.Utility
             }
         }
 
-        public static long getDataRowInt64(this DataRow _src_row, string _column_name)
+        public static long getDataRowInt64(DataRow _src_row, string _column_name)
         {
             object value = getDataRowValue(_src_row, _column_name);
             if (value == null)
@@ -104,7 +104,7 @@ namespace Lanlabex.Utility
             }
         }
 
-        public static double getDataRowDouble(this DataRow _src_row, string _column_name)
+        public static double getDataRowDouble(DataRow _src_row, string _column_name)
         {
             object value = getDataRowValue(_src_row, _column_name);
             if (value == null)
@@ -121,7 +121,7 @@ namespace Lanlabex.Utility
             }
         }
 
-        public static string getDataRowString(this DataRow _src_row, string _column_name)
+        public static string getDataRowString(DataRow _src_row, string _column_name)
         {
             object value = getDataRowValue(_src_row, _column_name);
             return (value == null) ? "" : value.ToString();
@@ -130,7 +130,7 @@ namespace Lanlabex.Utility
         /// <summary>
         /// A DateTime cell is returned as it is; text goes through parseDateTime.
         /// </summary>
-        public static DateTime getDataRowDateTime(this DataRow _src_row, string _column_name)
+        public static DateTime getDataRowDateTime(DataRow _src_row, string _column_name)
         {
             object value = getDataRowValue(_src_row, _column_name);
             if (value == null)
@@ -148,7 +148,7 @@ namespace Lanlabex.Utility
         /// A bool cell is returned as it is; numbers and text go through parseBoolean, so 1 and
         /// "true" are true.
         /// </summary>
-        public static bool getDataRowBoolean(this DataRow _src_row, string _column_name)
+        public static bool getDataRowBoolean(DataRow _src_row, string _column_name)
         {
             object value = getDataRowValue(_src_row, _column_name);
             if (value == null)
@@ -165,7 +165,7 @@ namespace Lanlabex.Utility
         /// <summary>
         /// Null when the cell is missing, DBNull or not a byte array.
         /// </summary>
-        public static byte[] getDataRowByteArray(this DataRow _src_row, string _column_name)
+        public static byte[] getDataRowByteArray(DataRow _src_row, string _column_name)
         {
             return getDataRowValue(_src_row, _column_name) as byte[];
         }
@@ -192,7 +192,7 @@ namespace Lanlabex.Utility
 
         #region parse
 
-        public static int parseInt32(this string _value)
+        public static int parseInt32(string _value)
         {
             int result;
             if (_value == null || !int.TryParse(_value.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out result))
@@ -202,7 +202,7 @@ namespace Lanlabex.Utility
             return result;
         }
 
-        public static long parseInt64(this string _value)
+        public static long parseInt64(string _value)
         {
             long result;
             if (_value == null || !long.TryParse(_value.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out result))
@@ -212,7 +212,7 @@ namespace Lanlabex.Utility
             return result;
         }
 
-        public static double parseDouble(this string _value)
+        public static double parseDouble(string _value)
         {
             double result;
             if (_value == null || !double.TryParse(_value.Trim(), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out result))
@@ -299,17 +299,17 @@ namespace Lanlabex.Utility
         /// <summary>
         /// Groups thousands with commas: 1234567 gives "1,234,567", -1000 gives "-1,000".
         /// </summary>
-        public static string formatMoney(this int _value)
+        public static string formatMoney(int _value)
         {
             return _value.ToString("#,##0", CultureInfo.InvariantCulture);
         }
 
-        public static string formatMoney(this long _value)
+        public static string formatMoney(long _value)
         {
             return _value.ToString("#,##0", CultureInfo.InvariantCulture);
         }
 
-        public static string formatMoney(this double _value)
+        public static string formatMoney(double _value)
         {
             return _value.ToString("#,##0", CultureInfo.InvariantCulture);
         }
@@ -349,7 +349,7 @@ namespace Lanlabex.Utility
         /// the input are ignored. Text with other characters, or a length no rule covers, comes
         /// back unchanged.
         /// </summary>
-        public static string formatTelNumber(this string _value)
+        public static string formatTelNumber(string _value)
         {
             if (string.IsNullOrEmpty(_value) || _value.Any(c => !(c >= '0' && c <= '9') && c != '-' && c != ' '))
             {
@@ -431,7 +431,7 @@ namespace Lanlabex.Utility
         /// <summary>
         /// The date as the number yyyyMMdd, for example 20240131.
         /// </summary>
-        public static int getIntDateYMD(this DateTime _value)
+        public static int getIntDateYMD(DateTime _value)
         {
             return _value.Year * 10000 + _value.Month * 100 + _value.Day;
         }

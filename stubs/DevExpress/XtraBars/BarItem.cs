@@ -15,6 +15,8 @@ namespace DevExpress.XtraBars
 
     public enum BarItemLinkAlignment { Default, Left, Right }
 
+    public enum BarButtonStyle { Default, DropDown, Check, CheckDropDown }
+
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
     public class ItemClickEventArgs : EventArgs
@@ -108,6 +110,10 @@ namespace DevExpress.XtraBars
 
     public class BarButtonItem : BarItem
     {
+        public BarButtonStyle ButtonStyle { get; set; }
+
+        /// <summary>With ButtonStyle DropDown, the menu whose items the button opens.</summary>
+        public PopupMenu DropDownControl { get; set; }
     }
 
     public class BarStaticItem : BarItem

@@ -87,8 +87,14 @@ namespace DevExpress.XtraBars
             };
             if (item is BarCheckItem) menuItem.Checked = ((BarCheckItem)item).Checked;
             if (item is BarSubItem)
+            {
                 Fill(menuItem.DropDownItems, ((BarSubItem)item).ItemLinks);
-            else if (!(item is BarStaticItem))
+                return menuItem;
+            }
+            BarButtonItem button = item as BarButtonItem;
+            if (button != null && button.ButtonStyle == BarButtonStyle.DropDown && button.DropDownControl != null)
+                Fill(menuItem.DropDownItems, button.DropDownControl.ItemLinks);
+            if (!(item is BarStaticItem))
                 menuItem.Click += (s, e) => item.PerformClick(link);
             return menuItem;
         }

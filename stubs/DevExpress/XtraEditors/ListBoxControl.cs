@@ -7,8 +7,11 @@ using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors
 {
-    public class ListBoxControl : ListBox
+    public class ListBoxControl : ListBox, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         public ListBoxControl()
         {
             this.Appearance = new AppearanceObject();
@@ -27,8 +30,11 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class CheckedListBoxControl : Control
+    public class CheckedListBoxControl : Control, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         readonly CheckedListBox m_list;
         bool m_rebuilding;
 

@@ -7,8 +7,11 @@ using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors
 {
-    public class PanelControl : Panel
+    public class PanelControl : Panel, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         BorderStyles m_border_style;
 
         public PanelControl()
@@ -89,8 +92,11 @@ namespace DevExpress.XtraEditors
     public enum Locations { Default, Top, Bottom, Left, Right }
 
     // A thin line that separates groups of controls.
-    public class SeparatorControl : Control
+    public class SeparatorControl : Control, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         public SeparatorControl()
         {
             this.LineColor = SystemColors.ControlDark;

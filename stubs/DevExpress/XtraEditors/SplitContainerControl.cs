@@ -10,8 +10,11 @@ namespace DevExpress.XtraEditors
         public bool ShowCaption { get; set; }
     }
 
-    public class SplitContainerControl : Control
+    public class SplitContainerControl : Control, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         readonly SplitContainer m_split;
         SplitFixedPanel m_fixed_panel = SplitFixedPanel.Panel1;
         SplitPanelVisibility m_visibility;

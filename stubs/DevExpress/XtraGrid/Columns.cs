@@ -36,7 +36,7 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowFilter { get; set; } = true;
         public bool AllowAutoFilter { get; set; } = true;
         public bool ImmediateUpdateAutoFilter { get; set; } = true;
-        public bool FilterBySortField { get; set; }
+        public DefaultBoolean FilterBySortField { get; set; }
         public DefaultBoolean AllowFilterModeChanging { get; set; }
         public FilterPopupMode FilterPopupMode { get; set; }
     }
@@ -142,6 +142,8 @@ namespace DevExpress.XtraGrid.Columns
         public string ToolTip { get; set; }
 
         public FixedStyle Fixed { get; set; }
+
+        public ShowButtonModeEnum ShowButtonMode { get; set; }
 
         public RepositoryItem ColumnEdit { get; set; }
 
@@ -305,7 +307,7 @@ namespace DevExpress.XtraGrid.Columns
 
         protected virtual GridColumn CreateColumn() { return new GridColumn(); }
 
-        IEnumerator<GridColumn> IEnumerable<GridColumn>.GetEnumerator() { return this.List.Cast<GridColumn>().GetEnumerator(); }
+        IEnumerator<GridColumn> IEnumerable<GridColumn>.GetEnumerator() { return this.InnerList.Cast<GridColumn>().GetEnumerator(); }
 
         protected override void OnInsertComplete(int index, object value)
         {

@@ -12,7 +12,7 @@ using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using System.Xml.Linq;
+using System.Xml;
 using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
@@ -23,6 +23,8 @@ namespace DevExpress.XtraGrid.Views.Base
     public enum ShowFilterPanelMode { Default, ShowAlways, Never }
 
     public enum ScrollVisibility { Auto, Always, Never }
+
+    public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedRow, ShowForFocusedCell, ShowOnlyInEditor }
 
     public abstract class BaseView : Component, ISupportInitialize
     {
@@ -897,6 +899,14 @@ namespace DevExpress.XtraGrid.Views.Base
             return ListBindingHelper.GetListItemProperties(this.m_list).Cast<PropertyDescriptor>().Select(p => p.Name).ToList();
         }
 
+        Type GetSourceFieldType(string fieldName)
+        {
+            if (string.IsNullOrEmpty(fieldName)) return null;
+            if (this.m_table != null) return this.m_table.Columns.Contains(fieldName) ? this.m_table.Columns[fieldName].DataType : null;
+            PropertyDescriptor property = ListBindingHelper.GetListItemProperties(this.m_list).Find(fieldName, false);
+            return property == null ? null : property.PropertyType;
+        }
+
         bool HasSourceField(string fieldName)
         {
             if (string.IsNullOrEmpty(fieldName)) return false;
@@ -1180,6 +1190,7 @@ namespace DevExpress.XtraGrid.Views.Base
             grid.DataError += OnGridDataError;
             grid.Scroll += OnGridScroll;
             grid.CellPainting += OnGridCellPainting;
+            grid.CurrentCellDirtyStateChanged += OnGridCurrentCellDirtyStateChanged;
             SyncGridColumns();
         }
 
@@ -1196,6 +1207,12 @@ namespace DevExpress.XtraGrid.Views.Base
             grid.DataError -= OnGridDataError;
             grid.Scroll -= OnGridScroll;
             grid.CellPainting -= OnGridCellPainting;
+            grid.CurrentCellDirtyStateChanged -= OnGridCurrentCellDirtyStateChanged;
+        }
+
+        void OnGridCurrentCellDirtyStateChanged(object sender, EventArgs e)
+        {
+            if (this.Grid.IsCurrentCellDirty && this.Grid.CurrentCell is DataGridViewCheckBoxCell) this.Grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
         }
 
         void OnGridCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
@@ -1223,7 +1240,8 @@ namespace DevExpress.XtraGrid.Views.Base
             grid.Columns.Clear();
             foreach (GridColumn column in GetVisibleColumnList())
             {
-                DataGridViewColumn grid_column = new DataGridViewTextBoxColumn();
+                bool check = column.ColumnEdit is DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit && GetSourceFieldType(column.FieldName) == typeof(bool);
+                DataGridViewColumn grid_column = check ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
                 grid_column.Name = string.IsNullOrEmpty(column.Name) ? column.FieldName : column.Name;
                 grid_column.DataPropertyName = HasSourceField(column.FieldName) ? column.FieldName : string.Empty;
                 grid_column.HeaderText = column.OptionsColumn.ShowCaption ? column.GetCaption() : string.Empty;
@@ -1313,7 +1331,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (e.RowIndex < 0) return;
             GridColumn column = ColumnOf(e.ColumnIndex);
-            if (column == null) return;
+            if (column == null || this.Grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) return;
             try
             {
                 object value = this.Grid.Columns[e.ColumnIndex].DataPropertyName.Length == 0 ? GetRowCellValue(e.RowIndex, column.FieldName) : e.Value;
@@ -1431,29 +1449,36 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public override void SaveLayoutToXml(string xmlFile)
         {
-            XElement root = new XElement("layout",
-                this.m_columns.Cast<GridColumn>().Select(c => new XElement("column",
-                    new XAttribute("name", c.Name ?? string.Empty),
-                    new XAttribute("field", c.FieldName ?? string.Empty),
-                    new XAttribute("width", c.Width),
-                    new XAttribute("visibleIndex", c.VisibleIndex))));
-            root.Save(xmlFile);
+            XmlDocument document = new XmlDocument();
+            XmlElement root = document.CreateElement("layout");
+            document.AppendChild(root);
+            foreach (GridColumn column in this.m_columns)
+            {
+                XmlElement element = document.CreateElement("column");
+                element.SetAttribute("name", column.Name ?? string.Empty);
+                element.SetAttribute("field", column.FieldName ?? string.Empty);
+                element.SetAttribute("width", column.Width.ToString(CultureInfo.InvariantCulture));
+                element.SetAttribute("visibleIndex", column.VisibleIndex.ToString(CultureInfo.InvariantCulture));
+                root.AppendChild(element);
+            }
+            document.Save(xmlFile);
         }
 
         public override void RestoreLayoutFromXml(string xmlFile)
         {
-            XElement root;
-            try { root = XElement.Load(xmlFile); }
-            catch (Exception ex) when (ex is IOException || ex is System.Xml.XmlException) { return; }
+            XmlDocument document = new XmlDocument();
+            try { document.Load(xmlFile); }
+            catch (Exception ex) when (ex is IOException || ex is XmlException) { return; }
             BeginUpdate();
             try
             {
-                foreach (XElement element in root.Elements("column"))
+                foreach (XmlElement element in document.SelectNodes("/layout/column"))
                 {
-                    GridColumn column = this.m_columns.ColumnByName((string)element.Attribute("name") ?? string.Empty) ?? this.m_columns.ColumnByFieldName((string)element.Attribute("field") ?? string.Empty);
+                    GridColumn column = this.m_columns.ColumnByName(element.GetAttribute("name")) ?? this.m_columns.ColumnByFieldName(element.GetAttribute("field"));
                     if (column == null) continue;
-                    column.Width = (int?)element.Attribute("width") ?? column.Width;
-                    column.VisibleIndex = (int?)element.Attribute("visibleIndex") ?? column.VisibleIndex;
+                    int value;
+                    if (int.TryParse(element.GetAttribute("width"), NumberStyles.Integer, CultureInfo.InvariantCulture, out value)) column.Width = value;
+                    if (int.TryParse(element.GetAttribute("visibleIndex"), NumberStyles.Integer, CultureInfo.InvariantCulture, out value)) column.VisibleIndex = value;
                 }
             }
             finally { EndUpdate(); }

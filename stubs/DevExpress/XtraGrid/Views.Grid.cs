@@ -58,7 +58,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public GridMultiSelectMode MultiSelectMode { get; set; }
         public int CheckBoxSelectorColumnWidth { get; set; }
-        public bool ShowCheckBoxSelectorInColumnHeader { get; set; }
+        public DefaultBoolean ShowCheckBoxSelectorInColumnHeader { get; set; }
         public bool ResetSelectionClickOutsideCheckboxSelector { get; set; }
     }
 

@@ -60,8 +60,11 @@ namespace DevExpress.XtraTab
         protected override void ClearItems() { foreach (XtraTabPage page in this) page.Owner = null; base.ClearItems(); this.m_owner.SyncPages(); }
     }
 
-    public class XtraTabControl : TabControl
+    public class XtraTabControl : TabControl, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         XtraTabPage m_prev_page;
         bool m_syncing;
 

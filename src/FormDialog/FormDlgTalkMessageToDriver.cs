@@ -1,0 +1,126 @@
+using System;
+using System.Windows.Forms;
+
+using BelleNor.CompanyUserPc.AppMain;
+using BelleNor.CompanyUserPc.Object;
+
+using Lanlabex.Utility;
+
+namespace BelleNor.CompanyUserPc.FormDialog
+{
+    /// <summary>
+    /// 기사 메세지 발신. driver_id 0 은 기사 전체 쪽지 (대리점 / 하위대리점 포함).
+    /// </summary>
+    public partial class FormDlgTalkMessageToDriver : FormDlgBase
+    {
+        private ObjDriver m_recv_driver = new ObjDriver(); // 수신 기사 정보
+
+        /// <summary>
+        /// 전체 쪽지 (생성자에 받은 id 가 0 이하). 받은 id 의 정보를 못 읽었을 때 전체로 보내지 않도록 따로 둔다.
+        /// </summary>
+        private readonly bool m_is_send_all;
+
+        public FormDlgTalkMessageToDriver(Form _parent, int _driver_id)
+        {
+            InitializeComponent();
+            m_is_send_all = (0 >= _driver_id);
+
+            setBaseFormData(_parent, null, DLG_TYPE.TALK_MESSAGE_TO_DRIVER, false);
+            KnUtil.setDlgLocationParentCenter(_parent, this);
+
+            if (0 < _driver_id)
+            {
+                m_recv_driver.loadFromDB(_driver_id);
+            }
+
+            KnDevexpressFunc.ComboBoxAddItem(ctr_cbx_message_type, (int)ObjTalkMessage.MESSAGE_TYPE_CD.IN_COMPANY, "대리점 소속 기사 전체");
+            KnDevexpressFunc.ComboBoxAddItem(ctr_cbx_message_type, (int)ObjTalkMessage.MESSAGE_TYPE_CD.INCLUDE_SUB_COMPANY, "하위대리점 포함 기사 전체");
+            KnDevexpressFunc.ComboBoxSetSelectByKey(ctr_cbx_message_type, (int)ObjTalkMessage.MESSAGE_TYPE_CD.IN_COMPANY, true);
+        }
+
+        private void FormDlgTalkMessageToDriver_Load(object sender, EventArgs e)
+        {
+            setDriverInfoToControl();
+        }
+
+        private void setDriverInfoToControl()
+        {
+            if (!m_is_send_all)
+            {
+                this.Text = "기사 메세지 발신";
+                ctr_tbx_driver_company_name.EditValue = m_recv_driver.company_name;
+                ctr_tbx_driver_state.EditValue = ObjDriver.getStateString(m_recv_driver.state_cd);
+                ctr_tbx_driver_id.EditValue = m_recv_driver.driver_id;
+                ctr_tbx_driver_name.EditValue = m_recv_driver.driver_name;
+                ctr_tbx_driver_contact_num.EditValue = KnUtil.formatTelNumber(m_recv_driver.driver_contact_num);
+                labelControl_message_type.Visible = ctr_cbx_message_type.Visible = false;
+            }
+            else
+            {
+                // 기사 전체 쪽지: 수신 대상은 로그인 대리점 (또는 하위대리점 포함) 기사 전체
+                this.Text = "기사 전체 메세지 발신";
+                ctr_tbx_driver_company_name.EditValue = AppCore.Instance.LoginUserCompanyName;
+                ctr_tbx_driver_state.EditValue = "";
+                ctr_tbx_driver_id.EditValue = "";
+                ctr_tbx_driver_name.EditValue = "전체";
+                ctr_tbx_driver_contact_num.EditValue = "";
+                labelControl_message_type.Visible = ctr_cbx_message_type.Visible = true;
+            }
+        }
+
+        private void ctr_tbx_send_message_EditValueChanged(object sender, EventArgs e)
+        {
+            groupControl_send_message.Text = string.Format("발신 메세지 ({0}/200)", ctr_tbx_send_message.Text.Length);
+        }
+
+        private void ctr_btn_save_Click(object sender, EventArgs e)
+        {
+            sendMessageToDriver();
+        }
+
+        private void ctr_btn_close_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void sendMessageToDriver()
+        {
+            if (!m_is_send_all && 0 >= m_recv_driver.driver_id)
+            {
+                KnDevexpressFunc.showMessage("메세지를 수신 할 기사의 정보를 확인 할 수 없습니다.", MessageBoxIcon.Error);
+                return;
+            }
+            else if (0 == ctr_tbx_send_message.Text.Trim().Length)
+            {
+                KnDevexpressFunc.showMessage("발신 메세지가 입력 되지 않았습니다.", MessageBoxIcon.Error);
+                return;
+            }
+
+            ObjTalkMessage objTalkMessage = new ObjTalkMessage(ObjTalkMessage.MESSAGE_DIRECTION.COMPANY_TO_DRIVER);
+            if (!m_is_send_all)
+            {
+                objTalkMessage.to_company_id = m_recv_driver.company_id;
+                objTalkMessage.to_id = m_recv_driver.driver_id;
+                objTalkMessage.message_type_cd = (int)ObjTalkMessage.MESSAGE_TYPE_CD.TO_TARGET;
+            }
+            else
+            {
+                objTalkMessage.to_company_id = AppCore.Instance.LoginUserCompanyID;
+                objTalkMessage.to_id = 0;
+                objTalkMessage.message_type_cd = KnUtil.parseInt32(KnDevexpressFunc.ComboBoxGetSelectedItemKey(ctr_cbx_message_type));
+            }
+            objTalkMessage.message_head = ObjTalkMessage.getMessageDirectionString(ObjTalkMessage.MESSAGE_DIRECTION.COMPANY_TO_DRIVER) + " 메세지";
+            objTalkMessage.message_body = ctr_tbx_send_message.Text.Trim();
+
+            ObjProcedureResult objProcedureResult = objTalkMessage.saveToDB();
+            if (0 < objProcedureResult.ResultCode)
+            {
+                KnDevexpressFunc.showMessage(0 < objProcedureResult.ResultMessage.Length ? objProcedureResult.ResultMessage : "메세지를 전송 하였습니다.", MessageBoxIcon.Information);
+                Close();
+                return;
+            }
+
+            KnDevexpressFunc.showMessage(0 < objProcedureResult.ResultMessage.Length ? objProcedureResult.ResultMessage : "메세지 전송에 실패 하였습니다.", MessageBoxIcon.Error);
+        }
+    }
+}
