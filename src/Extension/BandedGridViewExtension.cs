@@ -12,6 +12,13 @@ namespace BelleNor.CompanyUserPc.Extension {
   public static class BandedGridViewExtension {
 
     /// <summary>
+    /// Shorthand for a centred band whose width comes from the columns put in it.
+    /// </summary>
+    public static GridBand AddBand(this BandedGridView _view, String _caption, String _field_name) {
+      return AddBand(_view, _caption, _field_name, 0, HorzAlignment.Center);
+    }
+
+    /// <summary>
     /// Shorthand for a band that is visible and listed in the customization form.
     /// </summary>
     public static GridBand AddBand(this BandedGridView _view, String _caption, String _field_name, int _width, HorzAlignment _text_align) {

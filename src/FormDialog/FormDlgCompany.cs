@@ -19,6 +19,40 @@ namespace BelleNor.CompanyUserPc.FormDialog
 {
     public partial class FormDlgCompany : FormDlgBase
     {
+        private readonly OnChangeObjectDelegate m_onChangeObjectDelegate = null;
+
+        private int m_load_object_key { get; set; }
+        private int m_old_state_cd { get; set; }
+        private bool m_is_allow_tax_company_select { get; set; }
+        private ObjCompany m_obj_company { get; set; } = new ObjCompany();
+        private ObjVAccount m_obj_vaccount { get; set; } = new ObjVAccount();
+        private ObjCompany m_obj_selected_parent_company { get; set; } = new ObjCompany();
+        private ObjCompanyParentAllProgramFee m_obj_company_parent_all_program_fee { get; set; } = new ObjCompanyParentAllProgramFee();
+
+        private FormDlgMapSearch m_form_map_search { get; set; } = null;
+
+        private Calvezo.Api.Legacy.Legacy api = AppMain.AppCore.Instance.LegacyApi;
+
+        public FormDlgCompany(Form _parent, OnChangeObjectDelegate _callback, int _obj_key = 0)
+        {
+            InitializeComponent();
+            this.ControlBox = true;
+
+            this.setBaseFormData(_parent, null, FormDlgBase.DLG_TYPE.COMPANY_ADD, false);
+            KnUtil.setDlgLocationParentCenter(_parent, this);
+
+            // The key decides add or edit mode, so it is stored before initDlgControl. The lists
+            // are filled before setDialogData selects the loaded keys in them.
+            m_load_object_key = _obj_key;
+            m_onChangeObjectDelegate = _callback;
+
+            setComboboxBankList();
+            setCheckedListBox();
+            initDlgControl();
+            setDialogData();
+            setControlAuthority();
+        }
+
         #region < 초기화 관련 함수 >
 
         private void setComboboxBankList()

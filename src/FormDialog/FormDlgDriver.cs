@@ -516,5 +516,668 @@ namespace BelleNor.CompanyUserPc.FormDialog {
                 }
             }
         }
+
+        #region setDialogData()
+        /// <summary>
+        /// Loads the driver named by m_load_object_key (a new driver when it is 0) and fills the
+        /// controls. The pick lists were filled by initDlgControl, so the loaded keys can be
+        /// selected in them.
+        /// </summary>
+        public void setDialogData() {
+            if (0 < m_load_object_key) {
+                m_obj_driver.loadFromDB(m_load_object_key);
+                m_obj_driver_employment_insurance_info.loadFromDB(m_load_object_key);
+                m_obj_deliverymutual_driver_info.loadFromDB(m_load_object_key);
+            } else {
+                m_obj_driver.initObj();
+            }
+
+            setDlgControlData();
+
+            // 추가 권한이 없으면 신규 저장, 편집 권한이 없으면 수정 저장을 할 수 없습니다.
+            if (0 == m_obj_driver.driver_id && !AppCore.Instance.LoginUser.isHaveAuthority(ObjCompanyUserAuthority.TYPE.DRIVER_OBJ_ADD)) {
+                ctr_btn_save.Visible = false;
+            } else if (0 < m_obj_driver.driver_id && !AppCore.Instance.LoginUser.isHaveAuthority(ObjCompanyUserAuthority.TYPE.DRIVER_OBJ_EDIT)) {
+                ctr_btn_save.Visible = false;
+            }
+
+            // 소속 변경은 수정 시에만: 레벨 0, 1 대리점은 항상, 레벨 2, 3 대리점은 소속 이동 설정이 있을 때만 가능합니다.
+            ObjCompany login_company = AppCore.Instance.LoginCompanyObj;
+            bool b_company_move = 0 < (AppCore.Instance.LoginUser.m_company_lev_1_config_flag & (int)AppCore.COMPANY_LEV_1_CONFIG_FLAG.MASK_COMPANY_MOVE);
+            ctr_btn_change_company.Visible = 0 < m_load_object_key && null != login_company
+                && (login_company.IsLevel_0_Company || login_company.IsLevel_1_Company
+                    || ((login_company.IsLevel_2_Company || login_company.IsLevel_3_Company) && b_company_move));
+
+            // 대행 계약 기사만 계약서 보기 표시
+            if (0 == m_obj_driver.direct_management_agreed) ctr_btn_dm_contract.Visible = false;
+
+            // 공제조합용 CI는 등록된 기사만 발급할 수 있습니다.
+            ctr_btn_register_deliverymutual_ci.Enabled = 0 < m_obj_driver.driver_id;
+        }
+
+        /// <summary>
+        ///  대화상자의 컨트롤 표시 설정.
+        /// </summary>
+        private void setDlgControlData() {
+            // 소속대리점: 신규 기사는 로그인 대리점 소속으로 시작합니다.
+            selectCompany(0 < m_obj_driver.company_id ? m_obj_driver.company_id : AppCore.Instance.LoginUserCompanyID);
+
+            // 기사 기본 정보
+            ctr_tbx_driver_name.EditValue = m_obj_driver.driver_name;
+            ctr_tbx_driver_device_num.EditValue = m_obj_driver.driver_device_num;
+            ctr_tbx_device_name.EditValue = m_obj_driver.device_name;
+            // A new driver keeps the RUNNING state that initTabPageBase selected.
+            if (0 < m_obj_driver.driver_id) KnDevexpressFunc.ComboBoxSetSelectByKey(ctr_cbx_state_cd, m_obj_driver.state_cd.ToString(), true);
+            ctr_tbx_driver_contact_num.EditValue = m_obj_driver.driver_contact_num;
+            ctr_tbx_memo.EditValue = m_obj_driver.memo;
+
+            // 개인정보
+            ctr_tbx_driver_name_2.EditValue = m_obj_driver.driver_name_2;
+            ctr_tbx_driver_social_num.EditValue = KnUtil.formatSocialNum(m_obj_driver.driver_social_num);
+            if (!string.IsNullOrEmpty(m_obj_driver.nation_code)) ctr_cbx_nation_code.EditValue = m_obj_driver.nation_code;
+            if (!string.IsNullOrEmpty(m_obj_driver.stay_qualify_code)) ctr_cbx_stay_qualify_code.EditValue = m_obj_driver.stay_qualify_code;
+            // A new driver keeps the "-1" (선택) work type and the empty accident insurance choice.
+            if (0 < m_obj_driver.driver_id) KnDevexpressFunc.ComboBoxSetSelectByKey(ctr_cbx_work_type_flag, m_obj_driver.work_type_flag.ToString(), true);
+            if (0 < m_obj_driver_employment_insurance_info.accident_insurance_type_cd) KnDevexpressFunc.ComboBoxSetSelectByKey(ctr_cbx_accident_insurance_type_cd, m_obj_driver_employment_insurance_info.accident_insurance_type_cd.ToString());
+            ctr_tbx_driver_license_num.EditValue = m_obj_driver.license_num;
+            ctr_tbx_driver_license_type_name.EditValue = ObjDriver.getDriverLicenseTypeString(m_obj_driver.license_type_cd);
+
+            // 계좌 및 적립금
+            KnDevexpressFunc.ComboBoxSetSelectByKey(ctr_cbx_account_bank_name, string.IsNullOrEmpty(m_obj_driver.account_bank_cd) ? "000" : m_obj_driver.account_bank_cd, true);
+            ctr_tbx_account_num.EditValue = m_obj_driver.account_num;
+            ctr_tbx_account_person_name.EditValue = m_obj_driver.account_person_name;
+            ctr_tbx_driver_withdraw_min_remain.EditValue = m_obj_driver.driver_withdraw_min_remain;
+            ctr_check_driver_withdraw_flag.Checked = 0 < m_obj_driver.driver_withdraw_flag;
+            ctr_tbx_driver_cash_point_amount.EditValue = m_obj_driver.driver_cash_amount;
+            setDlgControlData_VAccountInfo();
+
+            // 운행설정: the measure goes first, because changing it clears the fee box.
+            KnDevexpressFunc.ComboBoxSetSelectByKey(ctr_cbx_driver_order_fee_measure, m_obj_driver.driver_order_fee_measure.ToString(), true);
+            ctr_tbx_driver_order_fee.EditValue = m_obj_driver.driver_order_fee;
+            KnDevexpressFunc.ComboBoxSetSelectByKey(ctr_cbx_order_fee_group, m_obj_driver.driver_order_fee_group_id.ToString(), true);
+            ctr_tbx_driver_reorder_state3_penalty_cash_point.EditValue = m_obj_driver.driver_reorder_state3_penalty_cash_point;
+            ctr_tbx_driver_reorder_state4_penalty_cash_point.EditValue = m_obj_driver.driver_reorder_state4_penalty_cash_point;
+            ctr_tbx_order_max_running_count.EditValue = m_obj_driver.order_max_running_count;
+            ctr_tbx_order_obtain_delay_sec.EditValue = m_obj_driver.order_obtain_delay_sec;
+            ctr_tbx_cash_deduct_group_name.EditValue = m_obj_driver.driver_cash_deduct_group_name;
+            ctr_tbx_cash_deduct_private_memo.EditValue = m_obj_driver.driver_cash_deduct_private_memo;
+            ctr_check_driver_config_flag_driver_control.Checked = m_obj_driver.getDriverConfigFlag(ObjDriver.DRIVER_CONFIG_FLAG.DRIVER_CONTROL);
+            ctr_check_driver_config_flag_forced_order_assign_block.Checked = m_obj_driver.getDriverConfigFlag(ObjDriver.DRIVER_CONFIG_FLAG.FORCED_ORDER_ASSIGN_BLOCK);
+            ctr_check_driver_config_flag_tax_withholding_only_tax_shop.Checked = m_obj_driver.getDriverConfigFlag(ObjDriver.DRIVER_CONFIG_FLAG.TAX_MANAGEMENT_IS_USE_TAX_WITHHOLD_ONLY_TAX_SHOP);
+            ctr_check_driver_config_flag_tax_withholding_all_shop.Checked = m_obj_driver.getDriverConfigFlag(ObjDriver.DRIVER_CONFIG_FLAG.TAX_MANAGEMENT_IS_USE_TAX_WITHHOLD_ALL_SHOP);
+            ctr_check_driver_config_flag_is_possible_run_b2b_order.Checked = m_obj_driver.getDriverConfigFlag(ObjDriver.DRIVER_CONFIG_FLAG.IS_POSSIBLE_RUN_B2B_ORDER);
+
+            // 근무 일자: DateTime.MinValue means the date is not set.
+            ctr_dte_join_datetime.DateTime = m_obj_driver.join_datetime;
+            ctr_dte_work_begin_datetime.DateTime = m_obj_driver.work_begin_datetime;
+            ctr_tbx_out_datetime.EditValue = DateTime.MinValue == m_obj_driver.out_datetime ? "" : KnUtil.formatDateTimeYMD(m_obj_driver.out_datetime, true);
+            ctr_tbx_work_end_datetime.EditValue = DateTime.MinValue == m_obj_driver.work_end_datetime ? "" : KnUtil.formatDateTimeYMD(m_obj_driver.work_end_datetime, true);
+            ctr_tbx_work_end_memo.EditValue = m_obj_driver.work_end_memo;
+
+            // 기사사고보험: the handler is called directly, because an unchanged index raises no event.
+            KnDevexpressFunc.ComboBoxSetSelectByKey(ctr_cbx_bohum_type, m_obj_driver.bohum_type_cd.ToString(), true);
+            ctr_cbx_bohum_type_SelectedIndexChanged(ctr_cbx_bohum_type, EventArgs.Empty);
+
+            // 배달공제조합
+            ctr_tbx_deliverymutual_driver_info_ci.EditValue = m_obj_deliverymutual_driver_info.deliverymutual_ci;
+            ctr_tbx_deliverymutual_ci_register_state.EditValue = m_obj_deliverymutual_driver_info.deliverymutual_ci_reister_state;
+        }
+
+        /// <summary>
+        ///  가상계좌 표시: the account is loaded for a saved driver only.
+        /// </summary>
+        private void setDlgControlData_VAccountInfo() {
+            if (0 < m_obj_driver.driver_id) {
+                m_obj_vaccount.loadFromDB(m_obj_selected_company.company_level_0_id, m_obj_selected_company.company_level_1_id, ObjVAccount.ASSIGN_USER_TYPE.DRIVER, m_obj_driver.driver_id);
+            } else {
+                m_obj_vaccount.initObj();
+            }
+            ctr_tbx_vitual_account_num.EditValue = 0 < m_obj_vaccount.assign_user_id ? m_obj_vaccount.vaccount_num + " (" + m_obj_vaccount.vaccount_bank_name + " )" : "";
+            ctr_tbx_vitual_account_num_EditValueChanged(ctr_tbx_vitual_account_num, EventArgs.Empty);
+        }
+
+        /// <summary>
+        ///  소속 대리점 사고보험 종류 목록.
+        /// </summary>
+        private void setBohumTypeList() {
+            ctr_cbx_bohum_type.Properties.Items.Clear();
+            KnDevexpressFunc.ComboBoxAddItem(ctr_cbx_bohum_type, "0", "- 미지정 -");
+            m_company_driver_bohum_type_list.initObj();
+            if (0 < m_obj_selected_company.company_id) m_company_driver_bohum_type_list.loadCompanyDriverBohumTypeListFromDB(m_obj_selected_company.company_id);
+            foreach (ObjCompanyDriverBohumType bohum_type in m_company_driver_bohum_type_list.getList()) {
+                KnDevexpressFunc.ComboBoxAddItem(ctr_cbx_bohum_type, bohum_type.bohum_type_cd.ToString(), bohum_type.bohum_type_name);
+            }
+            KnDevexpressFunc.ComboBoxSetSelectByKey(ctr_cbx_bohum_type, "0", true);
+        }
+        #endregion
+
+        #region 저장
+        /// <summary>
+        ///  DB로 저장할 객체의 변수 값 설정.
+        /// </summary>
+        private void setDlgObjectData() {
+            m_obj_driver.company_id = m_obj_selected_company.company_id;
+            m_obj_driver.company_name = m_obj_selected_company.company_name;
+            m_obj_driver.driver_name = ctr_tbx_driver_name.Text.Trim();
+            m_obj_driver.driver_device_num = ctr_tbx_driver_device_num.Text.Trim();
+            m_obj_driver.state_cd = KnUtil.parseInt32(KnDevexpressFunc.ComboBoxGetSelectedItemKey(ctr_cbx_state_cd));
+            m_obj_driver.driver_contact_num = KnUtil.parseNormalString(ctr_tbx_driver_contact_num.Text);
+            m_obj_driver.memo = ctr_tbx_memo.Text;
+
+            // 실명인증 후 실명이나 주민번호가 바뀌면 다시 인증해야 합니다.
+            string driver_name_2 = ctr_tbx_driver_name_2.Text.Trim();
+            string driver_social_num = KnUtil.parseNormalString(ctr_tbx_driver_social_num.Text);
+            if (driver_name_2 != m_obj_driver.driver_name_2 || driver_social_num != KnUtil.parseNormalString(m_obj_driver.driver_social_num)) m_obj_driver.driver_name_verified = 0;
+            m_obj_driver.driver_name_2 = driver_name_2;
+            m_obj_driver.driver_social_num = driver_social_num;
+            m_obj_driver.nation_code = Convert.ToString(ctr_cbx_nation_code.EditValue);
+            m_obj_driver.stay_qualify_code = Convert.ToString(ctr_cbx_stay_qualify_code.EditValue);
+            m_obj_driver.work_type_flag = KnUtil.parseInt32(KnDevexpressFunc.ComboBoxGetSelectedItemKey(ctr_cbx_work_type_flag));
+
+            // A bank key of "000" is the blank entry and is stored as no bank.
+            string bank_cd = KnDevexpressFunc.ComboBoxGetSelectedItemKey(ctr_cbx_account_bank_name);
+            m_obj_driver.account_bank_cd = "000" == bank_cd ? "" : bank_cd;
+            m_obj_driver.account_bank_name = "000" == bank_cd ? "" : KnDevexpressFunc.ComboBoxGetSelectedItemValue(ctr_cbx_account_bank_name);
+            m_obj_driver.account_num = KnUtil.parseNormalString(ctr_tbx_account_num.Text);
+            m_obj_driver.account_person_name = ctr_tbx_account_person_name.Text.Trim();
+            m_obj_driver.driver_withdraw_min_remain = (int)getEditNumber(ctr_tbx_driver_withdraw_min_remain);
+            m_obj_driver.driver_withdraw_flag = ctr_check_driver_withdraw_flag.Checked ? 1 : 0;
+
+            m_obj_driver.driver_order_fee_measure = KnUtil.parseInt32(KnDevexpressFunc.ComboBoxGetSelectedItemKey(ctr_cbx_driver_order_fee_measure));
+            m_obj_driver.driver_order_fee = getEditNumber(ctr_tbx_driver_order_fee);
+            m_obj_driver.driver_order_fee_group_id = KnUtil.parseInt32(KnDevexpressFunc.ComboBoxGetSelectedItemKey(ctr_cbx_order_fee_group));
+            m_obj_driver.driver_reorder_state3_penalty_cash_point = (int)getEditNumber(ctr_tbx_driver_reorder_state3_penalty_cash_point);
+            m_obj_driver.driver_reorder_state4_penalty_cash_point = (int)getEditNumber(ctr_tbx_driver_reorder_state4_penalty_cash_point);
+            m_obj_driver.order_max_running_count = (int)getEditNumber(ctr_tbx_order_max_running_count);
+            m_obj_driver.order_obtain_delay_sec = (int)getEditNumber(ctr_tbx_order_obtain_delay_sec);
+            m_obj_driver.setDriverConfigFlag(ObjDriver.DRIVER_CONFIG_FLAG.DRIVER_CONTROL, ctr_check_driver_config_flag_driver_control.Checked);
+            m_obj_driver.setDriverConfigFlag(ObjDriver.DRIVER_CONFIG_FLAG.FORCED_ORDER_ASSIGN_BLOCK, ctr_check_driver_config_flag_forced_order_assign_block.Checked);
+            m_obj_driver.setDriverConfigFlag(ObjDriver.DRIVER_CONFIG_FLAG.TAX_MANAGEMENT_IS_USE_TAX_WITHHOLD_ONLY_TAX_SHOP, ctr_check_driver_config_flag_tax_withholding_only_tax_shop.Checked);
+            m_obj_driver.setDriverConfigFlag(ObjDriver.DRIVER_CONFIG_FLAG.TAX_MANAGEMENT_IS_USE_TAX_WITHHOLD_ALL_SHOP, ctr_check_driver_config_flag_tax_withholding_all_shop.Checked);
+            m_obj_driver.setDriverConfigFlag(ObjDriver.DRIVER_CONFIG_FLAG.IS_POSSIBLE_RUN_B2B_ORDER, ctr_check_driver_config_flag_is_possible_run_b2b_order.Checked);
+            m_obj_driver.bohum_type_cd = KnUtil.parseInt32(KnDevexpressFunc.ComboBoxGetSelectedItemKey(ctr_cbx_bohum_type));
+
+            m_obj_driver.join_datetime = ctr_dte_join_datetime.DateTime;
+            m_obj_driver.work_begin_datetime = ctr_dte_work_begin_datetime.DateTime;
+            m_obj_driver.work_end_memo = ctr_tbx_work_end_memo.Text;
+
+            // 고용, 산재보험 신고 정보는 기사 정보와 같은 값을 씁니다.
+            m_obj_driver_employment_insurance_info.employment_insurance_type_cd = m_obj_driver.work_type_flag;
+            m_obj_driver_employment_insurance_info.accident_insurance_type_cd = KnUtil.parseInt32(KnDevexpressFunc.ComboBoxGetSelectedItemKey(ctr_cbx_accident_insurance_type_cd));
+            m_obj_driver_employment_insurance_info.nationality_code = m_obj_driver.nation_code;
+            m_obj_driver_employment_insurance_info.residence_status_code = m_obj_driver.stay_qualify_code;
+            m_obj_driver_employment_insurance_info.account_bank_name = m_obj_driver.account_bank_name;
+            m_obj_driver_employment_insurance_info.account_num = m_obj_driver.account_num;
+            m_obj_driver_employment_insurance_info.account_person_name = m_obj_driver.account_person_name;
+        }
+
+        /// <summary>
+        /// The number in a masked box, whose value may be a number or text such as "1,000".
+        /// </summary>
+        private double getEditNumber(TextEdit _tbx) {
+            return KnUtil.parseDouble(Convert.ToString(_tbx.EditValue));
+        }
+
+        private void ctr_btn_save_Click(object sender, EventArgs e) {
+            objectSave();
+        }
+
+        private void objectSave() {
+            // 추가 권한이 없으면 저장 시도 할 수 없도록 합니다.
+            if (0 == m_obj_driver.driver_id && !AppCore.Instance.LoginUser.isHaveAuthority(ObjCompanyUserAuthority.TYPE.DRIVER_OBJ_ADD)) return;
+            // 편집 권한이 없으면 저장 시도 할 수 없도록 합니다.
+            if (0 < m_obj_driver.driver_id && !AppCore.Instance.LoginUser.isHaveAuthority(ObjCompanyUserAuthority.TYPE.DRIVER_OBJ_EDIT)) return;
+
+            setDlgObjectData();
+            if (!isValidToSave()) return;
+
+            ObjProcedureResult obj_rtn = m_obj_driver.saveToDB();
+            if (0 >= obj_rtn.ResultCode) {
+                KnDevexpressFunc.showMessage(string.IsNullOrEmpty(obj_rtn.ResultMessage) ? "저장이 실패 하였습니다." : obj_rtn.ResultMessage, "실패", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
+            // A new driver gets its id from ResultValue; the insurance info below is keyed by it.
+            if (0 < obj_rtn.ResultValue) m_obj_driver.driver_id = (int)obj_rtn.ResultValue;
+
+            obj_rtn = m_obj_driver_employment_insurance_info.saveToDB(m_obj_driver.driver_id);
+            if (1 != obj_rtn.ResultCode && !string.IsNullOrEmpty(obj_rtn.ResultMessage)) {
+                KnDevexpressFunc.showMessage(obj_rtn.ResultMessage, "실패", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+
+            KnDevexpressFunc.showMessage("저장 하였습니다.", "성공", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            _onChangeObjectDelegate?.Invoke(m_obj_driver.driver_id);
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+
+        /// <summary>
+        ///  데이터 저장 전 유효성 검사.
+        /// </summary>
+        private bool isValidToSave() {
+            if (0 >= m_obj_driver.company_id) {
+                KnDevexpressFunc.showMessage("저장 할 기사의 소속 대리점이 선택되지 않았습니다.", MessageBoxIcon.Hand);
+                return false;
+            }
+            if ("" == m_obj_driver.driver_name) {
+                KnDevexpressFunc.showMessage("기사닉네임을 입력해 주세요.", MessageBoxIcon.Exclamation);
+                return false;
+            }
+            if ("" == m_obj_driver.driver_device_num) {
+                KnDevexpressFunc.showMessage("단말기 번호를 입력해 주세요.", MessageBoxIcon.Exclamation);
+                return false;
+            }
+            if ("" == m_obj_driver.driver_contact_num) {
+                KnDevexpressFunc.showMessage("연락처 번호를 입력해 주세요.", MessageBoxIcon.Exclamation);
+                return false;
+            }
+            if ("" == m_obj_driver.driver_name_2) {
+                KnDevexpressFunc.showMessage("기사실명을 입력해 주세요.", MessageBoxIcon.Exclamation);
+                return false;
+            }
+            if (!KnUtil.IsAvailableRRN(m_obj_driver.driver_social_num)) {
+                KnDevexpressFunc.showMessage("주민(외국인)등록번호를 확인해 주세요.", MessageBoxIcon.Exclamation);
+                return false;
+            }
+            if ("" == m_obj_driver.nation_code) {
+                KnDevexpressFunc.showMessage("국적을 선택해 주세요.", MessageBoxIcon.Exclamation);
+                return false;
+            }
+            if (0 > m_obj_driver.work_type_flag) {
+                KnDevexpressFunc.showMessage("고용보험설정을 선택해 주세요.", MessageBoxIcon.Exclamation);
+                return false;
+            }
+            if (0 >= m_obj_driver_employment_insurance_info.accident_insurance_type_cd) {
+                KnDevexpressFunc.showMessage("산재보험설정을 선택해 주세요.", MessageBoxIcon.Exclamation);
+                return false;
+            }
+            if (!KnUtil.isAvailableWithdrawAccount(m_obj_driver.account_num)) {
+                KnDevexpressFunc.showMessage("출금계좌를 확인하세요.", MessageBoxIcon.Hand);
+                return false;
+            }
+            try {
+                if (!ObjDriver.getSocialNumCheck(m_obj_driver.company_id, m_obj_driver.driver_id, m_obj_driver.driver_social_num)) {
+                    KnDevexpressFunc.showMessage("입력하신 주민번호는 이미 사용 중입니다.", MessageBoxIcon.Hand);
+                    return false;
+                }
+                if (!ObjDriver.getDriverDeviceNumCheck(m_obj_driver.company_id, m_obj_driver.driver_id, m_obj_driver.driver_device_num)) {
+                    KnDevexpressFunc.showMessage("입력하신 단말기 번호는 이미 사용 중입니다.", MessageBoxIcon.Hand);
+                    return false;
+                }
+            } catch (Exception ex) {
+                AppCore.detectException(ex.Message);
+                return false;
+            }
+            return true;
+        }
+
+        private void ctr_btn_close_Click(object sender, EventArgs e) {
+            DialogResult = DialogResult.Cancel;
+            Close();
+        }
+
+        /// <summary>
+        ///  퇴사처리: 퇴사사유를 받아 퇴직 상태로 저장합니다.
+        /// </summary>
+        private void ctr_btn_out_Click(object sender, EventArgs e) {
+            if (0 >= m_obj_driver.driver_id) return;
+            using (FormPopupDriverWorkOutMemo form_popup = new FormPopupDriverWorkOutMemo()) {
+                if (DialogResult.OK != form_popup.ShowDialog(this)) return;
+                ctr_tbx_work_end_memo.EditValue = form_popup.m_flyoutpanel_memo;
+            }
+            KnDevexpressFunc.ComboBoxSetSelectByKey(ctr_cbx_state_cd, ((int)ObjDriver.STATE_TYPE.OUT).ToString());
+            objectSave();
+        }
+        #endregion
+
+        #region 입력 컨트롤
+        // 숫자 체크 컨트롤
+        private void ctr_tbx_input_numerics_KeyPress(object sender, KeyPressEventArgs e) {
+            // 콜 수수료가 % 일 때만 소수점을 받습니다.
+            if (sender == ctr_tbx_driver_order_fee && '.' == e.KeyChar
+                && KnDevexpressFunc.ComboBoxGetSelectedItemKey(ctr_cbx_driver_order_fee_measure) == ((int)MEASURE_TYPE.DOUBLE).ToString()) {
+                return;
+            }
+            if (!Char.IsDigit(e.KeyChar) && e.KeyChar != Convert.ToChar(Keys.Back)) {
+                e.Handled = true;
+            }
+        }
+
+        // 숫자 체크 컨트롤
+        private void ctr_tbx_input_numerics_Spin(object sender, SpinEventArgs e) {
+            e.Handled = true;	//숫자 스핀버튼태그 컨트롤 생성안함(화살표 버튼)
+        }
+
+        private void ctr_cbx_driver_order_fee_measure_SelectedIndexChanged(object sender, EventArgs e) {
+            // 단위를 바꾸면 금액을 지우고, 원은 정수, %는 소수 한자리로 받습니다.
+            if (KnDevexpressFunc.ComboBoxGetSelectedItemKey(ctr_cbx_driver_order_fee_measure) == ((int)MEASURE_TYPE.INT).ToString()) {
+                ctr_tbx_driver_order_fee.Text = "0";
+                ctr_tbx_driver_order_fee.Properties.DisplayFormat.FormatString = "n0";
+                ctr_tbx_driver_order_fee.Properties.Mask.EditMask = "n0";
+            } else {
+                ctr_tbx_driver_order_fee.Text = "0.0";
+                ctr_tbx_driver_order_fee.Properties.DisplayFormat.FormatString = "n1";
+                ctr_tbx_driver_order_fee.Properties.Mask.EditMask = "n1";
+            }
+        }
+
+        private void ctr_btn_order_max_running_count_increase_Click(object sender, EventArgs e) {
+            stepEditNumber(ctr_tbx_order_max_running_count, 1);
+        }
+
+        private void ctr_btn_order_max_running_count_decrease_Click(object sender, EventArgs e) {
+            stepEditNumber(ctr_tbx_order_max_running_count, -1);
+        }
+
+        private void ctr_btn_order_obtain_delay_sec_increase_Click(object sender, EventArgs e) {
+            stepEditNumber(ctr_tbx_order_obtain_delay_sec, 1);
+        }
+
+        private void ctr_btn_order_obtain_delay_sec_decrease_Click(object sender, EventArgs e) {
+            stepEditNumber(ctr_tbx_order_obtain_delay_sec, -1);
+        }
+
+        /// <summary>
+        /// Steps the number in the box, never below 0.
+        /// </summary>
+        private void stepEditNumber(TextEdit _tbx, int _step) {
+            _tbx.EditValue = Math.Max(0, (int)getEditNumber(_tbx) + _step);
+        }
+
+        private void LookUpEdit_GotFocus(object sender, EventArgs e) {
+            // 입력으로 바로 찾을 수 있도록 표시된 글자를 모두 선택합니다.
+            (sender as LookUpEdit)?.SelectAll();
+        }
+
+        private void LookUpEdit_LostFocus(object sender, EventArgs e) {
+            // 목록에 없는 값이 입력된 채로 나가면 첫 항목으로 되돌립니다.
+            LookUpEdit lookup = sender as LookUpEdit;
+            List<KnDevexpressFunc.KnDevExpressComboItem> items = lookup?.Properties.DataSource as List<KnDevexpressFunc.KnDevExpressComboItem>;
+            if (null == items || !items.Any() || null != lookup.GetSelectedDataRow()) return;
+            lookup.EditValue = items.First().m_key;
+        }
+
+        private void xtraTabControl_SelectedPageChanged(object sender, TabPageChangedEventArgs e) {
+            // 기사 이력은 등록된 기사만, 처음 열 때 한 번 만듭니다.
+            if (e.Page != ctr_tabpage_driver_log || 0 >= m_obj_driver.driver_id || m_dic_tab_sub_form.ContainsKey(TAB_INDEX_TYPE.DRIVER_HISTORY)) return;
+            FormSubTabDriverDriverHistory form_sub = new FormSubTabDriverDriverHistory(m_obj_driver.driver_id);
+            form_sub.TopLevel = false;
+            form_sub.FormBorderStyle = FormBorderStyle.None;
+            form_sub.Dock = DockStyle.Fill;
+            ctr_tabpage_driver_log.Controls.Add(form_sub);
+            form_sub.Show();
+            m_dic_tab_sub_form[TAB_INDEX_TYPE.DRIVER_HISTORY] = form_sub;
+        }
+
+        private void ctr_cbx_bohum_type_SelectedIndexChanged(object sender, EventArgs e) {
+            // 선택한 사고보험의 기사 가입 정보 표시 (신규 기사는 빈 값)
+            m_obj_driver_bohum_info.loadFromDB(m_obj_driver.driver_id, KnUtil.parseInt32(KnDevexpressFunc.ComboBoxGetSelectedItemKey(ctr_cbx_bohum_type)));
+            ctr_tbx_bohum_extern_driver_cd.EditValue = m_obj_driver_bohum_info.bohum_extern_driver_cd;
+            ctr_tbx_bohum_state_memo.EditValue = m_obj_driver_bohum_info.bohum_state_memo;
+        }
+        #endregion
+
+        #region 인증 및 확인
+        private void ctr_btn_driver_device_num_Click(object sender, EventArgs e) {
+            string driver_device_num = ctr_tbx_driver_device_num.Text.Trim();
+            if (0 >= m_obj_selected_company.company_id) {
+                KnDevexpressFunc.showMessage("소속 대리점을 선택 해주세요.", MessageBoxIcon.Exclamation);
+                return;
+            }
+            if ("" == driver_device_num) {
+                KnDevexpressFunc.showMessage("단말기 번호를 입력해 주세요.", MessageBoxIcon.Exclamation);
+                return;
+            }
+            bool is_available;
+            try {
+                is_available = ObjDriver.getDriverDeviceNumCheck(m_obj_selected_company.company_id, m_obj_driver.driver_id, driver_device_num);
+            } catch (Exception ex) {
+                AppCore.detectException(ex.Message);
+                return;
+            }
+            if (is_available) {
+                KnDevexpressFunc.showMessage("입력하신 단말기 번호는 사용 가능합니다.", MessageBoxIcon.Asterisk);
+            } else {
+                KnDevexpressFunc.showMessage("입력하신 단말기 번호는 이미 사용 중입니다.", MessageBoxIcon.Hand);
+                ctr_tbx_driver_device_num.Focus();
+                ctr_tbx_driver_device_num.SelectAll();
+            }
+        }
+
+        private void ctr_btn_driver_name_verified_Click(object sender, EventArgs e) {
+            // 국적코드 100 은 대한민국(기사목록의 '국내'), 그 외는 외국인입니다.
+            bool is_foreigner = "100" != Convert.ToString(ctr_cbx_nation_code.EditValue);
+            FormPopupDriverNameVerified form_popup = new FormPopupDriverNameVerified(ctr_tbx_driver_name_2.Text.Trim(), KnUtil.parseNormalString(ctr_tbx_driver_social_num.Text), is_foreigner);
+            if (DialogResult.OK != form_popup.ShowDialog(this)) return;
+
+            m_obj_driver.driver_name_2 = form_popup.m_driver_name_2;
+            m_obj_driver.driver_social_num = KnUtil.parseNormalString(form_popup.m_driver_social_num);
+            m_obj_driver.driver_name_verified = form_popup.m_driver_name_verified_result;
+            ctr_tbx_driver_name_2.EditValue = m_obj_driver.driver_name_2;
+            ctr_tbx_driver_social_num.EditValue = KnUtil.formatSocialNum(m_obj_driver.driver_social_num);
+        }
+
+        private void ctr_btn_verify_driver_license_Click(object sender, EventArgs e) {
+            formPopupDriverLicenseVerified = new FormPopupDriverLicenseVerified(ctr_tbx_driver_name_2.Text.Trim(), onDriverLicenseVerified);
+            formPopupDriverLicenseVerified.ShowDialog(this);
+        }
+
+        private void onDriverLicenseVerified(string _driver_name_2, ObjDriver.DRIVER_LICENSE_TYPE _driver_license_type, string _driver_license_num) {
+            m_obj_driver.license_type_cd = (int)_driver_license_type;
+            m_obj_driver.license_num = _driver_license_num;
+            m_obj_driver.setDriverConfigFlag(ObjDriver.DRIVER_CONFIG_FLAG.IS_DRIVER_LICENSE_CHECK, true);
+            ctr_tbx_driver_license_num.EditValue = m_obj_driver.license_num;
+            ctr_tbx_driver_license_type_name.EditValue = ObjDriver.getDriverLicenseTypeString(m_obj_driver.license_type_cd);
+        }
+
+        private void ctr_btn_register_deliverymutual_ci_Click(object sender, EventArgs e) {
+            if (0 >= m_obj_driver.driver_id) {
+                KnDevexpressFunc.showMessage("먼저 등록 후 이용하실 수 있습니다.", MessageBoxIcon.Information);
+                return;
+            }
+            ObjProcedureResult obj_rtn = m_obj_deliverymutual_driver_info.registerCi(m_obj_driver.driver_id);
+            if (!string.IsNullOrEmpty(obj_rtn.ResultMessage)) {
+                KnDevexpressFunc.showMessage(obj_rtn.ResultMessage, MessageBoxIcon.Information);
+            } else if (1 != obj_rtn.ResultCode) {
+                KnDevexpressFunc.showMessage("공제조합용 CI 발급에 실패 하였습니다.", MessageBoxIcon.Hand);
+            }
+            if (1 == obj_rtn.ResultCode) {
+                m_obj_deliverymutual_driver_info.loadFromDB(m_obj_driver.driver_id);
+                ctr_tbx_deliverymutual_driver_info_ci.EditValue = m_obj_deliverymutual_driver_info.deliverymutual_ci;
+                ctr_tbx_deliverymutual_ci_register_state.EditValue = m_obj_deliverymutual_driver_info.deliverymutual_ci_reister_state;
+            }
+        }
+
+        private void ctr_btn_dm_contract_Click(object sender, EventArgs e) {
+            KnDevexpressFunc.showMessage(string.Format("[{0}] 기사는 대행 계약이 {1}.", m_obj_driver.driver_name, 0 < m_obj_driver.direct_management_agreed ? "완료 되었습니다" : "되지 않았습니다"), "계약서 보기", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+        #endregion
+
+        #region 가상계좌 정보
+        private void ctr_tbx_vitual_account_num_EditValueChanged(object sender, EventArgs e) {
+            // 계좌가 없을 때만 발급, 있을 때만 해지할 수 있습니다.
+            bool is_available_to_assign = "" == Convert.ToString(ctr_tbx_vitual_account_num.EditValue);
+            ctr_btn_virtual_account_assign.Enabled = is_available_to_assign;
+            ctr_btn_virtual_account_delete.Enabled = !is_available_to_assign;
+        }
+
+        private void ctr_btn_virtual_account_assign_Click(object sender, EventArgs e) {
+            if (0 == m_obj_driver.driver_id) {
+                KnDevexpressFunc.showMessage("먼저 등록 후 이용하실 수 있습니다.", "확인", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            int req_cnt = 0;
+            string err_msg = "";
+            using (new KnFormWaitCursors(this)) {
+                ObjVAccountRequest obj_accountreq = new ObjVAccountRequest();
+                if (obj_accountreq.requestVAccountAssign(m_obj_selected_company.company_level_0_id, m_obj_selected_company.company_level_1_id, (int)ObjVAccount.ASSIGN_USER_TYPE.DRIVER,
+                                    m_obj_driver.driver_id, m_obj_driver.driver_name_2, "", AppCore.Instance.LoginUser.m_company_user_name)) {
+                    req_cnt++;
+                } else {
+                    err_msg = obj_accountreq.getLastErrorMessage();
+                }
+            }
+            if (0 < req_cnt) {
+                setDlgControlData_VAccountInfo();
+                KnDevexpressFunc.showMessage("가상계좌를 부여 하였습니다.", "성공", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            } else if (!string.IsNullOrEmpty(err_msg)) {
+                KnDevexpressFunc.showMessage(err_msg, "실패", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+        }
+
+        private void ctr_btn_virtual_account_delete_Click(object sender, EventArgs e) {
+            if (0 == m_obj_driver.driver_id) {
+                KnDevexpressFunc.showMessage("먼저 등록 후 이용하실 수 있습니다.", "확인", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            if (0 == m_obj_vaccount.assign_user_id || 0 == m_obj_vaccount.vaccount_num.Length) {
+                KnDevexpressFunc.showMessage("해제 할 가상계좌가 없습니다. 확인 해 주십시오.", "확인", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            int req_cnt = 0;
+            string err_msg = "";
+            using (new KnFormWaitCursors(this)) {
+                ObjVAccountRequest obj_accountreq = new ObjVAccountRequest();
+                if (obj_accountreq.requestVAccountReset(m_obj_vaccount, AppCore.Instance.LoginUser.m_company_user_name)) {
+                    req_cnt++;
+                } else {
+                    err_msg = obj_accountreq.getLastErrorMessage();
+                }
+            }
+            if (0 < req_cnt) {
+                setDlgControlData_VAccountInfo();
+            } else if (!string.IsNullOrEmpty(err_msg)) {
+                KnDevexpressFunc.showMessage(err_msg, "실패", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+        }
+        #endregion
+
+        #region 적립금 차감 그룹
+        /// <summary>
+        /// Lists the selected company's deduct groups under the button; the picked one is kept on
+        /// the driver and saved with it.
+        /// </summary>
+        private void ctr_btn_cash_deduct_group_assign_Click(object sender, EventArgs e) {
+            if (0 >= m_obj_selected_company.company_id) {
+                KnDevexpressFunc.showMessage("소속 대리점을 선택 해주세요.", MessageBoxIcon.Exclamation);
+                return;
+            }
+            ContextMenuStrip menu_group = new ContextMenuStrip();
+            using (ModelDBServer.MyDbConnection conn = ModelDBServer.getConnection()) {
+                if (conn.openDB()) {
+                    conn.addParameter("login_key", AppCore.Instance.LoginKey);
+                    conn.addParameter("company_id", m_obj_selected_company.company_id);
+                    DataTable dt = conn.execDatatableProcedure("ccp_DriverDeductGroup_List");
+                    if (null != dt) {
+                        ObjProcedureResult proc_result = new ObjProcedureResult();
+                        proc_result.setResult(dt);
+                        if (proc_result.ResultCode != 1 && !string.IsNullOrEmpty(proc_result.ResultMessage)) {
+                            KnDevexpressFunc.showMessage(proc_result.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return;
+                        }
+                        foreach (DataRow dr in dt.Rows) {
+                            ObjDriverDeductGroup group = new ObjDriverDeductGroup();
+                            group.setObj(dr);
+                            menu_group.Items.Add(group.group_name, null, delegate {
+                                m_obj_driver.driver_cash_deduct_group_id = (int)group.group_id;
+                                m_obj_driver.driver_cash_deduct_group_name = group.group_name;
+                                ctr_tbx_cash_deduct_group_name.EditValue = group.group_name;
+                            });
+                        }
+                    }
+                }
+            }
+            if (0 == menu_group.Items.Count) {
+                KnDevexpressFunc.showMessage("지정 할 적립금 차감 그룹이 없습니다.", MessageBoxIcon.Information);
+                return;
+            }
+            menu_group.Show(ctr_btn_cash_deduct_group_assign, new System.Drawing.Point(0, ctr_btn_cash_deduct_group_assign.Height));
+        }
+
+        private void ctr_btn_cash_deduct_group_delete_Click(object sender, EventArgs e) {
+            m_obj_driver.driver_cash_deduct_group_id = 0;
+            m_obj_driver.driver_cash_deduct_group_name = "";
+            ctr_tbx_cash_deduct_group_name.EditValue = "";
+        }
+        #endregion
+
+        #region 소속 선택
+        private void ctr_tbx_company_select_ButtonClick(object sender, ButtonPressedEventArgs e) {
+            if (!ctr_tbx_company_select.Enabled || ctr_tbx_company_select.ReadOnly || ctr_tbx_company_select.Properties.ReadOnly || !e.Button.Enabled) return;
+            switch (e.Button.Kind) {
+                case ButtonPredefines.Plus:
+                    searchCompany();
+                    break;
+                case ButtonPredefines.Delete:
+                    selectCompany(0);
+                    break;
+            }
+        }
+
+        private void ctr_tbx_company_select_KeyDown(object sender, KeyEventArgs e) {
+            if (!ctr_tbx_company_select.Enabled || ctr_tbx_company_select.ReadOnly || ctr_tbx_company_select.Properties.ReadOnly) return;
+            if (Keys.Return == e.KeyCode || Keys.Tab == e.KeyCode) searchCompany();
+        }
+
+        private void searchCompany() {
+            FormPopupCompanySelect form_popup = new FormPopupCompanySelect(this, -1, 0, 0);
+            form_popup.Location = this.PointToScreen(ctr_tbx_company_select.Location);
+            form_popup.setFilterInfo(ctr_tbx_company_select.Text.Trim());
+            if (DialogResult.OK != form_popup.ShowDialog()) return;
+            if (null == form_popup.SelectedCompany || 0 >= form_popup.SelectedCompany.company_id) return;
+            selectCompany(form_popup.SelectedCompany.company_id);
+        }
+
+        /// <summary>
+        /// Zero clears the company. The fee groups and accident insurance types follow the company.
+        /// </summary>
+        private void selectCompany(int _company_id) {
+            if (0 >= _company_id) {
+                m_obj_selected_company.initObj();
+                ctr_tbx_company_select.Text = "";
+            } else {
+                m_obj_selected_company.loadFromDB(_company_id);
+                ctr_tbx_company_select.Text = m_obj_selected_company.company_name;
+            }
+            setOrderFeeGroup();
+            setBohumTypeList();
+        }
+
+        private void ctr_btn_change_company_Click(object sender, EventArgs e) {
+            FormPopupCompanySelect form_popup = new FormPopupCompanySelect(this, 1, 0, 0);
+            form_popup.Location = this.PointToScreen(labelControl12.Location);
+            if (DialogResult.OK != form_popup.ShowDialog()) return;
+            if (null == form_popup.SelectedCompany || 0 >= form_popup.SelectedCompany.company_id) return;
+            if (form_popup.SelectedCompany.company_id == m_obj_driver.company_id) return;
+
+            if (DialogResult.Yes != KnDevexpressFunc.showMessage(string.Format("소속을 [ {0} ] 에서 [ {1} ] 으로 변경 하시겠습니까?", m_obj_driver.company_name, form_popup.SelectedCompany.company_name), "소속변경 확인", MessageBoxButtons.YesNo, MessageBoxIcon.Question)) return;
+
+            ObjProcedureResult result_obj = changeDriverCompany(m_obj_driver.driver_id, form_popup.SelectedCompany.company_id);
+            if (0 < result_obj.ResultMessage.Length) KnDevexpressFunc.showMessage(result_obj.ResultMessage);
+            // 소속이 바뀐 기사는 다시 열어야 하므로 대화상자를 닫습니다.
+            if (1 == result_obj.ResultCode) {
+                _onChangeObjectDelegate?.Invoke(m_obj_driver.driver_id);
+                DialogResult = DialogResult.OK;
+                Close();
+            }
+        }
+
+        private ObjProcedureResult changeDriverCompany(int _sel_driver_id, int _new_company_id) {
+            ObjProcedureResult result_obj = new ObjProcedureResult(0, 0L, "");
+            try {
+                using (ModelDBServer.MyDbConnection db_conn = ModelDBServer.getConnection()) {
+                    if (db_conn.openDB()) {
+                        db_conn.addParameter("login_key", AppCore.Instance.LoginKey);
+                        db_conn.addParameter("sel_driver_id", _sel_driver_id);
+                        db_conn.addParameter("new_company_id", _new_company_id);
+                        result_obj.setResult(db_conn.execDatatableProcedure("ccp_Driver_ChangeCompany"));
+                    }
+                }
+            } catch (Exception ex) {
+                AppCore.detectException(ex.Message, false, false);
+            }
+            return result_obj;
+        }
+        #endregion
     }
 }

@@ -1,3 +1,4 @@
+using DevExpress.XtraGrid;
 using DevExpress.Data;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;

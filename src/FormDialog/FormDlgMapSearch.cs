@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Net.NetworkInformation;
-using System.Web.UI.WebControls;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;

@@ -1,3 +1,4 @@
+using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Lanlabex.Utility;
 using BelleNor.CompanyUserPc.AppMain;

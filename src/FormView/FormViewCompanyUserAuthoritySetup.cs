@@ -464,7 +464,7 @@ namespace BelleNor.CompanyUserPc.FormView
             this.Close();
         }
 
-        private void treeList_element_RowClick(object sender, RowClickEventArgs e)
+        private void treeList_element_RowClick(object sender, DevExpress.XtraTreeList.RowClickEventArgs e)
         {
             MouseButtons btn = e.Button;
 

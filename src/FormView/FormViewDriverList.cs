@@ -3,6 +3,7 @@ using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.Extension;
 using BelleNor.CompanyUserPc.FormDialog;
 using BelleNor.CompanyUserPc.FormPopup;
+using BelleNor.CompanyUserPc.Model;
 using static BelleNor.CompanyUserPc.Model.ModelDBServer;
 using BelleNor.CompanyUserPc.Object;
 using System;
@@ -1123,7 +1124,7 @@ namespace BelleNor.CompanyUserPc.FormView
 
                 // login_key goes first with each call, and each filter is sent as a named
                 // procedure parameter, whether or not it is used.
-                using (MyDbConnection conn = MyDbConnection.getConnection())
+                using (MyDbConnection conn = ModelDBServer.getConnection())
                 {
                     if (conn.openDB() == false)
                     {

@@ -1387,7 +1387,7 @@ namespace BelleNor.CompanyUserPc.FormView
 			//로그인 확인
 			var loginKey = AppCore.Instance.LoginKey;
 			//대리점 (미선택시 default로그인한 대리점)
-			string selectedDaelicode = AppCore.Instance.LoginCompanyObj.company_id;
+			int selectedDaelicode = AppCore.Instance.LoginCompanyObj.company_id;
 			if (ctr_cbx_company_select.UCSelectedObject != null)
 				selectedDaelicode = ctr_cbx_company_select.UCSelectedObject.company_id;
 

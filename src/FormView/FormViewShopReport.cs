@@ -1593,7 +1593,7 @@ namespace BelleNor.CompanyUserPc.FormView
                     #region 엑셀 Export 셀 직접수정을 통한 렌더링 설정
                     // DataAware export does not go through CustomDrawCell, so the sequence number,
                     // business number masking and status text are recomputed here for the sheet.
-                    options.CustomizeCell += (s, e) =>
+                    options.CustomizeCell += (e) =>
                     {
                         if (e.AreaType != SheetAreaType.DataArea)
                         {

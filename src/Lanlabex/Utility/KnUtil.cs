@@ -634,6 +634,21 @@ namespace Lanlabex.Utility
             return Math.Sqrt(x * x + y * y) * EARTH_RADIUS_M;
         }
 
+        /// <summary>
+        /// The great-circle distance in metres between two points given as latitude and longitude
+        /// (haversine formula).
+        /// </summary>
+        public static double getDistanceBetweenPoints(double _lat1, double _lng1, double _lat2, double _lng2)
+        {
+            const double EARTH_RADIUS_M = 6371000.0;
+            double rad = Math.PI / 180.0;
+            double dlat = (_lat2 - _lat1) * rad;
+            double dlng = (_lng2 - _lng1) * rad;
+            double a = Math.Sin(dlat / 2) * Math.Sin(dlat / 2)
+                + Math.Cos(_lat1 * rad) * Math.Cos(_lat2 * rad) * Math.Sin(dlng / 2) * Math.Sin(dlng / 2);
+            return 2 * EARTH_RADIUS_M * Math.Asin(Math.Min(1.0, Math.Sqrt(a)));
+        }
+
         #endregion
     }
 }

@@ -70,5 +70,13 @@ namespace Lanlabex.Utility
         {
             return KnUtil.getIntDateYMD(_value);
         }
+
+        /// <summary>
+        /// lat1.getDistanceBetweenPoints(lng1, lat2, lng2): metres between the two points.
+        /// </summary>
+        public static double getDistanceBetweenPoints(this double _lat1, double _lng1, double _lat2, double _lng2)
+        {
+            return KnUtil.getDistanceBetweenPoints(_lat1, _lng1, _lat2, _lng2);
+        }
     }
 }

@@ -8,8 +8,6 @@ namespace DevExpress.Data
 
     public enum ColumnSortOrder { None, Ascending, Descending }
 
-    public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
-
     public enum CustomSummaryProcess { Start, Calculate, Finalize }
 
     public class CustomSummaryEventArgs : EventArgs
@@ -30,8 +28,6 @@ namespace DevExpress.Data
         public bool TotalValueReady { get; set; }
         public CustomSummaryProcess SummaryProcess { get; set; }
         public object Item { get; set; }
-        public int GroupRowHandle { get; set; }
-        public int GroupLevel { get; set; }
         public bool IsGroupSummary { get; set; }
         public bool IsTotalSummary { get { return !this.IsGroupSummary; } }
     }

@@ -53,8 +53,6 @@ namespace DevExpress.Data
         public event EventHandler<VirtualServerModeAcquireInnerListEventArgs> AcquireInnerList;
         public event EventHandler<VirtualServerModeRowsEventArgs> MoreRows;
 
-        public Type RowType { get; set; }
-
         public bool ContainsListCollection { get { return false; } }
 
         public IList GetList()

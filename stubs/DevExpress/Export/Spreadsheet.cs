@@ -174,11 +174,6 @@ namespace DevExpress.Spreadsheet
 
         public CellCollection Cells { get { return this.m_cells; } }
 
-        public Range Range(int topRowIndex, int leftColumnIndex, int bottomRowIndex, int rightColumnIndex)
-        {
-            return new Range(this, topRowIndex, leftColumnIndex, bottomRowIndex - topRowIndex + 1, rightColumnIndex - leftColumnIndex + 1);
-        }
-
         /// <summary>The range from A1 to the last row and column that hold a value.</summary>
         public Range GetUsedRange()
         {
@@ -192,13 +187,6 @@ namespace DevExpress.Spreadsheet
             this.m_max_column = Math.Max(this.m_max_column, cell.ColumnIndex);
         }
 
-        internal IEnumerable<IEnumerable<string>> Rows()
-        {
-            for (int row = 0; row <= this.m_max_row; row++)
-            {
-                yield return Enumerable.Range(0, this.m_max_column + 1).Select(c => this.m_cells[row, c].Value.ToString()).ToList();
-            }
-        }
     }
 
     public class WorksheetCollection : IEnumerable<Worksheet>
@@ -206,8 +194,6 @@ namespace DevExpress.Spreadsheet
         readonly List<Worksheet> m_items = new List<Worksheet>();
 
         public Worksheet this[int index] { get { return this.m_items[index]; } }
-
-        public Worksheet this[string name] { get { return this.m_items.FirstOrDefault(w => w.Name == name); } }
 
         public int Count { get { return this.m_items.Count; } }
 
@@ -218,8 +204,6 @@ namespace DevExpress.Spreadsheet
             return worksheet;
         }
 
-        public Worksheet Add() { return Add("Sheet" + (this.m_items.Count + 1)); }
-
         internal void Clear() { this.m_items.Clear(); }
 
         public IEnumerator<Worksheet> GetEnumerator() { return this.m_items.GetEnumerator(); }
@@ -227,15 +211,8 @@ namespace DevExpress.Spreadsheet
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
-    public interface IWorkbook : IDisposable
-    {
-        WorksheetCollection Worksheets { get; }
-        void LoadDocument(string fileName);
-        void SaveDocument(string fileName);
-    }
-
     /// <summary>A workbook whose cells live in memory; files are plain CSV text (first sheet).</summary>
-    public class Workbook : IWorkbook
+    public class Workbook : IDisposable
     {
         readonly WorksheetCollection m_worksheets = new WorksheetCollection();
 
@@ -268,11 +245,6 @@ namespace DevExpress.Spreadsheet
             }
         }
 
-        public void SaveDocument(string fileName)
-        {
-            DevExpress.Export.CsvFile.Write(fileName, this.m_worksheets.Count == 0 ? Enumerable.Empty<IEnumerable<string>>() : this.m_worksheets[0].Rows());
-        }
-
         public void Dispose() { }
     }
 }
@@ -286,10 +258,9 @@ namespace DevExpress.XtraSpreadsheet
     {
         readonly Workbook m_document = new Workbook();
 
-        public IWorkbook Document { get { return this.m_document; } }
+        public Workbook Document { get { return this.m_document; } }
 
         public void LoadDocument(string fileName) { this.m_document.LoadDocument(fileName); }
 
-        public void SaveDocument(string fileName) { this.m_document.SaveDocument(fileName); }
     }
 }

@@ -24,20 +24,16 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowMove { get; set; } = true;
         public bool AllowSize { get; set; } = true;
         public DefaultBoolean AllowSort { get; set; } = DefaultBoolean.Default;
-        public DefaultBoolean AllowGroup { get; set; } = DefaultBoolean.Default;
         public bool FixedWidth { get; set; }
         public bool ShowCaption { get; set; } = true;
         public bool ShowInCustomizationForm { get; set; } = true;
-        public bool AllowMerge { get; set; }
     }
 
     public class OptionsColumnFilter
     {
         public bool AllowFilter { get; set; } = true;
         public bool AllowAutoFilter { get; set; } = true;
-        public bool ImmediateUpdateAutoFilter { get; set; } = true;
         public DefaultBoolean FilterBySortField { get; set; }
-        public DefaultBoolean AllowFilterModeChanging { get; set; }
         public FilterPopupMode FilterPopupMode { get; set; }
     }
 
@@ -109,8 +105,6 @@ namespace DevExpress.XtraGrid.Columns
 
         public int MinWidth { get; set; }
 
-        public int MaxWidth { get; set; }
-
         public bool Visible
         {
             get { return this.m_visible; }
@@ -135,19 +129,13 @@ namespace DevExpress.XtraGrid.Columns
             }
         }
 
-        public int AbsoluteIndex { get { return this.m_view == null ? -1 : this.m_view.Columns.IndexOf(this); } }
-
         public object Tag { get; set; }
-
-        public string ToolTip { get; set; }
 
         public FixedStyle Fixed { get; set; }
 
         public ShowButtonModeEnum ShowButtonMode { get; set; }
 
         public RepositoryItem ColumnEdit { get; set; }
-
-        public RepositoryItem RealColumnEdit { get { return this.ColumnEdit; } }
 
         public FormatInfo DisplayFormat { get; private set; }
 
@@ -201,10 +189,6 @@ namespace DevExpress.XtraGrid.Columns
             }
         }
 
-        public UnboundColumnType UnboundType { get; set; }
-
-        public string UnboundExpression { get; set; }
-
         public ColumnFilterInfo FilterInfo
         {
             get { return this.m_filter_info; }
@@ -219,13 +203,7 @@ namespace DevExpress.XtraGrid.Columns
 
         public void Group() { this.GroupIndex = this.m_view == null ? 0 : this.m_view.NextGroupIndex(); }
 
-        public void UnGroup() { this.GroupIndex = -1; }
-
-        public void BestFit() { }
-
         public string GetCaption() { return string.IsNullOrEmpty(this.m_caption) ? this.m_field_name : this.m_caption; }
-
-        public string GetTextCaption() { return GetCaption(); }
 
         public override string ToString() { return GetCaption(); }
 
@@ -296,8 +274,6 @@ namespace DevExpress.XtraGrid.Columns
         {
             foreach (GridColumn column in columns) Add(column);
         }
-
-        public void Insert(int index, GridColumn column) { this.List.Insert(index, column); }
 
         public void Remove(GridColumn column) { this.List.Remove(column); }
 

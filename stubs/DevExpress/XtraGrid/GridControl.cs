@@ -74,8 +74,6 @@ namespace DevExpress.XtraGrid
             }
         }
 
-        public string DataMember { get; set; }
-
         public BaseView MainView
         {
             get { return this.m_main_view; }
@@ -96,17 +94,9 @@ namespace DevExpress.XtraGrid
 
         public BaseView FocusedView { get { return this.m_main_view; } set { } }
 
-        public BaseView DefaultView { get { return this.m_main_view; } }
-
         public ViewRepositoryCollection ViewCollection { get { return this.m_views; } }
 
-        public ViewRepositoryCollection Views { get { return this.m_views; } }
-
         public GridLevelNode LevelTree { get { return this.m_level_tree; } }
-
-        public bool UseEmbeddedNavigator { get; set; }
-
-        public bool ShowOnlyPredefinedDetails { get; set; }
 
         public void BeginInit() { this.m_init_count++; }
 
@@ -115,10 +105,6 @@ namespace DevExpress.XtraGrid
             if (this.m_init_count > 0) this.m_init_count--;
             if (this.m_init_count == 0 && this.m_main_view != null) this.m_main_view.OnDataSourceChanged();
         }
-
-        public void BeginUpdate() { this.m_grid.SuspendLayout(); }
-
-        public void EndUpdate() { this.m_grid.ResumeLayout(); }
 
         /// <summary>Reads the data source again (rows added, removed or changed).</summary>
         public void RefreshDataSource()
@@ -131,27 +117,9 @@ namespace DevExpress.XtraGrid
             if (this.m_main_view != null) this.m_main_view.OnDataSourceChanged();
         }
 
-        public void ForceInitialize() { }
-
-        public void ShowPrintPreview() { }
-
-        public void ShowRibbonPrintPreview() { }
-
-        public void Print() { }
-
         public void ExportToXlsx(string filePath) { ExportToXlsx(filePath, null); }
 
         public void ExportToXlsx(string filePath, DevExpress.XtraPrinting.XlsxExportOptions options) { GridExport.Write(this.m_main_view as ColumnView, filePath, options); }
-
-        public void ExportToXls(string filePath) { ExportToXls(filePath, null); }
-
-        public void ExportToXls(string filePath, DevExpress.XtraPrinting.XlsExportOptions options) { GridExport.Write(this.m_main_view as ColumnView, filePath, options); }
-
-        public void ExportToCsv(string filePath) { GridExport.Write(this.m_main_view as ColumnView, filePath, null); }
-
-        public void ExportToText(string filePath) { GridExport.Write(this.m_main_view as ColumnView, filePath, null); }
-
-        public void ExportToXlsx(Stream stream) { GridExport.Write(this.m_main_view as ColumnView, stream, null); }
     }
 
     /// <summary>The views a grid holds.</summary>
@@ -188,8 +156,6 @@ namespace DevExpress.XtraGrid
         readonly GridLevelNodeCollection m_nodes = new GridLevelNodeCollection();
 
         public string RelationName { get; set; }
-
-        public BaseView LevelTemplate { get; set; }
 
         public GridLevelNodeCollection Nodes { get { return this.m_nodes; } }
     }
@@ -234,12 +200,6 @@ namespace DevExpress.XtraGrid
         internal ColumnView View { get; set; }
 
         public object SummaryValue { get { return this.View == null ? null : this.View.CalcSummary(this); } }
-
-        public string GetDisplayText(object value, bool isExporting)
-        {
-            if (value == null) return string.Empty;
-            return string.IsNullOrEmpty(this.DisplayFormat) ? value.ToString() : string.Format(this.DisplayFormat, value);
-        }
     }
 
     public class GridColumnSummaryItem : GridSummaryItem
@@ -262,8 +222,6 @@ namespace DevExpress.XtraGrid
         {
             this.ShowInColumn = showInColumn;
         }
-
-        public GridColumn ShowInGroupColumnFooter { get; set; }
     }
 
     public class GridColumnSummaryItemCollection : CollectionBase

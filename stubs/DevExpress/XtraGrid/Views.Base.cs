@@ -36,12 +36,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public event KeyEventHandler KeyUp;
         public event KeyPressEventHandler KeyPress;
         public event MouseEventHandler MouseDown;
-        public event MouseEventHandler MouseUp;
-        public event MouseEventHandler MouseMove;
         public event EventHandler GotFocus;
         public event EventHandler LostFocus;
-        public event EventHandler DataSourceChanged;
-        public event EventHandler Layout;
 
         public GridControl GridControl
         {
@@ -57,10 +53,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public bool IsLoading { get; private set; }
 
-        public bool IsDetailView { get { return false; } }
-
-        public bool IsFocusedView { get { return true; } }
-
         public virtual bool Editable { get { return true; } }
 
         public abstract int RowCount { get; }
@@ -75,8 +67,6 @@ namespace DevExpress.XtraGrid.Views.Base
             grid.KeyUp += OnGridKeyUp;
             grid.KeyPress += OnGridKeyPress;
             grid.MouseDown += OnGridMouseDown;
-            grid.MouseUp += OnGridMouseUp;
-            grid.MouseMove += OnGridMouseMove;
             grid.Click += OnGridClick;
             grid.MouseDoubleClick += OnGridMouseDoubleClick;
             grid.GotFocus += OnGridGotFocus;
@@ -92,8 +82,6 @@ namespace DevExpress.XtraGrid.Views.Base
             grid.KeyUp -= OnGridKeyUp;
             grid.KeyPress -= OnGridKeyPress;
             grid.MouseDown -= OnGridMouseDown;
-            grid.MouseUp -= OnGridMouseUp;
-            grid.MouseMove -= OnGridMouseMove;
             grid.Click -= OnGridClick;
             grid.MouseDoubleClick -= OnGridMouseDoubleClick;
             grid.GotFocus -= OnGridGotFocus;
@@ -110,8 +98,6 @@ namespace DevExpress.XtraGrid.Views.Base
         void OnGridKeyUp(object sender, KeyEventArgs e) { this.KeyUp?.Invoke(this, e); }
         void OnGridKeyPress(object sender, KeyPressEventArgs e) { this.KeyPress?.Invoke(this, e); }
         void OnGridMouseDown(object sender, MouseEventArgs e) { this.MouseDown?.Invoke(this, ToDX(e)); }
-        void OnGridMouseUp(object sender, MouseEventArgs e) { this.MouseUp?.Invoke(this, ToDX(e)); }
-        void OnGridMouseMove(object sender, MouseEventArgs e) { this.MouseMove?.Invoke(this, ToDX(e)); }
         void OnGridClick(object sender, EventArgs e) { this.Click?.Invoke(this, e is MouseEventArgs ? ToDX((MouseEventArgs)e) : e); }
         void OnGridGotFocus(object sender, EventArgs e) { this.GotFocus?.Invoke(this, e); }
         void OnGridLostFocus(object sender, EventArgs e) { this.LostFocus?.Invoke(this, e); }
@@ -128,10 +114,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal abstract void OnDataSourceChanged();
 
-        protected void RaiseDataSourceChanged() { this.DataSourceChanged?.Invoke(this, EventArgs.Empty); }
-
-        protected void RaiseLayout() { this.Layout?.Invoke(this, EventArgs.Empty); }
-
         public void BeginInit() { this.IsLoading = true; }
 
         public void EndInit() { this.IsLoading = false; }
@@ -139,10 +121,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual void BeginUpdate() { }
 
         public virtual void EndUpdate() { }
-
-        public void BeginDataUpdate() { BeginUpdate(); }
-
-        public void EndDataUpdate() { EndUpdate(); }
 
         public void Focus()
         {
@@ -172,9 +150,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public void ExportToXlsx(string filePath, DevExpress.XtraPrinting.XlsxExportOptions options) { GridExport.Write(this as ColumnView, filePath, options); }
 
-        public void ExportToXls(string filePath) { GridExport.Write(this as ColumnView, filePath, null); }
-
-        public void ExportToCsv(string filePath) { GridExport.Write(this as ColumnView, filePath, null); }
     }
 
     public class ColumnViewOptionsBehavior
@@ -183,12 +158,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool ReadOnly { get; set; }
         public bool AutoPopulateColumns { get; set; } = true;
         public bool AutoExpandAllGroups { get; set; }
-        public bool AllowIncrementalSearch { get; set; }
-        public bool AutoSelectAllInEditor { get; set; } = true;
-        public bool AllowAddRows { get; set; }
-        public bool AllowDeleteRows { get; set; }
-        public bool ImmediateUpdateRowPosition { get; set; } = true;
-        public DefaultBoolean AllowSortAnimation { get; set; }
     }
 
     public class ColumnViewOptionsSelection
@@ -207,28 +176,23 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool AllowFilterIncrementalSearch { get; set; } = true;
         public bool AllowMultiSelectInCheckedFilterPopup { get; set; } = true;
         public DefaultBoolean AllowAutoFilterConditionChange { get; set; }
-        public bool ShowAllTableValuesInFilterPopup { get; set; }
     }
 
     public class ColumnViewOptionsFind
     {
         public bool AllowFindPanel { get; set; } = true;
         public bool AlwaysVisible { get; set; }
-        public bool ShowCloseButton { get; set; } = true;
         public string FindFilterColumns { get; set; } = "*";
     }
 
     public class ColumnViewOptionsView
     {
-        public bool ShowFilterPanel { get; set; }
         public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
     }
 
     public class ColumnViewOptionsPrint
     {
         public bool AutoWidth { get; set; } = true;
-        public bool PrintHeader { get; set; } = true;
-        public bool PrintFooter { get; set; } = true;
     }
 
     /// <summary>A view with columns whose rows come from the grid's data source.</summary>
@@ -252,20 +216,14 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event FocusedRowObjectChangedEventHandler FocusedRowObjectChanged;
-        public event FocusedColumnChangedEventHandler FocusedColumnChanged;
         public event CellValueChangedEventHandler CellValueChanged;
-        public event CellValueChangedEventHandler CellValueChanging;
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
         public event CustomColumnSortEventHandler CustomColumnSort;
         public event CustomColumnDataEventHandler CustomUnboundColumnData;
         public event RowFilterEventHandler CustomRowFilter;
         public event SelectionChangedEventHandler SelectionChanged;
-        public event EventHandler StartSorting;
         public event EventHandler EndSorting;
         public event EventHandler ColumnFilterChanged;
-        public event CancelEventHandler ShowingEditor;
-        public event EventHandler ShownEditor;
-        public event EventHandler HiddenEditor;
 
         protected ColumnView()
         {
@@ -299,8 +257,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public int DataRowCount { get { return this.m_list.Count; } }
 
-        public int SelectedRowsCount { get { return GetSelectedRows().Length; } }
-
         public List<GridColumn> VisibleColumns { get { return GetVisibleColumnList(); } }
 
         public int TopRowIndex
@@ -318,13 +274,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridColumn FocusedColumn
         {
             get { return this.m_focused_column; }
-            set
-            {
-                if (this.m_focused_column == value) return;
-                GridColumn prev = this.m_focused_column;
-                this.m_focused_column = value;
-                this.FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(prev, value));
-            }
+            set { this.m_focused_column = value; }
         }
 
         public int FocusedRowHandle
@@ -365,8 +315,6 @@ namespace DevExpress.XtraGrid.Views.Base
             ApplySortAndFilter();
         }
 
-        public void ClearFindFilter() { ApplyFindFilter(string.Empty); }
-
         public void ClearColumnsFilter()
         {
             this.m_update_count++;
@@ -393,17 +341,6 @@ namespace DevExpress.XtraGrid.Views.Base
             ApplySortAndFilter();
         }
 
-        public void ClearGrouping()
-        {
-            this.m_update_count++;
-            try
-            {
-                foreach (GridColumn column in this.m_columns) column.GroupIndex = -1;
-            }
-            finally { this.m_update_count--; }
-            ApplySortAndFilter();
-        }
-
         public override void BeginUpdate() { this.m_update_count++; }
 
         public override void EndUpdate()
@@ -415,10 +352,6 @@ namespace DevExpress.XtraGrid.Views.Base
                 SyncGridColumns();
             }
         }
-
-        public void BeginSort() { BeginUpdate(); }
-
-        public void EndSort() { EndUpdate(); }
 
         public void BeginSelection() { }
 
@@ -458,31 +391,7 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
-        public void CloseEditor()
-        {
-            if (this.Grid != null && this.Grid.IsCurrentCellInEditMode) this.Grid.EndEdit();
-        }
-
-        public bool PostEditor()
-        {
-            CloseEditor();
-            return true;
-        }
-
-        public void ShowEditor()
-        {
-            if (this.Grid != null && this.Grid.CurrentCell != null) this.Grid.BeginEdit(true);
-        }
-
-        public void HideEditor() { CloseEditor(); }
-
         #region rows and values
-
-        public bool IsValidRowHandle(int rowHandle) { return rowHandle == GridControl.NewItemRowHandle ? this.m_new_row != null : rowHandle >= 0 && rowHandle < this.m_list.Count; }
-
-        public bool IsDataRow(int rowHandle) { return rowHandle >= 0 && rowHandle < this.m_list.Count; }
-
-        public bool IsNewItemRow(int rowHandle) { return rowHandle == GridControl.NewItemRowHandle; }
 
         public object GetRow(int rowHandle)
         {
@@ -529,10 +438,6 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             return column == null ? string.Empty : GetRowCellDisplayText(rowHandle, column, column.FieldName);
         }
-
-        public string GetFocusedRowCellDisplayText(string fieldName) { return GetRowCellDisplayText(this.m_focused_row, fieldName); }
-
-        public string GetFocusedRowCellDisplayText(GridColumn column) { return GetRowCellDisplayText(this.m_focused_row, column); }
 
         string GetRowCellDisplayText(int rowHandle, GridColumn column, string fieldName)
         {
@@ -581,8 +486,6 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             return rowHandle;
         }
-
-        public int GetListSourceRowIndex(int rowHandle) { return GetDataSourceRowIndex(rowHandle); }
 
         /// <summary>The row handle of the row at this index of the data source.</summary>
         public int GetRowHandle(int listSourceRowIndex)
@@ -673,18 +576,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public void MoveFirst() { this.FocusedRowHandle = this.m_list.Count > 0 ? 0 : GridControl.InvalidRowHandle; }
 
-        public void MoveLast() { this.FocusedRowHandle = this.m_list.Count > 0 ? this.m_list.Count - 1 : GridControl.InvalidRowHandle; }
-
-        public void MoveNext() { MoveBy(1); }
-
-        public void MovePrev() { MoveBy(-1); }
-
-        public void MoveBy(int delta)
-        {
-            if (this.m_list.Count == 0) return;
-            this.FocusedRowHandle = Math.Max(0, Math.Min(this.m_list.Count - 1, Math.Max(0, this.m_focused_row) + delta));
-        }
-
         #endregion
 
         #region selection
@@ -728,11 +619,6 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
-        public void SelectRows(int startRowHandle, int endRowHandle)
-        {
-            for (int handle = Math.Min(startRowHandle, endRowHandle); handle <= Math.Max(startRowHandle, endRowHandle); handle++) SelectRow(handle);
-        }
-
         public void SelectAll()
         {
             if (!IsMultiSelect) return;
@@ -741,14 +627,6 @@ namespace DevExpress.XtraGrid.Views.Base
                 this.m_selected.Add(handle);
                 SetGridRowSelected(handle, true);
             }
-            RaiseSelectionChanged(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle);
-        }
-
-        public void ClearSelection()
-        {
-            if (this.m_selected.Count == 0) return;
-            foreach (int handle in this.m_selected.ToList()) SetGridRowSelected(handle, false);
-            this.m_selected.Clear();
             RaiseSelectionChanged(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle);
         }
 
@@ -834,11 +712,9 @@ namespace DevExpress.XtraGrid.Views.Base
             this.m_unbound_values.Clear();
             this.m_selected.Clear();
             this.m_base_filter = string.Empty;
-            string base_sort = string.Empty;
 
             object source = this.GridControl == null ? null : this.GridControl.DataSource;
-            string member = this.GridControl == null ? null : this.GridControl.DataMember;
-            IList list = ResolveList(source, member, ref base_sort);
+            IList list = ResolveList(source);
             DataView source_view = list as DataView;
             if (source_view != null)
             {
@@ -866,26 +742,19 @@ namespace DevExpress.XtraGrid.Views.Base
                 finally { this.m_syncing = false; }
             }
             ApplySortAndFilter();
-            RaiseDataSourceChanged();
         }
 
-        static IList ResolveList(object source, string member, ref string sort)
+        static IList ResolveList(object source)
         {
             if (source == null) return null;
-            DataSet data_set = source as DataSet;
-            if (data_set != null)
-            {
-                DataTable table = string.IsNullOrEmpty(member) ? (data_set.Tables.Count > 0 ? data_set.Tables[0] : null) : data_set.Tables[member];
-                return table == null ? null : new DataView(table);
-            }
             DataTable data_table = source as DataTable;
             if (data_table != null) return new DataView(data_table);
             DataView data_view = source as DataView;
             if (data_view != null) return data_view;
             BindingSource binding = source as BindingSource;
-            if (binding != null) return ResolveList(binding.List, null, ref sort);
+            if (binding != null) return ResolveList(binding.List);
             IListSource list_source = source as IListSource;
-            if (list_source != null) return ResolveList(list_source.GetList(), member, ref sort);
+            if (list_source != null) return ResolveList(list_source.GetList());
             IList list = source as IList;
             if (list != null) return list;
             IEnumerable enumerable = source as IEnumerable;
@@ -1120,10 +989,12 @@ namespace DevExpress.XtraGrid.Views.Base
             if (string.IsNullOrWhiteSpace(this.m_find_filter) || this.m_table == null) return string.Empty;
             string text = EscapeLike(this.m_find_filter.Trim());
             List<string> parts = new List<string>();
-            foreach (GridColumn column in GetVisibleColumnList())
+            string find_columns = this.OptionsFind.FindFilterColumns ?? "*";
+            IEnumerable<string> fields = find_columns.Trim() == "*" ? GetVisibleColumnList().Select(c => c.FieldName) : find_columns.Split(';').Select(f => f.Trim());
+            foreach (string field in fields)
             {
-                if (!this.m_table.Columns.Contains(column.FieldName)) continue;
-                parts.Add("CONVERT([" + column.FieldName + "], 'System.String') LIKE '%" + text + "%'");
+                if (!this.m_table.Columns.Contains(field)) continue;
+                parts.Add("CONVERT([" + field + "], 'System.String') LIKE '%" + text + "%'");
             }
             return parts.Count == 0 ? string.Empty : string.Join(" OR ", parts);
         }
@@ -1184,7 +1055,6 @@ namespace DevExpress.XtraGrid.Views.Base
             grid.CellFormatting += OnGridCellFormatting;
             grid.CellValueChanged += OnGridCellValueChanged;
             grid.CellMouseClick += OnGridCellMouseClick;
-            grid.CellBeginEdit += OnGridCellBeginEdit;
             grid.Sorted += OnGridSorted;
             grid.DataBindingComplete += OnGridDataBindingComplete;
             grid.DataError += OnGridDataError;
@@ -1201,7 +1071,6 @@ namespace DevExpress.XtraGrid.Views.Base
             grid.CellFormatting -= OnGridCellFormatting;
             grid.CellValueChanged -= OnGridCellValueChanged;
             grid.CellMouseClick -= OnGridCellMouseClick;
-            grid.CellBeginEdit -= OnGridCellBeginEdit;
             grid.Sorted -= OnGridSorted;
             grid.DataBindingComplete -= OnGridDataBindingComplete;
             grid.DataError -= OnGridDataError;
@@ -1354,14 +1223,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         protected virtual void OnGridCellStyle(int rowHandle, GridColumn column, DataGridViewCellStyle style) { }
 
-        void OnGridCellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
-        {
-            if (this.ShowingEditor == null) return;
-            CancelEventArgs args = new CancelEventArgs();
-            this.ShowingEditor(this, args);
-            e.Cancel = args.Cancel;
-        }
-
         void OnGridCellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             if (this.m_syncing || e.RowIndex < 0) return;
@@ -1392,7 +1253,6 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             DataGridViewColumn sorted = this.Grid.SortedColumn;
             GridColumn target = sorted == null ? null : sorted.Tag as GridColumn;
-            this.StartSorting?.Invoke(this, EventArgs.Empty);
             this.m_update_count++;
             try
             {
@@ -1514,20 +1374,6 @@ namespace DevExpress.XtraGrid.Views.Base
     }
 
     public delegate void FocusedRowObjectChangedEventHandler(object sender, FocusedRowObjectChangedEventArgs e);
-
-    public class FocusedColumnChangedEventArgs : EventArgs
-    {
-        public FocusedColumnChangedEventArgs(GridColumn prevFocusedColumn, GridColumn focusedColumn)
-        {
-            this.PrevFocusedColumn = prevFocusedColumn;
-            this.FocusedColumn = focusedColumn;
-        }
-
-        public GridColumn PrevFocusedColumn { get; private set; }
-        public GridColumn FocusedColumn { get; private set; }
-    }
-
-    public delegate void FocusedColumnChangedEventHandler(object sender, FocusedColumnChangedEventArgs e);
 
     public class CellValueChangedEventArgs : EventArgs
     {

@@ -36,22 +36,16 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowAutoFilterRow { get; set; }
         public bool ColumnAutoWidth { get; set; } = true;
         public bool EnableAppearanceOddRow { get; set; }
-        public bool EnableAppearanceEvenRow { get; set; }
         public bool AllowHtmlDrawHeaders { get; set; }
         public bool ColumnHeaderAutoHeight { get; set; }
         public bool ShowCheckBoxes { get; set; }
         public bool ShowSummaryFooter { get; set; }
-        public bool ShowColumnHeaders { get; set; } = true;
-        public bool ShowHorizontalLines { get; set; } = true;
-        public bool ShowVerticalLines { get; set; } = true;
-        public bool RowAutoHeight { get; set; }
         public GroupFooterShowMode GroupFooterShowMode { get; set; }
         public GridBestFitMode BestFitMode { get; set; }
     }
 
     public class GridOptionsBehavior : ColumnViewOptionsBehavior
     {
-        public bool AllowPixelScrolling { get; set; }
     }
 
     public class GridOptionsSelection : ColumnViewOptionsSelection
@@ -69,34 +63,23 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridOptionsMenu
     {
         public bool EnableColumnMenu { get; set; } = true;
-        public bool EnableGroupPanelMenu { get; set; } = true;
-        public bool EnableFooterMenu { get; set; } = true;
         public bool ShowAutoFilterRowItem { get; set; } = true;
-        public bool ShowGroupSummaryEditorItem { get; set; }
     }
 
     public class GridOptionsCustomization
     {
         public bool AllowSort { get; set; } = true;
-        public bool AllowFilter { get; set; } = true;
-        public bool AllowGroup { get; set; } = true;
-        public bool AllowColumnMoving { get; set; } = true;
-        public bool AllowColumnResizing { get; set; } = true;
         public bool AllowQuickHideColumns { get; set; } = true;
-        public bool AllowRowSizing { get; set; }
     }
 
     public class GridOptionsNavigation
     {
         public bool AutoFocusNewRow { get; set; }
         public bool AutoMoveRowFocus { get; set; } = true;
-        public bool EnterMoveNextColumn { get; set; }
     }
 
     public class GridOptionsPrint : ColumnViewOptionsPrint
     {
-        public bool PrintGroupFooter { get; set; } = true;
-        public bool ExpandAllGroups { get; set; } = true;
     }
 
     /// <summary>The appearances of a view (only kept).</summary>
@@ -106,31 +89,21 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             this.Row = CreateAppearance();
             this.FocusedRow = CreateAppearance();
-            this.FocusedCell = CreateAppearance();
             this.SelectedRow = CreateAppearance();
-            this.HideSelectionRow = CreateAppearance();
             this.OddRow = CreateAppearance();
-            this.EvenRow = CreateAppearance();
             this.HeaderPanel = CreateAppearance();
             this.FooterPanel = CreateAppearance();
             this.GroupRow = CreateAppearance();
-            this.GroupFooter = CreateAppearance();
-            this.GroupPanel = CreateAppearance();
             this.Empty = CreateAppearance();
         }
 
         public AppearanceObject Row { get; private set; }
         public AppearanceObject FocusedRow { get; private set; }
-        public AppearanceObject FocusedCell { get; private set; }
         public AppearanceObject SelectedRow { get; private set; }
-        public AppearanceObject HideSelectionRow { get; private set; }
         public AppearanceObject OddRow { get; private set; }
-        public AppearanceObject EvenRow { get; private set; }
         public AppearanceObject HeaderPanel { get; private set; }
         public AppearanceObject FooterPanel { get; private set; }
         public AppearanceObject GroupRow { get; private set; }
-        public AppearanceObject GroupFooter { get; private set; }
-        public AppearanceObject GroupPanel { get; private set; }
         public AppearanceObject Empty { get; private set; }
     }
 
@@ -191,21 +164,15 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public int DetailHeight { get; set; }
 
-        public int GroupCount { get { int count = 0; foreach (GridColumn column in this.Columns) if (column.GroupIndex >= 0) count++; return count; } }
-
         public DrawFocusRectStyle FocusRectStyle { get; set; }
 
         public ScrollStyleFlags ScrollStyle { get; set; }
 
         public ScrollVisibility HorzScrollVisibility { get; set; }
 
-        public ScrollVisibility VertScrollVisibility { get; set; }
-
         protected override bool IsMultiSelect { get { return this.OptionsSelection.MultiSelect; } }
 
         public void ExpandAllGroups() { }
-
-        public void CollapseAllGroups() { }
 
         public bool IsGroupRow(int rowHandle) { return rowHandle < 0 && rowHandle != GridControl.InvalidRowHandle && rowHandle != GridControl.NewItemRowHandle && rowHandle != GridControl.AutoFilterRowHandle; }
 
@@ -219,11 +186,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             return rect.Height < full.Height ? RowVisibleState.Partially : RowVisibleState.Visible;
         }
 
-        public void MakeRowVisible(int rowHandle)
-        {
-            if (IsRowVisible(rowHandle) != RowVisibleState.Visible) this.TopRowIndex = rowHandle;
-        }
-
         public void BestFitColumns()
         {
             if (this.Grid != null) this.Grid.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells);
@@ -233,10 +195,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (this.Grid != null) this.Grid.Invalidate();
         }
-
-        public void UpdateTotalSummary() { UpdateSummary(); }
-
-        public void UpdateGroupSummary() { UpdateSummary(); }
 
         /// <summary>What is under a point of the grid (in grid coordinates).</summary>
         public GridHitInfo CalcHitInfo(Point point)
@@ -274,7 +232,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             base.ApplyGridOptions(grid);
             grid.RowHeadersVisible = this.OptionsView.ShowIndicator;
-            grid.ColumnHeadersVisible = this.OptionsView.ShowColumnHeaders;
             if (this.RowHeight > 0) grid.RowTemplate.Height = this.RowHeight;
             if (this.IndicatorWidth > 0) grid.RowHeadersWidth = Math.Max(4, this.IndicatorWidth);
         }
@@ -397,7 +354,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public int RowHandle { get; private set; }
         public AppearanceObject Appearance { get; private set; }
-        public bool HighPriority { get; set; }
     }
 
     public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
@@ -424,7 +380,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class IndicatorObjectInfoArgs
     {
         public string DisplayText { get; set; }
-        public int ImageIndex { get; set; }
         public Rectangle Bounds { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public IndicatorKind Kind { get; set; }
@@ -532,13 +487,10 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public int RowHandle { get; set; }
         public GridColumn Column { get; set; }
         public GridHitTest HitTest { get; set; }
-        public bool IsValid { get { return this.View != null; } }
         public bool InRow { get { return this.HitTest == GridHitTest.RowCell || this.HitTest == GridHitTest.Row || this.HitTest == GridHitTest.RowIndicator; } }
         public bool InRowCell { get { return this.HitTest == GridHitTest.RowCell; } }
         public bool InDataRow { get { return this.InRow && this.RowHandle >= 0; } }
         public bool InColumn { get { return this.HitTest == GridHitTest.Column; } }
         public bool InColumnPanel { get { return this.HitTest == GridHitTest.Column || this.HitTest == GridHitTest.ColumnPanel; } }
-        public bool InGroupRow { get { return false; } }
-        public bool InFooter { get { return this.HitTest == GridHitTest.Footer; } }
     }
 }

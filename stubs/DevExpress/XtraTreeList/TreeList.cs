@@ -152,8 +152,6 @@ namespace DevExpress.XtraTreeList
 
         public string ParentFieldName { get; set; }
 
-        public object RootValue { get; set; }
-
         public int RowHeight
         {
             get { return this.m_grid.RowTemplate.Height; }
@@ -260,17 +258,7 @@ namespace DevExpress.XtraTreeList
             RefreshShown();
         }
 
-        public void CollapseAll()
-        {
-            foreach (TreeListNode node in this.m_all_nodes) node.SetExpanded(false);
-            RefreshShown();
-        }
-
         public void MoveFirst() { this.FocusedNode = this.m_shown.FirstOrDefault(); }
-
-        public void MoveLast() { this.FocusedNode = this.m_shown.LastOrDefault(); }
-
-        public void RefreshDataSource() { BuildNodes(); }
 
         public void PopulateColumns()
         {
@@ -290,15 +278,6 @@ namespace DevExpress.XtraTreeList
         }
 
         public DataRow GetFocusedDataRow() { return this.m_focused == null ? null : GetDataRow(this.m_focused.Id); }
-
-        public object GetDataRecordByNode(TreeListNode node) { return node == null ? null : GetRecord(node.Id); }
-
-        public TreeListNode FindNodeByKeyID(object keyId)
-        {
-            return this.m_all_nodes.FirstOrDefault(n => Equals(Normalize(n.GetValue(this.KeyFieldName)), Normalize(keyId)));
-        }
-
-        public TreeListNode FindNodeByID(int nodeId) { return this.m_all_nodes.FirstOrDefault(n => n.Id == nodeId); }
 
         public TreeListHitInfo CalcHitInfo(Point point)
         {
@@ -435,7 +414,7 @@ namespace DevExpress.XtraTreeList
             {
                 object parent_key = Normalize(GetNodeValue(node, this.ParentFieldName));
                 TreeListNode parent;
-                if (parent_key != null && !Equals(parent_key, Normalize(this.RootValue)) && by_key.TryGetValue(parent_key, out parent) && parent != node && !IsAncestor(node, parent))
+                if (parent_key != null && by_key.TryGetValue(parent_key, out parent) && parent != node && !IsAncestor(node, parent))
                 {
                     parent.Nodes.AddInternal(node);
                 }
@@ -685,8 +664,6 @@ namespace DevExpress.XtraTreeList
         public TreeListNode Node { get; set; }
         public TreeListColumn Column { get; set; }
         public HitInfoType HitInfoType { get; set; }
-        public bool InRow { get { return this.Node != null; } }
-        public bool InRowCell { get { return this.HitInfoType == HitInfoType.Cell; } }
     }
 
     public class RowClickEventArgs : DXMouseEventArgs
@@ -849,8 +826,6 @@ namespace DevExpress.XtraTreeList.Columns
             }
         }
 
-        public int AbsoluteIndex { get { return this.m_tree == null ? -1 : this.m_tree.Columns.IndexOf(this); } }
-
         public FixedStyle Fixed { get; set; }
 
         public object Tag { get; set; }
@@ -870,8 +845,6 @@ namespace DevExpress.XtraTreeList.Columns
         public SummaryItemType SummaryFooter { get; set; } = SummaryItemType.None;
 
         public string SummaryFooterStrFormat { get; set; }
-
-        public bool AllNodesSummary { get; set; }
 
         public TreeListColumnFilterInfo FilterInfo
         {
@@ -1056,29 +1029,11 @@ namespace DevExpress.XtraTreeList.Nodes
 
         internal void SetExpanded(bool expanded) { this.Expanded = expanded; }
 
-        public void Expand()
-        {
-            this.Expanded = true;
-            this.m_tree.RefreshShown();
-        }
-
-        public void Collapse()
-        {
-            this.Expanded = false;
-            this.m_tree.RefreshShown();
-        }
-
         public object GetValue(string fieldName) { return this.m_tree.GetNodeValue(this, fieldName); }
 
         public object GetValue(DevExpress.XtraTreeList.Columns.TreeListColumn column) { return column == null ? null : GetValue(column.FieldName); }
 
         public object GetValue(int columnIndex) { return columnIndex >= 0 && columnIndex < this.m_tree.Columns.Count ? GetValue(this.m_tree.Columns[columnIndex]) : null; }
-
-        public string GetDisplayText(string fieldName)
-        {
-            object value = GetValue(fieldName);
-            return value == null ? string.Empty : Convert.ToString(value, CultureInfo.CurrentCulture);
-        }
 
         public void SetValue(string fieldName, object value) { this.m_tree.SetNodeValue(this, fieldName, value); }
 
@@ -1103,12 +1058,6 @@ namespace DevExpress.XtraTreeList.Nodes
         public TreeListNode this[int index] { get { return this.m_items[index]; } }
 
         public int Count { get { return this.m_items.Count; } }
-
-        public TreeListNode FirstNode { get { return this.m_items.FirstOrDefault(); } }
-
-        public TreeListNode LastNode { get { return this.m_items.LastOrDefault(); } }
-
-        public TreeListNode ParentNode { get { return this.m_owner; } }
 
         internal void AddInternal(TreeListNode node)
         {
