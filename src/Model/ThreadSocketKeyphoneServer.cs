@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using Lanlabex.Utility;
 using BelleNor.CompanyUserPc.Protocol;
 using static BelleNor.CompanyUserPc.Protocol.ProtocolBase;
-using BelleNor.CompanyUserPc.Protocol.ProtocolKeyphoneUser;
+using static BelleNor.CompanyUserPc.Protocol.ProtocolKeyphoneUser;
 
 namespace BelleNor.CompanyUserPc.Model
 {

@@ -51,9 +51,7 @@ namespace BelleNor.CompanyUserPc.Object
             ModelDevice model_device = new ModelDevice();
 
 
-            // This calls readConfigInt with the field as the default value; whether anything is
-            // written depends on ModelDevice.
-            model_device.readConfigInt("KEYPHONE_SERVER", "show_cti_window", m_is_show_cti_wnd);
+            model_device.writeConfigLong("KEYPHONE_SERVER", "show_cti_window", m_is_show_cti_wnd);
         }
 
         //----------------------------------------------------------------------------
@@ -61,12 +59,10 @@ namespace BelleNor.CompanyUserPc.Object
         {
             ModelDevice model_device = new ModelDevice();
 
-            // Each call here is a read with the current field as the default, the same pattern as
-            // saveToLocalConfigFileShowCtiWnd.
-            model_device.readConfigInt("KEYPHONE_SERVER", "is_use", m_keyphone_server_is_use);
-            model_device.readConfigString("KEYPHONE_SERVER", "ip", m_keyphone_server_ip);
-            model_device.readConfigInt("KEYPHONE_SERVER", "port", m_keyphone_server_port);
-            model_device.readConfigString("KEYPHONE_SERVER", "login_id", m_keyphone_server_login_id);
+            model_device.writeConfigLong("KEYPHONE_SERVER", "is_use", m_keyphone_server_is_use);
+            model_device.writeConfigString("KEYPHONE_SERVER", "ip", m_keyphone_server_ip);
+            model_device.writeConfigLong("KEYPHONE_SERVER", "port", m_keyphone_server_port);
+            model_device.writeConfigString("KEYPHONE_SERVER", "login_id", m_keyphone_server_login_id);
         }
     }
 }

@@ -1,7 +1,5 @@
-using System;
 using System.Collections;
 using System.Drawing;
-using System.IO;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraBars;

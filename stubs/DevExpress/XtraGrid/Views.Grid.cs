@@ -37,7 +37,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ColumnAutoWidth { get; set; } = true;
         public bool EnableAppearanceOddRow { get; set; }
         public bool AllowHtmlDrawHeaders { get; set; }
-        public bool ColumnHeaderAutoHeight { get; set; }
+        public DevExpress.Utils.DefaultBoolean ColumnHeaderAutoHeight { get; set; }
         public bool ShowCheckBoxes { get; set; }
         public bool ShowSummaryFooter { get; set; }
         public GroupFooterShowMode GroupFooterShowMode { get; set; }
@@ -189,6 +189,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void BestFitColumns()
         {
             if (this.Grid != null) this.Grid.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells);
+        }
+
+        public void BestFitColumns(bool applyAutoWidth)
+        {
+            this.BestFitColumns();
         }
 
         public void UpdateSummary()
