@@ -11,6 +11,7 @@ using Lanlabex.Utility;
 using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.FormDialog;
 using BelleNor.CompanyUserPc.FormPopup;
+using BelleNor.CompanyUserPc.Model;
 using BelleNor.CompanyUserPc.Object;
 using BelleNor.CompanyUserPc.Properties;
 
@@ -221,7 +222,40 @@ namespace BelleNor.CompanyUserPc.FormView {
 		}
 
 		private void loadRecentListFromDB() {
+			try {
+				DataTable dt_res = null;
 
+				using (ModelDBServer.MyDbConnection conn = ModelDBServer.getConnection()) {
+					if (conn.openDB()) {
+						conn.addParameter("login_key", AppCore.Instance.LoginKey);
+						conn.addParameter("company_id", AppCore.Instance.LoginUserCompanyID);
+						conn.addParameter("from_ymd", KnUtil.formatDateTimeYMD(DateTime.Today, false));
+						conn.addParameter("to_ymd", KnUtil.formatDateTimeYMD(DateTime.Today, false));
+
+						dt_res = conn.execDatatableProcedure("ccp_CtiList_List");
+					}
+				}
+
+				if (null != dt_res) {
+					ObjProcedureResult op_res = new ObjProcedureResult();
+					op_res.setResult(dt_res);
+
+					if (1 != op_res.ResultCode && false == string.IsNullOrEmpty(op_res.ResultMessage)) {
+						KnLog.writeLog("FormViewCti - " + op_res.ResultMessage);
+						return;
+					}
+
+					DataTable view_table = getGridViewDataSource();
+
+					foreach (DataRow rw in dt_res.Rows) {
+						onObjChange(view_table, rw);
+					}
+
+					redrawListControl();
+				}
+			} catch (Exception ex) {
+				AppCore.detectException(ex.Message, false, false);
+			}
 		}
 
 		/// <summary>

@@ -2,12 +2,16 @@
 // Listens on 127.0.0.1 (--port, default 18490), answers each client's login (result 1 and a
 // tel server key) and alive packets, prints every call the client asks to make (PK_MAKE_CALL),
 // and sends a caller id (PK_CID) to the logged-in clients for each console line "cid <number>",
-// and once to each client at login when started with --cid <number>.
+// and once to each client at login when started with --cid <number>. Each caller id it sends is
+// first recorded as a call of --company-id (default 1) at the back-end stand-in (--backend,
+// default http://127.0.0.1:18480, POST /standin/cti), as the phone server records calls in the
+// company database.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 
 namespace KeyphoneStandIn
@@ -17,6 +21,8 @@ namespace KeyphoneStandIn
         private static readonly object s_lock = new object();
         private static readonly List<Client> s_clients = new List<Client>();
         private static string s_login_cid = "";
+        private static string s_backend = "http://127.0.0.1:18480";
+        private static int s_company_id = 1;
 
         private sealed class Client
         {
@@ -50,6 +56,15 @@ namespace KeyphoneStandIn
                     case "--cid":
                         if (value == null) return usage();
                         s_login_cid = value;
+                        i++;
+                        break;
+                    case "--backend":
+                        if (value == null) return usage();
+                        s_backend = value.TrimEnd('/');
+                        i++;
+                        break;
+                    case "--company-id":
+                        if (value == null || !int.TryParse(value, out s_company_id)) return usage();
                         i++;
                         break;
                     default:
@@ -90,7 +105,7 @@ namespace KeyphoneStandIn
 
         private static int usage()
         {
-            Console.Error.WriteLine("usage: mono KeyphoneStandIn.exe [--port 18490] [--cid <number>]");
+            Console.Error.WriteLine("usage: mono KeyphoneStandIn.exe [--port 18490] [--cid <number>] [--backend http://127.0.0.1:18480] [--company-id 1]");
             return 2;
         }
 
@@ -147,6 +162,7 @@ namespace KeyphoneStandIn
                         _client.LoggedIn = true;
                         if (s_login_cid.Length > 0)
                         {
+                            recordCall(s_login_cid);
                             log("send cid " + s_login_cid + " to " + login_id);
                             _client.send(Packets.makeCid(s_login_cid));
                         }
@@ -174,8 +190,34 @@ namespace KeyphoneStandIn
             }
         }
 
+        /// <summary>
+        /// Tells the back-end stand-in about the incoming call (a new CtiList row), before the
+        /// caller id goes out, so the client's reload finds it.
+        /// </summary>
+        private static void recordCall(string _cid)
+        {
+            string url = s_backend + "/standin/cti?company_id=" + s_company_id + "&cid=" + Uri.EscapeDataString(_cid);
+            try
+            {
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
+                request.Method = "POST";
+                request.ContentLength = 0;
+                request.Timeout = 5000;
+                using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+                using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
+                {
+                    log("recorded call at back-end: " + reader.ReadToEnd());
+                }
+            }
+            catch (WebException ex)
+            {
+                log("record call failed (" + url + "): " + ex.Message);
+            }
+        }
+
         private static void sendCid(string _cid)
         {
+            recordCall(_cid);
             List<Client> targets;
             lock (s_lock) targets = s_clients.FindAll(c => c.LoggedIn);
             if (targets.Count == 0)

@@ -106,6 +106,10 @@ namespace ServerStandIn
                 {
                     this.onStatics(request, response, path);
                 }
+                else if (path == "/standin/cti")
+                {
+                    this.onStandInCti(request, response);
+                }
                 else if (path == "/map/WebGeoAPIV2_1.aspx")
                 {
                     this.onMapSearch(request, response);
@@ -304,6 +308,50 @@ namespace ServerStandIn
                 bw.Flush();
                 return ms.ToArray();
             }
+        }
+
+        // ---------------------------------------------------------------- phone stand-in
+
+        /// <summary>
+        /// POST /standin/cti?company_id=…&amp;cid=… (stand-in only, from the phone stand-in): records
+        /// an incoming call as a CtiList row, as the phone server does in the company database, so
+        /// the client's ccp_CtiList_List finds it.
+        /// </summary>
+        private void onStandInCti(HttpListenerRequest _request, HttpListenerResponse _response)
+        {
+            string cid = (_request.QueryString["cid"] ?? "").Trim();
+            int company_id;
+            if (_request.HttpMethod != "POST" || cid.Length == 0 || !int.TryParse(_request.QueryString["company_id"], NumberStyles.Integer, CultureInfo.InvariantCulture, out company_id))
+            {
+                writeText(_response, 400, "text/plain", "POST /standin/cti?company_id=<id>&cid=<number>");
+                return;
+            }
+            long nid;
+            lock (this.m_store.SyncRoot)
+            {
+                EntityTable table = this.m_store.GetTable("CtiList", true);
+                nid = table.Rows.Select(r => Convert.ToInt64(r.TryGetValue("nid", out object v) && v != null && !(v is DBNull) ? v : 0L, CultureInfo.InvariantCulture)).DefaultIfEmpty(0L).Max() + 1;
+                string now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
+                Dictionary<string, object> row = EntityTable.NewRow();
+                row["nid"] = nid;
+                row["company_id"] = company_id;
+                row["cid"] = cid;
+                row["reg_datetime"] = now;
+                row["in_datetime"] = now;
+                row["signal_type"] = 1;
+                row["signal_nm"] = "수신";
+                foreach (string column in new[] { "signal_color", "keyphone_id", "trunk_id", "in_term", "pri", "pri_company_nm", "user_info", "link_order_id", "cid_customer_info", "order_info" })
+                {
+                    row[column] = "";
+                }
+                foreach (KeyValuePair<string, object> pair in row)
+                {
+                    table.NoteColumn(pair.Key, pair.Value);
+                }
+                table.Rows.Add(row);
+                this.m_store.Save();
+            }
+            writeJson(_response, 200, new JObject { ["nid"] = nid, ["company_id"] = company_id, ["cid"] = cid });
         }
 
         // ---------------------------------------------------------------- statics

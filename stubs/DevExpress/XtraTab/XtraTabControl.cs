@@ -84,6 +84,8 @@ namespace DevExpress.XtraTab
         public new AppearanceObject Appearance { get; private set; }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; private set; }
         public int TabPageWidth { get; set; }
+        /// <summary>The control's inner padding (TabControl's own Padding is the tab-text point).</summary>
+        public new Padding Padding { get; set; }
         public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public DevExpress.XtraEditors.Controls.BorderStyles BorderStylePage { get; set; }
         public TabHeaderLocation HeaderLocation { get; set; }
