@@ -351,7 +351,7 @@ namespace BelleNor.CompanyUserPc.AppMain
         }
         private AppCore()
         {
-            this._appSettings = ConfigurationManager.AppSettings;
+            this._appSettings = new NameValueCollection(ConfigurationManager.AppSettings);
         }
         /// <summary>
         /// Deletes temp_export with all its contents, then drops the singleton.
