@@ -424,6 +424,7 @@ namespace ServerStandIn
             DataTable dt = resultTable(users, new List<Dictionary<string, object>> { user }, "company_user_id");
             DataRow dr = dt.Rows[0];
             setColumn(dt, dr, "login_key", session.LoginKey);
+            setColumn(dt, dr, "login_unique_key", session.LoginKey);
             setColumn(dt, dr, "login_id", session.LoginId);
             setColumn(dt, dr, "company_id", company_id);
             setColumn(dt, dr, "company_name", company == null ? "" : Convert.ToString(getValue(company, "company_name"), CultureInfo.InvariantCulture));

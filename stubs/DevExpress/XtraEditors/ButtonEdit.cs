@@ -69,11 +69,19 @@ namespace DevExpress.XtraEditors
                 EditorButton editorButton = button;
                 Button side = new Button();
                 side.TabStop = false;
-                side.FlatStyle = FlatStyle.Flat;
-                side.FlatAppearance.BorderSize = 0;
-                side.Text = editorButton.Image == null ? editorButton.DisplayCaption : editorButton.Caption;
+                // The stand-in paints the caption (or an arrow) itself: a narrow Button clips its own text.
+                bool drawArrow = editorButton.Image == null && string.IsNullOrEmpty(editorButton.Caption) && IsArrowKind(editorButton.Kind);
+                string caption = editorButton.Image == null ? editorButton.DisplayCaption : editorButton.Caption;
+                side.Text = string.Empty;
+                side.Paint += delegate (object sender, PaintEventArgs e)
+                {
+                    if (drawArrow) DrawArrow(e.Graphics, side.ClientRectangle, editorButton.Kind == ButtonPredefines.Up || editorButton.Kind == ButtonPredefines.SpinUp, side.Enabled);
+                    else if (!string.IsNullOrEmpty(caption))
+                        TextRenderer.DrawText(e.Graphics, caption, side.Font, side.ClientRectangle, side.Enabled ? SystemColors.ControlText : SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPadding | TextFormatFlags.NoClipping);
+                };
                 side.Image = editorButton.Image;
                 side.Width = editorButton.Width > 0 ? editorButton.Width : 20;
+                if (!string.IsNullOrEmpty(caption) && !drawArrow && editorButton.Width <= 0) side.Width = Math.Max(20, TextRenderer.MeasureText(caption, side.Font).Width + 8);
                 side.Enabled = editorButton.Enabled;
                 side.Dock = editorButton.IsLeft ? DockStyle.Left : DockStyle.Right;
                 side.Click += delegate { if (!this.Properties.ReadOnly || editorButton.Kind == ButtonPredefines.Glyph) OnEditorButtonClick(editorButton); };
@@ -81,6 +89,21 @@ namespace DevExpress.XtraEditors
                 this.m_side_buttons.Add(side);
             }
             this.InnerControl.BringToFront();
+        }
+
+        static bool IsArrowKind(ButtonPredefines kind)
+        {
+            return kind == ButtonPredefines.Combo || kind == ButtonPredefines.DropDown || kind == ButtonPredefines.Down || kind == ButtonPredefines.SpinDown || kind == ButtonPredefines.Up || kind == ButtonPredefines.SpinUp;
+        }
+
+        // A small triangle in the middle of the button.
+        static void DrawArrow(Graphics g, Rectangle r, bool up, bool enabled)
+        {
+            int cx = r.X + r.Width / 2, cy = r.Y + r.Height / 2;
+            Point[] points = up
+                ? new[] { new Point(cx - 4, cy + 2), new Point(cx + 4, cy + 2), new Point(cx, cy - 2) }
+                : new[] { new Point(cx - 4, cy - 2), new Point(cx + 4, cy - 2), new Point(cx, cy + 2) };
+            g.FillPolygon(enabled ? SystemBrushes.ControlText : SystemBrushes.GrayText, points);
         }
 
         protected internal override void OnPropertiesChanged()

@@ -42,7 +42,7 @@ namespace DevExpress.XtraEditors
 
         public override string Text
         {
-            get { return this.Properties != null ? this.Properties.Caption : base.Text; }
+            get { return this.Properties != null ? this.Properties.Caption ?? string.Empty : base.Text; }
             set { if (this.Properties != null) this.Properties.Caption = value; else base.Text = value; }
         }
 

@@ -113,6 +113,12 @@ namespace DevExpress.XtraEditors
 
         protected override void OnEditorValueChangedByUser() { }
 
+        // The picker spins the time itself: no arrow beside it.
+        protected override bool ShowsButton(EditorButton button)
+        {
+            return base.ShowsButton(button) && button.Kind != ButtonPredefines.Combo && button.Kind != ButtonPredefines.DropDown;
+        }
+
         protected override void UpdateInnerFromValue()
         {
             DateTimePicker picker = (DateTimePicker)this.InnerControl;
