@@ -428,6 +428,7 @@ namespace ServerStandIn
             setColumn(dt, dr, "login_id", session.LoginId);
             setColumn(dt, dr, "company_id", company_id);
             setColumn(dt, dr, "company_name", company == null ? "" : Convert.ToString(getValue(company, "company_name"), CultureInfo.InvariantCulture));
+            setColumn(dt, dr, "company_level_cd", company == null ? 0 : Convert.ToInt32(getValue(company, "company_level_cd") ?? 0, CultureInfo.InvariantCulture));
             setColumn(dt, dr, "sync_server_ip", this.m_sync_server_ip);
             setColumn(dt, dr, "sync_server_port", this.m_sync_server_port);
             return dt;
