@@ -20,13 +20,18 @@ namespace CompanyUserPc.Tests
     {
         private readonly HttpListener m_listener = new HttpListener();
         private readonly DataTable m_reply;
+        private readonly string m_refusal;
 
         public string Procedure { get; private set; }
         public Dictionary<string, object> Parameters { get; } = new Dictionary<string, object>();
 
-        public FakeBackend(DataTable _reply)
+        /// <summary>
+        /// With a refusal message, every call is answered as refused (result type 0) with it.
+        /// </summary>
+        public FakeBackend(DataTable _reply, string _refusal = null)
         {
             m_reply = _reply;
+            m_refusal = _refusal;
             m_listener.Prefixes.Add(ConfigurationManager.AppSettings["apiSslUrl"].TrimEnd('/') + "/");
             m_listener.Start();
             new Thread(serve) { IsBackground = true }.Start();
@@ -71,7 +76,7 @@ namespace CompanyUserPc.Tests
                     readParameters(body.ToArray());
                 }
 
-                byte[] reply = makeReply(m_reply);
+                byte[] reply = makeReply(m_reply, m_refusal);
                 context.Response.ContentType = "application/octet-stream";
                 context.Response.ContentLength64 = reply.Length;
                 context.Response.OutputStream.Write(reply, 0, reply.Length);
@@ -118,13 +123,17 @@ namespace CompanyUserPc.Tests
             return text;
         }
 
-        private static byte[] makeReply(DataTable _table)
+        private static byte[] makeReply(DataTable _table, string _refusal)
         {
-            byte[] serial;
-            using (MemoryStream ms = new MemoryStream())
+            byte[] serial = new byte[0];
+            byte[] message = Encoding.UTF8.GetBytes(_refusal ?? "");
+            if (_refusal == null)
             {
-                new BinaryFormatter().Serialize(ms, _table);
-                serial = ms.ToArray();
+                using (MemoryStream ms = new MemoryStream())
+                {
+                    new BinaryFormatter().Serialize(ms, _table);
+                    serial = ms.ToArray();
+                }
             }
 
             using (MemoryStream ms = new MemoryStream())
@@ -133,9 +142,10 @@ namespace CompanyUserPc.Tests
                 bw.Write(0xF121FABCu);           // soh
                 bw.Write((ushort)1);             // ver
                 bw.Write((ushort)0);             // cmd
-                bw.Write((uint)(12 + serial.Length));
-                bw.Write(1);                     // result type: table
-                bw.Write(0);                     // message length
+                bw.Write((uint)(12 + message.Length + serial.Length));
+                bw.Write(_refusal == null ? 1 : 0); // result type: table, or refused
+                bw.Write(message.Length);
+                bw.Write(message);
                 bw.Write(serial.Length);
                 bw.Write(serial);
                 bw.Flush();
