@@ -116,6 +116,7 @@ namespace BelleNor.CompanyUserPc
                 // The sync server starts before MODE_RUNNING is set, so the first running tick can
                 // already see whether the link came up.
                 startSyncServer();
+                startKeyphoneServer();
 
                 m_curr_mode = FORM_MODE.MODE_RUNNING;
                 loadFirstView();

@@ -401,7 +401,14 @@ namespace BelleNor.CompanyUserPc
             if (DialogResult.OK != _dlg.ShowDialog()) return;
 
             m_keyphone_server_conf.loadFromLocalConfigFile();
+            startKeyphoneServer();
+        }
 
+        /// <summary>
+        /// 저장된 키폰서버 설정(사용 시)으로 키폰서버에 접속한다. 시작할 때와 설정을 저장한 뒤에 불린다.
+        /// </summary>
+        private void startKeyphoneServer()
+        {
             if (null != m_client_socket_keyphone_server)
             {
                 m_client_socket_keyphone_server.removeObserver(onNotifyKeyphoneServer);

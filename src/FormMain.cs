@@ -617,6 +617,9 @@ namespace BelleNor.CompanyUserPc
 				}
 			}
 
+			// 키폰서버 수신 스레드를 멈춘다 (멈추지 않으면 프로세스가 끝나지 않음).
+			m_client_socket_keyphone_server?.stop();
+
 			// 애플리케이션 모드 변경 (종료)
 			AppCore.Instance.SetAppMode(AppCore.ApplicationLaunchMode.Exit);
 		}

@@ -404,10 +404,12 @@ namespace BelleNor.CompanyUserPc.FormDialog
             switch (e.Button.Kind)
             {
                 case ButtonPredefines.Redo:
+                case ButtonPredefines.Ellipsis:
                     // Redo opens the parent search, and Undo clears the parent by selecting id 0.
                     searchParentCompany();
                     break;
                 case ButtonPredefines.Undo:
+                case ButtonPredefines.Delete:
                     selectParentCompany(0);
                     break;
             }

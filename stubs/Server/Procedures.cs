@@ -33,6 +33,7 @@ namespace ServerStandIn
         }
 
         private const string ORDER_ENTITY = "Order";
+        private const string REG_DATETIME = "reg_datetime";
         private const string MSG_BAD_LOGIN_KEY = "로그인 정보가 유효하지 않습니다. 다시 로그인 해주세요.";
         private const string MSG_BAD_PROCEDURE = "알 수 없는 요청입니다.";
         private const string MSG_BAD_LOGIN = "아이디 또는 비밀번호가 일치하지 않습니다.";
@@ -93,6 +94,12 @@ namespace ServerStandIn
                 {
                     return new ProcedureReply { Refused = true, Message = MSG_BAD_LOGIN_KEY };
                 }
+                // A user's own records (ccp_CompanyUser_SessionTimeout_ObjLoad/…Save) name no id:
+                // the login key stands for the logged-in user.
+                if ((verb == VERB.LOAD || verb == VERB.SAVE) && isOwnUserRecord(entity) && findParam(_params, "company_user_id") == null)
+                {
+                    _params.Add(new KeyValuePair<string, object>("company_user_id", session.CompanyUserId));
+                }
 
                 switch (verb)
                 {
@@ -146,8 +153,18 @@ namespace ServerStandIn
                 VERB verb = classifyVerb(segments[0], segments[i].TrimEnd('0', '1', '2', '3', '4', '5', '6', '7', '8', '9'));
                 if (verb != VERB.OTHER)
                 {
-                    _entity = string.Join("_", segments, 0, i);
+                    // A section save (Shop_OrderRegistrationSetting_CallSetup_ObjSave7) writes into
+                    // the row of the entity it is a part of (Shop_OrderRegistrationSetting).
+                    _entity = string.Join("_", segments, 0, verb == VERB.SAVE && i >= 3 ? i - 1 : i);
                     _verb = verb;
+                    return true;
+                }
+                // ccp_OrderDelivery_Excel_ShopFind: a segment <Entity>Find looks up rows of that entity.
+                string named = segments[i].TrimEnd('0', '1', '2', '3', '4', '5', '6', '7', '8', '9');
+                if (named.Length > "Find".Length && named.EndsWith("Find", StringComparison.Ordinal))
+                {
+                    _entity = named.Substring(0, named.Length - "Find".Length);
+                    _verb = VERB.LIST;
                     return true;
                 }
             }
@@ -179,11 +196,24 @@ namespace ServerStandIn
                 case "Login":
                     return _first_segment == "CompanyUser" ? VERB.LOGIN : VERB.OTHER;
             }
-            if (_verb.Contains("List") && !_verb.StartsWith("Clear", StringComparison.Ordinal) && !_verb.StartsWith("Copy", StringComparison.Ordinal))
+            if ((_verb.Contains("List") || _verb.Contains("History")) && !_verb.StartsWith("Clear", StringComparison.Ordinal) && !_verb.StartsWith("Copy", StringComparison.Ordinal))
+            {
+                return VERB.LIST;
+            }
+            // A report or summary answers rows, as a list does (ccp_CompanyCashpoint_Report).
+            if (_verb.StartsWith("Report", StringComparison.Ordinal) || _verb.EndsWith("Summary", StringComparison.Ordinal))
             {
                 return VERB.LIST;
             }
             return VERB.OTHER;
+        }
+
+        /// <summary>
+        /// CompanyUser_SessionTimeout and the like: a part of the company user's own record.
+        /// </summary>
+        private static bool isOwnUserRecord(string _entity)
+        {
+            return _entity.StartsWith("CompanyUser_", StringComparison.Ordinal);
         }
 
         /// <summary>
@@ -215,6 +245,26 @@ namespace ServerStandIn
                     return first;
                 }
             }
+            // An entity may be keyed by its last word's id, or a short form of it
+            // (ShopManagementGroup → group_id, ShopPaymentVanRequest → req_id).
+            Match last_word = Regex.Match(_entity, "[A-Z][a-z0-9]*$");
+            if (underscore < 0 && last_word.Success && last_word.Index > 0)
+            {
+                string word = last_word.Value.ToLowerInvariant();
+                foreach (KeyValuePair<string, object> pair in _params)
+                {
+                    string name = pair.Key.ToLowerInvariant();
+                    if (name.EndsWith("_id", StringComparison.Ordinal) && name.Length >= 6 && name.IndexOf('_') == name.Length - 3 && word.StartsWith(name.Substring(0, name.Length - 3), StringComparison.Ordinal))
+                    {
+                        return pair.Key;
+                    }
+                }
+            }
+            // Rows such as notices and talk messages are keyed by a plain "nid".
+            if (findParam(_params, "nid") != null)
+            {
+                return "nid";
+            }
             return own;
         }
 
@@ -237,13 +287,71 @@ namespace ServerStandIn
             EntityTable table = this.m_store.GetTable(_entity, false);
             if (table == null)
             {
-                return resultTable(null, new List<Dictionary<string, object>>(), "");
+                // Nothing stored yet: no rows, but the entity's id column is there (as the
+                // back-end's table always has it) for the client to sort or read by.
+                DataTable empty = resultTable(null, new List<Dictionary<string, object>>(), "");
+                empty.Columns.Add(idColumn(_entity), typeof(long));
+                return empty;
             }
             // Parameters that name columns filter the rows; 0, negative numbers and empty text
             // mean "all", and text matches as a part (as a search box does).
             List<KeyValuePair<string, object>> filters = _params.Where(p => !s_skip_params.Contains(p.Key) && table.HasColumn(p.Key) && !isWildcard(p.Value)).ToList();
-            List<Dictionary<string, object>> rows = table.Rows.Where(r => filters.All(f => matches(r, f.Key, f.Value, true))).ToList();
-            return resultTable(table, rows, idColumn(_entity));
+            List<Dictionary<string, object>> rows = table.Rows.Where(r => filters.All(f => matches(r, f.Key, f.Value, true)) && inPeriod(r, _params)).ToList();
+            // A paged list asks again with the smallest nid it holds (min_nid) for the rows below it.
+            long min_nid = toLong(findParam(_params, "min_nid"));
+            if (min_nid > 0)
+            {
+                rows = rows.Where(r => toLong(getValue(r, "nid")) < min_nid).ToList();
+            }
+            return this.fillNames(resultTable(table, rows, idColumn(_entity)));
+        }
+
+        /// <summary>
+        /// A row that points at another entity's row (company_id, share_company_id) without its
+        /// name gets the name from that entity's table (company_name, share_company_name from
+        /// Company), as the back-end's joins give it.
+        /// </summary>
+        private DataTable fillNames(DataTable _dt)
+        {
+            foreach (DataColumn column in _dt.Columns.Cast<DataColumn>().ToList())
+            {
+                if (!column.ColumnName.EndsWith("_id", StringComparison.Ordinal))
+                {
+                    continue;
+                }
+                string prefix = column.ColumnName.Substring(0, column.ColumnName.Length - 3);
+                string[] words = prefix.Split('_');
+                EntityTable other = null;
+                string target = "";
+                for (int i = 0; i < words.Length && other == null; i++)
+                {
+                    target = string.Join("_", words, i, words.Length - i);
+                    other = this.m_store.GetTable(string.Concat(words.Skip(i).Select(w => w.Length == 0 ? w : char.ToUpperInvariant(w[0]) + w.Substring(1))), false);
+                    if (other != null && !(other.HasColumn(target + "_id") && other.HasColumn(target + "_name")))
+                    {
+                        other = null;
+                    }
+                }
+                if (other == null)
+                {
+                    continue;
+                }
+                string name_column = prefix + "_name";
+                if (!_dt.Columns.Contains(name_column))
+                {
+                    _dt.Columns.Add(name_column, other.Types[target + "_name"]);
+                }
+                foreach (DataRow dr in _dt.Rows)
+                {
+                    long id = toLong(dr[column]);
+                    Dictionary<string, object> match = id <= 0 ? null : other.Rows.FirstOrDefault(r => toLong(getValue(r, target + "_id")) == id);
+                    if (match != null && Convert.ToString(dr[name_column], CultureInfo.InvariantCulture).Length == 0)
+                    {
+                        dr[name_column] = Store.Coerce(getValue(match, target + "_name"), _dt.Columns[name_column].DataType);
+                    }
+                }
+            }
+            return _dt;
         }
 
         private DataTable load(string _entity, List<KeyValuePair<string, object>> _params)
@@ -255,7 +363,7 @@ namespace ServerStandIn
             }
             string key = keyColumn(_entity, _params);
             List<Dictionary<string, object>> rows = findRows(table, key, _params);
-            return resultTable(table, rows.Take(1).ToList(), key);
+            return this.fillNames(resultTable(table, rows.Take(1).ToList(), key));
         }
 
         private DataTable delete(string _entity, List<KeyValuePair<string, object>> _params)
@@ -294,6 +402,12 @@ namespace ServerStandIn
                 }
                 row = EntityTable.NewRow();
                 table.Rows.Add(row);
+                // The database stamps a new row's registration time when the client gives none.
+                if (findParam(_params, REG_DATETIME) == null)
+                {
+                    table.NoteColumn(REG_DATETIME, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
+                    row[REG_DATETIME] = DateTime.Now;
+                }
             }
             foreach (KeyValuePair<string, object> pair in _params)
             {
@@ -445,6 +559,49 @@ namespace ServerStandIn
             }
             List<KeyValuePair<string, object>> filters = _params.Where(p => !s_skip_params.Contains(p.Key) && _table.HasColumn(p.Key)).ToList();
             return _table.Rows.Where(r => filters.All(f => matches(r, f.Key, f.Value, false))).ToList();
+        }
+
+        /// <summary>
+        /// from_ymd / to_ymd (a period search) keep the rows registered in that period; rows
+        /// with no registration time stay.
+        /// </summary>
+        private static bool inPeriod(Dictionary<string, object> _row, List<KeyValuePair<string, object>> _params)
+        {
+            object stored = getValue(_row, REG_DATETIME);
+            DateTime registered;
+            if (stored is DateTime)
+            {
+                registered = (DateTime)stored;
+            }
+            else if (stored == null || stored is DBNull || !DateTime.TryParse(Convert.ToString(stored, CultureInfo.InvariantCulture), CultureInfo.InvariantCulture, DateTimeStyles.None, out registered))
+            {
+                return true;
+            }
+            DateTime from, to;
+            if (parseYmd(findParam(_params, "from_ymd"), out from) && registered.Date < from)
+            {
+                return false;
+            }
+            if (parseYmd(findParam(_params, "to_ymd"), out to) && registered.Date > to)
+            {
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// "20261213", "2026-12-13" or a DateTime → the day.
+        /// </summary>
+        private static bool parseYmd(object _value, out DateTime _day)
+        {
+            _day = DateTime.MinValue;
+            if (_value is DateTime)
+            {
+                _day = ((DateTime)_value).Date;
+                return true;
+            }
+            string digits = new string(Convert.ToString(_value ?? "", CultureInfo.InvariantCulture).Where(char.IsDigit).ToArray());
+            return digits.Length >= 8 && DateTime.TryParseExact(digits.Substring(0, 8), "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out _day);
         }
 
         private static object getValue(Dictionary<string, object> _row, string _column)

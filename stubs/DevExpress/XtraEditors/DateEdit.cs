@@ -122,8 +122,13 @@ namespace DevExpress.XtraEditors
         protected override void UpdateInnerFromValue()
         {
             DateTimePicker picker = (DateTimePicker)this.InnerControl;
-            if (this.EditValue is DateTime) picker.Value = (DateTime)this.EditValue;
-            else if (this.EditValue is TimeSpan) picker.Value = DateTime.Today + (TimeSpan)this.EditValue;
+            DateTime shown;
+            if (this.EditValue is DateTime) shown = (DateTime)this.EditValue;
+            else if (this.EditValue is TimeSpan) shown = DateTime.Today + (TimeSpan)this.EditValue;
+            else return;
+            // The picker holds no date before its MinDate (DateTime.MinValue is "no time"): show the time of day only.
+            if (shown < picker.MinDate || shown > picker.MaxDate) shown = picker.MinDate.Date + shown.TimeOfDay;
+            picker.Value = shown;
         }
 
         protected internal override void OnPropertiesChanged()
@@ -200,8 +205,9 @@ namespace DevExpress.XtraEditors
             box.DecimalPlaces = p.IsFloatValue ? 2 : 0;
             box.ThousandsSeparator = true;
             box.ReadOnly = p.ReadOnly;
-            DevExpress.Utils.HorzAlignment align = p.Appearance.TextOptions.HAlignment;
-            box.TextAlign = align == DevExpress.Utils.HorzAlignment.Center ? HorizontalAlignment.Center : align == DevExpress.Utils.HorzAlignment.Near ? HorizontalAlignment.Left : HorizontalAlignment.Right;
+            // Mono's NumericUpDown draws right- or centre-aligned text under its spin buttons
+            // (the number disappears): the number stays left-aligned whatever the appearance says.
+            box.TextAlign = HorizontalAlignment.Left;
         }
     }
 }

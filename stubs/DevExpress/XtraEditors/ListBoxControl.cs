@@ -43,6 +43,7 @@ namespace DevExpress.XtraEditors
             this.Appearance = new AppearanceObject();
             this.Items = new CheckedListBoxItemCollection();
             this.Items.CollectionChanged += delegate { Rebuild(); };
+            this.Items.ItemCheckStateChanged += OnItemCheckStateChanged;
             this.m_list = new CheckedListBox { Dock = DockStyle.Fill, IntegralHeight = false };
             this.m_list.ItemCheck += OnListItemCheck;
             this.m_list.SelectedIndexChanged += delegate { OnSelectedIndexChanged(EventArgs.Empty); };
@@ -76,10 +77,21 @@ namespace DevExpress.XtraEditors
             finally { this.m_rebuilding = false; }
         }
 
+        void OnItemCheckStateChanged(object sender, EventArgs e)
+        {
+            int index = this.Items.IndexOf((CheckedListBoxItem)sender);
+            if (this.m_rebuilding || index < 0 || index >= this.m_list.Items.Count) return;
+            this.m_rebuilding = true;
+            try { this.m_list.SetItemCheckState(index, ((CheckedListBoxItem)sender).CheckState); }
+            finally { this.m_rebuilding = false; }
+        }
+
         void OnListItemCheck(object sender, ItemCheckEventArgs e)
         {
             if (this.m_rebuilding) return;
-            this.Items[e.Index].CheckState = e.NewValue;
+            this.m_rebuilding = true;
+            try { this.Items[e.Index].CheckState = e.NewValue; }
+            finally { this.m_rebuilding = false; }
             if (this.ItemCheck != null) this.ItemCheck(this, e);
         }
 

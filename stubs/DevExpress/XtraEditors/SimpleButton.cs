@@ -65,7 +65,24 @@ namespace DevExpress.XtraEditors
         {
             if (this.Appearance.Options.UseBackColor && !this.Appearance.BackColor.IsEmpty && this.BackColor != this.Appearance.BackColor) this.BackColor = this.Appearance.BackColor;
             if (this.Appearance.Options.UseForeColor && !this.Appearance.ForeColor.IsEmpty && this.ForeColor != this.Appearance.ForeColor) this.ForeColor = this.Appearance.ForeColor;
-            base.OnPaint(e);
+            // Mono's button leaves out a caption taller than its inner area (20px buttons): draw it here.
+            bool own_text = base.Text.Length > 0 && this.ClientSize.Height < this.Font.Height + 10;
+            this.m_hide_text = own_text;
+            try { base.OnPaint(e); }
+            finally { this.m_hide_text = false; }
+            if (own_text)
+            {
+                TextRenderer.DrawText(e.Graphics, base.Text, this.Font, this.ClientRectangle, this.Enabled ? this.ForeColor : SystemColors.GrayText,
+                    TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.NoPadding);
+            }
+        }
+
+        bool m_hide_text;
+
+        public override string Text
+        {
+            get { return this.m_hide_text ? string.Empty : base.Text; }
+            set { base.Text = value; }
         }
     }
 

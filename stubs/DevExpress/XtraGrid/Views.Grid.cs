@@ -281,6 +281,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             appearance.TextOptions.HAlignment = column.AppearanceCell.TextOptions.HAlignment;
             appearance.TextOptions.VAlignment = VertAlignment.Center;
             e.PaintBackground(e.ClipBounds, selected);
+            // Mono paints the plain background even for a selected cell: fill the selection colour.
+            if (selected)
+            {
+                using (SolidBrush brush = new SolidBrush(e.CellStyle.SelectionBackColor)) e.Graphics.FillRectangle(brush, Rectangle.Inflate(e.CellBounds, 0, -1));
+            }
             RowCellCustomDrawEventArgs args = new RowCellCustomDrawEventArgs(cache, e.CellBounds, appearance, e.RowIndex, column, GetRowCellValue(e.RowIndex, column), Convert.ToString(e.FormattedValue));
             this.CustomDrawCell(this, args);
             if (!args.Handled)

@@ -190,8 +190,44 @@ namespace DevExpress.XtraTreeList
             {
                 this.m_data_source = value;
                 BuildNodes();
+                WatchTable();
             }
         }
+
+        // A bound table that gains, loses or clears rows (Clear, ImportRow, Rows.Add) is shown again.
+        DataTable m_watched_table;
+
+        void WatchTable()
+        {
+            if (this.m_watched_table == this.m_table) return;
+            if (this.m_watched_table != null)
+            {
+                this.m_watched_table.RowChanged -= OnWatchedRowChanged;
+                this.m_watched_table.RowDeleted -= OnWatchedRowsChanged;
+                this.m_watched_table.TableCleared -= OnWatchedRowsChanged;
+            }
+            this.m_watched_table = this.m_table;
+            if (this.m_watched_table != null)
+            {
+                this.m_watched_table.RowChanged += OnWatchedRowChanged;
+                this.m_watched_table.RowDeleted += OnWatchedRowsChanged;
+                this.m_watched_table.TableCleared += OnWatchedRowsChanged;
+            }
+        }
+
+        void OnWatchedRowChanged(object sender, DataRowChangeEventArgs e)
+        {
+            if (e.Action == DataRowAction.Add) OnWatchedRowsChanged(sender, e);
+        }
+
+        void OnWatchedRowsChanged(object sender, EventArgs e)
+        {
+            if (this.m_watched_table != this.m_table) return;
+            if (this.m_init_count == 0) BuildNodes();
+            else this.m_rebuild_pending = true;
+        }
+
+        bool m_rebuild_pending;
 
         public TreeListNode FocusedNode
         {
@@ -222,6 +258,7 @@ namespace DevExpress.XtraTreeList
         public void EndInit()
         {
             if (this.m_init_count > 0) this.m_init_count--;
+            if (this.m_init_count == 0 && this.m_rebuild_pending) { this.m_rebuild_pending = false; BuildNodes(); }
             if (this.m_init_count == 0) RefreshShown();
         }
 
@@ -639,6 +676,11 @@ namespace DevExpress.XtraTreeList
                 appearance.TextOptions.HAlignment = column.AppearanceCell.TextOptions.HAlignment;
                 appearance.TextOptions.VAlignment = VertAlignment.Center;
                 e.PaintBackground(e.ClipBounds, selected);
+                // Mono paints the plain background even for a selected cell: fill the selection colour.
+                if (selected)
+                {
+                    using (SolidBrush brush = new SolidBrush(e.CellStyle.SelectionBackColor)) e.Graphics.FillRectangle(brush, Rectangle.Inflate(e.CellBounds, 0, -1));
+                }
                 Rectangle bounds = e.CellBounds;
                 if (e.ColumnIndex == 0)
                 {

@@ -80,7 +80,14 @@ namespace DevExpress.XtraEditors.Controls
         public CheckedListBoxItem(object value, string description, object tag) : this(value, description) { this.Tag = tag; }
         public object Value { get; set; }
         public string Description { get; set; }
-        public CheckState CheckState { get; set; }
+        CheckState m_check_state;
+        public CheckState CheckState
+        {
+            get { return this.m_check_state; }
+            set { if (this.m_check_state == value) return; this.m_check_state = value; this.CheckStateChanged?.Invoke(this, EventArgs.Empty); }
+        }
+        // Tells the list that shows this item to show its new state.
+        internal event EventHandler CheckStateChanged;
         public bool Enabled { get; set; }
         public object Tag { get; set; }
         public override string ToString() { return this.Description ?? (this.Value == null ? string.Empty : this.Value.ToString()); }
@@ -88,8 +95,39 @@ namespace DevExpress.XtraEditors.Controls
 
     public class CheckedListBoxItemCollection : EditorItemCollection<CheckedListBoxItem>
     {
-        public void Add(object value) { Add(value as CheckedListBoxItem ?? new CheckedListBoxItem(value)); }
-        public void Add(object value, string description) { Add(new CheckedListBoxItem(value, description)); }
-        public void Add(object value, bool isChecked) { Add(new CheckedListBoxItem(value, isChecked)); }
+        public void Add(object value) { base.Add(value as CheckedListBoxItem ?? new CheckedListBoxItem(value)); }
+        public void Add(object value, string description) { base.Add(new CheckedListBoxItem(value, description)); }
+        public void Add(object value, bool isChecked) { base.Add(new CheckedListBoxItem(value, isChecked)); }
+
+        // Raised with the item whose CheckState was set.
+        internal event EventHandler ItemCheckStateChanged;
+
+        void OnItemCheckStateChanged(object sender, EventArgs e) { this.ItemCheckStateChanged?.Invoke(sender, e); }
+
+        protected override void InsertItem(int index, CheckedListBoxItem item)
+        {
+            if (item != null) item.CheckStateChanged += OnItemCheckStateChanged;
+            base.InsertItem(index, item);
+        }
+
+        protected override void RemoveItem(int index)
+        {
+            if (this[index] != null) this[index].CheckStateChanged -= OnItemCheckStateChanged;
+            base.RemoveItem(index);
+        }
+
+        protected override void ClearItems()
+        {
+            foreach (CheckedListBoxItem item in this) if (item != null) item.CheckStateChanged -= OnItemCheckStateChanged;
+            base.ClearItems();
+        }
+
+        // Values that are not items yet are wrapped in one, as Add(object) does.
+        public new void AddRange(ICollection items)
+        {
+            BeginUpdate();
+            foreach (object item in items) Add(item);
+            EndUpdate();
+        }
     }
 }
