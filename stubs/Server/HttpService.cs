@@ -461,6 +461,38 @@ namespace ServerStandIn
                     });
                 }
             }
+            else if (_x != 0.0 && _y != 0.0)
+            {
+                // A point with no text (reverse lookup): the stored address nearest to it, at the point.
+                JObject nearest = null;
+                double best = double.MaxValue;
+                lock (this.m_store.SyncRoot)
+                {
+                    foreach (string entity in new[] { "Shop", "ShopCustomer", "Company" })
+                    {
+                        EntityTable table = this.m_store.GetTable(entity, false);
+                        if (table == null)
+                        {
+                            continue;
+                        }
+                        foreach (Dictionary<string, object> row in table.Rows)
+                        {
+                            double dx = parseDouble(cell(row, "locate_crypt_x")) - _x, dy = parseDouble(cell(row, "locate_crypt_y")) - _y;
+                            if (string.IsNullOrEmpty(cell(row, "locate_address")) || dx * dx + dy * dy >= best)
+                            {
+                                continue;
+                            }
+                            best = dx * dx + dy * dy;
+                            nearest = new JObject { ["name"] = "", ["address"] = cell(row, "locate_address"), ["road_address"] = cell(row, "locate_alternative_address") ?? "" };
+                        }
+                    }
+                }
+                nearest = nearest ?? new JObject { ["name"] = "", ["address"] = "", ["road_address"] = "" };
+                nearest["x"] = _x;
+                nearest["y"] = _y;
+                nearest["source_type"] = "web";
+                found.Add(nearest);
+            }
             return found;
         }
 

@@ -101,6 +101,12 @@ namespace ServerStandIn
                     _params.Add(new KeyValuePair<string, object>("company_user_id", session.CompanyUserId));
                 }
 
+                // ccp_CompanyUser_PW_Set (old_pw, new_pw): the logged-in user's own password.
+                if (_procedure.StartsWith("ccp_CompanyUser_PW_Set", StringComparison.OrdinalIgnoreCase))
+                {
+                    return new ProcedureReply { Table = this.setPassword(session, _params) };
+                }
+
                 switch (verb)
                 {
                     case VERB.LIST:
@@ -418,6 +424,7 @@ namespace ServerStandIn
                 table.NoteColumn(pair.Key, pair.Value);
                 row[pair.Key] = pair.Value;
             }
+            this.joinNames(_entity, table, row);
             object id_value = id <= int.MaxValue ? (object)(int)id : id;
             table.NoteColumn(key, id_value);
             row[key] = Store.Coerce(id_value, table.Types[key]);
@@ -496,6 +503,20 @@ namespace ServerStandIn
             }
         }
 
+        private DataTable setPassword(LoginSession _session, List<KeyValuePair<string, object>> _params)
+        {
+            EntityTable users = this.m_store.GetTable("CompanyUser", true);
+            Dictionary<string, object> user = users.Rows.FirstOrDefault(r => toLong(getValue(r, "company_user_id")) == _session.CompanyUserId);
+            string old_pw = Convert.ToString(findParam(_params, "old_pw") ?? "", CultureInfo.InvariantCulture);
+            if (user == null || Convert.ToString(getValue(user, "login_pw"), CultureInfo.InvariantCulture) != old_pw)
+            {
+                return resultTable(0, "현재 비밀번호가 일치하지 않습니다.", 0);
+            }
+            user["login_pw"] = Convert.ToString(findParam(_params, "new_pw") ?? "", CultureInfo.InvariantCulture);
+            this.m_store.Save();
+            return resultTable(1, "비밀번호가 변경되었습니다.", _session.CompanyUserId);
+        }
+
         /// <summary>
         /// ccp_CompanyUser_Login: login_id and login_pw against the stored company users. The
         /// reply row is the user's stored columns, the company's name, a new login key and the
@@ -559,6 +580,37 @@ namespace ServerStandIn
             }
             List<KeyValuePair<string, object>> filters = _params.Where(p => !s_skip_params.Contains(p.Key) && _table.HasColumn(p.Key)).ToList();
             return _table.Rows.Where(r => filters.All(f => matches(r, f.Key, f.Value, false))).ToList();
+        }
+
+        /// <summary>
+        /// As the back-end's views join them: for each x_id of another stored entity X (shop_id →
+        /// Shop), the row gets that entity's x_name (shop_name) when it has none.
+        /// </summary>
+        private void joinNames(string _entity, EntityTable _table, Dictionary<string, object> _row)
+        {
+            foreach (string column in _row.Keys.ToList())
+            {
+                if (!column.EndsWith("_id", StringComparison.OrdinalIgnoreCase) || toLong(_row[column]) <= 0)
+                {
+                    continue;
+                }
+                string prefix = column.Substring(0, column.Length - "_id".Length);
+                string name_column = prefix + "_name";
+                string other = string.Concat(prefix.Split('_').Select(p => p.Length == 0 ? p : char.ToUpperInvariant(p[0]) + p.Substring(1)));
+                object known;
+                if (string.Equals(other, _entity, StringComparison.OrdinalIgnoreCase) || (_row.TryGetValue(name_column, out known) && known != null && !(known is DBNull) && Convert.ToString(known, CultureInfo.InvariantCulture).Length > 0))
+                {
+                    continue;
+                }
+                EntityTable other_table = this.m_store.GetTable(other, false);
+                Dictionary<string, object> other_row = other_table?.Rows.FirstOrDefault(r => toLong(getValue(r, column)) == toLong(_row[column]));
+                object name = other_row == null ? null : getValue(other_row, name_column);
+                if (name != null && !(name is DBNull))
+                {
+                    _table.NoteColumn(name_column, name);
+                    _row[name_column] = name;
+                }
+            }
         }
 
         /// <summary>

@@ -136,10 +136,38 @@ namespace DevExpress.XtraEditors
         public bool DropDownArrowStyle { get; set; }
         public bool ShowArrowButton { get; set; }
 
+        const int ArrowWidth = 16;
+        bool m_arrow_pressed;
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            this.m_arrow_pressed = this.DropDownControl != null && e.X >= this.Width - ArrowWidth;
+            base.OnMouseDown(e);
+        }
+
+        // The arrow part at the right shows the drop-down; the rest of the button clicks.
         protected override void OnClick(EventArgs e)
         {
+            if (this.m_arrow_pressed && !this.ActAsDropDown)
+            {
+                this.m_arrow_pressed = false;
+                ShowDropDown();
+                return;
+            }
             base.OnClick(e);
             if (this.ActAsDropDown) ShowDropDown();
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (this.DropDownControl == null) return;
+            int x = this.Width - ArrowWidth, y = this.Height / 2;
+            e.Graphics.DrawLine(SystemPens.ControlDark, x, 4, x, this.Height - 5);
+            using (SolidBrush brush = new SolidBrush(this.Enabled ? SystemColors.ControlText : SystemColors.GrayText))
+            {
+                e.Graphics.FillPolygon(brush, new[] { new Point(x + 4, y - 2), new Point(x + 12, y - 2), new Point(x + 8, y + 2) });
+            }
         }
 
         public void ShowDropDown()
@@ -148,6 +176,8 @@ namespace DevExpress.XtraEditors
             if (this.ShowDropDownControl != null) this.ShowDropDownControl(this, EventArgs.Empty);
             ContextMenuStrip menu = this.DropDownControl as ContextMenuStrip;
             if (menu != null) menu.Show(this, new Point(0, this.Height));
+            DevExpress.XtraBars.PopupMenu popup = this.DropDownControl as DevExpress.XtraBars.PopupMenu;
+            if (popup != null) popup.ShowPopup(this.PointToScreen(new Point(0, this.Height)));
         }
     }
 }
