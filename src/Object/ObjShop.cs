@@ -21,10 +21,15 @@ namespace BelleNor.CompanyUserPc.Object
         /// </summary>
         public enum STATE_TYPE
         {
+            [EnumDisplayName("전체")]
             ALL = -1,
+            [EnumDisplayName("대기"), EnumDisplayImage("state_ready_16x16")]
             WAIT = 0,    // 대기
+            [EnumDisplayName("운영"), EnumDisplayImage("state_running_16x16")]
             RUNNING = 1, // 운영
+            [EnumDisplayName("정지"), EnumDisplayImage("state_stop_16x16")]
             STOP = 2,    // 정지
+            [EnumDisplayName("삭제"), EnumDisplayImage("state_del_16x16")]
             DELETE = 9,  // 삭제
         }
 

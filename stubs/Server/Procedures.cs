@@ -309,55 +309,7 @@ namespace ServerStandIn
             {
                 rows = rows.Where(r => toLong(getValue(r, "nid")) < min_nid).ToList();
             }
-            return this.fillNames(resultTable(table, rows, idColumn(_entity)));
-        }
-
-        /// <summary>
-        /// A row that points at another entity's row (company_id, share_company_id) without its
-        /// name gets the name from that entity's table (company_name, share_company_name from
-        /// Company), as the back-end's joins give it.
-        /// </summary>
-        private DataTable fillNames(DataTable _dt)
-        {
-            foreach (DataColumn column in _dt.Columns.Cast<DataColumn>().ToList())
-            {
-                if (!column.ColumnName.EndsWith("_id", StringComparison.Ordinal))
-                {
-                    continue;
-                }
-                string prefix = column.ColumnName.Substring(0, column.ColumnName.Length - 3);
-                string[] words = prefix.Split('_');
-                EntityTable other = null;
-                string target = "";
-                for (int i = 0; i < words.Length && other == null; i++)
-                {
-                    target = string.Join("_", words, i, words.Length - i);
-                    other = this.m_store.GetTable(string.Concat(words.Skip(i).Select(w => w.Length == 0 ? w : char.ToUpperInvariant(w[0]) + w.Substring(1))), false);
-                    if (other != null && !(other.HasColumn(target + "_id") && other.HasColumn(target + "_name")))
-                    {
-                        other = null;
-                    }
-                }
-                if (other == null)
-                {
-                    continue;
-                }
-                string name_column = prefix + "_name";
-                if (!_dt.Columns.Contains(name_column))
-                {
-                    _dt.Columns.Add(name_column, other.Types[target + "_name"]);
-                }
-                foreach (DataRow dr in _dt.Rows)
-                {
-                    long id = toLong(dr[column]);
-                    Dictionary<string, object> match = id <= 0 ? null : other.Rows.FirstOrDefault(r => toLong(getValue(r, target + "_id")) == id);
-                    if (match != null && Convert.ToString(dr[name_column], CultureInfo.InvariantCulture).Length == 0)
-                    {
-                        dr[name_column] = Store.Coerce(getValue(match, target + "_name"), _dt.Columns[name_column].DataType);
-                    }
-                }
-            }
-            return _dt;
+            return resultTable(table, rows, idColumn(_entity));
         }
 
         private DataTable load(string _entity, List<KeyValuePair<string, object>> _params)
@@ -369,7 +321,7 @@ namespace ServerStandIn
             }
             string key = keyColumn(_entity, _params);
             List<Dictionary<string, object>> rows = findRows(table, key, _params);
-            return this.fillNames(resultTable(table, rows.Take(1).ToList(), key));
+            return resultTable(table, rows.Take(1).ToList(), key);
         }
 
         private DataTable delete(string _entity, List<KeyValuePair<string, object>> _params)
@@ -578,7 +530,8 @@ namespace ServerStandIn
             {
                 return _table.Rows.Where(r => matches(r, _key, id, false)).ToList();
             }
-            List<KeyValuePair<string, object>> filters = _params.Where(p => !s_skip_params.Contains(p.Key) && _table.HasColumn(p.Key)).ToList();
+            // 0, negative numbers and empty text do not narrow the rows, as in a list.
+            List<KeyValuePair<string, object>> filters = _params.Where(p => !s_skip_params.Contains(p.Key) && _table.HasColumn(p.Key) && !isWildcard(p.Value)).ToList();
             return _table.Rows.Where(r => filters.All(f => matches(r, f.Key, f.Value, false))).ToList();
         }
 
@@ -596,19 +549,34 @@ namespace ServerStandIn
                 }
                 string prefix = column.Substring(0, column.Length - "_id".Length);
                 string name_column = prefix + "_name";
-                string other = string.Concat(prefix.Split('_').Select(p => p.Length == 0 ? p : char.ToUpperInvariant(p[0]) + p.Substring(1)));
                 object known;
-                if (string.Equals(other, _entity, StringComparison.OrdinalIgnoreCase) || (_row.TryGetValue(name_column, out known) && known != null && !(known is DBNull) && Convert.ToString(known, CultureInfo.InvariantCulture).Length > 0))
+                if (_row.TryGetValue(name_column, out known) && known != null && !(known is DBNull) && Convert.ToString(known, CultureInfo.InvariantCulture).Length > 0)
                 {
                     continue;
                 }
-                EntityTable other_table = this.m_store.GetTable(other, false);
-                Dictionary<string, object> other_row = other_table?.Rows.FirstOrDefault(r => toLong(getValue(r, column)) == toLong(_row[column]));
-                object name = other_row == null ? null : getValue(other_row, name_column);
-                if (name != null && !(name is DBNull))
+                // A qualified id names its entity by its last words: share_company_id → Company.
+                string[] words = prefix.Split('_');
+                for (int i = 0; i < words.Length; i++)
                 {
-                    _table.NoteColumn(name_column, name);
-                    _row[name_column] = name;
+                    string target = string.Join("_", words, i, words.Length - i);
+                    string other = string.Concat(words.Skip(i).Select(p => p.Length == 0 ? p : char.ToUpperInvariant(p[0]) + p.Substring(1)));
+                    if (i == 0 && string.Equals(other, _entity, StringComparison.OrdinalIgnoreCase))
+                    {
+                        break;
+                    }
+                    EntityTable other_table = this.m_store.GetTable(other, false);
+                    if (other_table == null)
+                    {
+                        continue;
+                    }
+                    Dictionary<string, object> other_row = other_table.Rows.FirstOrDefault(r => toLong(getValue(r, target + "_id")) == toLong(_row[column]));
+                    object name = other_row == null ? null : getValue(other_row, target + "_name");
+                    if (name != null && !(name is DBNull))
+                    {
+                        _table.NoteColumn(name_column, name);
+                        _row[name_column] = name;
+                    }
+                    break;
                 }
             }
         }

@@ -1,5 +1,5 @@
 // Stand-in for DevExpress (DevExpress.XtraBars.Docking2010.Views.Tabbed): shows the MDI children
-// of a form as tabs. Each child is maximized inside the MDI area; a strip above it has a tab
+// of a form as tabs. Each child fills the MDI area; a strip above it has a tab
 // per child (click activates it) and a close button for the active one.
 using System;
 using System.Collections.Generic;
@@ -43,7 +43,10 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
                     this.m_documents.Remove(child);
                     this.refreshTabs();
                 };
-                child.WindowState = FormWindowState.Maximized;
+                // Filling the MDI area without maximizing: a maximized child makes Mono put a menu
+                // bar with its window buttons above the ribbon, which shifts the whole layout.
+                child.FormBorderStyle = FormBorderStyle.None;
+                child.Dock = DockStyle.Fill;
             }
             this.refreshTabs();
         }
