@@ -614,6 +614,11 @@ namespace ServerStandIn
             {
                 reply[key] = _request.QueryString[key];
             }
+            // A real-name check answers the number it verified as ssnOrResidenceNo.
+            if (reply["ssn"] != null && reply["ssnOrResidenceNo"] == null)
+            {
+                reply["ssnOrResidenceNo"] = reply["ssn"];
+            }
             reply["resultCode"] = "0000";
             reply["resultMessage"] = "정상 처리되었습니다.";
             reply["receiptID"] = Guid.NewGuid().ToString("N");

@@ -275,16 +275,19 @@ namespace DevExpress.XtraGrid.Views.Grid
             GridColumn column = ColumnOf(e.ColumnIndex);
             if (column == null || this.CustomDrawCell == null) return;
             bool selected = (e.State & DataGridViewElementStates.Selected) != 0;
+            // Mono may hand a cell style whose selection colours are empty: use the system ones.
+            Color selection_back = e.CellStyle.SelectionBackColor.IsEmpty ? SystemColors.Highlight : e.CellStyle.SelectionBackColor;
+            Color selection_fore = e.CellStyle.SelectionForeColor.IsEmpty ? SystemColors.HighlightText : e.CellStyle.SelectionForeColor;
             AppearanceObject appearance = new AppearanceObject();
             appearance.Font = e.CellStyle.Font;
-            appearance.ForeColor = selected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor;
+            appearance.ForeColor = selected ? selection_fore : e.CellStyle.ForeColor;
             appearance.TextOptions.HAlignment = column.AppearanceCell.TextOptions.HAlignment;
             appearance.TextOptions.VAlignment = VertAlignment.Center;
             e.PaintBackground(e.ClipBounds, selected);
             // Mono paints the plain background even for a selected cell: fill the selection colour.
             if (selected)
             {
-                using (SolidBrush brush = new SolidBrush(e.CellStyle.SelectionBackColor)) e.Graphics.FillRectangle(brush, Rectangle.Inflate(e.CellBounds, 0, -1));
+                using (SolidBrush brush = new SolidBrush(selection_back)) e.Graphics.FillRectangle(brush, Rectangle.Inflate(e.CellBounds, 0, -1));
             }
             RowCellCustomDrawEventArgs args = new RowCellCustomDrawEventArgs(cache, e.CellBounds, appearance, e.RowIndex, column, GetRowCellValue(e.RowIndex, column), Convert.ToString(e.FormattedValue));
             this.CustomDrawCell(this, args);
