@@ -206,8 +206,9 @@ namespace ServerStandIn
             {
                 return VERB.LIST;
             }
-            // A report or summary answers rows, as a list does (ccp_CompanyCashpoint_Report).
-            if (_verb.StartsWith("Report", StringComparison.Ordinal) || _verb.EndsWith("Summary", StringComparison.Ordinal))
+            // A report, summary or export answers rows, as a list does (ccp_CompanyCashpoint_Report,
+            // ccp_AccidentInsurance_ExportExcel_Monthly).
+            if (_verb.StartsWith("Report", StringComparison.Ordinal) || _verb.EndsWith("Summary", StringComparison.Ordinal) || _verb.StartsWith("Export", StringComparison.Ordinal))
             {
                 return VERB.LIST;
             }
