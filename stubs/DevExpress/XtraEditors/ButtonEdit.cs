@@ -160,6 +160,9 @@ namespace DevExpress.XtraEditors
         // The drop-down closed: take the value chosen in it.
         protected virtual void OnPopupClosed(Control content) { }
 
+        // The value the drop-down offers when it closes (CloseUp's Value); the editor's value unless the drop-down picks one.
+        protected virtual object GetPopupValue(Control content) { return this.EditValue; }
+
         public virtual void ShowPopup()
         {
             if (this.Properties.ReadOnly || !this.Enabled) return;
@@ -178,7 +181,11 @@ namespace DevExpress.XtraEditors
             {
                 this.m_popup_close_mode = e.CloseReason == ToolStripDropDownCloseReason.Keyboard ? PopupCloseMode.Cancel : PopupCloseMode.Normal;
                 OnPopupClosed(content);
-                this.Properties.RaiseCloseUp(this, new CloseUpEventArgs(this.EditValue) { CloseMode = this.m_popup_close_mode });
+                // Only a close from inside the drop-down (a pick) offers its value; a click outside keeps the editor's.
+                bool picked = e.CloseReason == ToolStripDropDownCloseReason.CloseCalled || e.CloseReason == ToolStripDropDownCloseReason.ItemClicked;
+                CloseUpEventArgs args = new CloseUpEventArgs(picked ? GetPopupValue(content) : this.EditValue) { CloseMode = this.m_popup_close_mode };
+                this.Properties.RaiseCloseUp(this, args);
+                if (picked && args.AcceptValue && !object.Equals(args.Value, this.EditValue)) this.EditValue = args.Value;
             };
             this.m_popup.Show(this, new Point(0, this.Height));
             this.Properties.RaisePopup(this);

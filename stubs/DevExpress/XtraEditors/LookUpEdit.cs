@@ -116,6 +116,8 @@ namespace DevExpress.XtraEditors
             if (this.m_grid == null)
             {
                 this.m_grid = new DevExpress.XtraGrid.GridControl();
+                // The drop-down has no form above it, hence no BindingContext: without one the plain grid binds no rows.
+                this.m_grid.BindingContext = new BindingContext();
                 if (this.Properties.PopupView != null) this.m_grid.MainView = this.Properties.PopupView;
             }
             this.m_grid.DataSource = this.Properties.DataSource;
@@ -123,6 +125,15 @@ namespace DevExpress.XtraEditors
             int height = this.Properties.PopupFormSize.Height > 0 ? this.Properties.PopupFormSize.Height : 300;
             this.m_grid.Size = new Size(width, height);
             return this.m_grid;
+        }
+
+        // Closing the drop-down picks the ValueMember of the focused row of the popup view.
+        protected override object GetPopupValue(Control content)
+        {
+            DevExpress.XtraGrid.Views.Grid.GridView view = this.Properties.PopupView;
+            if (view == null || view.FocusedRowHandle < 0) return this.EditValue;
+            object row = view.GetRow(view.FocusedRowHandle);
+            return row != null ? GetMemberValue(row, this.Properties.ValueMember) : this.EditValue;
         }
     }
 }
