@@ -87,9 +87,7 @@ namespace BelleNor.CompanyUserPc.Helper
         /// </summary>
         public static List<T> GetOrderedList<T>() where T : struct, Enum
         {
-            return Enum.GetValues(typeof(T)).Cast<T>()
-                .OrderBy(e => Convert.ToInt64(e))
-                .ToList();
+            return Lanlabex.Utility.KnUtil.SortEnumByValue<T>();
         }
 
         /// <summary>
