@@ -34,10 +34,17 @@ if [ ! -f "$cert_dir/sync.pfx" ]; then
         -passout "pass:$password" -certpbe PBE-SHA1-3DES -keypbe PBE-SHA1-3DES -macalg sha1
 fi
 # Mono's user trust stores: the legacy one (cert-sync --user) and the one its BoringSSL-based TLS
-# reads (new-certs/Trust/<subject hash>.0, PEM), which cert-sync fills only for the machine store.
+# reads (new-certs/Trust/<subject hash>.N, PEM), which cert-sync fills only for the machine store.
 cert-sync --quiet --user "$cert_dir/sync.crt" >/dev/null 2>&1 || true
 btls_trust="${XDG_CONFIG_HOME:-$HOME/.config}/.mono/new-certs/Trust"
 mkdir -p "$btls_trust"
-cp "$cert_dir/sync.crt" "$btls_trust/$(openssl x509 -in "$cert_dir/sync.crt" -noout -hash).0"
+# Another stand-in's certificate may hold the same subject hash: add this one as the first free
+# <hash>.N unless it is there already, so that stand-ins side by side keep each other's.
+hash=$(openssl x509 -in "$cert_dir/sync.crt" -noout -hash)
+n=0
+while [ -f "$btls_trust/$hash.$n" ] && ! cmp -s "$btls_trust/$hash.$n" "$cert_dir/sync.crt"; do
+    n=$((n + 1))
+done
+cp "$cert_dir/sync.crt" "$btls_trust/$hash.$n"
 
 exec mono "$exe" --cert "$cert_dir/sync.pfx" --cert-password "$password" "$@"
