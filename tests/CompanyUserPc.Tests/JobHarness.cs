@@ -1,0 +1,360 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using BelleNor.CompanyUserPc;
+using BelleNor.CompanyUserPc.AppMain;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Ribbon;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace CompanyUserPc.Tests
+{
+    /// <summary>
+    /// Job tests: [Collection("Jobs")] on the class, the test's body in Job.Run(() => …).
+    /// </summary>
+    [CollectionDefinition("Jobs", DisableParallelization = true)]
+    public class JobCollection : ICollectionFixture<StandIn>
+    {
+    }
+
+    /// <summary>
+    /// The back-end stand-in (stubs/Server/start.sh) of the run, on a free port with a fresh data
+    /// folder; a test may start another one (for example with another app version) and dispose it.
+    /// </summary>
+    public sealed class StandIn : IDisposable
+    {
+        /// <summary>The run's folder: the program's settings (XDG folders) and the stand-ins' data.</summary>
+        public static readonly string RunFolder = Path.Combine(Path.GetTempPath(), "jobtests-" + Process.GetCurrentProcess().Id);
+        public static StandIn Main { get; private set; }
+
+        private readonly Process m_process;
+        public int Port { get; }
+        public string DataFolder { get; }
+        public string Url => "http://127.0.0.1:" + this.Port;
+
+        public StandIn() : this(null)
+        {
+            Main = this;
+        }
+
+        /// <summary>Another stand-in, answering this app version (dispose it at the test's end).</summary>
+        public static StandIn WithAppVersion(string _app_version)
+        {
+            return new StandIn(_app_version);
+        }
+
+        private StandIn(string _app_version)
+        {
+            Job.Prepare();
+            this.Port = freePortPair();
+            this.DataFolder = Path.Combine(RunFolder, "server-" + this.Port);
+            string start = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/Server/start.sh"));
+            string log = this.DataFolder + ".log";
+            Directory.CreateDirectory(RunFolder);
+            ProcessStartInfo info = new ProcessStartInfo("/bin/sh",
+                $"-c 'exec \"{start}\" --port {this.Port} --data \"{this.DataFolder}\" --app-version {_app_version ?? programVersion()} > \"{log}\" 2>&1'")
+            {
+                UseShellExecute = false,
+            };
+            this.m_process = Process.Start(info);
+            for (int i = 0; i < 1200 && !listening(this.Port + 1); i++)
+            {
+                if (this.m_process.HasExited)
+                    throw new InvalidOperationException("stand-in ended: " + File.ReadAllText(log));
+                Thread.Sleep(100);
+            }
+        }
+
+        /// <summary>The stand-in's stored rows of one entity (its data.json, written on each change).</summary>
+        public List<JObject> Rows(string _entity)
+        {
+            JObject root = JObject.Parse(File.ReadAllText(Path.Combine(this.DataFolder, "data.json")));
+            return root["tables"]?[_entity]?["rows"]?.Cast<JObject>().ToList() ?? new List<JObject>();
+        }
+
+        public void Dispose()
+        {
+            if (!this.m_process.HasExited)
+                this.m_process.Kill();
+            this.m_process.WaitForExit(5000);
+            if (this == Main)
+                Directory.Delete(RunFolder, true);
+        }
+
+        // Application.ProductVersion of the program run as itself (its informational version).
+        private static string programVersion()
+        {
+            Assembly program = typeof(AppCore).Assembly;
+            return program.GetCustomAttribute<AssemblyInformationalVersionAttribute>()?.InformationalVersion ?? program.GetName().Version.ToString();
+        }
+
+        private static bool listening(int _port)
+        {
+            try
+            {
+                using (TcpClient client = new TcpClient())
+                {
+                    client.Connect(IPAddress.Loopback, _port);
+                    return true;
+                }
+            }
+            catch (SocketException)
+            {
+                return false;
+            }
+        }
+
+        // HTTP on the port, the sync socket on the port + 1: both free.
+        private static int freePortPair()
+        {
+            while (true)
+            {
+                TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+                probe.Start();
+                int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+                probe.Stop();
+                if (port < 65535 && !listening(port) && !listening(port + 1))
+                    return port;
+            }
+        }
+    }
+
+    /// <summary>
+    /// Runs job tests on the one STA UI thread and drives the program as a user would.
+    /// </summary>
+    public static class Job
+    {
+        private static readonly BlockingCollection<Action> s_work = new BlockingCollection<Action>();
+        private static readonly Queue<DialogResult> s_answers = new Queue<DialogResult>();
+        private static readonly List<KeyValuePair<Type, Action<Form>>> s_dialogs = new List<KeyValuePair<Type, Action<Form>>>();
+        private static Exception s_dialog_error;
+        private static bool s_in_dialog;
+        private static bool s_prepared;
+
+        /// <summary>The texts of the message boxes the program showed in this test, in order.</summary>
+        public static List<string> Messages { get; } = new List<string>();
+
+        /// <summary>
+        /// Once per run, before the program's code reads them: its settings files go to the run's
+        /// folder, and the UI thread starts.
+        /// </summary>
+        internal static void Prepare()
+        {
+            if (s_prepared) return;
+            s_prepared = true;
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(StandIn.RunFolder, "config"));
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(StandIn.RunFolder, "data"));
+            // The program reads its brand file beside the running exe (here the test runner's).
+            string brand = Path.Combine(Application.StartupPath, "DevExtraEnviroment.XData.bin");
+            if (!File.Exists(brand))
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DevExtraEnviroment.XData.bin"), brand);
+            Thread ui = new Thread(() =>
+            {
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += (s, e) => onTick();
+                timer.Start();
+                foreach (Action work in s_work.GetConsumingEnumerable())
+                    work();
+            }) { IsBackground = true, Name = "job UI" };
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+        }
+
+        /// <summary>
+        /// Runs the body on the UI thread against the stand-in (the run's one by default); at its
+        /// end the program exits as on 프로그램 종료 (AppCore.Exit) and every window left is closed.
+        /// </summary>
+        public static void Run(Action _body, StandIn _stand_in = null)
+        {
+            Exception error = null;
+            using (ManualResetEventSlim done = new ManualResetEventSlim())
+            {
+                s_work.Add(() =>
+                {
+                    try
+                    {
+                        end(); // an AppCore that other tests made has read the settings already
+                        pointSettingsAt(_stand_in ?? StandIn.Main);
+                        _body();
+                        if (s_dialog_error != null) throw s_dialog_error;
+                    }
+                    catch (Exception ex)
+                    {
+                        error = ex;
+                    }
+                    finally
+                    {
+                        end();
+                        done.Set();
+                    }
+                });
+                if (!done.Wait(TimeSpan.FromMinutes(2)))
+                    throw new TimeoutException("the job test did not end (a modal window left open?)");
+            }
+            if (error != null)
+                throw new Exception(error.Message + "\nmessages shown: " + string.Join(" | ", Messages), error);
+        }
+
+        /// <summary>Starts the program as Program.Main does; returns its first window (the login, or the update).</summary>
+        public static Form Start()
+        {
+            ApplicationContext context = AppCore.Instance.InitializeInstance();
+            Assert.NotNull(context);
+            return context.MainForm;
+        }
+
+        /// <summary>
+        /// Starts the program and logs in through its login window (FormDlgLogin: id, password, the
+        /// login button); on success the program opens FormMain, which is returned (else null).
+        /// </summary>
+        public static FormMain Login(string _login_id = "admin", string _login_pw = "admin1234")
+        {
+            Form login = Start();
+            Field<Control>(login, "ctr_tbx_login_id").Text = _login_id;
+            Field<Control>(login, "ctr_tbx_login_pw").Text = _login_pw;
+            Field<Button>(login, "ctr_btn_login").PerformClick();
+            FormMain main = AppCore.IsInstanceCreated ? AppCore.Instance.MainForm : null;
+            if (main != null)
+                WaitFor(() => Field<BarItem>(main, "status_sync_server").Caption == "통신:연결", 30);
+            return main;
+        }
+
+        /// <summary>Clicks the ribbon item with this caption (or name), as a user does.</summary>
+        public static void Ribbon(Form _main, string _caption)
+        {
+            RibbonControl ribbon = Field<RibbonControl>(_main, "ribbon");
+            BarItem item = ribbon.Items.FirstOrDefault(i => i.Caption == _caption || i.Name == _caption);
+            Assert.True(item != null && (item.Visibility == BarItemVisibility.Always || item.Visibility == BarItemVisibility.OnlyInRuntime), "no ribbon item " + _caption);
+            item.PerformClick();
+        }
+
+        /// <summary>The next message boxes are answered with these (one each); without, OK / No.</summary>
+        public static void Answer(params DialogResult[] _answers)
+        {
+            foreach (DialogResult answer in _answers)
+                s_answers.Enqueue(answer);
+        }
+
+        /// <summary>
+        /// When a window of type T opens (also a modal one, whose ShowDialog blocks the body), the
+        /// handler drives it; a handler runs once. Its errors fail the test.
+        /// </summary>
+        public static void WhenShown<T>(Action<T> _drive) where T : Form
+        {
+            s_dialogs.Add(new KeyValuePair<Type, Action<Form>>(typeof(T), f => _drive((T)f)));
+        }
+
+        /// <summary>An open window of type T (a dialog, or a view of FormMain), or null.</summary>
+        public static T Find<T>() where T : Form
+        {
+            return Application.OpenForms.OfType<T>().LastOrDefault();
+        }
+
+        /// <summary>Lets the UI thread work until the condition holds or the seconds pass.</summary>
+        public static bool WaitFor(Func<bool> _condition, double _seconds = 10)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!_condition())
+            {
+                if (watch.Elapsed.TotalSeconds > _seconds) return false;
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return true;
+        }
+
+        /// <summary>A designer field of a window or control (editors, buttons, grids, bar items).</summary>
+        public static T Field<T>(object _owner, string _name) where T : class
+        {
+            for (Type type = _owner.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(_name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                if (field != null) return (T)field.GetValue(_owner);
+            }
+            throw new MissingFieldException(_owner.GetType().Name, _name);
+        }
+
+        private static void pointSettingsAt(StandIn _stand_in)
+        {
+            // The appSettings as ConfigurationManager serves them (Mono's configuration system
+            // keeps the loaded file; AppCore copies them when it is made). apiSslUrl comes from the
+            // tenant answer (b_rest), so the other tests' apiSslUrl stays as their App.config has it.
+            object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            Configuration config = (Configuration)system.GetType().GetProperty("Configuration", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(system);
+            KeyValueConfigurationCollection settings = config.AppSettings.Settings;
+            foreach (KeyValuePair<string, string> setting in new Dictionary<string, string>
+            {
+                ["apiTenantUrl"] = _stand_in.Url,
+                ["apiTenantUrlSub"] = _stand_in.Url,
+                ["appProduct"] = "dev",
+                ["ntpServer"] = "127.0.0.1",
+                ["personalVerificationUrl"] = _stand_in.Url + "/personal-verification/",
+                ["apiWebMapSearchUrl"] = _stand_in.Url + "/map/WebGeoAPIV2_1.aspx",
+                ["apiDriverLicenseUrl"] = _stand_in.Url + "/driverlicense/api/validate",
+                ["apiFoodTechUrl"] = _stand_in.Url + "/v1foodtech/send",
+            })
+            {
+                settings.Remove(setting.Key);
+                settings.Add(setting.Key, setting.Value);
+            }
+            Messages.Clear();
+            s_answers.Clear();
+            s_dialogs.Clear();
+            s_dialog_error = null;
+        }
+
+        private static void end()
+        {
+            if (AppCore.IsInstanceCreated)
+                AppCore.Instance.Exit();
+            foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().ToList())
+                form.Dispose();
+            Application.DoEvents();
+        }
+
+        // Answers the open message box and drives the windows that WhenShown waits for.
+        private static void onTick()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (form.GetType().Name != "MessageBoxForm" || !form.Visible) continue;
+                FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                Messages.Add((string)text.GetValue(form));
+                MessageBoxButtons buttons = (MessageBoxButtons)form.GetType().GetField("msgbox_buttons", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                form.DialogResult = s_answers.Count > 0 ? s_answers.Dequeue()
+                    : buttons == MessageBoxButtons.OK || buttons == MessageBoxButtons.OKCancel ? DialogResult.OK : DialogResult.No;
+            }
+            if (s_in_dialog) return;
+            foreach (KeyValuePair<Type, Action<Form>> handler in s_dialogs.ToList())
+            {
+                Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => handler.Key.IsInstanceOfType(f) && f.Visible);
+                if (form == null) continue;
+                s_dialogs.Remove(handler);
+                s_in_dialog = true;
+                try
+                {
+                    handler.Value(form);
+                }
+                catch (Exception ex)
+                {
+                    s_dialog_error = s_dialog_error ?? ex;
+                    form.Close();
+                }
+                finally
+                {
+                    s_in_dialog = false;
+                }
+            }
+        }
+    }
+}
