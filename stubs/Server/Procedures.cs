@@ -19,7 +19,7 @@ namespace ServerStandIn
         public DataTable Table;
     }
 
-    internal sealed class Procedures
+    internal sealed partial class Procedures
     {
         private enum VERB
         {
@@ -29,7 +29,8 @@ namespace ServerStandIn
             LOAD,
             DEL,
             STATE_CHANGE,
-            LOGIN
+            LOGIN,
+            CHECK
         }
 
         private const string ORDER_ENTITY = "Order";
@@ -124,12 +125,20 @@ namespace ServerStandIn
                     case VERB.STATE_CHANGE:
                         reply = new ProcedureReply { Table = this.stateChange(entity, _params, session, ref after_unlock) };
                         break;
+                    case VERB.CHECK:
+                        reply = new ProcedureReply { Table = this.check(entity, _params) };
+                        break;
                     default:
                         reply = new ProcedureReply { Table = resultTable(1, "", 0) };
                         break;
                 }
             }
             after_unlock?.Invoke();
+            Dictionary<string, Type> declared = this.m_store.DeclaredTypes(_procedure);
+            if (declared != null && reply.Table != null)
+            {
+                reply.Table = retype(reply.Table, declared);
+            }
             return reply;
         }
 
@@ -186,6 +195,7 @@ namespace ServerStandIn
                 case "ObjAdd":
                 case "Save":
                 case "Add":
+                case "Set":
                     return VERB.SAVE;
                 case "ObjLoad":
                 case "Load":
@@ -199,6 +209,8 @@ namespace ServerStandIn
                     return VERB.DEL;
                 case "StateChange":
                     return VERB.STATE_CHANGE;
+                case "Check":
+                    return VERB.CHECK;
                 case "Login":
                     return _first_segment == "CompanyUser" ? VERB.LOGIN : VERB.OTHER;
             }
@@ -236,7 +248,7 @@ namespace ServerStandIn
         /// The entity's own id column when a parameter names it; for a compound entity
         /// (Shop_ManagementFeeSetting) the first part's id (shop_id) when only that one is given.
         /// </summary>
-        private static string keyColumn(string _entity, List<KeyValuePair<string, object>> _params)
+        private static string keyColumn(string _entity, List<KeyValuePair<string, object>> _params, EntityTable _table)
         {
             string own = idColumn(_entity);
             if (findParam(_params, own) != null)
@@ -252,19 +264,20 @@ namespace ServerStandIn
                     return first;
                 }
             }
-            // An entity may be keyed by its last word's id, or a short form of it
-            // (ShopManagementGroup → group_id, ShopPaymentVanRequest → req_id).
-            Match last_word = Regex.Match(_entity, "[A-Z][a-z0-9]*$");
-            if (underscore < 0 && last_word.Success && last_word.Index > 0)
+            // An entity may be keyed by the id of the words that end its name, or a short form of
+            // its last word (CompanyUserAuthorityLevel → authority_level_id, ShopManagementGroup →
+            // group_id, CashPointRequest → req_id): the name the program sends, else the column
+            // of that form the rows already have.
+            IEnumerable<string> names = _params.Select(p => p.Key);
+            if (_table != null)
             {
-                string word = last_word.Value.ToLowerInvariant();
-                foreach (KeyValuePair<string, object> pair in _params)
+                names = names.Concat(_table.Columns);
+            }
+            foreach (string name in names.ToList())
+            {
+                if (isEndKey(_entity, name))
                 {
-                    string name = pair.Key.ToLowerInvariant();
-                    if (name.EndsWith("_id", StringComparison.Ordinal) && name.Length >= 6 && name.IndexOf('_') == name.Length - 3 && word.StartsWith(name.Substring(0, name.Length - 3), StringComparison.Ordinal))
-                    {
-                        return pair.Key;
-                    }
+                    return name;
                 }
             }
             // Rows such as notices and talk messages are keyed by a plain "nid".
@@ -273,6 +286,43 @@ namespace ServerStandIn
                 return "nid";
             }
             return own;
+        }
+
+        /// <summary>
+        /// authority_level_id for CompanyUserAuthorityLevel (the name ends in AuthorityLevel);
+        /// req_id for CashPointRequest (a short form of its last word).
+        /// </summary>
+        private static bool isEndKey(string _entity, string _name)
+        {
+            string name = _name.ToLowerInvariant();
+            if (!name.EndsWith("_id", StringComparison.Ordinal) || name.Length < 6)
+            {
+                return false;
+            }
+            string words = name.Substring(0, name.Length - 3);
+            string pascal = string.Concat(words.Split('_').Select(w => w.Length == 0 ? w : char.ToUpperInvariant(w[0]) + w.Substring(1)));
+            if (pascal.Length < _entity.Length && _entity.EndsWith(pascal, StringComparison.Ordinal) && char.IsUpper(_entity[_entity.Length - pascal.Length]))
+            {
+                return true;
+            }
+            Match last_word = Regex.Match(_entity, "[A-Z][a-z0-9]*$");
+            return _entity.IndexOf('_') < 0 && last_word.Success && last_word.Index > 0 && words.IndexOf('_') < 0
+                && last_word.Value.ToLowerInvariant().StartsWith(words, StringComparison.Ordinal);
+        }
+
+        /// <summary>
+        /// ShopTel with shop_id 0: the entity's first word names the record it is a part of, and
+        /// its id is 0. The company's id is the scope of every list, where 0 means all.
+        /// </summary>
+        private static bool isUnsavedOwner(string _entity, List<KeyValuePair<string, object>> _params)
+        {
+            Match first_word = Regex.Match(_entity, "^[A-Z][a-z0-9]*");
+            if (!first_word.Success || first_word.Length == _entity.Length || first_word.Value == "Company")
+            {
+                return false;
+            }
+            object owner_id = findParam(_params, idColumn(first_word.Value));
+            return owner_id != null && isNumber(owner_id) && toLong(owner_id) == 0;
         }
 
         private static object findParam(List<KeyValuePair<string, object>> _params, string _name)
@@ -300,8 +350,14 @@ namespace ServerStandIn
                 empty.Columns.Add(idColumn(_entity), typeof(long));
                 return empty;
             }
-            // Parameters that name columns filter the rows; 0, negative numbers and empty text
-            // mean "all", and text matches as a part (as a search box does).
+            // A part of one record (ShopTel, Shop_ManagementFeeSetting) asked for with that
+            // record's id 0 (a shop not saved yet) has no rows.
+            if (isUnsavedOwner(_entity, _params))
+            {
+                return resultTable(table, new List<Dictionary<string, object>>(), idColumn(_entity));
+            }
+            // Parameters that name columns filter the rows; 0, negative numbers, empty text and
+            // text of zeros mean "all", and text matches as a part (as a search box does).
             List<KeyValuePair<string, object>> filters = _params.Where(p => !s_skip_params.Contains(p.Key) && table.HasColumn(p.Key) && !isWildcard(p.Value)).ToList();
             List<Dictionary<string, object>> rows = table.Rows.Where(r => filters.All(f => matches(r, f.Key, f.Value, true)) && inPeriod(r, _params)).ToList();
             // A paged list asks again with the smallest nid it holds (min_nid) for the rows below it.
@@ -320,7 +376,7 @@ namespace ServerStandIn
             {
                 return resultTable(null, new List<Dictionary<string, object>>(), "");
             }
-            string key = keyColumn(_entity, _params);
+            string key = keyColumn(_entity, _params, table);
             List<Dictionary<string, object>> rows = findRows(table, key, _params);
             return resultTable(table, rows.Take(1).ToList(), key);
         }
@@ -328,7 +384,7 @@ namespace ServerStandIn
         private DataTable delete(string _entity, List<KeyValuePair<string, object>> _params)
         {
             EntityTable table = this.m_store.GetTable(_entity, false);
-            string key = keyColumn(_entity, _params);
+            string key = keyColumn(_entity, _params, table);
             object id = findParam(_params, key);
             if (table != null)
             {
@@ -348,7 +404,7 @@ namespace ServerStandIn
         private DataTable save(string _entity, List<KeyValuePair<string, object>> _params, LoginSession _session, ref Action _after_unlock)
         {
             EntityTable table = this.m_store.GetTable(_entity, true);
-            string key = keyColumn(_entity, _params);
+            string key = keyColumn(_entity, _params, table);
             long id = toLong(findParam(_params, key));
             Dictionary<string, object> row = id > 0 ? table.Rows.FirstOrDefault(r => toLong(getValue(r, key)) == id) : null;
             Dictionary<string, object> old_row = row == null ? null : new Dictionary<string, object>(row, StringComparer.OrdinalIgnoreCase);
@@ -394,7 +450,7 @@ namespace ServerStandIn
         private DataTable stateChange(string _entity, List<KeyValuePair<string, object>> _params, LoginSession _session, ref Action _after_unlock)
         {
             EntityTable table = this.m_store.GetTable(_entity, false);
-            string key = keyColumn(_entity, _params);
+            string key = keyColumn(_entity, _params, table);
             long id = toLong(findParam(_params, key));
             Dictionary<string, object> row = (table == null || id <= 0) ? null : table.Rows.FirstOrDefault(r => toLong(getValue(r, key)) == id);
             if (row == null)
@@ -640,7 +696,8 @@ namespace ServerStandIn
             string text = _value as string;
             if (text != null)
             {
-                return text.Trim().Length == 0;
+                // A code of zeros ("000", "00") is the lists' entry for all.
+                return text.Trim().TrimStart('0').Length == 0;
             }
             if (_value is byte[])
             {
@@ -747,6 +804,32 @@ namespace ServerStandIn
                 dt.Rows.Add(dr);
             }
             return dt;
+        }
+
+        /// <summary>
+        /// The table with its columns in the declared types (a stored int in an Int64 column).
+        /// </summary>
+        private static DataTable retype(DataTable _dt, Dictionary<string, Type> _types)
+        {
+            DataTable typed = _dt.Clone();
+            foreach (DataColumn column in typed.Columns)
+            {
+                Type type;
+                if (_types.TryGetValue(column.ColumnName, out type))
+                {
+                    column.DataType = type;
+                }
+            }
+            foreach (DataRow dr in _dt.Rows)
+            {
+                DataRow typed_row = typed.NewRow();
+                foreach (DataColumn column in typed.Columns)
+                {
+                    typed_row[column] = Store.Coerce(dr[column.ColumnName], column.DataType);
+                }
+                typed.Rows.Add(typed_row);
+            }
+            return typed;
         }
 
         private static DataTable newTable(string _name)

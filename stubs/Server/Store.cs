@@ -103,6 +103,7 @@ namespace ServerStandIn
         private readonly Dictionary<string, EntityTable> m_tables = new Dictionary<string, EntityTable>(StringComparer.OrdinalIgnoreCase);
         private readonly Dictionary<string, LoginSession> m_sessions = new Dictionary<string, LoginSession>(StringComparer.Ordinal);
         private readonly string m_data_file;
+        private readonly Dictionary<string, Dictionary<string, Type>> m_declared_types = new Dictionary<string, Dictionary<string, Type>>(StringComparer.OrdinalIgnoreCase);
 
         public object SyncRoot
         {
@@ -124,6 +125,17 @@ namespace ServerStandIn
                 this.Save();
                 Console.WriteLine("data: {0} (seeded from {1})", this.m_data_file, _seed_file);
             }
+            this.loadDeclaredTypes(_seed_file);
+        }
+
+        /// <summary>
+        /// The column types the seed file declares for a procedure's answer (ccp_Order_List_Past2),
+        /// as the program's table that takes it has them; null when it declares none.
+        /// </summary>
+        public Dictionary<string, Type> DeclaredTypes(string _procedure)
+        {
+            Dictionary<string, Type> types;
+            return this.m_declared_types.TryGetValue(_procedure, out types) ? types : null;
         }
 
         public EntityTable GetTable(string _entity, bool _create)
@@ -291,6 +303,42 @@ namespace ServerStandIn
                         row[cell.Name] = value;
                     }
                     table.Rows.Add(row);
+                }
+            }
+        }
+
+        /// <summary>
+        /// "$columns": { "Entity or ccp_Procedure": { "column": "System.Int64", ... } }. An
+        /// entity's columns take the declared types (a declared id column is its key before any
+        /// row names it); a procedure's answer is given in them.
+        /// </summary>
+        private void loadDeclaredTypes(string _file)
+        {
+            JObject declared = File.Exists(_file) ? parseJson(_file)["$columns"] as JObject : null;
+            if (declared == null)
+            {
+                return;
+            }
+            foreach (JProperty property in declared.Properties())
+            {
+                Dictionary<string, Type> types = new Dictionary<string, Type>(StringComparer.OrdinalIgnoreCase);
+                foreach (JProperty column in ((JObject)property.Value).Properties())
+                {
+                    types[column.Name] = Type.GetType((string)column.Value) ?? typeof(string);
+                }
+                if (property.Name.StartsWith("ccp_", StringComparison.Ordinal))
+                {
+                    this.m_declared_types[property.Name] = types;
+                    continue;
+                }
+                EntityTable table = this.GetTable(property.Name, true);
+                foreach (KeyValuePair<string, Type> pair in types)
+                {
+                    if (!table.HasColumn(pair.Key))
+                    {
+                        table.Columns.Add(pair.Key);
+                    }
+                    table.Types[pair.Key] = pair.Value;
                 }
             }
         }
