@@ -427,6 +427,7 @@ namespace BelleNor.CompanyUserPc
                 // message is shown.
                 if (null == AppCore.Instance.LoginCompanyOperatingState) return;
                 ObjCompanyOperatingState obj = AppCore.Instance.LoginCompanyOperatingState;
+                obj.company_id = AppCore.Instance.LoginUserCompanyID;
                 // An empty delay combo is stored as -1. Otherwise the selected item's m_key is
                 // parsed as the delay value.
                 obj.work_delay_time = null == cbx_notice_shop.EditValue ? -1 : KnUtil.parseInt32(((KnDevexpressFunc.KnDevExpressComboItem)cbx_notice_shop.EditValue).m_key);

@@ -300,6 +300,9 @@ namespace BelleNor.CompanyUserPc
 			// 설정파일에서 동작 환경을 Load한다.
 			m_keyphone_server_conf.loadFromLocalConfigFile();
 
+			// 로그인 대리점의 운영상태를 Load한다.
+			AppCore.Instance.LoginCompanyOperatingState.loadFromDB(AppCore.Instance.LoginUserCompanyID);
+
 			// 메인폼 컨트롤 초기화
 			initControl();
 
