@@ -425,6 +425,11 @@ namespace BelleNor.CompanyUserPc
 					{
 						AppCore.Instance.SessionManager.Refresh();
 					}
+					else if (AppCore.Instance.SessionManager.IsRequiringTimeout)
+					{
+						// 경고창이 떠 있는 동안 만료된 경우: 경고창이 닫힌 뒤에 메인창을 닫는다.
+						Close();
+					}
 					// Cleared after every showing so that the next warning builds a new dialog
 					// instead of reusing a closed one.
 					_formDlgSessionTimeout = null;
@@ -440,13 +445,15 @@ namespace BelleNor.CompanyUserPc
 
 		/// <summary>
 		/// Raised on a timer thread; closing must be marshalled to the UI thread. FormClosing then
-		/// sees IsRequiringTimeout and closes without asking.
+		/// sees IsRequiringTimeout and closes without asking. While the modal warning is open the
+		/// main window is disabled and ignores a close: the warning's handler closes it instead.
 		/// </summary>
 		private void OnSessionTimeoutElapsed(object sender, System.Timers.ElapsedEventArgs e)
 		{
 			if (!IsHandleCreated) return;
 			Invoke(new MethodInvoker(() =>
 			{
+				if (_formDlgSessionTimeout != null) return;
 				Close();
 			}));
 		}
