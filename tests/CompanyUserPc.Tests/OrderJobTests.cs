@@ -1,0 +1,114 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using BelleNor.CompanyUserPc;
+using BelleNor.CompanyUserPc.FormDialog;
+using BelleNor.CompanyUserPc.FormPopup;
+using BelleNor.CompanyUserPc.FormSub;
+using BelleNor.CompanyUserPc.FormView;
+using BelleNor.CompanyUserPc.Object;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+
+namespace CompanyUserPc.Tests
+{
+    /// <summary>
+    /// The order jobs of the ribbon page 접수 (and the settings it links to).
+    /// </summary>
+    [Collection("Jobs")]
+    public class OrderJobTests
+    {
+        [Fact]
+        public void OrderDialogSavesTwoOrdersAndRefusesOneWithoutShop()
+        {
+            using (StandIn standIn = StandIn.WithAppVersion(null))
+            {
+                Job.Run(() =>
+                {
+                    FormMain main = Job.Login();
+                    addOrder(main, "", "01050000009");
+                    Assert.Contains("상점 정보가 유효 하지 않습니다. 상점 등록 후, 접수 하십시오", Job.Messages);
+                    Job.Find<FormDlgOrder>().Hide();
+                    addOrder(main, "S0001", "01050000001");
+                    addOrder(main, "S0002", "01050000002");
+                    Assert.False(Job.Find<FormDlgOrder>().Visible);
+                    Assert.Equal(new[] { "01050000001|1|2", "01050000002|2|2" },
+                        standIn.Rows("Order").Select(r => r["arv_person_tel_num"] + "|" + r["shop_id"] + "|" + r["state_cd"]));
+                }, standIn);
+            }
+        }
+
+        [Fact]
+        public void TodayListShowsTheSavedOrdersAndTheStateCounters()
+        {
+            using (StandIn standIn = StandIn.WithAppVersion(null))
+            {
+                Job.Run(() =>
+                {
+                    FormMain main = Job.Login();
+                    addOrder(main, "S0001", "01050000001");
+                    addOrder(main, "S0002", "01050000002");
+                    FormViewOrderTodayList list = todayList(main, 2);
+                    Assert.Equal(new[] { "한강치킨", "남산분식" }, column(list, "shop_name").OrderByDescending(s => s));
+                    Assert.Equal(new[] { "접수", "접수" }, states(list));
+                    Assert.Equal("2", counter(list, "all"));
+                    Assert.Equal("2", counter(list, "2"));
+                    Assert.Equal("0", counter(list, "4"));
+                }, standIn);
+            }
+        }
+
+        // ---------- the screens as a user drives them ----------
+
+        /// <summary>콜 접수: a shop picked by its code (none when empty), the customer's phone, 접수 등록.</summary>
+        private static void addOrder(FormMain _main, string _shop_num, string _phone)
+        {
+            Job.Ribbon(_main, "콜 접수");
+            FormDlgOrder dialog = Job.Find<FormDlgOrder>();
+            FormSubOrderBase sub = Job.Field<FormSubOrderBase>(dialog, "m_selected_dlg_tab_form");
+            if (_shop_num.Length > 0)
+            {
+                Job.Field<Control>(sub, "ctr_tbx_shop_num").Text = _shop_num;
+                Job.WhenShown<FormPopupShopSelect>(popup => Job.Field<Button>(popup, "ctr_btn_select").PerformClick());
+                Job.Field<Button>(sub, "ctr_btn_shop_num_search").PerformClick();
+            }
+            Job.Field<Control>(sub, "ctr_tbx_arv_person_tel_num").Text = _phone;
+            Job.Field<Control>(sub, "ctr_tbx_customer_cost").Text = "15000";
+            Job.Answer(DialogResult.Yes); // 도착지 좌표가 없습니다. 그래도 진행 하시겠습니까?
+            Job.Field<Button>(sub, "ctr_btn_add_state_2").PerformClick();
+        }
+
+        /// <summary>접수콜, once its grid shows this many rows and its counter (전체) counts them.</summary>
+        private static FormViewOrderTodayList todayList(FormMain _main, int _rows)
+        {
+            Job.Ribbon(_main, "접수콜");
+            FormViewOrderTodayList list = Job.Find<FormViewOrderTodayList>();
+            Assert.True(Job.WaitFor(() => grid(list).RowCount == _rows && counter(list, "all") == _rows.ToString()),
+                "rows shown: " + grid(list).RowCount + ", 전체: " + counter(list, "all"));
+            return list;
+        }
+
+        private static GridView grid(Form _view)
+        {
+            return Job.Field<GridView>(_view, "gridView");
+        }
+
+        /// <summary>A column's texts as the grid shows them, row by row.</summary>
+        private static List<string> column(Form _view, string _field)
+        {
+            GridView view = grid(_view);
+            return Enumerable.Range(0, view.RowCount).Select(h => view.GetRowCellDisplayText(h, _field)).ToList();
+        }
+
+        /// <summary>The state column as its cells are drawn (the state's name beside its icon).</summary>
+        private static List<string> states(Form _view)
+        {
+            return column(_view, "state_cd").Select(code => ObjOrder.getStateString(int.Parse(code))).ToList();
+        }
+
+        private static string counter(Form _list, string _state)
+        {
+            return Job.Field<Control>(_list, "ctr_txt_state_" + _state + "_count").Text;
+        }
+    }
+}
