@@ -30,6 +30,7 @@ namespace ServerStandIn
 
         public const ushort CMD_LOGIN_REQ = 1001;
         public const ushort CMD_LOGIN_RES = 1002;
+        public const ushort CMD_JOBLOG = 1101;
         public const ushort CMD_ORDER_ADD = 1201;
         public const ushort CMD_ORDER_STATE_CHANGE = 1203;
         public const ushort CMD_ALIVE = 7001;
@@ -73,6 +74,19 @@ namespace ServerStandIn
             {
                 bw.Write(_body.Length >= 2 ? BitConverter.ToUInt16(_body, 0) : (ushort)0);
                 bw.Write(_body.Length >= 4 ? BitConverter.ToUInt16(_body, 2) : (ushort)0);
+            });
+        }
+
+        /// <summary>
+        /// PK_JOBLOG: job_type, data_key, data (its length, then the bytes; none here).
+        /// </summary>
+        public static byte[] JobLog(int _job_type, long _data_key)
+        {
+            return frame(CMD_JOBLOG, bw =>
+            {
+                bw.Write(_job_type);
+                bw.Write(_data_key);
+                bw.Write(0);
             });
         }
 

@@ -34,6 +34,7 @@ namespace ServerStandIn
         }
 
         private const string ORDER_ENTITY = "Order";
+        private const string DRIVER_ORDER_ENTITY = "Driver_Order";
         private const string REG_DATETIME = "reg_datetime";
         private const string MSG_BAD_LOGIN_KEY = "로그인 정보가 유효하지 않습니다. 다시 로그인 해주세요.";
         private const string MSG_BAD_PROCEDURE = "알 수 없는 요청입니다.";
@@ -62,6 +63,10 @@ namespace ServerStandIn
         /// Raised (outside the store lock) with copies of an order row before and after a change.
         /// </summary>
         public event Action<Dictionary<string, object>, Dictionary<string, object>, OrderChange> OrderChanged;
+        /// <summary>
+        /// Raised (outside the store lock) with a PK_JOBLOG's job type and key (a notice posted).
+        /// </summary>
+        public event Action<int, long> JobLogged;
 
         public Procedures(Store _store, string _sync_server_ip, int _sync_server_port)
         {
@@ -110,6 +115,12 @@ namespace ServerStandIn
 
                 switch (verb)
                 {
+                    case VERB.LIST when entity.StartsWith("TalkMessage", StringComparison.Ordinal) && entity.Contains("And"):
+                        reply = new ProcedureReply { Table = this.talkHistory(entity, _params) };
+                        break;
+                    case VERB.OTHER when isCashMove(_procedure):
+                        reply = new ProcedureReply { Table = this.moveCash(_procedure, _params, session) };
+                        break;
                     case VERB.LIST:
                         reply = new ProcedureReply { Table = this.list(entity, _params) };
                         break;
@@ -341,6 +352,10 @@ namespace ServerStandIn
 
         private DataTable list(string _entity, List<KeyValuePair<string, object>> _params)
         {
+            if (_entity == DRIVER_ORDER_ENTITY)
+            {
+                return this.driverOrderList(_params);
+            }
             EntityTable table = this.m_store.GetTable(_entity, false);
             if (table == null)
             {
@@ -357,8 +372,10 @@ namespace ServerStandIn
                 return resultTable(table, new List<Dictionary<string, object>>(), idColumn(_entity));
             }
             // Parameters that name columns filter the rows; 0, negative numbers, empty text and
-            // text of zeros mean "all", and text matches as a part (as a search box does).
-            List<KeyValuePair<string, object>> filters = _params.Where(p => !s_skip_params.Contains(p.Key) && table.HasColumn(p.Key) && !isWildcard(p.Value)).ToList();
+            // text of zeros mean "all", and text matches as a part (as a search box does). A code
+            // parameter may leave out the column's _cd (target_type → target_type_cd).
+            List<KeyValuePair<string, object>> filters = _params.Select(p => table.HasColumn(p.Key) || !table.HasColumn(p.Key + "_cd") ? p : new KeyValuePair<string, object>(p.Key + "_cd", p.Value))
+                .Where(p => !s_skip_params.Contains(p.Key) && table.HasColumn(p.Key) && !isWildcard(p.Value)).ToList();
             List<Dictionary<string, object>> rows = table.Rows.Where(r => filters.All(f => matches(r, f.Key, f.Value, true)) && inPeriod(r, _params)).ToList();
             // A paged list asks again with the smallest nid it holds (min_nid) for the rows below it.
             long min_nid = toLong(findParam(_params, "min_nid"));
@@ -437,9 +454,9 @@ namespace ServerStandIn
             object id_value = id <= int.MaxValue ? (object)(int)id : id;
             table.NoteColumn(key, id_value);
             row[key] = Store.Coerce(id_value, table.Types[key]);
+            this.noteOrderEvent(_entity, old_row, row, new OrderChange { LoginId = _session.LoginId }, true, ref _after_unlock);
+            this.noteNoticeEvent(_entity, is_new, row, ref _after_unlock);
             this.m_store.Save();
-
-            this.noteOrderEvent(_entity, old_row, row, new OrderChange { LoginId = _session.LoginId }, ref _after_unlock);
             return resultTable(table, new List<Dictionary<string, object>> { row }, key);
         }
 
@@ -483,26 +500,35 @@ namespace ServerStandIn
                 table.NoteColumn(column, pair.Value);
                 row[column] = Store.Coerce(pair.Value, table.Types[column]);
             }
-            this.m_store.Save();
-
             OrderChange change = new OrderChange
             {
                 LoginId = _session.LoginId,
                 ExtraInt = (int)toLong(findParam(_params, "extra_data_int")),
                 ExtraVar = Convert.ToString(findParam(_params, "extra_data_var") ?? "", CultureInfo.InvariantCulture)
             };
-            this.noteOrderEvent(_entity, old_row, row, change, ref _after_unlock);
+            this.noteOrderEvent(_entity, old_row, row, change, false, ref _after_unlock);
+            this.m_store.Save();
             return resultTable(table, new List<Dictionary<string, object>> { row }, key);
         }
 
-        private void noteOrderEvent(string _entity, Dictionary<string, object> _old_row, Dictionary<string, object> _row, OrderChange _change, ref Action _after_unlock)
+        /// <summary>
+        /// An order added or saved is announced whole (PK_ORDER_ADD, which the client puts in place
+        /// of its row); a state change as one. 배차 sets the driver the change names; each event
+        /// leaves a log row.
+        /// </summary>
+        private void noteOrderEvent(string _entity, Dictionary<string, object> _old_row, Dictionary<string, object> _row, OrderChange _change, bool _whole_row, ref Action _after_unlock)
         {
             if (!string.Equals(_entity, ORDER_ENTITY, StringComparison.OrdinalIgnoreCase))
             {
                 return;
             }
+            if (!_whole_row)
+            {
+                this.assignDriver(_row, _change);
+            }
+            this.addOrderLog(_old_row, _row, _change, _whole_row);
             Dictionary<string, object> new_row = new Dictionary<string, object>(_row, StringComparer.OrdinalIgnoreCase);
-            if (_old_row == null)
+            if (_old_row == null || _whole_row)
             {
                 _after_unlock = () => this.OrderAdded?.Invoke(new_row);
             }

@@ -69,6 +69,7 @@ namespace ServerStandIn
                 sync = new SyncServer(sync_port, certificate, store);
                 procedures.OrderAdded += sync.OnOrderAdded;
                 procedures.OrderChanged += sync.OnOrderChanged;
+                procedures.JobLogged += sync.OnJobLogged;
                 sync.Start();
                 Console.WriteLine("sync: 127.0.0.1:{0} (TLS, certificate {1})", sync_port, certificate.Subject);
             }

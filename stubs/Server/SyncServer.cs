@@ -1,6 +1,6 @@
 // Stand-in for the company's back-end: the TLS sync socket that ModelSyncServerSsl connects to.
 // It answers the login and alive packets and sends order packets to the logged-in clients when an
-// order is added or changed through /legacy/table.
+// order is added or changed through /legacy/table, and job-log packets (a notice posted).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -89,6 +89,11 @@ namespace ServerStandIn
         public void OnOrderChanged(Dictionary<string, object> _old_row, Dictionary<string, object> _new_row, OrderChange _change)
         {
             this.Broadcast(Packets.OrderStateChange(_old_row, _new_row, _change));
+        }
+
+        public void OnJobLogged(int _job_type, long _data_key)
+        {
+            this.Broadcast(Packets.JobLog(_job_type, _data_key));
         }
 
         private sealed class SyncClient
