@@ -41,6 +41,7 @@ namespace ServerStandIn
         // ---------------------------------------------------------------- orders
 
         private const int ORDER_STATE_ALLOCATED = 4;
+        private const int ORDER_STATE_CANCELLED = 7;
         private static readonly string[] s_order_state_names = { "대기", "예약", "접수", "요청", "배차", "픽업", "완료", "취소", "묶음대기", "묶음접수" };
 
         /// <summary>
@@ -59,6 +60,22 @@ namespace ServerStandIn
             setValue(orders, _order, "driver_name", driver == null ? "" : getValue(driver, "driver_name"));
             setValue(orders, _order, "driver_contact_num", driver == null ? "" : getValue(driver, "driver_contact_num"));
             setValue(orders, _order, "driver_company_id", driver == null ? 0 : getValue(driver, "company_id"));
+        }
+
+        /// <summary>
+        /// 취소 (state 7) gives its cancel code in extra_data_int and its reason in extra_data_var:
+        /// the order keeps them and who cancelled.
+        /// </summary>
+        private void noteCancel(Dictionary<string, object> _order, OrderChange _change)
+        {
+            if (toLong(getValue(_order, "state_cd")) != ORDER_STATE_CANCELLED)
+            {
+                return;
+            }
+            EntityTable orders = this.m_store.GetTable(ORDER_ENTITY, true);
+            setValue(orders, _order, "cancel_type_code", _change.ExtraInt);
+            setValue(orders, _order, "cancel_reason", _change.ExtraVar);
+            setValue(orders, _order, "cancel_user_login_id", _change.LoginId);
         }
 
         private static void setValue(EntityTable _table, Dictionary<string, object> _row, string _column, object _value)

@@ -525,6 +525,7 @@ namespace ServerStandIn
             if (!_whole_row)
             {
                 this.assignDriver(_row, _change);
+                this.noteCancel(_row, _change);
             }
             this.addOrderLog(_old_row, _row, _change, _whole_row);
             Dictionary<string, object> new_row = new Dictionary<string, object>(_row, StringComparer.OrdinalIgnoreCase);

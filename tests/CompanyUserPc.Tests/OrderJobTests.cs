@@ -7,6 +7,7 @@ using BelleNor.CompanyUserPc.FormPopup;
 using BelleNor.CompanyUserPc.FormSub;
 using BelleNor.CompanyUserPc.FormView;
 using BelleNor.CompanyUserPc.Object;
+using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 
@@ -58,6 +59,44 @@ namespace CompanyUserPc.Tests
             }
         }
 
+        [Fact]
+        public void TodayListChangesStatesDispatchCompleteAndCancelWithAReason()
+        {
+            using (StandIn standIn = StandIn.WithAppVersion(null))
+            {
+                Job.Run(() =>
+                {
+                    FormMain main = Job.Login();
+                    addOrder(main, "S0001", "01050000001");
+                    FormViewOrderTodayList list = todayList(main, 1);
+
+                    Job.WhenShown<FormPopupDriverSelect>(popup =>
+                    {
+                        grid(popup).FocusedRowHandle = column(popup, "driver_name").IndexOf("박기사");
+                        Job.Field<Button>(popup, "ctr_btn_select").PerformClick();
+                    });
+                    menu(list, "popup_btn_state_4");
+                    Assert.True(Job.WaitFor(() => states(list)[0] == "배차" && counter(list, "4") == "1"), string.Join(",", states(list)));
+                    Assert.Equal("박기사", column(list, "driver_name")[0]);
+
+                    Job.Answer(DialogResult.Yes); // 선택하신 주문을 [완료] 상태로 변경 하시겠습니까?
+                    menu(list, "popup_btn_state_6");
+                    Assert.True(Job.WaitFor(() => states(list)[0] == "완료" && counter(list, "6") == "1"), string.Join(",", states(list)));
+
+                    Job.Answer(DialogResult.Yes); // 이미 [완료] 처리 된 콜 입니다. …
+                    Job.WhenShown<FormPopupOrderCancelReasonSelect>(popup =>
+                    {
+                        grid(popup).FocusedRowHandle = column(popup, "cancel_reason").IndexOf("가맹점 요청 취소");
+                        Job.Field<Button>(popup, "ctr_btn_select").PerformClick();
+                    });
+                    menu(list, "popup_btn_state_7");
+                    Assert.True(Job.WaitFor(() => states(list)[0] == "취소" && counter(list, "7") == "1"), string.Join(",", states(list)));
+                    Assert.Equal("가맹점 요청 취소", column(list, "cancel_reason")[0]);
+                    Assert.Equal("0", counter(list, "6"));
+                }, standIn);
+            }
+        }
+
         // ---------- the screens as a user drives them ----------
 
         /// <summary>콜 접수: a shop picked by its code (none when empty), the customer's phone, 접수 등록.</summary>
@@ -86,6 +125,14 @@ namespace CompanyUserPc.Tests
             Assert.True(Job.WaitFor(() => grid(list).RowCount == _rows && counter(list, "all") == _rows.ToString()),
                 "rows shown: " + grid(list).RowCount + ", 전체: " + counter(list, "all"));
             return list;
+        }
+
+        /// <summary>The list's right-click menu item (by its name) on the focused first row.</summary>
+        private static void menu(Form _view, string _item)
+        {
+            grid(_view).FocusedRowHandle = 0;
+            PopupMenu popup = Job.Field<PopupMenu>(_view, "popupMenu");
+            popup.ItemLinks.Cast<BarItemLink>().Select(link => link.Item).First(item => item.Name == _item).PerformClick();
         }
 
         private static GridView grid(Form _view)
