@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using BelleNor.CompanyUserPc;
 using BelleNor.CompanyUserPc.FormDialog;
@@ -97,6 +99,36 @@ namespace CompanyUserPc.Tests
             }
         }
 
+        [Fact]
+        public void TodayListOpensAnOrderAndShowsItsSavedChange()
+        {
+            using (StandIn standIn = StandIn.WithAppVersion(null))
+            {
+                Job.Run(() =>
+                {
+                    FormMain main = Job.Login();
+                    addOrder(main, "S0001", "01050000001");
+                    FormViewOrderTodayList list = todayList(main, 1);
+                    doubleClick(list, 0);
+                    FormDlgOrder dialog = Job.Find<FormDlgOrder>();
+                    Assert.True(dialog.Visible);
+                    Assert.Equal("콜 수정", dialog.Text);
+                    FormSubOrderBase sub = Job.Field<FormSubOrderBase>(dialog, "m_selected_dlg_tab_form");
+                    Assert.Equal("01050000001", Job.Field<Control>(sub, "ctr_tbx_arv_person_tel_num").Text);
+                    Job.Field<Control>(sub, "ctr_tbx_arv_person_tel_num").Text = "01077778888";
+                    Job.Field<Control>(sub, "ctr_tbx_arv_locate_memo").Text = "101-dong 202-ho";
+                    Button save = Job.Field<Button>(sub, "ctr_btn_add_state_2");
+                    Assert.Equal("수정 저장", save.Text);
+                    Job.Answer(DialogResult.Yes); // 도착지 좌표가 없습니다. 그래도 진행 하시겠습니까?
+                    save.PerformClick();
+                    Assert.False(dialog.Visible);
+                    Assert.True(Job.WaitFor(() => column(list, "arv_person_tel_num")[0] == "010-7777-8888"), column(list, "arv_person_tel_num")[0]);
+                    Assert.Equal("101-dong 202-ho", column(list, "arv_locate_memo")[0]);
+                    Assert.Single(standIn.Rows("Order"));
+                }, standIn);
+            }
+        }
+
         // ---------- the screens as a user drives them ----------
 
         /// <summary>콜 접수: a shop picked by its code (none when empty), the customer's phone, 접수 등록.</summary>
@@ -133,6 +165,15 @@ namespace CompanyUserPc.Tests
             grid(_view).FocusedRowHandle = 0;
             PopupMenu popup = Job.Field<PopupMenu>(_view, "popupMenu");
             popup.ItemLinks.Cast<BarItemLink>().Select(link => link.Item).First(item => item.Name == _item).PerformClick();
+        }
+
+        /// <summary>A double click on the row's first shown cell.</summary>
+        private static void doubleClick(Form _view, int _row)
+        {
+            DataGridView cells = grid(_view).GridControl.Controls.OfType<DataGridView>().First();
+            Rectangle cell = cells.GetCellDisplayRectangle(cells.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, _row, false);
+            typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(cells, new object[] { new MouseEventArgs(MouseButtons.Left, 2, cell.X + 2, cell.Y + 2, 0) });
         }
 
         private static GridView grid(Form _view)
