@@ -129,6 +129,27 @@ namespace CompanyUserPc.Tests
             }
         }
 
+        [Fact]
+        public void OrderLogListsTheOrdersEvents()
+        {
+            using (StandIn standIn = StandIn.WithAppVersion(null))
+            {
+                Job.Run(() =>
+                {
+                    FormMain main = Job.Login();
+                    addOrder(main, "S0001", "01050000001");
+                    FormViewOrderTodayList list = todayList(main, 1);
+                    Job.WhenShown<FormPopupDriverSelect>(popup => Job.Field<Button>(popup, "ctr_btn_select").PerformClick());
+                    menu(list, "popup_btn_state_4");
+                    Assert.True(Job.WaitFor(() => states(list)[0] == "배차"));
+                    menu(list, "order_log");
+                    FormDlgOrderLog log = Job.Find<FormDlgOrderLog>();
+                    Assert.True(Job.WaitFor(() => grid(log).RowCount == 2), "log rows: " + grid(log).RowCount);
+                    Assert.Equal(new[] { "접수", "접수 → 배차 (이기사)" }, column(log, "log_body").OrderBy(s => s.Length));
+                }, standIn);
+            }
+        }
+
         // ---------- the screens as a user drives them ----------
 
         /// <summary>콜 접수: a shop picked by its code (none when empty), the customer's phone, 접수 등록.</summary>
