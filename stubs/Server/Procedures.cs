@@ -834,11 +834,20 @@ namespace ServerStandIn
         }
 
         /// <summary>
-        /// The table with its columns in the declared types (a stored int in an Int64 column).
+        /// The table with its columns in the declared types (a stored int in an Int64 column);
+        /// rows come in the declared columns only, as the procedure answers them (the past orders
+        /// list copies its rows column by column into a table of those columns).
         /// </summary>
         private static DataTable retype(DataTable _dt, Dictionary<string, Type> _types)
         {
             DataTable typed = _dt.Clone();
+            if (typed.Columns.Cast<DataColumn>().Any(c => _types.ContainsKey(c.ColumnName)))
+            {
+                foreach (DataColumn other in typed.Columns.Cast<DataColumn>().Where(c => !_types.ContainsKey(c.ColumnName)).ToList())
+                {
+                    typed.Columns.Remove(other);
+                }
+            }
             foreach (DataColumn column in typed.Columns)
             {
                 Type type;

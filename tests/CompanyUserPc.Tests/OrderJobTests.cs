@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
@@ -10,6 +11,7 @@ using BelleNor.CompanyUserPc.FormSub;
 using BelleNor.CompanyUserPc.FormView;
 using BelleNor.CompanyUserPc.Object;
 using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 
@@ -44,110 +46,112 @@ namespace CompanyUserPc.Tests
         [Fact]
         public void TodayListShowsTheSavedOrdersAndTheStateCounters()
         {
-            using (StandIn standIn = StandIn.WithAppVersion(null))
+            withOrders(2, (main, list, standIn) =>
             {
-                Job.Run(() =>
-                {
-                    FormMain main = Job.Login();
-                    addOrder(main, "S0001", "01050000001");
-                    addOrder(main, "S0002", "01050000002");
-                    FormViewOrderTodayList list = todayList(main, 2);
-                    Assert.Equal(new[] { "한강치킨", "남산분식" }, column(list, "shop_name").OrderByDescending(s => s));
-                    Assert.Equal(new[] { "접수", "접수" }, states(list));
-                    Assert.Equal("2", counter(list, "all"));
-                    Assert.Equal("2", counter(list, "2"));
-                    Assert.Equal("0", counter(list, "4"));
-                }, standIn);
-            }
+                Assert.Equal(new[] { "한강치킨", "남산분식" }, column(list, "shop_name").OrderByDescending(s => s));
+                Assert.Equal(new[] { "접수", "접수" }, states(list));
+                Assert.Equal("2", counter(list, "all"));
+                Assert.Equal("2", counter(list, "2"));
+                Assert.Equal("0", counter(list, "4"));
+            });
         }
 
         [Fact]
         public void TodayListChangesStatesDispatchCompleteAndCancelWithAReason()
         {
-            using (StandIn standIn = StandIn.WithAppVersion(null))
+            withOrders(1, (main, list, standIn) =>
             {
-                Job.Run(() =>
+                Job.WhenShown<FormPopupDriverSelect>(popup =>
                 {
-                    FormMain main = Job.Login();
-                    addOrder(main, "S0001", "01050000001");
-                    FormViewOrderTodayList list = todayList(main, 1);
+                    grid(popup).FocusedRowHandle = column(popup, "driver_name").IndexOf("박기사");
+                    Job.Field<Button>(popup, "ctr_btn_select").PerformClick();
+                });
+                menu(list, "popup_btn_state_4");
+                Assert.True(Job.WaitFor(() => states(list)[0] == "배차" && counter(list, "4") == "1"), string.Join(",", states(list)));
+                Assert.Equal("박기사", column(list, "driver_name")[0]);
 
-                    Job.WhenShown<FormPopupDriverSelect>(popup =>
-                    {
-                        grid(popup).FocusedRowHandle = column(popup, "driver_name").IndexOf("박기사");
-                        Job.Field<Button>(popup, "ctr_btn_select").PerformClick();
-                    });
-                    menu(list, "popup_btn_state_4");
-                    Assert.True(Job.WaitFor(() => states(list)[0] == "배차" && counter(list, "4") == "1"), string.Join(",", states(list)));
-                    Assert.Equal("박기사", column(list, "driver_name")[0]);
+                Job.Answer(DialogResult.Yes); // 선택하신 주문을 [완료] 상태로 변경 하시겠습니까?
+                menu(list, "popup_btn_state_6");
+                Assert.True(Job.WaitFor(() => states(list)[0] == "완료" && counter(list, "6") == "1"), string.Join(",", states(list)));
 
-                    Job.Answer(DialogResult.Yes); // 선택하신 주문을 [완료] 상태로 변경 하시겠습니까?
-                    menu(list, "popup_btn_state_6");
-                    Assert.True(Job.WaitFor(() => states(list)[0] == "완료" && counter(list, "6") == "1"), string.Join(",", states(list)));
-
-                    Job.Answer(DialogResult.Yes); // 이미 [완료] 처리 된 콜 입니다. …
-                    Job.WhenShown<FormPopupOrderCancelReasonSelect>(popup =>
-                    {
-                        grid(popup).FocusedRowHandle = column(popup, "cancel_reason").IndexOf("가맹점 요청 취소");
-                        Job.Field<Button>(popup, "ctr_btn_select").PerformClick();
-                    });
-                    menu(list, "popup_btn_state_7");
-                    Assert.True(Job.WaitFor(() => states(list)[0] == "취소" && counter(list, "7") == "1"), string.Join(",", states(list)));
-                    Assert.Equal("가맹점 요청 취소", column(list, "cancel_reason")[0]);
-                    Assert.Equal("0", counter(list, "6"));
-                }, standIn);
-            }
+                Job.Answer(DialogResult.Yes); // 이미 [완료] 처리 된 콜 입니다. …
+                Job.WhenShown<FormPopupOrderCancelReasonSelect>(popup =>
+                {
+                    grid(popup).FocusedRowHandle = column(popup, "cancel_reason").IndexOf("가맹점 요청 취소");
+                    Job.Field<Button>(popup, "ctr_btn_select").PerformClick();
+                });
+                menu(list, "popup_btn_state_7");
+                Assert.True(Job.WaitFor(() => states(list)[0] == "취소" && counter(list, "7") == "1"), string.Join(",", states(list)));
+                Assert.Equal("가맹점 요청 취소", column(list, "cancel_reason")[0]);
+                Assert.Equal("0", counter(list, "6"));
+            });
         }
 
         [Fact]
         public void TodayListOpensAnOrderAndShowsItsSavedChange()
         {
-            using (StandIn standIn = StandIn.WithAppVersion(null))
+            withOrders(1, (main, list, standIn) =>
             {
-                Job.Run(() =>
-                {
-                    FormMain main = Job.Login();
-                    addOrder(main, "S0001", "01050000001");
-                    FormViewOrderTodayList list = todayList(main, 1);
-                    doubleClick(list, 0);
-                    FormDlgOrder dialog = Job.Find<FormDlgOrder>();
-                    Assert.True(dialog.Visible);
-                    Assert.Equal("콜 수정", dialog.Text);
-                    FormSubOrderBase sub = Job.Field<FormSubOrderBase>(dialog, "m_selected_dlg_tab_form");
-                    Assert.Equal("01050000001", Job.Field<Control>(sub, "ctr_tbx_arv_person_tel_num").Text);
-                    Job.Field<Control>(sub, "ctr_tbx_arv_person_tel_num").Text = "01077778888";
-                    Job.Field<Control>(sub, "ctr_tbx_arv_locate_memo").Text = "101-dong 202-ho";
-                    Button save = Job.Field<Button>(sub, "ctr_btn_add_state_2");
-                    Assert.Equal("수정 저장", save.Text);
-                    Job.Answer(DialogResult.Yes); // 도착지 좌표가 없습니다. 그래도 진행 하시겠습니까?
-                    save.PerformClick();
-                    Assert.False(dialog.Visible);
-                    Assert.True(Job.WaitFor(() => column(list, "arv_person_tel_num")[0] == "010-7777-8888"), column(list, "arv_person_tel_num")[0]);
-                    Assert.Equal("101-dong 202-ho", column(list, "arv_locate_memo")[0]);
-                    Assert.Single(standIn.Rows("Order"));
-                }, standIn);
-            }
+                doubleClick(list, 0);
+                FormDlgOrder dialog = Job.Find<FormDlgOrder>();
+                Assert.True(dialog.Visible);
+                Assert.Equal("콜 수정", dialog.Text);
+                FormSubOrderBase sub = Job.Field<FormSubOrderBase>(dialog, "m_selected_dlg_tab_form");
+                Assert.Equal("01050000001", Job.Field<Control>(sub, "ctr_tbx_arv_person_tel_num").Text);
+                Job.Field<Control>(sub, "ctr_tbx_arv_person_tel_num").Text = "01077778888";
+                Job.Field<Control>(sub, "ctr_tbx_arv_locate_memo").Text = "101-dong 202-ho";
+                Button save = Job.Field<Button>(sub, "ctr_btn_add_state_2");
+                Assert.Equal("수정 저장", save.Text);
+                Job.Answer(DialogResult.Yes); // 도착지 좌표가 없습니다. 그래도 진행 하시겠습니까?
+                save.PerformClick();
+                Assert.False(dialog.Visible);
+                Assert.True(Job.WaitFor(() => column(list, "arv_person_tel_num")[0] == "010-7777-8888"), column(list, "arv_person_tel_num")[0]);
+                Assert.Equal("101-dong 202-ho", column(list, "arv_locate_memo")[0]);
+                Assert.Single(standIn.Rows("Order"));
+            });
         }
 
         [Fact]
         public void OrderLogListsTheOrdersEvents()
         {
-            using (StandIn standIn = StandIn.WithAppVersion(null))
+            withOrders(1, (main, list, standIn) =>
             {
-                Job.Run(() =>
+                Job.WhenShown<FormPopupDriverSelect>(popup => Job.Field<Button>(popup, "ctr_btn_select").PerformClick());
+                menu(list, "popup_btn_state_4");
+                Assert.True(Job.WaitFor(() => states(list)[0] == "배차"));
+                menu(list, "order_log");
+                FormDlgOrderLog log = Job.Find<FormDlgOrderLog>();
+                Assert.True(Job.WaitFor(() => grid(log).RowCount == 2), "log rows: " + grid(log).RowCount);
+                Assert.Equal(new[] { "접수", "접수 → 배차 (이기사)" }, column(log, "log_body").OrderBy(s => s.Length));
+            });
+        }
+
+        [Fact]
+        public void PastListShowsTheCompletedOrdersOfADateRange()
+        {
+            withOrders(2, (main, list, standIn) =>
+            {
+                for (int row = 0; row < 2; row++)
                 {
-                    FormMain main = Job.Login();
-                    addOrder(main, "S0001", "01050000001");
-                    FormViewOrderTodayList list = todayList(main, 1);
-                    Job.WhenShown<FormPopupDriverSelect>(popup => Job.Field<Button>(popup, "ctr_btn_select").PerformClick());
-                    menu(list, "popup_btn_state_4");
-                    Assert.True(Job.WaitFor(() => states(list)[0] == "배차"));
-                    menu(list, "order_log");
-                    FormDlgOrderLog log = Job.Find<FormDlgOrderLog>();
-                    Assert.True(Job.WaitFor(() => grid(log).RowCount == 2), "log rows: " + grid(log).RowCount);
-                    Assert.Equal(new[] { "접수", "접수 → 배차 (이기사)" }, column(log, "log_body").OrderBy(s => s.Length));
-                }, standIn);
-            }
+                    Job.Answer(DialogResult.Yes); // 선택하신 주문을 [완료] 상태로 변경 하시겠습니까?
+                    menu(list, "popup_btn_state_6", row);
+                }
+                Assert.True(Job.WaitFor(() => counter(list, "6") == "2"));
+
+                Job.Ribbon(main, "이전콜");
+                FormViewOrderPastList past = Job.Find<FormViewOrderPastList>();
+                Job.Field<DateEdit>(past, "ctr_dte_from").EditValue = DateTime.Today.AddDays(-3);
+                Job.Field<DateEdit>(past, "ctr_dte_to").EditValue = DateTime.Today;
+                Job.Field<Button>(past, "ctr_btn_search").PerformClick();
+                Assert.True(Job.WaitFor(() => grid(past).RowCount == 2), "rows shown: " + grid(past).RowCount);
+                Assert.Equal(new[] { "남산분식", "한강치킨" }, column(past, "shop_name").OrderBy(s => s));
+                Assert.Equal(new[] { "010-5000-0001", "010-5000-0002" }, column(past, "arv_person_tel_num").OrderBy(s => s));
+
+                Job.Field<DateEdit>(past, "ctr_dte_from").EditValue = DateTime.Today.AddDays(-3);
+                Job.Field<DateEdit>(past, "ctr_dte_to").EditValue = DateTime.Today.AddDays(-1);
+                Job.Field<Button>(past, "ctr_btn_search").PerformClick();
+                Assert.True(Job.WaitFor(() => grid(past).RowCount == 0), "rows shown: " + grid(past).RowCount);
+            });
         }
 
         // ---------- the screens as a user drives them ----------
@@ -170,6 +174,24 @@ namespace CompanyUserPc.Tests
             Job.Field<Button>(sub, "ctr_btn_add_state_2").PerformClick();
         }
 
+        /// <summary>
+        /// On a fresh stand-in: the login, this many orders saved (shops S0001, S0002…, phones
+        /// 0105000000N), and 접수콜 open with them.
+        /// </summary>
+        private static void withOrders(int _count, Action<FormMain, FormViewOrderTodayList, StandIn> _body)
+        {
+            using (StandIn standIn = StandIn.WithAppVersion(null))
+            {
+                Job.Run(() =>
+                {
+                    FormMain main = Job.Login();
+                    for (int i = 1; i <= _count; i++)
+                        addOrder(main, "S000" + i, "0105000000" + i);
+                    _body(main, todayList(main, _count), standIn);
+                }, standIn);
+            }
+        }
+
         /// <summary>접수콜, once its grid shows this many rows and its counter (전체) counts them.</summary>
         private static FormViewOrderTodayList todayList(FormMain _main, int _rows)
         {
@@ -180,10 +202,10 @@ namespace CompanyUserPc.Tests
             return list;
         }
 
-        /// <summary>The list's right-click menu item (by its name) on the focused first row.</summary>
-        private static void menu(Form _view, string _item)
+        /// <summary>The list's right-click menu item (by its name) on that row (the first by default).</summary>
+        private static void menu(Form _view, string _item, int _row = 0)
         {
-            grid(_view).FocusedRowHandle = 0;
+            grid(_view).FocusedRowHandle = _row;
             PopupMenu popup = Job.Field<PopupMenu>(_view, "popupMenu");
             popup.ItemLinks.Cast<BarItemLink>().Select(link => link.Item).First(item => item.Name == _item).PerformClick();
         }
