@@ -47,8 +47,11 @@ namespace CompanyUserPc.Tests
             Main = this;
         }
 
-        /// <summary>Another stand-in, answering this app version (dispose it at the test's end).</summary>
-        public static StandIn WithAppVersion(string _app_version)
+        /// <summary>
+        /// Another stand-in with fresh data, answering this app version (default: the program's);
+        /// dispose it at the test's end.
+        /// </summary>
+        public static StandIn Start(string _app_version = null)
         {
             return new StandIn(_app_version);
         }
@@ -136,10 +139,10 @@ namespace CompanyUserPc.Tests
     {
         private static readonly BlockingCollection<Action> s_work = new BlockingCollection<Action>();
         private static readonly Queue<DialogResult> s_answers = new Queue<DialogResult>();
-        private static readonly List<KeyValuePair<Type, Action<Form>>> s_dialogs = new List<KeyValuePair<Type, Action<Form>>>();
+        private static readonly List<System.Windows.Forms.Timer> s_dialog_timers = new List<System.Windows.Forms.Timer>();
         private static Exception s_dialog_error;
-        private static bool s_in_dialog;
         private static bool s_prepared;
+        private static volatile bool s_abort;
 
         /// <summary>The texts of the message boxes the program showed in this test, in order.</summary>
         public static List<string> Messages { get; } = new List<string>();
@@ -161,7 +164,7 @@ namespace CompanyUserPc.Tests
             Thread ui = new Thread(() =>
             {
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-                timer.Tick += (s, e) => onTick();
+                timer.Tick += (s, e) => answerMessageBoxes();
                 timer.Start();
                 foreach (Action work in s_work.GetConsumingEnumerable())
                     work();
@@ -198,8 +201,15 @@ namespace CompanyUserPc.Tests
                         done.Set();
                     }
                 });
-                if (!done.Wait(TimeSpan.FromMinutes(2)))
-                    throw new TimeoutException("the job test did not end (a modal window left open?)");
+                if (!done.Wait(TimeSpan.FromSeconds(90)))
+                {
+                    // The next ticks cancel the open modal windows, so that the UI thread is free again.
+                    string open = string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name));
+                    s_abort = true;
+                    done.Wait(TimeSpan.FromSeconds(30));
+                    s_abort = false;
+                    throw new TimeoutException("the job test did not end; open windows: " + open + "; messages shown: " + string.Join(" | ", Messages));
+                }
             }
             if (error != null)
                 throw new Exception(error.Message + "\nmessages shown: " + string.Join(" | ", Messages), error);
@@ -251,7 +261,26 @@ namespace CompanyUserPc.Tests
         /// </summary>
         public static void WhenShown<T>(Action<T> _drive) where T : Form
         {
-            s_dialogs.Add(new KeyValuePair<Type, Action<Form>>(typeof(T), f => _drive((T)f)));
+            // A timer of its own: a timer does not tick again while its tick runs, and the handler
+            // may itself wait in a modal window.
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible);
+                if (form == null) return;
+                timer.Stop();
+                try
+                {
+                    _drive(form);
+                }
+                catch (Exception ex)
+                {
+                    s_dialog_error = s_dialog_error ?? ex;
+                    form.Close();
+                }
+            };
+            s_dialog_timers.Add(timer);
+            timer.Start();
         }
 
         /// <summary>An open window of type T (a dialog, or a view of FormMain), or null.</summary>
@@ -309,7 +338,8 @@ namespace CompanyUserPc.Tests
             }
             Messages.Clear();
             s_answers.Clear();
-            s_dialogs.Clear();
+            s_dialog_timers.ForEach(t => t.Dispose());
+            s_dialog_timers.Clear();
             s_dialog_error = null;
         }
 
@@ -322,38 +352,19 @@ namespace CompanyUserPc.Tests
             Application.DoEvents();
         }
 
-        // Answers the open message box and drives the windows that WhenShown waits for.
-        private static void onTick()
+        // Answers the open message boxes (or, after a test's time is up, cancels every modal window).
+        private static void answerMessageBoxes()
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
             {
-                if (form.GetType().Name != "MessageBoxForm" || !form.Visible) continue;
+                if (s_abort && form.Modal)
+                    form.DialogResult = DialogResult.Cancel;
+                if (form.GetType().Name != "MessageBoxForm" || !form.Visible || s_abort) continue;
                 FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                 Messages.Add((string)text.GetValue(form));
                 MessageBoxButtons buttons = (MessageBoxButtons)form.GetType().GetField("msgbox_buttons", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
                 form.DialogResult = s_answers.Count > 0 ? s_answers.Dequeue()
                     : buttons == MessageBoxButtons.OK || buttons == MessageBoxButtons.OKCancel ? DialogResult.OK : DialogResult.No;
-            }
-            if (s_in_dialog) return;
-            foreach (KeyValuePair<Type, Action<Form>> handler in s_dialogs.ToList())
-            {
-                Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => handler.Key.IsInstanceOfType(f) && f.Visible);
-                if (form == null) continue;
-                s_dialogs.Remove(handler);
-                s_in_dialog = true;
-                try
-                {
-                    handler.Value(form);
-                }
-                catch (Exception ex)
-                {
-                    s_dialog_error = s_dialog_error ?? ex;
-                    form.Close();
-                }
-                finally
-                {
-                    s_in_dialog = false;
-                }
             }
         }
     }
