@@ -1,4 +1,5 @@
 using BelleNor.CompanyUserPc;
+using BelleNor.CompanyUserPc.FormDialog;
 using Xunit;
 
 namespace CompanyUserPc.Tests
@@ -31,6 +32,19 @@ namespace CompanyUserPc.Tests
                 Assert.Equal("통신:연결", Job.Field<DevExpress.XtraBars.BarItem>(main, "status_sync_server").Caption);
                 Assert.Empty(Job.Messages);
             });
+        }
+
+        [Fact]
+        public void NewerVersionAtTheServerOpensTheUpdateInsteadOfTheLogin()
+        {
+            using (StandIn newer = StandIn.Start("9.9.9.9"))
+            {
+                Job.Run(() =>
+                {
+                    Assert.IsType<FormDlgUpdate>(Job.Start());
+                    Assert.Null(Job.Find<FormDlgLogin>());
+                }, newer);
+            }
         }
     }
 }
