@@ -26,7 +26,7 @@ namespace CompanyUserPc.Tests
         [Fact]
         public void OrderDialogSavesTwoOrdersAndRefusesOneWithoutShop()
         {
-            using (StandIn standIn = StandIn.WithAppVersion(null))
+            using (StandIn standIn = StandIn.Start())
             {
                 Job.Run(() =>
                 {
@@ -39,6 +39,7 @@ namespace CompanyUserPc.Tests
                     Assert.False(Job.Find<FormDlgOrder>().Visible);
                     Assert.Equal(new[] { "01050000001|1|2", "01050000002|2|2" },
                         standIn.Rows("Order").Select(r => r["arv_person_tel_num"] + "|" + r["shop_id"] + "|" + r["state_cd"]));
+                    settle();
                 }, standIn);
             }
         }
@@ -180,7 +181,7 @@ namespace CompanyUserPc.Tests
         /// </summary>
         private static void withOrders(int _count, Action<FormMain, FormViewOrderTodayList, StandIn> _body)
         {
-            using (StandIn standIn = StandIn.WithAppVersion(null))
+            using (StandIn standIn = StandIn.Start())
             {
                 Job.Run(() =>
                 {
@@ -188,8 +189,18 @@ namespace CompanyUserPc.Tests
                     for (int i = 1; i <= _count; i++)
                         addOrder(main, "S000" + i, "0105000000" + i);
                     _body(main, todayList(main, _count), standIn);
+                    settle();
                 }, standIn);
             }
+        }
+
+        /// <summary>
+        /// Lets the order dialog's delayed refresh (a timer of 100 ms after a save) run while its
+        /// window is there: the program's end disposes the windows and a timer left would tick on them.
+        /// </summary>
+        private static void settle()
+        {
+            Job.WaitFor(() => false, 0.3);
         }
 
         /// <summary>접수콜, once its grid shows this many rows and its counter (전체) counts them.</summary>
