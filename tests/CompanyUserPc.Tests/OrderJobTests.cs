@@ -10,6 +10,7 @@ using BelleNor.CompanyUserPc.FormPopup;
 using BelleNor.CompanyUserPc.FormSub;
 using BelleNor.CompanyUserPc.FormView;
 using BelleNor.CompanyUserPc.Object;
+using BelleNor.CompanyUserPc.UserControl;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
@@ -62,11 +63,7 @@ namespace CompanyUserPc.Tests
         {
             withOrders(1, (main, list, standIn) =>
             {
-                Job.WhenShown<FormPopupDriverSelect>(popup =>
-                {
-                    grid(popup).FocusedRowHandle = column(popup, "driver_name").IndexOf("박기사");
-                    Job.Field<Button>(popup, "ctr_btn_select").PerformClick();
-                });
+                Job.WhenShown<FormPopupDriverSelect>(popup => pickDriver(popup, "박기사"));
                 menu(list, "popup_btn_state_4");
                 Assert.True(Job.WaitFor(() => states(list)[0] == "배차" && counter(list, "4") == "1"), string.Join(",", states(list)));
                 Assert.Equal("박기사", column(list, "driver_name")[0]);
@@ -155,6 +152,38 @@ namespace CompanyUserPc.Tests
             });
         }
 
+        [Fact]
+        public void AllocationAndDriverRunListADriversDispatchedOrder()
+        {
+            withOrders(2, (main, list, standIn) =>
+            {
+                int row = column(list, "shop_name").IndexOf("남산분식");
+                Job.WhenShown<FormPopupDriverSelect>(popup => pickDriver(popup, "박기사"));
+                menu(list, "popup_btn_state_4", row);
+                Assert.True(Job.WaitFor(() => counter(list, "4") == "1"));
+
+                Job.Ribbon(main, "배차현황");
+                FormDlgAllocation allocation = Job.Find<FormDlgAllocation>();
+                Job.Field<Button>(allocation, "ctr_btn_search").PerformClick();
+                List<UCCardDriverAllocation> cards = Job.Field<List<UCCardDriverAllocation>>(Job.Field<Control>(allocation, "ucCardDriverAllocationView"), "m_list_card");
+                UCCardDriverAllocation card = cards.Single(c => Job.Field<Control>(c, "ctr_lbl_driver_name").Text == "박기사");
+                Assert.Equal("1건", Job.Field<Control>(card, "ctr_lbl_count").Text);
+                Assert.Equal(new[] { "남산분식" }, column(card, "dpt_locate_name"));
+                UCCardDriverAllocation other = cards.Single(c => Job.Field<Control>(c, "ctr_lbl_driver_name").Text == "이기사");
+                Assert.Equal("0건", Job.Field<Control>(other, "ctr_lbl_count").Text);
+
+                Job.Ribbon(main, "기사현황");
+                FormDlgDriverRun run = Job.Find<FormDlgDriverRun>();
+                ButtonEdit driver = Job.Field<ButtonEdit>(run, "ctr_tbx_driver_select");
+                driver.Text = "박기사";
+                Job.WhenShown<FormPopupDriverSelect>(popup => pickDriver(popup, "박기사"));
+                driver.PerformClick(driver.Properties.Buttons[DevExpress.XtraEditors.Controls.ButtonPredefines.Search]);
+                Assert.Equal("박기사", Job.Field<Control>(run, "ctr_driver_info_driver_name").Text);
+                Assert.Equal(new[] { "남산분식" }, column(run, "shop_name", "gridview_order"));
+                Assert.Equal(new[] { "010-5000-0002" }, column(run, "arv_person_tel_num", "gridview_order"));
+            });
+        }
+
         // ---------- the screens as a user drives them ----------
 
         /// <summary>콜 접수: a shop picked by its code (none when empty), the customer's phone, 접수 등록.</summary>
@@ -230,15 +259,22 @@ namespace CompanyUserPc.Tests
                 .Invoke(cells, new object[] { new MouseEventArgs(MouseButtons.Left, 2, cell.X + 2, cell.Y + 2, 0) });
         }
 
-        private static GridView grid(Form _view)
+        /// <summary>기사선택: the driver's row, 선택하기.</summary>
+        private static void pickDriver(FormPopupDriverSelect _popup, string _driver_name)
         {
-            return Job.Field<GridView>(_view, "gridView");
+            grid(_popup).FocusedRowHandle = column(_popup, "driver_name").IndexOf(_driver_name);
+            Job.Field<Button>(_popup, "ctr_btn_select").PerformClick();
+        }
+
+        private static GridView grid(Control _view, string _grid = "gridView")
+        {
+            return Job.Field<GridView>(_view, _grid);
         }
 
         /// <summary>A column's texts as the grid shows them, row by row.</summary>
-        private static List<string> column(Form _view, string _field)
+        private static List<string> column(Control _view, string _field, string _grid = "gridView")
         {
-            GridView view = grid(_view);
+            GridView view = grid(_view, _grid);
             return Enumerable.Range(0, view.RowCount).Select(h => view.GetRowCellDisplayText(h, _field)).ToList();
         }
 
