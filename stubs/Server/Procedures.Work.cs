@@ -94,6 +94,7 @@ namespace ServerStandIn
             setValue(logs, log, "log_head", head);
             setValue(logs, log, "log_body", body);
             setValue(logs, log, "reg_user_login_id", _change.LoginId);
+            setValue(logs, log, "reg_person_name", this.userName(_change.LoginId));
             setValue(logs, log, REG_DATETIME, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
             logs.Rows.Add(log);
         }
@@ -232,9 +233,7 @@ namespace ServerStandIn
             long amount = toLong(findParam(_params, "deposit_amount"));
             string memo = Convert.ToString(findParam(_params, "memo") ?? "", CultureInfo.InvariantCulture);
             int deposit_type_cd = (int)toLong(findParam(_params, "deposit_type_cd"));
-            EntityTable users = this.m_store.GetTable("CompanyUser", false);
-            Dictionary<string, object> user = users?.Rows.FirstOrDefault(r => toLong(getValue(r, "company_user_id")) == _session.CompanyUserId);
-            string person = user == null ? _session.LoginId : Convert.ToString(getValue(user, "company_user_name"), CultureInfo.InvariantCulture);
+            string person = this.userName(_session.LoginId);
             this.addCash(payer, -amount, payee, deposit_type_cd, memo, person);
             long balance = this.addCash(payee, amount, payer, deposit_type_cd, memo, person);
             this.m_store.Save();
@@ -293,6 +292,16 @@ namespace ServerStandIn
             setValue(history, row, "counterparty_name", Convert.ToString(getValue(_counterparty.Row, counter_prefix + "_name"), CultureInfo.InvariantCulture));
             history.Rows.Add(row);
             return balance;
+        }
+
+        /// <summary>
+        /// The company user's name (company_user_name) of a login id, else the login id.
+        /// </summary>
+        private string userName(string _login_id)
+        {
+            EntityTable users = this.m_store.GetTable("CompanyUser", false);
+            Dictionary<string, object> user = users?.Rows.FirstOrDefault(r => string.Equals(Convert.ToString(getValue(r, "login_id"), CultureInfo.InvariantCulture), _login_id, StringComparison.OrdinalIgnoreCase));
+            return user == null ? _login_id : Convert.ToString(getValue(user, "company_user_name"), CultureInfo.InvariantCulture);
         }
 
         private string companyName(long _company_id)

@@ -833,25 +833,26 @@ namespace ServerStandIn
         }
 
         /// <summary>
-        /// The table with its columns in the declared types (a stored int in an Int64 column).
+        /// The table as the program's table that takes it is made: the declared columns only, in
+        /// their types (a stored int in an Int64 column); the program merges the answer and adds
+        /// its rows by position (ccp_Order_List_Past2), so a column more breaks the list.
         /// </summary>
         private static DataTable retype(DataTable _dt, Dictionary<string, Type> _types)
         {
-            DataTable typed = _dt.Clone();
-            foreach (DataColumn column in typed.Columns)
+            DataTable typed = new DataTable(_dt.TableName);
+            foreach (KeyValuePair<string, Type> pair in _types)
             {
-                Type type;
-                if (_types.TryGetValue(column.ColumnName, out type))
-                {
-                    column.DataType = type;
-                }
+                typed.Columns.Add(pair.Key, pair.Value);
             }
             foreach (DataRow dr in _dt.Rows)
             {
                 DataRow typed_row = typed.NewRow();
                 foreach (DataColumn column in typed.Columns)
                 {
-                    typed_row[column] = Store.Coerce(dr[column.ColumnName], column.DataType);
+                    if (_dt.Columns.Contains(column.ColumnName))
+                    {
+                        typed_row[column] = Store.Coerce(dr[column.ColumnName], column.DataType);
+                    }
                 }
                 typed.Rows.Add(typed_row);
             }

@@ -129,8 +129,8 @@ namespace ServerStandIn
         }
 
         /// <summary>
-        /// The column types the seed file declares for a procedure's answer (ccp_Order_List_Past2),
-        /// as the program's table that takes it has them; null when it declares none.
+        /// The columns the seed file declares for a procedure's answer (ccp_Order_List_Past2), as
+        /// the program's table that takes it has them; null when it declares none.
         /// </summary>
         public Dictionary<string, Type> DeclaredTypes(string _procedure)
         {
@@ -310,7 +310,7 @@ namespace ServerStandIn
         /// <summary>
         /// "$columns": { "Entity or ccp_Procedure": { "column": "System.Int64", ... } }. An
         /// entity's columns take the declared types (a declared id column is its key before any
-        /// row names it); a procedure's answer is given in them.
+        /// row names it); a procedure answers those columns only, in those types, in the order given.
         /// </summary>
         private void loadDeclaredTypes(string _file)
         {
