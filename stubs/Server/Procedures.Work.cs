@@ -206,6 +206,8 @@ namespace ServerStandIn
             { "ccp_ShopCashPoint_Charge", new[] { "Company:base_company_id", "Shop:shop_id" } },
         };
 
+        private const string MSG_CASH_MOVED = "적립금이 이동되었습니다.";
+
         private static readonly Dictionary<string, string> s_cash_party_names = new Dictionary<string, string>
         {
             { "Company", "대리점" }, { "Driver", "기사" }, { "Shop", "가맹점" }
@@ -237,7 +239,7 @@ namespace ServerStandIn
             this.addCash(payer, -amount, payee, deposit_type_cd, memo, person);
             long balance = this.addCash(payee, amount, payer, deposit_type_cd, memo, person);
             this.m_store.Save();
-            return resultTable(1, "", balance);
+            return resultTable(1, MSG_CASH_MOVED, balance);
         }
 
         private CashParty findCashParty(string _side, List<KeyValuePair<string, object>> _params)
