@@ -166,9 +166,10 @@ namespace ServerStandIn
                 {
                     continue;
                 }
-                foreach (string column in table.Columns)
+                foreach (string column in table.Columns.Where(c => !history.HasColumn(c)))
                 {
-                    history.NoteColumn(column, table.Types[column] == typeof(string) ? (object)"" : Store.Coerce(0, table.Types[column]));
+                    history.Columns.Add(column);
+                    history.Types[column] = table.Types[column];
                 }
                 foreach (Dictionary<string, object> row in table.Rows.Where(r => toLong(getValue(r, way[1])) == other_id))
                 {
