@@ -834,34 +834,26 @@ namespace ServerStandIn
         }
 
         /// <summary>
-        /// The table with its columns in the declared types (a stored int in an Int64 column);
-        /// rows come in the declared columns only, as the procedure answers them (the past orders
-        /// list copies its rows column by column into a table of those columns).
+        /// The table as the program's table that takes it is made: the declared columns only, in
+        /// their types (a stored int in an Int64 column); the program merges the answer and adds
+        /// its rows by position (ccp_Order_List_Past2), so a column more breaks the list.
         /// </summary>
         private static DataTable retype(DataTable _dt, Dictionary<string, Type> _types)
         {
-            DataTable typed = _dt.Clone();
-            if (typed.Columns.Cast<DataColumn>().Any(c => _types.ContainsKey(c.ColumnName)))
+            DataTable typed = new DataTable(_dt.TableName);
+            foreach (KeyValuePair<string, Type> pair in _types)
             {
-                foreach (DataColumn other in typed.Columns.Cast<DataColumn>().Where(c => !_types.ContainsKey(c.ColumnName)).ToList())
-                {
-                    typed.Columns.Remove(other);
-                }
-            }
-            foreach (DataColumn column in typed.Columns)
-            {
-                Type type;
-                if (_types.TryGetValue(column.ColumnName, out type))
-                {
-                    column.DataType = type;
-                }
+                typed.Columns.Add(pair.Key, pair.Value);
             }
             foreach (DataRow dr in _dt.Rows)
             {
                 DataRow typed_row = typed.NewRow();
                 foreach (DataColumn column in typed.Columns)
                 {
-                    typed_row[column] = Store.Coerce(dr[column.ColumnName], column.DataType);
+                    if (_dt.Columns.Contains(column.ColumnName))
+                    {
+                        typed_row[column] = Store.Coerce(dr[column.ColumnName], column.DataType);
+                    }
                 }
                 typed.Rows.Add(typed_row);
             }
