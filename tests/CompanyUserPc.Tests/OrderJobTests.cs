@@ -184,6 +184,25 @@ namespace CompanyUserPc.Tests
             });
         }
 
+        [Fact]
+        public void DriverMessageIsSentAndListedInTheDriversHistory()
+        {
+            withOrders(1, (main, list, standIn) =>
+            {
+                Job.WhenShown<FormPopupDriverSelect>(popup => pickDriver(popup, "이기사"));
+                menu(list, "popup_btn_state_4");
+                Assert.True(Job.WaitFor(() => column(list, "driver_name")[0] == "이기사"));
+                messageJob<FormDlgTalkMessageToDriver, FormDlgTalkMessageFromDriver>(main, list, "btn_message_driver", "driver_message");
+            });
+        }
+
+        [Fact]
+        public void ShopMessageIsSentAndListedInTheShopsHistory()
+        {
+            withOrders(1, (main, list, standIn) =>
+                messageJob<FormDlgTalkMessageToShop, FormDlgTalkMessageFromShop>(main, list, "btn_message_shop", "shop_message"));
+        }
+
         // ---------- the screens as a user drives them ----------
 
         /// <summary>콜 접수: a shop picked by its code (none when empty), the customer's phone, 접수 등록.</summary>
@@ -257,6 +276,31 @@ namespace CompanyUserPc.Tests
             Rectangle cell = cells.GetCellDisplayRectangle(cells.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, _row, false);
             typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(cells, new object[] { new MouseEventArgs(MouseButtons.Left, 2, cell.X + 2, cell.Y + 2, 0) });
+        }
+
+        /// <summary>
+        /// 기사 / 가맹점 메시지 from the ribbon (to all): an empty one refused, a text sent; then one to
+        /// the order's driver or shop from the list's menu, which its message history (수신내역) lists.
+        /// </summary>
+        private static void messageJob<TSend, THistory>(FormMain _main, Form _list, string _ribbon, string _menu) where TSend : Form where THistory : Form
+        {
+            Job.Ribbon(_main, _ribbon);
+            sendMessage(Job.Find<TSend>(), " ");
+            Assert.Equal("발신 메세지가 입력 되지 않았습니다.", Job.Messages.Last());
+            sendMessage(Job.Find<TSend>(), "오늘은 비가 옵니다");
+            Assert.Equal("메세지를 전송 하였습니다.", Job.Messages.Last());
+            Assert.Null(Job.Find<TSend>());
+
+            menu(_list, _menu + "_send");
+            sendMessage(Job.Find<TSend>(), "포장 확인 바랍니다");
+            menu(_list, _menu + "_recv");
+            Assert.Contains("포장 확인 바랍니다", column(Job.Find<THistory>(), "message_body"));
+        }
+
+        private static void sendMessage(Form _dialog, string _text)
+        {
+            Job.Field<Control>(_dialog, "ctr_tbx_send_message").Text = _text;
+            Job.Field<Button>(_dialog, "ctr_btn_save").PerformClick();
         }
 
         /// <summary>기사선택: the driver's row, 선택하기.</summary>
