@@ -1,6 +1,6 @@
 // Stand-in for DevExpress (DevExpress.Spreadsheet, DevExpress.XtraSpreadsheet): a workbook keeps its
-// cell values in memory; SpreadsheetControl loads a plain CSV/tab text file into the first sheet
-// (the stand-in's own exports are such files; real .xlsx files are not read).
+// cell values in memory; SpreadsheetControl loads the first sheet of an .xlsx/.xls file (through
+// ExcelDataReader) or a plain CSV/tab text file (the stand-in's own exports are such files).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -8,6 +8,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using ExcelDataReader;
 
 namespace DevExpress.Spreadsheet
 {
@@ -225,17 +226,29 @@ namespace DevExpress.Spreadsheet
 
         public void LoadDocument(string fileName)
         {
+            this.m_worksheets.Clear();
+            Worksheet worksheet = this.m_worksheets.Add(Path.GetFileNameWithoutExtension(fileName));
             byte[] head = new byte[2];
             using (FileStream stream = File.OpenRead(fileName))
             {
-                if (stream.Read(head, 0, 2) == 2 && head[0] == (byte)'P' && head[1] == (byte)'K')
+                // .xlsx (a zip, "PK") and .xls (a compound file, D0 CF): the first sheet's values.
+                if (stream.Read(head, 0, 2) == 2 && ((head[0] == (byte)'P' && head[1] == (byte)'K') || (head[0] == 0xD0 && head[1] == 0xCF)))
                 {
-                    throw new NotSupportedException("이 환경에서는 .xlsx 파일을 읽을 수 없습니다. CSV(쉼표 구분) 파일로 저장해 주세요.");
+                    stream.Position = 0;
+                    using (IExcelDataReader reader = ExcelReaderFactory.CreateReader(stream))
+                    {
+                        for (int row = 0; reader.Read(); row++)
+                        {
+                            for (int column = 0; column < reader.FieldCount; column++)
+                            {
+                                if (reader.GetValue(column) != null) worksheet.Cells[row, column].SetValue(reader.GetValue(column));
+                            }
+                        }
+                    }
+                    return;
                 }
             }
             List<List<string>> rows = DevExpress.Export.CsvFile.Read(fileName);
-            this.m_worksheets.Clear();
-            Worksheet worksheet = this.m_worksheets.Add(Path.GetFileNameWithoutExtension(fileName));
             for (int row = 0; row < rows.Count; row++)
             {
                 for (int column = 0; column < rows[row].Count; column++)
