@@ -19,7 +19,7 @@ namespace ServerStandIn
         public DataTable Table;
     }
 
-    internal sealed class Procedures
+    internal sealed partial class Procedures
     {
         private enum VERB
         {
@@ -29,10 +29,12 @@ namespace ServerStandIn
             LOAD,
             DEL,
             STATE_CHANGE,
-            LOGIN
+            LOGIN,
+            CHECK
         }
 
         private const string ORDER_ENTITY = "Order";
+        private const string DRIVER_ORDER_ENTITY = "Driver_Order";
         private const string REG_DATETIME = "reg_datetime";
         private const string MSG_BAD_LOGIN_KEY = "로그인 정보가 유효하지 않습니다. 다시 로그인 해주세요.";
         private const string MSG_BAD_PROCEDURE = "알 수 없는 요청입니다.";
@@ -61,6 +63,10 @@ namespace ServerStandIn
         /// Raised (outside the store lock) with copies of an order row before and after a change.
         /// </summary>
         public event Action<Dictionary<string, object>, Dictionary<string, object>, OrderChange> OrderChanged;
+        /// <summary>
+        /// Raised (outside the store lock) with a PK_JOBLOG's job type and key (a notice posted).
+        /// </summary>
+        public event Action<int, long> JobLogged;
 
         public Procedures(Store _store, string _sync_server_ip, int _sync_server_port)
         {
@@ -109,6 +115,12 @@ namespace ServerStandIn
 
                 switch (verb)
                 {
+                    case VERB.LIST when entity.StartsWith("TalkMessage", StringComparison.Ordinal) && entity.Contains("And"):
+                        reply = new ProcedureReply { Table = this.talkHistory(entity, _params) };
+                        break;
+                    case VERB.OTHER when isCashMove(_procedure):
+                        reply = new ProcedureReply { Table = this.moveCash(_procedure, _params, session) };
+                        break;
                     case VERB.LIST:
                         reply = new ProcedureReply { Table = this.list(entity, _params) };
                         break;
@@ -124,12 +136,20 @@ namespace ServerStandIn
                     case VERB.STATE_CHANGE:
                         reply = new ProcedureReply { Table = this.stateChange(entity, _params, session, ref after_unlock) };
                         break;
+                    case VERB.CHECK:
+                        reply = new ProcedureReply { Table = this.check(entity, _params) };
+                        break;
                     default:
                         reply = new ProcedureReply { Table = resultTable(1, "", 0) };
                         break;
                 }
             }
             after_unlock?.Invoke();
+            Dictionary<string, Type> declared = this.m_store.DeclaredTypes(_procedure);
+            if (declared != null && reply.Table != null)
+            {
+                reply.Table = retype(reply.Table, declared);
+            }
             return reply;
         }
 
@@ -186,6 +206,7 @@ namespace ServerStandIn
                 case "ObjAdd":
                 case "Save":
                 case "Add":
+                case "Set":
                     return VERB.SAVE;
                 case "ObjLoad":
                 case "Load":
@@ -199,6 +220,8 @@ namespace ServerStandIn
                     return VERB.DEL;
                 case "StateChange":
                     return VERB.STATE_CHANGE;
+                case "Check":
+                    return VERB.CHECK;
                 case "Login":
                     return _first_segment == "CompanyUser" ? VERB.LOGIN : VERB.OTHER;
             }
@@ -236,7 +259,7 @@ namespace ServerStandIn
         /// The entity's own id column when a parameter names it; for a compound entity
         /// (Shop_ManagementFeeSetting) the first part's id (shop_id) when only that one is given.
         /// </summary>
-        private static string keyColumn(string _entity, List<KeyValuePair<string, object>> _params)
+        private static string keyColumn(string _entity, List<KeyValuePair<string, object>> _params, EntityTable _table)
         {
             string own = idColumn(_entity);
             if (findParam(_params, own) != null)
@@ -252,19 +275,20 @@ namespace ServerStandIn
                     return first;
                 }
             }
-            // An entity may be keyed by its last word's id, or a short form of it
-            // (ShopManagementGroup → group_id, ShopPaymentVanRequest → req_id).
-            Match last_word = Regex.Match(_entity, "[A-Z][a-z0-9]*$");
-            if (underscore < 0 && last_word.Success && last_word.Index > 0)
+            // An entity may be keyed by the id of the words that end its name, or a short form of
+            // its last word (CompanyUserAuthorityLevel → authority_level_id, ShopManagementGroup →
+            // group_id, CashPointRequest → req_id): the name the program sends, else the column
+            // of that form the rows already have.
+            IEnumerable<string> names = _params.Select(p => p.Key);
+            if (_table != null)
             {
-                string word = last_word.Value.ToLowerInvariant();
-                foreach (KeyValuePair<string, object> pair in _params)
+                names = names.Concat(_table.Columns);
+            }
+            foreach (string name in names.ToList())
+            {
+                if (isEndKey(_entity, name))
                 {
-                    string name = pair.Key.ToLowerInvariant();
-                    if (name.EndsWith("_id", StringComparison.Ordinal) && name.Length >= 6 && name.IndexOf('_') == name.Length - 3 && word.StartsWith(name.Substring(0, name.Length - 3), StringComparison.Ordinal))
-                    {
-                        return pair.Key;
-                    }
+                    return name;
                 }
             }
             // Rows such as notices and talk messages are keyed by a plain "nid".
@@ -273,6 +297,43 @@ namespace ServerStandIn
                 return "nid";
             }
             return own;
+        }
+
+        /// <summary>
+        /// authority_level_id for CompanyUserAuthorityLevel (the name ends in AuthorityLevel);
+        /// req_id for CashPointRequest (a short form of its last word).
+        /// </summary>
+        private static bool isEndKey(string _entity, string _name)
+        {
+            string name = _name.ToLowerInvariant();
+            if (!name.EndsWith("_id", StringComparison.Ordinal) || name.Length < 6)
+            {
+                return false;
+            }
+            string words = name.Substring(0, name.Length - 3);
+            string pascal = string.Concat(words.Split('_').Select(w => w.Length == 0 ? w : char.ToUpperInvariant(w[0]) + w.Substring(1)));
+            if (pascal.Length < _entity.Length && _entity.EndsWith(pascal, StringComparison.Ordinal) && char.IsUpper(_entity[_entity.Length - pascal.Length]))
+            {
+                return true;
+            }
+            Match last_word = Regex.Match(_entity, "[A-Z][a-z0-9]*$");
+            return _entity.IndexOf('_') < 0 && last_word.Success && last_word.Index > 0 && words.IndexOf('_') < 0
+                && last_word.Value.ToLowerInvariant().StartsWith(words, StringComparison.Ordinal);
+        }
+
+        /// <summary>
+        /// ShopTel with shop_id 0: the entity's first word names the record it is a part of, and
+        /// its id is 0. The company's id is the scope of every list, where 0 means all.
+        /// </summary>
+        private static bool isUnsavedOwner(string _entity, List<KeyValuePair<string, object>> _params)
+        {
+            Match first_word = Regex.Match(_entity, "^[A-Z][a-z0-9]*");
+            if (!first_word.Success || first_word.Length == _entity.Length || first_word.Value == "Company")
+            {
+                return false;
+            }
+            object owner_id = findParam(_params, idColumn(first_word.Value));
+            return owner_id != null && isNumber(owner_id) && toLong(owner_id) == 0;
         }
 
         private static object findParam(List<KeyValuePair<string, object>> _params, string _name)
@@ -291,6 +352,10 @@ namespace ServerStandIn
 
         private DataTable list(string _entity, List<KeyValuePair<string, object>> _params)
         {
+            if (_entity == DRIVER_ORDER_ENTITY)
+            {
+                return this.driverOrderList(_params);
+            }
             EntityTable table = this.m_store.GetTable(_entity, false);
             if (table == null)
             {
@@ -300,9 +365,17 @@ namespace ServerStandIn
                 empty.Columns.Add(idColumn(_entity), typeof(long));
                 return empty;
             }
-            // Parameters that name columns filter the rows; 0, negative numbers and empty text
-            // mean "all", and text matches as a part (as a search box does).
-            List<KeyValuePair<string, object>> filters = _params.Where(p => !s_skip_params.Contains(p.Key) && table.HasColumn(p.Key) && !isWildcard(p.Value)).ToList();
+            // A part of one record (ShopTel, Shop_ManagementFeeSetting) asked for with that
+            // record's id 0 (a shop not saved yet) has no rows.
+            if (isUnsavedOwner(_entity, _params))
+            {
+                return resultTable(table, new List<Dictionary<string, object>>(), idColumn(_entity));
+            }
+            // Parameters that name columns filter the rows; 0, negative numbers, empty text and
+            // text of zeros mean "all", and text matches as a part (as a search box does). A code
+            // parameter may leave out the column's _cd (target_type → target_type_cd).
+            List<KeyValuePair<string, object>> filters = _params.Select(p => table.HasColumn(p.Key) || !table.HasColumn(p.Key + "_cd") ? p : new KeyValuePair<string, object>(p.Key + "_cd", p.Value))
+                .Where(p => !s_skip_params.Contains(p.Key) && table.HasColumn(p.Key) && !isWildcard(p.Value)).ToList();
             List<Dictionary<string, object>> rows = table.Rows.Where(r => filters.All(f => matches(r, f.Key, f.Value, true)) && inPeriod(r, _params)).ToList();
             // A paged list asks again with the smallest nid it holds (min_nid) for the rows below it.
             long min_nid = toLong(findParam(_params, "min_nid"));
@@ -320,7 +393,7 @@ namespace ServerStandIn
             {
                 return resultTable(null, new List<Dictionary<string, object>>(), "");
             }
-            string key = keyColumn(_entity, _params);
+            string key = keyColumn(_entity, _params, table);
             List<Dictionary<string, object>> rows = findRows(table, key, _params);
             return resultTable(table, rows.Take(1).ToList(), key);
         }
@@ -328,7 +401,7 @@ namespace ServerStandIn
         private DataTable delete(string _entity, List<KeyValuePair<string, object>> _params)
         {
             EntityTable table = this.m_store.GetTable(_entity, false);
-            string key = keyColumn(_entity, _params);
+            string key = keyColumn(_entity, _params, table);
             object id = findParam(_params, key);
             if (table != null)
             {
@@ -348,7 +421,7 @@ namespace ServerStandIn
         private DataTable save(string _entity, List<KeyValuePair<string, object>> _params, LoginSession _session, ref Action _after_unlock)
         {
             EntityTable table = this.m_store.GetTable(_entity, true);
-            string key = keyColumn(_entity, _params);
+            string key = keyColumn(_entity, _params, table);
             long id = toLong(findParam(_params, key));
             Dictionary<string, object> row = id > 0 ? table.Rows.FirstOrDefault(r => toLong(getValue(r, key)) == id) : null;
             Dictionary<string, object> old_row = row == null ? null : new Dictionary<string, object>(row, StringComparer.OrdinalIgnoreCase);
@@ -381,9 +454,9 @@ namespace ServerStandIn
             object id_value = id <= int.MaxValue ? (object)(int)id : id;
             table.NoteColumn(key, id_value);
             row[key] = Store.Coerce(id_value, table.Types[key]);
+            this.noteOrderEvent(_entity, old_row, row, new OrderChange { LoginId = _session.LoginId }, true, ref _after_unlock);
+            this.noteNoticeEvent(_entity, is_new, row, ref _after_unlock);
             this.m_store.Save();
-
-            this.noteOrderEvent(_entity, old_row, row, new OrderChange { LoginId = _session.LoginId }, ref _after_unlock);
             return resultTable(table, new List<Dictionary<string, object>> { row }, key);
         }
 
@@ -394,7 +467,7 @@ namespace ServerStandIn
         private DataTable stateChange(string _entity, List<KeyValuePair<string, object>> _params, LoginSession _session, ref Action _after_unlock)
         {
             EntityTable table = this.m_store.GetTable(_entity, false);
-            string key = keyColumn(_entity, _params);
+            string key = keyColumn(_entity, _params, table);
             long id = toLong(findParam(_params, key));
             Dictionary<string, object> row = (table == null || id <= 0) ? null : table.Rows.FirstOrDefault(r => toLong(getValue(r, key)) == id);
             if (row == null)
@@ -427,26 +500,35 @@ namespace ServerStandIn
                 table.NoteColumn(column, pair.Value);
                 row[column] = Store.Coerce(pair.Value, table.Types[column]);
             }
-            this.m_store.Save();
-
             OrderChange change = new OrderChange
             {
                 LoginId = _session.LoginId,
                 ExtraInt = (int)toLong(findParam(_params, "extra_data_int")),
                 ExtraVar = Convert.ToString(findParam(_params, "extra_data_var") ?? "", CultureInfo.InvariantCulture)
             };
-            this.noteOrderEvent(_entity, old_row, row, change, ref _after_unlock);
+            this.noteOrderEvent(_entity, old_row, row, change, false, ref _after_unlock);
+            this.m_store.Save();
             return resultTable(table, new List<Dictionary<string, object>> { row }, key);
         }
 
-        private void noteOrderEvent(string _entity, Dictionary<string, object> _old_row, Dictionary<string, object> _row, OrderChange _change, ref Action _after_unlock)
+        /// <summary>
+        /// An order added or saved is announced whole (PK_ORDER_ADD, which the client puts in place
+        /// of its row); a state change as one. 배차 sets the driver the change names; each event
+        /// leaves a log row.
+        /// </summary>
+        private void noteOrderEvent(string _entity, Dictionary<string, object> _old_row, Dictionary<string, object> _row, OrderChange _change, bool _whole_row, ref Action _after_unlock)
         {
             if (!string.Equals(_entity, ORDER_ENTITY, StringComparison.OrdinalIgnoreCase))
             {
                 return;
             }
+            if (!_whole_row)
+            {
+                this.assignDriver(_row, _change);
+            }
+            this.addOrderLog(_old_row, _row, _change, _whole_row);
             Dictionary<string, object> new_row = new Dictionary<string, object>(_row, StringComparer.OrdinalIgnoreCase);
-            if (_old_row == null)
+            if (_old_row == null || _whole_row)
             {
                 _after_unlock = () => this.OrderAdded?.Invoke(new_row);
             }
@@ -640,7 +722,8 @@ namespace ServerStandIn
             string text = _value as string;
             if (text != null)
             {
-                return text.Trim().Length == 0;
+                // A code of zeros ("000", "00") is the lists' entry for all.
+                return text.Trim().TrimStart('0').Length == 0;
             }
             if (_value is byte[])
             {
@@ -747,6 +830,32 @@ namespace ServerStandIn
                 dt.Rows.Add(dr);
             }
             return dt;
+        }
+
+        /// <summary>
+        /// The table with its columns in the declared types (a stored int in an Int64 column).
+        /// </summary>
+        private static DataTable retype(DataTable _dt, Dictionary<string, Type> _types)
+        {
+            DataTable typed = _dt.Clone();
+            foreach (DataColumn column in typed.Columns)
+            {
+                Type type;
+                if (_types.TryGetValue(column.ColumnName, out type))
+                {
+                    column.DataType = type;
+                }
+            }
+            foreach (DataRow dr in _dt.Rows)
+            {
+                DataRow typed_row = typed.NewRow();
+                foreach (DataColumn column in typed.Columns)
+                {
+                    typed_row[column] = Store.Coerce(dr[column.ColumnName], column.DataType);
+                }
+                typed.Rows.Add(typed_row);
+            }
+            return typed;
         }
 
         private static DataTable newTable(string _name)
