@@ -13,6 +13,7 @@ using BelleNor.CompanyUserPc.Object;
 using BelleNor.CompanyUserPc.UserControl;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 
@@ -201,6 +202,30 @@ namespace CompanyUserPc.Tests
         {
             withOrders(1, (main, list, standIn) =>
                 messageJob<FormDlgTalkMessageToShop, FormDlgTalkMessageFromShop>(main, list, "btn_message_shop", "shop_message"));
+        }
+
+        [Fact]
+        public void PickupNoticeIsSavedAndShownAtTheNextLogin()
+        {
+            using (StandIn standIn = StandIn.Start())
+            {
+                Job.Run(() =>
+                {
+                    FormMain main = Job.Login();
+                    Job.Field<BarEditItem>(main, "tbx_notice_shop").EditValue = "rain: pickups run late";
+                    BarEditItem choice = Job.Field<BarEditItem>(main, "cbx_notice_shop");
+                    choice.EditValue = Job.Field<RepositoryItemComboBox>(main, "cbx_notice_shop_edit").Items
+                        .Cast<object>().Single(item => item.ToString() == "30분이내 픽업가능!");
+                    Job.Ribbon(main, "픽업시간 알림");
+                    Assert.Single(Job.Messages); // the save's result message
+                }, standIn);
+                Job.Run(() =>
+                {
+                    FormMain main = Job.Login();
+                    Assert.Equal("rain: pickups run late", Job.Field<BarEditItem>(main, "tbx_notice_shop").EditValue);
+                    Assert.Equal("30분이내 픽업가능!", Job.Field<BarEditItem>(main, "cbx_notice_shop").EditValue.ToString());
+                }, standIn);
+            }
         }
 
         // ---------- the screens as a user drives them ----------
