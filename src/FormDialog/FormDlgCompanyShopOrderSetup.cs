@@ -44,7 +44,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
             KnDevexpressFunc.ComboBoxAddItem(ctr_cbx_additional_cost_measure, "0", "원");
             KnDevexpressFunc.ComboBoxAddItem(ctr_cbx_additional_cost_measure, "1", "%");
 
-            KnDevexpressFunc.ComboBoxSetSelectByKey(ctr_cbx_additional_cost_measure, "0");
+            KnDevexpressFunc.ComboBoxSetSelectByKey(ctr_cbx_additional_cost_measure, m_obj_company_shop_order_setup.additional_cost_measure.ToString());
 
             // Load runs after the constructor, so a company chosen there is kept and only an unset
             // selection is replaced.

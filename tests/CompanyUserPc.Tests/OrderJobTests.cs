@@ -228,6 +228,66 @@ namespace CompanyUserPc.Tests
             }
         }
 
+        [Fact]
+        public void CallStateSettingsAreSavedAndReadBack()
+        {
+            settingsJob<FormDlgCallState>("운행설정", dialog =>
+            {
+                Job.Field<CheckEdit>(dialog, "check_call_state_view").Checked = true;
+                Job.Field<CheckEdit>(dialog, "check_call_state_wait_count").Checked = true;
+                Job.Field<SpinEdit>(dialog, "spinedit_state_1_count").Value = 7;
+                Job.Field<CheckEdit>(dialog, "check_use_delay_pickup_time_type_cd").Checked = true;
+                pick(Job.Field<ComboBoxEdit>(dialog, "combo_delay_pickup_time_value"), "25 분");
+            }, dialog => new[]
+            {
+                Job.Field<CheckEdit>(dialog, "check_call_state_view").Checked.ToString(),
+                Job.Field<CheckEdit>(dialog, "check_call_state_wait_count").Checked.ToString(),
+                Job.Field<CheckEdit>(dialog, "check_call_state_running_count").Checked.ToString(),
+                Job.Field<SpinEdit>(dialog, "spinedit_state_1_count").Value.ToString(),
+                Job.Field<CheckEdit>(dialog, "check_use_delay_pickup_time_type_cd").Checked.ToString(),
+                Job.Field<ComboBoxEdit>(dialog, "combo_delay_pickup_time_value").Text,
+            }, new[] { "True", "True", "False", "7", "True", "25 분" });
+        }
+
+        [Fact]
+        public void CaptureSettingsAreSavedAndReadBack()
+        {
+            settingsJob<FormDlgCaptureSetup>("btn_capture_setup", dialog =>
+            {
+                Job.Field<CheckEdit>(dialog, "ctr_chk_is_use").Checked = true;
+                Job.Field<TimeEdit>(dialog, "ctr_dte_capture_time").EditValue = DateTime.Today.AddHours(21).AddMinutes(5);
+                Job.Field<Control>(dialog, "ctr_tbx_capture_file_path").Text = "/tmp/captures";
+            }, dialog => new[]
+            {
+                Job.Field<CheckEdit>(dialog, "ctr_chk_is_use").Checked.ToString(),
+                Job.Field<TimeEdit>(dialog, "ctr_dte_capture_time").Time.ToString("HH:mm"),
+                Job.Field<Control>(dialog, "ctr_tbx_capture_file_path").Text,
+            }, new[] { "True", "21:05", "/tmp/captures" });
+        }
+
+        [Fact]
+        public void CompanyShopOrderSetupIsSavedAndReadBack()
+        {
+            settingsJob<FormDlgCompanyShopOrderSetup>("btn_company_shop_call_setup", dialog =>
+            {
+                Job.Field<CheckEdit>(dialog, "ctr_chk_additional_cost").Checked = true;
+                Job.Field<CheckEdit>(dialog, "ctr_chk_additional_cost_by_time").Checked = true;
+                Job.Field<CheckEdit>(dialog, "ctr_chk_additional_cost_by_extra").Checked = true;
+                Job.Field<Control>(dialog, "ctr_tbx_additional_cost").Text = "1,500";
+                Job.Field<Control>(dialog, "ctr_tbx_additional_cost_memo").Text = "night";
+                pick(Job.Field<ComboBoxEdit>(dialog, "ctr_cbx_additional_cost_measure"), "%");
+            }, dialog => new[]
+            {
+                Job.Field<CheckEdit>(dialog, "ctr_chk_additional_cost").Checked.ToString(),
+                Job.Field<CheckEdit>(dialog, "ctr_chk_additional_cost_by_day").Checked.ToString(),
+                Job.Field<CheckEdit>(dialog, "ctr_chk_additional_cost_by_time").Checked.ToString(),
+                Job.Field<CheckEdit>(dialog, "ctr_chk_additional_cost_by_extra").Checked.ToString(),
+                Job.Field<Control>(dialog, "ctr_tbx_additional_cost").Text,
+                Job.Field<Control>(dialog, "ctr_tbx_additional_cost_memo").Text,
+                Job.Field<ComboBoxEdit>(dialog, "ctr_cbx_additional_cost_measure").Text,
+            }, new[] { "True", "False", "True", "True", "1500", "night", "%" });
+        }
+
         // ---------- the screens as a user drives them ----------
 
         /// <summary>콜 접수: a shop picked by its code (none when empty), the customer's phone, 접수 등록.</summary>
@@ -326,6 +386,46 @@ namespace CompanyUserPc.Tests
         {
             Job.Field<Control>(_dialog, "ctr_tbx_send_message").Text = _text;
             Job.Field<Button>(_dialog, "ctr_btn_save").PerformClick();
+        }
+
+        /// <summary>
+        /// A settings dialog opened by its ribbon item (caption or name): filled and saved (저장),
+        /// then, at the next login, opened again and read (닫기).
+        /// </summary>
+        private static void settingsJob<T>(string _ribbon, Action<T> _fill, Func<T, string[]> _read, string[] _expected) where T : Form
+        {
+            using (StandIn standIn = StandIn.Start())
+            {
+                Job.Run(() =>
+                {
+                    FormMain main = Job.Login();
+                    Job.WhenShown<T>(dialog =>
+                    {
+                        _fill(dialog);
+                        Job.Field<Button>(dialog, "ctr_btn_save").PerformClick();
+                    });
+                    Job.Ribbon(main, _ribbon);
+                    Assert.Null(Job.Find<T>());
+                }, standIn);
+                Job.Run(() =>
+                {
+                    FormMain main = Job.Login();
+                    string[] shown = null;
+                    Job.WhenShown<T>(dialog =>
+                    {
+                        shown = _read(dialog);
+                        Job.Field<Button>(dialog, "ctr_btn_close").PerformClick();
+                    });
+                    Job.Ribbon(main, _ribbon);
+                    Assert.Equal(_expected, shown);
+                }, standIn);
+            }
+        }
+
+        /// <summary>A combo's item picked by its text.</summary>
+        private static void pick(ComboBoxEdit _combo, string _text)
+        {
+            _combo.SelectedItem = _combo.Properties.Items.Cast<object>().Single(item => item.ToString() == _text);
         }
 
         /// <summary>기사선택: the driver's row, 선택하기.</summary>
