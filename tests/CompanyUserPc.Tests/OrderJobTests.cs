@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -40,7 +41,8 @@ namespace CompanyUserPc.Tests
                     addOrder(main, "S0002", "01050000002");
                     Assert.False(Job.Find<FormDlgOrder>().Visible);
                     Assert.Equal(new[] { "01050000001|1|2", "01050000002|2|2" },
-                        standIn.Rows("Order").Select(r => r["arv_person_tel_num"] + "|" + r["shop_id"] + "|" + r["state_cd"]));
+                        standIn.Rows("Order").Where(r => ((string)r["arv_person_tel_num"]).StartsWith("0105000"))
+                            .Select(r => r["arv_person_tel_num"] + "|" + r["shop_id"] + "|" + r["state_cd"]));
                     settle();
                 }, standIn);
             }
@@ -252,6 +254,7 @@ namespace CompanyUserPc.Tests
         [Fact]
         public void CaptureSettingsAreSavedAndReadBack()
         {
+            // 캡처설정 is on the ribbon of a level-0 or level-1 company's users (hq: 본사).
             settingsJob<FormDlgCaptureSetup>("btn_capture_setup", dialog =>
             {
                 Job.Field<CheckEdit>(dialog, "ctr_chk_is_use").Checked = true;
@@ -262,7 +265,7 @@ namespace CompanyUserPc.Tests
                 Job.Field<CheckEdit>(dialog, "ctr_chk_is_use").Checked.ToString(),
                 Job.Field<TimeEdit>(dialog, "ctr_dte_capture_time").Time.ToString("HH:mm"),
                 Job.Field<Control>(dialog, "ctr_tbx_capture_file_path").Text,
-            }, new[] { "True", "21:05", "/tmp/captures" });
+            }, new[] { "True", "21:05", "/tmp/captures" }, "hq", "hq1234");
         }
 
         [Fact]
@@ -286,6 +289,34 @@ namespace CompanyUserPc.Tests
                 Job.Field<Control>(dialog, "ctr_tbx_additional_cost_memo").Text,
                 Job.Field<ComboBoxEdit>(dialog, "ctr_cbx_additional_cost_measure").Text,
             }, new[] { "True", "False", "True", "True", "1500", "night", "%" });
+        }
+
+        [Fact]
+        public void ExcelUploadRegistersItsOrdersAndMarksARowWithoutPhone()
+        {
+            using (StandIn standIn = StandIn.Start())
+            {
+                Job.Run(() =>
+                {
+                    FormMain main = Job.Login();
+                    Job.Ribbon(main, "콜 일괄등록");
+                    FormDlgOrderExcelUpload upload = Job.Find<FormDlgOrderExcelUpload>();
+                    int before = standIn.Rows("Order").Count;
+
+                    // A row without the customer's phone: marked, and no row of the file is sent.
+                    importAndRegister(upload, uploadSheet("01061110001", ""));
+                    Assert.True(Job.WaitFor(() => !Job.Field<Control>(upload, "ctr_progress_panel").Visible, 20));
+                    Assert.Equal(new[] { "", "필수 입력 필드가 누락되었습니다. [고객 전화번호]" }, column(upload, "validation_result_message"));
+                    Assert.Equal(before, standIn.Rows("Order").Count);
+
+                    importAndRegister(upload, uploadSheet("01061110001", "01061110002"));
+                    Assert.True(Job.WaitFor(() => !Job.Field<Control>(upload, "ctr_progress_panel").Visible, 20));
+                    Assert.Equal(new[] { "1", "1" }, column(upload, "proc_result_code"));
+                    List<Newtonsoft.Json.Linq.JObject> orders = standIn.Rows("Order").Skip(before).ToList();
+                    Assert.Equal(new[] { "01061110001|1|2|EX-1", "01061110002|1|2|EX-2" },
+                        orders.Select(r => r["arv_person_tel_num"] + "|" + r["shop_id"] + "|" + r["state_cd"] + "|" + r["extern_data_string"]));
+                }, standIn);
+            }
         }
 
         // ---------- the screens as a user drives them ----------
@@ -392,13 +423,14 @@ namespace CompanyUserPc.Tests
         /// A settings dialog opened by its ribbon item (caption or name): filled and saved (저장),
         /// then, at the next login, opened again and read (닫기).
         /// </summary>
-        private static void settingsJob<T>(string _ribbon, Action<T> _fill, Func<T, string[]> _read, string[] _expected) where T : Form
+        private static void settingsJob<T>(string _ribbon, Action<T> _fill, Func<T, string[]> _read, string[] _expected,
+            string _login_id = "admin", string _login_pw = "admin1234") where T : Form
         {
             using (StandIn standIn = StandIn.Start())
             {
                 Job.Run(() =>
                 {
-                    FormMain main = Job.Login();
+                    FormMain main = Job.Login(_login_id, _login_pw);
                     Job.WhenShown<T>(dialog =>
                     {
                         _fill(dialog);
@@ -409,7 +441,7 @@ namespace CompanyUserPc.Tests
                 }, standIn);
                 Job.Run(() =>
                 {
-                    FormMain main = Job.Login();
+                    FormMain main = Job.Login(_login_id, _login_pw);
                     string[] shown = null;
                     Job.WhenShown<T>(dialog =>
                     {
@@ -420,6 +452,65 @@ namespace CompanyUserPc.Tests
                     Assert.Equal(_expected, shown);
                 }, standIn);
             }
+        }
+
+        /// <summary>콜 일괄등록's form (its header row) with two orders of 한강치킨 to these phones.</summary>
+        private static string uploadSheet(params string[] _phones)
+        {
+            string[] header = { "대리점(발주사)명", "가맹점명", "가맹점 사업자번호", "예약시간", "동명", "도착지 주소", "도착지 상세주소", "방문지명", "위도", "경도",
+                "고객 전화번호", "고객 요청사항", "주문ID", "결제타입", "결제금액", "픽업 요청시간", "주문번호(연동사)" };
+            object[,] cells = new object[_phones.Length + 1, header.Length];
+            for (int c = 0; c < header.Length; c++)
+                cells[0, c] = header[c];
+            for (int r = 1; r <= _phones.Length; r++)
+            {
+                string[] row = { "", "한강치킨", "111-22-33333", "", "", "서울특별시 중구 명동길 " + r, "", "홍길동" + r, "", "",
+                    _phones[r - 1], "", "EX-" + r, "카드", "12000", "10", "" };
+                for (int c = 0; c < row.Length; c++)
+                    cells[r, c] = row[c];
+            }
+            string path = Path.Combine(StandIn.RunFolder, "upload-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            Microsoft.Office.Interop.Excel.Workbook book = new Microsoft.Office.Interop.Excel.Application().Workbooks.Add();
+            book.ActiveSheet.Cells.Value2 = cells;
+            book.SaveAs(path);
+            book.Close();
+            return path;
+        }
+
+        /// <summary>엑셀 불러오기 (the file chosen in the open dialog), then 콜 등록 as 접수 등록.</summary>
+        private static void importAndRegister(Form _upload, string _path)
+        {
+            whenWindow(form => form.GetType().Name == "DialogForm", form =>
+            {
+                FileDialog files = Job.Field<FileDialog>(form, "owner");
+                Job.Field<ComboBox>(files, "fileNameComboBox").Text = _path;
+                Job.Field<Button>(files, "openSaveButton").PerformClick();
+            });
+            Job.Field<Button>(_upload, "ctr_btn_import_excel").PerformClick();
+            Assert.Equal(_path, Job.Field<Control>(_upload, "ctr_tbx_excel_file_path").Text);
+            whenWindow(form => form.Text == "등록 상태 선택", form =>
+            {
+                pick(form.Controls.OfType<ComboBoxEdit>().Single(), "접수 등록");
+                ((Button)form.AcceptButton).PerformClick();
+            });
+            Job.Field<Button>(_upload, "ctr_btn_register_order").PerformClick();
+        }
+
+        /// <summary>
+        /// Drives the next window that matches (for the system's and the stand-in's plain windows,
+        /// which have no type of their own to wait for), once.
+        /// </summary>
+        private static void whenWindow(Func<Form, bool> _match, Action<Form> _drive)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && _match(f));
+                if (form == null) return;
+                timer.Dispose();
+                _drive(form);
+            };
+            timer.Start();
         }
 
         /// <summary>A combo's item picked by its text.</summary>
