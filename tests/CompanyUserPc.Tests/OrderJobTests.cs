@@ -431,6 +431,7 @@ namespace CompanyUserPc.Tests
                 Job.Run(() =>
                 {
                     FormMain main = Job.Login(_login_id, _login_pw);
+                    Assert.NotNull(main);
                     Job.WhenShown<T>(dialog =>
                     {
                         _fill(dialog);
