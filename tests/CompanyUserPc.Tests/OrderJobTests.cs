@@ -31,9 +31,8 @@ namespace CompanyUserPc.Tests
         {
             using (StandIn standIn = StandIn.Start())
             {
-                Job.Run(() =>
+                runLoggedIn(standIn, main =>
                 {
-                    FormMain main = Job.Login();
                     addOrder(main, "", "01050000009");
                     Assert.Contains("상점 정보가 유효 하지 않습니다. 상점 등록 후, 접수 하십시오", Job.Messages);
                     Job.Find<FormDlgOrder>().Hide();
@@ -43,8 +42,7 @@ namespace CompanyUserPc.Tests
                     Assert.Equal(new[] { "01050000001|1|2", "01050000002|2|2" },
                         standIn.Rows("Order").Where(r => ((string)r["arv_person_tel_num"]).StartsWith("0105000"))
                             .Select(r => r["arv_person_tel_num"] + "|" + r["shop_id"] + "|" + r["state_cd"]));
-                    settle();
-                }, standIn);
+                });
             }
         }
 
@@ -347,15 +345,30 @@ namespace CompanyUserPc.Tests
         {
             using (StandIn standIn = StandIn.Start())
             {
-                Job.Run(() =>
+                runLoggedIn(standIn, main =>
                 {
-                    FormMain main = Job.Login();
                     for (int i = 1; i <= _count; i++)
                         addOrder(main, "S000" + i, "0105000000" + i);
                     _body(main, todayList(main, _count), standIn);
-                    settle();
-                }, standIn);
+                });
             }
+        }
+
+        /// <summary>Job.Run after the login, with the end settled (see settle) whatever the body does.</summary>
+        private static void runLoggedIn(StandIn _stand_in, Action<FormMain> _body)
+        {
+            Job.Run(() =>
+            {
+                FormMain main = Job.Login();
+                try
+                {
+                    _body(main);
+                }
+                finally
+                {
+                    settle();
+                }
+            }, _stand_in);
         }
 
         /// <summary>
