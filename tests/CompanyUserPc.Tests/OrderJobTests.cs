@@ -380,9 +380,13 @@ namespace CompanyUserPc.Tests
             Job.WaitFor(() => false, 0.3);
         }
 
-        /// <summary>접수콜, once its grid shows this many rows and its counter (전체) counts them.</summary>
+        /// <summary>
+        /// 접수콜 (once it is enabled: a company below level 1 receives today's orders first), once
+        /// its grid shows this many rows and its counter (전체) counts them.
+        /// </summary>
         private static FormViewOrderTodayList todayList(FormMain _main, int _rows)
         {
+            Assert.True(Job.WaitFor(() => Job.Field<BarItem>(_main, "btn_order_list").Enabled, 30), "접수콜 stays disabled");
             Job.Ribbon(_main, "접수콜");
             FormViewOrderTodayList list = Job.Find<FormViewOrderTodayList>();
             Assert.True(Job.WaitFor(() => grid(list).RowCount == _rows && counter(list, "all") == _rows.ToString()),
