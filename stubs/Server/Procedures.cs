@@ -395,7 +395,9 @@ namespace ServerStandIn
             }
             string key = keyColumn(_entity, _params, table);
             List<Dictionary<string, object>> rows = findRows(table, key, _params);
-            return resultTable(table, rows.Take(1).ToList(), key);
+            // The newest row: a record saved without its own id (CompanyOperatingState, by
+            // company_id) adds a row each time, and the last one is what it holds now.
+            return resultTable(table, rows.Skip(Math.Max(0, rows.Count - 1)).ToList(), key);
         }
 
         private DataTable delete(string _entity, List<KeyValuePair<string, object>> _params)
