@@ -31,11 +31,13 @@ namespace ServerStandIn
         private readonly HttpListener m_listener = new HttpListener();
         private readonly string m_base_url;
         private readonly string m_app_version;
+        private readonly string m_app_file;
         private readonly Store m_store;
         private readonly Procedures m_procedures;
 
-        public HttpService(int _port, string _app_version, Store _store, Procedures _procedures)
+        public HttpService(int _port, string _app_version, string _app_file, Store _store, Procedures _procedures)
         {
+            this.m_app_file = _app_file;
             this.m_base_url = string.Format(CultureInfo.InvariantCulture, "http://127.0.0.1:{0}", _port);
             this.m_app_version = _app_version;
             this.m_store = _store;
@@ -167,7 +169,8 @@ namespace ServerStandIn
 
         /// <summary>
         /// /legacy/object with __pr: ccp_Application_GetAppVersion → the version the client must
-        /// have (AppCore.LoadVersionInfo).
+        /// have (AppCore.LoadVersionInfo); ccp_Application_GetAppFile → the update file
+        /// (FormDlgUpdate), the file --app-file names.
         /// </summary>
         private void onLegacyObject(HttpListenerRequest _request, HttpListenerResponse _response)
         {
@@ -184,6 +187,16 @@ namespace ServerStandIn
                     ["down_file_name"] = ""
                 };
                 writeJson(_response, 200, version);
+                return;
+            }
+            if (procedure == "ccp_Application_GetAppFile" && File.Exists(this.m_app_file))
+            {
+                byte[] data = File.ReadAllBytes(this.m_app_file);
+                _response.StatusCode = 200;
+                _response.ContentType = "application/octet-stream";
+                _response.ContentLength64 = data.Length;
+                _response.OutputStream.Write(data, 0, data.Length);
+                _response.OutputStream.Close();
                 return;
             }
             writeJson(_response, 404, new JObject { ["ret_cd"] = 0, ["ret_msg"] = "알 수 없는 요청입니다." });

@@ -19,7 +19,7 @@ namespace ServerStandIn
         public DataTable Table;
     }
 
-    internal sealed class Procedures
+    internal sealed partial class Procedures
     {
         private enum VERB
         {
@@ -29,7 +29,8 @@ namespace ServerStandIn
             LOAD,
             DEL,
             STATE_CHANGE,
-            LOGIN
+            LOGIN,
+            COMPUTED
         }
 
         private const string ORDER_ENTITY = "Order";
@@ -85,7 +86,7 @@ namespace ServerStandIn
             {
                 if (verb == VERB.LOGIN)
                 {
-                    return new ProcedureReply { Table = this.login(_params) };
+                    return new ProcedureReply { Table = this.addLoginSettings(this.login(_params)) };
                 }
                 // The key comes in the __lk header; every procedure but the login needs one that
                 // the login gave out.
@@ -107,8 +108,12 @@ namespace ServerStandIn
                     return new ProcedureReply { Table = this.setPassword(session, _params) };
                 }
 
-                switch (verb)
+                // Procedures answered from other stored rows (Procedures.Reports.cs) come first.
+                reply = this.executeComputed(_procedure, _params, session);
+                switch (reply == null ? verb : VERB.COMPUTED)
                 {
+                    case VERB.COMPUTED:
+                        break;
                     case VERB.LIST:
                         reply = new ProcedureReply { Table = this.list(entity, _params) };
                         break;

@@ -11,7 +11,7 @@ namespace ServerStandIn
     {
         private const string USAGE =
             "usage: mono ServerStandIn.exe [--port 18480] [--sync-port <port+1>] [--data /tmp/companyuserpc-server]\n" +
-            "                              [--app-version 1.0.0.0] [--cert sync.pfx] [--cert-password pw] [--seed seed.json]";
+            "                              [--app-version 1.0.0.0] [--app-file <exe>] [--cert sync.pfx] [--cert-password pw] [--seed seed.json]";
 
         private static int Main(string[] args)
         {
@@ -19,6 +19,8 @@ namespace ServerStandIn
             int sync_port = 0;
             string data_folder = Path.Combine(Path.GetTempPath(), "companyuserpc-server");
             string app_version = "1.0.0.0";
+            // The update file FormDlgUpdate downloads: by default the program's own build.
+            string app_file = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "src", "bin", "Debug", "CompanyUserPc.exe"));
             string cert_file = "";
             string cert_password = "";
             string seed_file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.json");
@@ -33,6 +35,7 @@ namespace ServerStandIn
                         case "--sync-port": sync_port = int.Parse(value, CultureInfo.InvariantCulture); i++; break;
                         case "--data": data_folder = value; i++; break;
                         case "--app-version": app_version = value; i++; break;
+                        case "--app-file": app_file = value; i++; break;
                         case "--cert": cert_file = value; i++; break;
                         case "--cert-password": cert_password = value; i++; break;
                         case "--seed": seed_file = value; i++; break;
@@ -58,9 +61,9 @@ namespace ServerStandIn
 
             Store store = new Store(data_folder, seed_file);
             Procedures procedures = new Procedures(store, "127.0.0.1", sync_port);
-            HttpService http = new HttpService(port, app_version, store, procedures);
+            HttpService http = new HttpService(port, app_version, app_file, store, procedures);
             http.Start();
-            Console.WriteLine("http: {0} (app_version_new {1})", http.BaseUrl, app_version);
+            Console.WriteLine("http: {0} (app_version_new {1}, update file {2})", http.BaseUrl, app_version, app_file);
 
             SyncServer sync = null;
             if (cert_file.Length > 0)
