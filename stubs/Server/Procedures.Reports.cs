@@ -31,6 +31,9 @@ namespace ServerStandIn
                 case "ccp_CompanyUser_AuthorityDataSet":
                     table = this.setUserAuthorityData(_params);
                     break;
+                case "ccp_OrderTodayCompanyCash":
+                    table = answer("Company", new List<Dictionary<string, object>> { new Dictionary<string, object> { ["company_id"] = _session.CompanyId, ["company_cash_amount"] = toLong(getValue(this.rowById("Company", "company_id", _session.CompanyId) ?? EntityTable.NewRow(), "company_cash_amount")) } }, "company_id");
+                    break;
                 case "ccp_ShopDenyDriver_Add":
                     this.setDeny(_session, toLong(findParam(_params, "shop_id")), toLong(findParam(_params, "driver_id")), true, findParam(_params, "memo"));
                     table = resultTable(1, "", toLong(findParam(_params, "shop_id")));
@@ -72,7 +75,7 @@ namespace ServerStandIn
             return new ProcedureReply { Table = table };
         }
 
-        // ---------------------------------------------------------------- user rights, login
+        // ---------------------------------------------------------------- user rights, login, balance
 
         /// <summary>
         /// ccp_CompanyUser_ObjSave: the generic save, then the user's mask is the level's bits
