@@ -294,7 +294,7 @@ namespace ServerStandIn
                 {
                     ["nid"] = getValue(report, "accident_insurance_id"),
                     ["display_index"] = rows.Count + 1,
-                    ["order_biz_month"] = month.ToString("yyyy-MM", CultureInfo.InvariantCulture),
+                    ["order_biz_month"] = (int)ym,
                     ["order_company_level_1_name"] = this.companyName(toLong(getValue(company, "company_level_1_id"))),
                     ["master_company_name"] = this.companyName(report_company_id),
                     ["driver_company_level_1_name"] = this.companyName(toLong(getValue(company, "company_level_1_id"))),
