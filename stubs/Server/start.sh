@@ -3,7 +3,7 @@
 # Builds it when needed, makes the sync socket's self-signed certificate for 127.0.0.1 (once, in
 # the data folder), adds it to Mono's user trust stores so the client's own certificate check
 # (ModelSyncServerSsl.ValidateServerCertificate: no policy error at all) accepts it, then runs the server with the given options
-# (--port 18480, --sync-port, --data /tmp/companyuserpc-server, --app-version 1.0.0.0, --seed).
+# (--port 18480, --sync-port, --data /tmp/companyuserpc-server, --app-version 1.0.0.0, --app-file, --seed).
 set -e
 here=$(cd "$(dirname "$0")" && pwd)
 data=/tmp/companyuserpc-server
