@@ -95,11 +95,11 @@ namespace ServerStandIn
             {
                 return saved;
             }
-            setCell(users, user, "authority_level_name", getValue(level, "level_name"));
-            setCell(users, user, "authority_mask", (getValue(level, "authority_data") as byte[])?.Clone());
+            setValue(users, user, "authority_level_name", getValue(level, "level_name"));
+            setValue(users, user, "authority_mask", (getValue(level, "authority_data") as byte[])?.Clone());
             if (is_new)
             {
-                setCell(users, user, "authority_data", (getValue(level, "authority_default") as byte[])?.Clone());
+                setValue(users, user, "authority_data", (getValue(level, "authority_default") as byte[])?.Clone());
             }
             this.m_store.Save();
             return resultTable(users, new List<Dictionary<string, object>> { user }, "company_user_id");
@@ -118,7 +118,7 @@ namespace ServerStandIn
             {
                 return resultTable(0, MSG_NOT_FOUND, id);
             }
-            setCell(users, user, "authority_data", findParam(_params, "authority_data"));
+            setValue(users, user, "authority_data", findParam(_params, "authority_data"));
             this.m_store.Save();
             return resultTable(1, "", id);
         }
@@ -157,13 +157,13 @@ namespace ServerStandIn
             {
                 row = EntityTable.NewRow();
                 denies.Rows.Add(row);
-                setCell(denies, row, "shop_deny_driver_id", (int)denies.Rows.Select(r => toLong(getValue(r, "shop_deny_driver_id"))).DefaultIfEmpty(0).Max() + 1);
-                setCell(denies, row, "shop_id", (int)_shop_id);
-                setCell(denies, row, "driver_id", (int)_driver_id);
-                setCell(denies, row, "deny_memo", Convert.ToString(_memo ?? "", CultureInfo.InvariantCulture));
+                setValue(denies, row, "shop_deny_driver_id", (int)denies.Rows.Select(r => toLong(getValue(r, "shop_deny_driver_id"))).DefaultIfEmpty(0).Max() + 1);
+                setValue(denies, row, "shop_id", (int)_shop_id);
+                setValue(denies, row, "driver_id", (int)_driver_id);
+                setValue(denies, row, "deny_memo", Convert.ToString(_memo ?? "", CultureInfo.InvariantCulture));
                 Dictionary<string, object> user = this.rowsOf("CompanyUser").FirstOrDefault(r => toLong(getValue(r, "company_user_id")) == _session.CompanyUserId);
-                setCell(denies, row, "reg_person_name", user == null ? _session.LoginId : getValue(user, "company_user_name"));
-                setCell(denies, row, REG_DATETIME, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
+                setValue(denies, row, "reg_person_name", user == null ? _session.LoginId : getValue(user, "company_user_name"));
+                setValue(denies, row, REG_DATETIME, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
             }
             this.m_store.Save();
         }
@@ -521,12 +521,6 @@ namespace ServerStandIn
             return this.rowsOf(_entity).FirstOrDefault(r => toLong(getValue(r, _column)) == _id);
         }
 
-        private string companyName(long _company_id)
-        {
-            Dictionary<string, object> company = this.rowById("Company", "company_id", _company_id);
-            return company == null ? "" : Convert.ToString(getValue(company, "company_name"), CultureInfo.InvariantCulture);
-        }
-
         /// <summary>
         /// Whether the company is _root_id or below it (one of its company_level_N_id is _root_id).
         /// </summary>
@@ -543,12 +537,6 @@ namespace ServerStandIn
         private static long sum(List<Dictionary<string, object>> _rows, string _column)
         {
             return _rows.Sum(r => toLong(getValue(r, _column)));
-        }
-
-        private static void setCell(EntityTable _table, Dictionary<string, object> _row, string _column, object _value)
-        {
-            _table.NoteColumn(_column, _value);
-            _row[_column] = _value;
         }
 
         /// <summary>
