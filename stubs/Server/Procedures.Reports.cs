@@ -57,6 +57,9 @@ namespace ServerStandIn
                 case "ccp_CompanyEmployeeList":
                     table = this.listEmployees(_params, _session);
                     break;
+                case "ccp_Order_List_Today_Find":
+                    table = this.listTodayOrders(_params);
+                    break;
                 case "ccp_DriverWorkReport_List":
                     table = this.workReport(_params, _session, "driver_id", false);
                     break;
@@ -469,6 +472,21 @@ namespace ServerStandIn
                 rows.Add(row);
             }
             return answer(_group_column, rows, _group_column);
+        }
+
+        /// <summary>
+        /// ccp_Order_List_Today_Find(2): the generic list of the orders, of today's only (their
+        /// business day, else their registration day), as past days are kept apart.
+        /// </summary>
+        private DataTable listTodayOrders(List<KeyValuePair<string, object>> _params)
+        {
+            HashSet<long> today = new HashSet<long>(this.rowsOf(ORDER_ENTITY).Where(o => orderDay(o, false) == DateTime.Today).Select(o => toLong(getValue(o, "order_id"))));
+            DataTable orders = this.list(ORDER_ENTITY, _params);
+            foreach (DataRow dr in orders.Select().Where(r => !today.Contains(toLong(r["order_id"]))))
+            {
+                orders.Rows.Remove(dr);
+            }
+            return orders;
         }
 
         /// <summary>
