@@ -1,8 +1,13 @@
+using System;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using BelleNor.CompanyUserPc;
 using BelleNor.CompanyUserPc.FormDialog;
 using BelleNor.CompanyUserPc.FormPopup;
+using BelleNor.CompanyUserPc.FormView;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 
 namespace CompanyUserPc.Tests
@@ -36,6 +41,37 @@ namespace CompanyUserPc.Tests
             Assert.Equal(new[] { "kim 김철수 9001011234567 1 1", "lee 이영희 9202022345678 1 1" }, saved);
         }
 
+        [Fact]
+        public void DriverListShowsTheDriversAndADriverOpenedEditedAndSavedReopensWithTheEdit()
+        {
+            Job.Run(() =>
+            {
+                FormMain main = Job.Login();
+                Job.Ribbon(main, "기사관리");
+                FormViewDriverList view = Job.Find<FormViewDriverList>();
+                Assert.Equal("전체", Job.Field<ComboBoxEdit>(view, "ctr_cbx_nation_code").Text);
+                Assert.Equal("전체", Job.Field<ComboBoxEdit>(view, "ctr_cbx_driver_name_verified").Text);
+                Job.Field<SimpleButton>(view, "ctr_btn_search").PerformClick();
+                GridView grid = Job.Field<GridView>(view, "gridView");
+                string[] shown = rows(grid, "driver_id", "driver_name", "memo");
+                Assert.Contains("1 이기사 ", shown);
+                Assert.Contains("2 박기사 ", shown);
+                Assert.DoesNotContain(shown, r => r.Contains("최기사")); // 휴직: not 재직, the default 근무상태
+
+                int row = Array.IndexOf(shown, "2 박기사 ");
+                FormDlgDriver dialog = openRow(grid, row, () => Job.Find<FormDlgDriver>());
+                Job.Field<MemoEdit>(dialog, "ctr_tbx_memo").Text = "night shift";
+                Job.Field<SimpleButton>(dialog, "ctr_btn_save").PerformClick();
+                Assert.True(Job.WaitFor(() => dialog.IsDisposed), "the driver dialog stays open");
+                Assert.Equal("2 박기사 night shift", rows(grid, "driver_id", "driver_name", "memo")[row]);
+
+                dialog = openRow(grid, row, () => Job.Find<FormDlgDriver>());
+                Assert.Equal("박기사", Job.Field<TextEdit>(dialog, "ctr_tbx_driver_name").Text);
+                Assert.Equal("night shift", Job.Field<MemoEdit>(dialog, "ctr_tbx_memo").Text);
+                Assert.Equal(new[] { "저장 하였습니다." }, Job.Messages);
+            });
+        }
+
         // 기사등록: nickname, device and contact number, the real name through 실명인증, the
         // insurance choices; then 저장.
         private static void addDriver(FormMain _main, string _nick, string _name, string _social_num, string _device_num)
@@ -56,6 +92,24 @@ namespace CompanyUserPc.Tests
             pick(Job.Field<ComboBoxEdit>(dialog, "ctr_cbx_accident_insurance_type_cd"), 0);
             Job.Field<SimpleButton>(dialog, "ctr_btn_save").PerformClick();
             Assert.True(Job.WaitFor(() => dialog.IsDisposed), "the driver dialog stays open");
+        }
+
+        // The grid's rows as shown: the cells' display texts of these columns.
+        private static string[] rows(GridView _grid, params string[] _fields)
+        {
+            return Enumerable.Range(0, _grid.RowCount).Select(i => string.Join(" ", _fields.Select(f => _grid.GetRowCellDisplayText(i, f)))).ToArray();
+        }
+
+        // Double-clicks a row (as the user opens it) and returns the window that opened.
+        private static T openRow<T>(GridView _grid, int _row, Func<T> _opened) where T : Form
+        {
+            DataGridView cells = _grid.GridControl.Controls.OfType<DataGridView>().Single();
+            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0);
+            typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(cells, new object[] { new DataGridViewCellMouseEventArgs(1, _row, 5, 5, click) });
+            T opened = _opened();
+            Assert.True(opened != null, "no window opened");
+            return opened;
         }
 
         // A choice in a drop-down list, as the user picks it.
