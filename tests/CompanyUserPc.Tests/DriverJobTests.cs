@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -7,6 +8,10 @@ using BelleNor.CompanyUserPc.FormDialog;
 using BelleNor.CompanyUserPc.FormPopup;
 using BelleNor.CompanyUserPc.FormView;
 using DevExpress.XtraEditors;
+using DevExpress.Utils;
+using DevExpress.Utils.Drawing;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 
@@ -72,6 +77,43 @@ namespace CompanyUserPc.Tests
             });
         }
 
+        [Fact]
+        public void OrderFeeGroupIsSavedWithTwoItemsAndListed()
+        {
+            Job.Run(() =>
+            {
+                FormMain main = Job.Login();
+                Job.Ribbon(main, "수수료 설정");
+                FormDlgDriverOrderFeeGroup dialog = Job.Find<FormDlgDriverOrderFeeGroup>();
+                Job.Field<TextEdit>(dialog, "ctr_tbx_group_name").Text = "야간 그룹";
+                Job.Field<SimpleButton>(dialog, "ctr_btn_group_insert").PerformClick();
+                GridView groups = Job.Field<GridView>(dialog, "gridView_group");
+                int row = Array.IndexOf(rows(groups, "group_name"), "야간 그룹");
+                Assert.True(row >= 0, "the group is not listed");
+                selectRow(groups, row);
+                addFeeItem(dialog, "0", "10,000", "300", "원");
+                addFeeItem(dialog, "10,000", "50,000", "2.5", "%");
+                Job.Field<SimpleButton>(dialog, "ctr_btn_close").PerformClick();
+
+                Job.Ribbon(main, "수수료 설정");
+                dialog = Job.Find<FormDlgDriverOrderFeeGroup>();
+                groups = Job.Field<GridView>(dialog, "gridView_group");
+                selectRow(groups, Array.IndexOf(rows(groups, "group_name"), "야간 그룹"));
+                Assert.Equal(new[] { "0 10,000 300 원 원", "10,000 50,000 2.5 % %" },
+                    rows(Job.Field<GridView>(dialog, "gridView_fee_setting"), "driver_benefit_from", "driver_benefit_to", "order_fee_amount", "order_fee_measure"));
+                Assert.Empty(Job.Messages);
+            });
+        }
+
+        private static void addFeeItem(FormDlgDriverOrderFeeGroup _dialog, string _from, string _to, string _fee, string _measure)
+        {
+            pick(Job.Field<ComboBoxEdit>(_dialog, "ctr_cbx_order_fee_measure"), _measure);
+            Job.Field<TextEdit>(_dialog, "ctr_tbx_driver_benefit_from").Text = _from;
+            Job.Field<TextEdit>(_dialog, "ctr_tbx_driver_benefit_to").Text = _to;
+            Job.Field<TextEdit>(_dialog, "ctr_tbx_driver_order_fee_amount").Text = _fee;
+            Job.Field<SimpleButton>(_dialog, "ctr_btn_group_setting_insert").PerformClick();
+        }
+
         // 기사등록: nickname, device and contact number, the real name through 실명인증, the
         // insurance choices; then 저장.
         private static void addDriver(FormMain _main, string _nick, string _name, string _social_num, string _device_num)
@@ -94,10 +136,28 @@ namespace CompanyUserPc.Tests
             Assert.True(Job.WaitFor(() => dialog.IsDisposed), "the driver dialog stays open");
         }
 
-        // The grid's rows as shown: the cells' display texts of these columns.
+        // The grid's rows as shown: the texts of these columns' cells.
         private static string[] rows(GridView _grid, params string[] _fields)
         {
-            return Enumerable.Range(0, _grid.RowCount).Select(i => string.Join(" ", _fields.Select(f => _grid.GetRowCellDisplayText(i, f)))).ToArray();
+            return Enumerable.Range(0, _grid.RowCount).Select(i => string.Join(" ", _fields.Select(f => shown(_grid, i, f)))).ToArray();
+        }
+
+        // A cell's display text, as the view's own drawing of the cell (CustomDrawCell) sets it.
+        private static string shown(GridView _grid, int _row, string _field)
+        {
+            GridColumn column = _grid.Columns[_field];
+            string text = _grid.GetRowCellDisplayText(_row, column);
+            if (typeof(GridView).GetField("CustomDrawCell", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_grid) is RowCellCustomDrawEventHandler draw)
+            {
+                using (Bitmap cell = new Bitmap(200, 20))
+                using (Graphics graphics = Graphics.FromImage(cell))
+                {
+                    RowCellCustomDrawEventArgs e = new RowCellCustomDrawEventArgs(new GraphicsCache(graphics), new Rectangle(0, 0, 200, 20), new AppearanceObject(), _row, column, _grid.GetRowCellValue(_row, column), text);
+                    draw(_grid, e);
+                    text = e.DisplayText;
+                }
+            }
+            return text;
         }
 
         // Double-clicks a row (as the user opens it) and returns the window that opened.
@@ -112,10 +172,22 @@ namespace CompanyUserPc.Tests
             return opened;
         }
 
+        // Clicks a row (the grid's current cell moves there).
+        private static void selectRow(GridView _grid, int _row)
+        {
+            DataGridView cells = _grid.GridControl.Controls.OfType<DataGridView>().Single();
+            cells.CurrentCell = cells.Rows[_row].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+        }
+
         // A choice in a drop-down list, as the user picks it.
         private static void pick(ComboBoxEdit _combo, int _index)
         {
             _combo.SelectedIndex = _index;
+        }
+
+        private static void pick(ComboBoxEdit _combo, string _text)
+        {
+            pick(_combo, _combo.Properties.Items.Cast<object>().Select(i => i.ToString()).ToList().IndexOf(_text));
         }
     }
 }
