@@ -388,6 +388,11 @@ namespace BelleNor.CompanyUserPc.FormDialog
             // The text is the n0-masked form with thousands separators, e.g. "12,000" for 12000.
             objDriverDeductGroupSetting.deduct_amount = KnUtil.formatInt32FromMoneyFormat(ctr_tbx_deduct_amount.Text);
             objDriverDeductGroupSetting.target_company_id = ((null != ctr_cbx_target_company_select.UCSelectedObject) ? ctr_cbx_target_company_select.UCSelectedObject.company_id : 0);
+            if (0 == objDriverDeductGroupSetting.deduct_amount)
+            {
+                KnDevexpressFunc.showMessage("금액을 입력 해 주세요.", MessageBoxIcon.Warning);
+                return;
+            }
             // Target id 0 means no agency is chosen, and the entry is not saved.
             if (0 == objDriverDeductGroupSetting.target_company_id)
             {

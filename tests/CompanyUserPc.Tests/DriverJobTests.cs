@@ -7,6 +7,7 @@ using BelleNor.CompanyUserPc;
 using BelleNor.CompanyUserPc.FormDialog;
 using BelleNor.CompanyUserPc.FormPopup;
 using BelleNor.CompanyUserPc.FormView;
+using BelleNor.CompanyUserPc.UserControl;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
@@ -114,6 +115,33 @@ namespace CompanyUserPc.Tests
             Job.Field<SimpleButton>(_dialog, "ctr_btn_group_setting_insert").PerformClick();
         }
 
+        [Fact]
+        public void DriverDeductGroupSavesADeductionAndListsItAndAsksForTheAmount()
+        {
+            Job.Run(() =>
+            {
+                FormMain main = Job.Login();
+                Job.Ribbon(main, "기사 그룹차감");
+                FormDlgDriverDeductGroupSetup dialog = Job.Find<FormDlgDriverDeductGroupSetup>();
+                Job.Field<TextEdit>(dialog, "ctr_tbx_group_name").Text = "보험료 그룹";
+                Job.Field<SimpleButton>(dialog, "ctr_btn_group_insert").PerformClick();
+                GridView groups = Job.Field<GridView>(dialog, "gridView_group");
+                selectRow(groups, Array.IndexOf(rows(groups, "group_name"), "보험료 그룹"));
+
+                pick(Job.Field<ComboBoxEdit>(dialog, "ctr_cbx_deduct_day"), "10일");
+                pickCompany(Job.Field<UCGridComboCompany>(dialog, "ctr_cbx_target_company_select"), "본사 배송센터");
+                Job.Field<TextEdit>(dialog, "ctr_tbx_memo").Text = "보험료";
+                Job.Field<TextEdit>(dialog, "ctr_tbx_deduct_amount").Text = "";
+                Job.Field<SimpleButton>(dialog, "ctr_btn_group_setting_insert").PerformClick();
+                Assert.Equal(new[] { "금액을 입력 해 주세요." }, Job.Messages);
+
+                Job.Field<TextEdit>(dialog, "ctr_tbx_deduct_amount").Text = "3,000";
+                Job.Field<SimpleButton>(dialog, "ctr_btn_group_setting_insert").PerformClick();
+                Assert.Equal(new[] { "10일 차감 3,000 본사 배송센터 보험료" },
+                    rows(Job.Field<GridView>(dialog, "gridView_deduct_setting"), "deduct_day", "deduct_type", "deduct_amount", "target_company_name", "memo"));
+            });
+        }
+
         // 기사등록: nickname, device and contact number, the real name through 실명인증, the
         // insurance choices; then 저장.
         private static void addDriver(FormMain _main, string _nick, string _name, string _social_num, string _device_num)
@@ -177,6 +205,19 @@ namespace CompanyUserPc.Tests
         {
             DataGridView cells = _grid.GridControl.Controls.OfType<DataGridView>().Single();
             cells.CurrentCell = cells.Rows[_row].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+        }
+
+        // A company picked in the drop-down grid of a company box (a click on its row closes it).
+        private static void pickCompany(UCGridComboCompany _box, string _company_name)
+        {
+            GridLookUpEdit lookup = Job.Field<GridLookUpEdit>(_box, "ctr_lookup");
+            GridView popup = Job.Field<GridView>(_box, "gridView");
+            lookup.ShowPopup();
+            int row = Array.IndexOf(rows(popup, "company_name"), _company_name);
+            popup.SelectRow(row);
+            popup.FocusedRowHandle = row;
+            lookup.ClosePopup();
+            Assert.Equal(_company_name, _box.UCSelectedObject?.company_name);
         }
 
         // A choice in a drop-down list, as the user picks it.
