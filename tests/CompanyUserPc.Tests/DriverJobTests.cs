@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using BelleNor.CompanyUserPc;
 using BelleNor.CompanyUserPc.FormDialog;
 using BelleNor.CompanyUserPc.FormPopup;
+using BelleNor.CompanyUserPc.FormSub;
 using BelleNor.CompanyUserPc.FormView;
 using BelleNor.CompanyUserPc.UserControl;
 using DevExpress.XtraEditors;
@@ -139,6 +140,35 @@ namespace CompanyUserPc.Tests
                 Job.Field<SimpleButton>(dialog, "ctr_btn_group_setting_insert").PerformClick();
                 Assert.Equal(new[] { "10일 차감 3,000 본사 배송센터 보험료" },
                     rows(Job.Field<GridView>(dialog, "gridView_deduct_setting"), "deduct_day", "deduct_type", "deduct_amount", "target_company_name", "memo"));
+            });
+        }
+
+        [Fact]
+        public void DriverDeductPrivateSavesADeductionAndListsItAndAsksForTheAmount()
+        {
+            Job.Run(() =>
+            {
+                FormMain main = Job.Login();
+                Job.Ribbon(main, "기사\r\n개별차감");
+                FormViewDriverCashDeductPrivateSetting view = Job.Find<FormViewDriverCashDeductPrivateSetting>();
+                Job.Field<SimpleButton>(view, "ctr_btn_search").PerformClick();
+                GridView drivers = Job.Field<GridView>(view, "gridView");
+                selectRow(drivers, Array.IndexOf(rows(drivers, "driver_name"), "이기사"));
+                FormSubDriverCashDeductPrivateSetting setting = Job.Field<FormSubDriverCashDeductPrivateSetting>(view, "m_sub_dlg_setting");
+                Assert.Equal("[ 본사 배송센터 ] 이기사 ( 1 )", Job.Field<LabelControl>(setting, "ctr_lbl_driver_info").Text);
+
+                pick(Job.Field<ComboBoxEdit>(setting, "ctr_cbx_deduct_type"), "적립");
+                pickCompany(Job.Field<UCGridComboCompany>(setting, "ctr_cbx_target_company_select"), "본사 배송센터");
+                Job.Field<TextEdit>(setting, "ctr_tbx_memo").Text = "장려금";
+                Job.Field<SimpleButton>(setting, "ctr_btn_setting_insert").PerformClick();
+                Assert.Equal(new[] { "금액을 입력 해 주세요." }, Job.Messages);
+
+                Job.Field<TextEdit>(setting, "ctr_tbx_deduct_amount").Text = "5,000";
+                Job.Answer(DialogResult.Yes);
+                Job.Field<SimpleButton>(setting, "ctr_btn_setting_insert").PerformClick();
+                Assert.Equal("내용 추가 하시겠습니까?", Job.Messages.Last());
+                Assert.Equal(new[] { "매일 적립 5,000 본사 배송센터 장려금" },
+                    rows(Job.Field<GridView>(setting, "gridView"), "deduct_day", "deduct_type", "deduct_amount", "target_company_name", "memo"));
             });
         }
 
