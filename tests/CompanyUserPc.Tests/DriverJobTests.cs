@@ -30,6 +30,7 @@ namespace CompanyUserPc.Tests
         {
             Job.Run(() =>
             {
+                resumeAwaitsOnThisThread();
                 FormMain main = Job.Login();
                 addDriver(main, "kim", "김철수", "900101-1234567", "010-5555-0001");
                 addDriver(main, "lee", "이영희", "920202-2345678", "010-5555-0002");
@@ -248,6 +249,17 @@ namespace CompanyUserPc.Tests
             popup.FocusedRowHandle = row;
             lookup.ClosePopup();
             Assert.Equal(_company_name, _box.UCSelectedObject?.company_name);
+        }
+
+        // Mono's WindowsFormsSynchronizationContext resumes every await through one static control,
+        // made on the thread that first needed one; in a full run that may be another test's thread,
+        // which runs no message loop. The real-name check awaits its answer: it resumes on the job's
+        // UI thread with a control made here.
+        private static void resumeAwaitsOnThisThread()
+        {
+            Control resume = new Control();
+            Assert.NotEqual(IntPtr.Zero, resume.Handle);
+            typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, resume);
         }
 
         // A choice in a drop-down list, as the user picks it.
