@@ -10,11 +10,13 @@ using BelleNor.CompanyUserPc.FormSub;
 using BelleNor.CompanyUserPc.FormView;
 using BelleNor.CompanyUserPc.UserControl;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTreeList;
 using Xunit;
 
 namespace CompanyUserPc.Tests
@@ -173,6 +175,38 @@ namespace CompanyUserPc.Tests
             });
         }
 
+        [Fact]
+        public void BatchDenySavesARestrictionThatTheRestrictionListShows()
+        {
+            Job.Run(() =>
+            {
+                FormMain main = Job.Login();
+                Job.Ribbon(main, "배차제한\r\n일괄등록");
+                FormPopupDriverBatchDeny batch = Job.Find<FormPopupDriverBatchDeny>();
+                Job.WhenShown<FormPopupDriverSelect>(popup =>
+                {
+                    GridView drivers = Job.Field<GridView>(popup, "gridView");
+                    selectRow(drivers, Array.IndexOf(rows(drivers, "driver_name"), "박기사"));
+                    Job.Field<SimpleButton>(popup, "ctr_btn_select").PerformClick();
+                });
+                clickButton(Job.Field<ButtonEdit>(batch, "CtrlTbx_DriverSelecter"));
+                Assert.Equal("박기사", Job.Field<TextEdit>(batch, "CtrTbx_SelectedDriverName").Text);
+                Job.WhenShown<FormPopupCompanySelect>(popup => pickCompany(popup, "본사 배송센터"));
+                clickButton(Job.Field<ButtonEdit>(batch, "CtrlTbx_ShopCompanySelecter"));
+                GridView shops = Job.Field<GridView>(batch, "gridView");
+                int row = Array.IndexOf(rows(shops, "shop_name"), "남산분식");
+                Assert.True(row >= 0, "the shop is not listed");
+                shops.SetRowCellValue(row, "is_denying", true);
+                Job.Field<SimpleButton>(batch, "CtrlBtn_Save").PerformClick();
+                Assert.Equal(new[] { "1개 항목에 대해 저장하시겠습니까?", "저장되었습니다." }, Job.Messages);
+
+                Job.Ribbon(main, "배차제한");
+                FormDlgDriverShopDeny list = Job.Find<FormDlgDriverShopDeny>();
+                Job.Field<SimpleButton>(list, "ctr_btn_search").PerformClick();
+                Assert.Equal(new[] { "박기사 남산분식 관리자(관리자) 일괄등록" }, rows(Job.Field<GridView>(list, "gridView"), "driver_name", "shop_name", "deny_memo"));
+            });
+        }
+
         // 기사등록: nickname, device and contact number, the real name through 실명인증, the
         // insurance choices; then 저장.
         private static void addDriver(FormMain _main, string _nick, string _name, string _social_num, string _device_num)
@@ -231,6 +265,12 @@ namespace CompanyUserPc.Tests
             return opened;
         }
 
+        // Clicks the search button (…) beside the text of a box.
+        private static void clickButton(ButtonEdit _box)
+        {
+            _box.PerformClick(_box.Properties.Buttons.Cast<EditorButton>().First(b => b.Kind == ButtonPredefines.Ellipsis));
+        }
+
         // Clicks a row (the grid's current cell moves there).
         private static void selectRow(GridView _grid, int _row)
         {
@@ -260,6 +300,14 @@ namespace CompanyUserPc.Tests
             Control resume = new Control();
             Assert.NotEqual(IntPtr.Zero, resume.Handle);
             typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, resume);
+        }
+
+        // A company picked in the company tree of the company search (선택).
+        private static void pickCompany(FormPopupCompanySelect _popup, string _company_name)
+        {
+            TreeList tree = Job.Field<TreeList>(_popup, "treelist_company");
+            tree.FocusedNode = tree.NodesIterator.All.First(n => (string)tree.GetDataRow(n.Id)["company_name"] == _company_name);
+            Job.Field<SimpleButton>(_popup, "ctr_btn_select").PerformClick();
         }
 
         // A choice in a drop-down list, as the user picks it.
