@@ -10,7 +10,6 @@ using BelleNor.CompanyUserPc.FormSub;
 using BelleNor.CompanyUserPc.FormView;
 using BelleNor.CompanyUserPc.UserControl;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
 using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraGrid.Columns;
@@ -183,13 +182,7 @@ namespace CompanyUserPc.Tests
                 FormMain main = Job.Login();
                 Job.Ribbon(main, "배차제한\r\n일괄등록");
                 FormPopupDriverBatchDeny batch = Job.Find<FormPopupDriverBatchDeny>();
-                Job.WhenShown<FormPopupDriverSelect>(popup =>
-                {
-                    GridView drivers = Job.Field<GridView>(popup, "gridView");
-                    selectRow(drivers, Array.IndexOf(rows(drivers, "driver_name"), "박기사"));
-                    Job.Field<SimpleButton>(popup, "ctr_btn_select").PerformClick();
-                });
-                clickButton(Job.Field<ButtonEdit>(batch, "CtrlTbx_DriverSelecter"));
+                pickDriver(Job.Field<ButtonEdit>(batch, "CtrlTbx_DriverSelecter"), "박기사");
                 Assert.Equal("박기사", Job.Field<TextEdit>(batch, "CtrTbx_SelectedDriverName").Text);
                 Job.WhenShown<FormPopupCompanySelect>(popup => pickCompany(popup, "본사 배송센터"));
                 clickButton(Job.Field<ButtonEdit>(batch, "CtrlTbx_ShopCompanySelecter"));
@@ -205,6 +198,70 @@ namespace CompanyUserPc.Tests
                 Job.Field<SimpleButton>(list, "ctr_btn_search").PerformClick();
                 Assert.Equal(new[] { "박기사 남산분식 관리자(관리자) 일괄등록" }, rows(Job.Field<GridView>(list, "gridView"), "driver_name", "shop_name", "deny_memo"));
             });
+        }
+
+        [Fact]
+        public void CashMovesToADriverAreListedInTheDriverCashHistory()
+        {
+            // Its own stand-in: the balances and the history are this test's alone.
+            using (StandIn own = StandIn.Start())
+            {
+                Job.Run(() =>
+                {
+                    resumeAwaitsOnThisThread();
+                    FormMain main = Job.Login();
+                    Job.WhenShown<FormDlgDriverCharge>(dialog =>
+                    {
+                        pickDriver(Job.Field<ButtonEdit>(dialog, "ctr_tbx_driver_select"), "이기사");
+                        moveCash(dialog, "10,000", "월 지원금");
+                    });
+                    Job.Ribbon(main, "적립금이동\r\n(대리점↔기사)");
+                    Job.WhenShown<FormDlgDriverCashMove>(dialog =>
+                    {
+                        Job.WhenShown<FormPopupShopSelect>(popup =>
+                        {
+                            GridView shops = Job.Field<GridView>(popup, "gridView");
+                            selectRow(shops, Array.IndexOf(rows(shops, "shop_name"), "한강치킨"));
+                            Job.Field<SimpleButton>(popup, "ctr_btn_select").PerformClick();
+                        });
+                        clickButton(Job.Field<ButtonEdit>(dialog, "ctr_tbx_shop_select"));
+                        pickDriver(Job.Field<ButtonEdit>(dialog, "ctr_tbx_driver_select"), "이기사");
+                        moveCash(dialog, "3000", "배달비 정산");
+                    });
+                    Job.Ribbon(main, "적립금이동\r\n(가맹점↔기사)");
+                    Assert.Equal(new[] { "[ 본사 배송센터 ](에)서 [ 이기사 ](으)로 적립금을 이동 하시겠습니까?", "", "[ 한강치킨 ](에)서 [ 이기사 ](으)로 적립금을 이동 하시겠습니까?", "" }, Job.Messages);
+
+                    Job.Ribbon(main, "기사\r\n적립금 내역");
+                    FormViewDriverCashPointList view = Job.Find<FormViewDriverCashPointList>();
+                    Job.Field<SimpleButton>(view, "ctr_btn_search").PerformClick();
+                    GridView history = Job.Field<GridView>(view, "gridView");
+                    Assert.True(Job.WaitFor(() => history.RowCount == 2), "the moves are not listed");
+                    Assert.Equal(new[] { "이기사 10,000 10,000 월 지원금 대리점 본사 배송센터", "이기사 3,000 13,000 배달비 정산 가맹점 한강치킨" },
+                        rows(history, "driver_name", "deposit", "new_amount", "memo", "counterparty_type", "counterparty_name"));
+                }, own);
+            }
+        }
+
+        // The driver picked in the driver search of a box.
+        private static void pickDriver(ButtonEdit _box, string _driver_name)
+        {
+            Job.WhenShown<FormPopupDriverSelect>(popup =>
+            {
+                GridView drivers = Job.Field<GridView>(popup, "gridView");
+                selectRow(drivers, Array.IndexOf(rows(drivers, "driver_name"), _driver_name));
+                Job.Field<SimpleButton>(popup, "ctr_btn_select").PerformClick();
+            });
+            clickButton(_box);
+        }
+
+        // A cash move dialog's amount and memo, saved (the question answered Yes) and closed.
+        private static void moveCash(Form _dialog, string _amount, string _memo)
+        {
+            Job.Field<TextEdit>(_dialog, "ctr_tbx_deposit_amount").Text = _amount;
+            Job.Field<TextEdit>(_dialog, "ctr_tbx_memo").Text = _memo;
+            Job.Answer(DialogResult.Yes);
+            Job.Field<SimpleButton>(_dialog, "ctr_btn_save").PerformClick();
+            Job.Field<SimpleButton>(_dialog, "ctr_btn_close").PerformClick();
         }
 
         // 기사등록: nickname, device and contact number, the real name through 실명인증, the
@@ -265,10 +322,10 @@ namespace CompanyUserPc.Tests
             return opened;
         }
 
-        // Clicks the search button (…) beside the text of a box.
+        // Clicks the (first) button beside the text of a box: its search.
         private static void clickButton(ButtonEdit _box)
         {
-            _box.PerformClick(_box.Properties.Buttons.Cast<EditorButton>().First(b => b.Kind == ButtonPredefines.Ellipsis));
+            _box.PerformClick(_box.Properties.Buttons.First());
         }
 
         // Clicks a row (the grid's current cell moves there).
