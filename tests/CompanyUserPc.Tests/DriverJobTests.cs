@@ -242,6 +242,23 @@ namespace CompanyUserPc.Tests
             }
         }
 
+        [Fact]
+        public void VirtualAccountDepositsAreListed()
+        {
+            Job.Run(() =>
+            {
+                FormMain main = Job.Login();
+                Job.Ribbon(main, "가상계좌\r\n입금내역");
+                FormViewVirtualAccountList view = Job.Find<FormViewVirtualAccountList>();
+                Job.Field<DateEdit>(view, "ctr_dte_from").DateTime = new DateTime(2026, 12, 1);
+                Job.Field<DateEdit>(view, "ctr_dte_to").DateTime = new DateTime(2026, 12, 31);
+                Job.Field<SimpleButton>(view, "ctr_btn_search").PerformClick();
+                Assert.Equal(new[] { "T202612010001 국민은행 12345678901234 300,000 신한은행 김관리", "T202612030002 국민은행 12345678901234 150,000 우리은행 김관리" },
+                    rows(Job.Field<GridView>(view, "gridView"), "tlf_sno", "bank_nm", "account_no", "amount", "depo_bknm", "deposit_nm"));
+                Assert.Empty(Job.Messages);
+            });
+        }
+
         // The driver picked in the driver search of a box.
         private static void pickDriver(ButtonEdit _box, string _driver_name)
         {
