@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
-using System.Configuration;
+using System.Collections.Specialized;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -248,6 +248,14 @@ namespace CompanyUserPc.Tests
             item.PerformClick();
         }
 
+        /// <summary>Picks the item shown with this text in a combo box, as a user does.</summary>
+        public static void Pick(DevExpress.XtraEditors.ComboBoxEdit _combo, string _text)
+        {
+            int index = _combo.Properties.Items.Select(i => i.ToString()).ToList().IndexOf(_text);
+            Assert.True(index >= 0, "no item " + _text);
+            _combo.SelectedIndex = index;
+        }
+
         /// <summary>The next message boxes are answered with these (one each); without, OK / No.</summary>
         public static void Answer(params DialogResult[] _answers)
         {
@@ -303,7 +311,7 @@ namespace CompanyUserPc.Tests
         }
 
         /// <summary>A designer field of a window or control (editors, buttons, grids, bar items).</summary>
-        public static T Field<T>(object _owner, string _name) where T : class
+        public static T Field<T>(object _owner, string _name)
         {
             for (Type type = _owner.GetType(); type != null; type = type.BaseType)
             {
@@ -315,27 +323,19 @@ namespace CompanyUserPc.Tests
 
         private static void pointSettingsAt(StandIn _stand_in)
         {
-            // The appSettings as ConfigurationManager serves them (Mono's configuration system
-            // keeps the loaded file; AppCore copies them when it is made). apiSslUrl comes from the
+            // The settings as the program's AppCore holds them, copied from the test assembly's
+            // App.config when it is made (Mono's ConfigurationManager serves a copy per read, and
+            // System.Web, once used, swaps its configuration system). apiSslUrl comes from the
             // tenant answer (b_rest), so the other tests' apiSslUrl stays as their App.config has it.
-            object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-            Configuration config = (Configuration)system.GetType().GetProperty("Configuration", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(system);
-            KeyValueConfigurationCollection settings = config.AppSettings.Settings;
-            foreach (KeyValuePair<string, string> setting in new Dictionary<string, string>
-            {
-                ["apiTenantUrl"] = _stand_in.Url,
-                ["apiTenantUrlSub"] = _stand_in.Url,
-                ["appProduct"] = "dev",
-                ["ntpServer"] = "127.0.0.1",
-                ["personalVerificationUrl"] = _stand_in.Url + "/personal-verification/",
-                ["apiWebMapSearchUrl"] = _stand_in.Url + "/map/WebGeoAPIV2_1.aspx",
-                ["apiDriverLicenseUrl"] = _stand_in.Url + "/driverlicense/api/validate",
-                ["apiFoodTechUrl"] = _stand_in.Url + "/v1foodtech/send",
-            })
-            {
-                settings.Remove(setting.Key);
-                settings.Add(setting.Key, setting.Value);
-            }
+            NameValueCollection settings = Field<NameValueCollection>(AppCore.Instance, "_appSettings");
+            settings["apiTenantUrl"] = _stand_in.Url;
+            settings["apiTenantUrlSub"] = _stand_in.Url;
+            settings["appProduct"] = "dev";
+            settings["ntpServer"] = "127.0.0.1";
+            settings["personalVerificationUrl"] = _stand_in.Url + "/personal-verification/";
+            settings["apiWebMapSearchUrl"] = _stand_in.Url + "/map/WebGeoAPIV2_1.aspx";
+            settings["apiDriverLicenseUrl"] = _stand_in.Url + "/driverlicense/api/validate";
+            settings["apiFoodTechUrl"] = _stand_in.Url + "/v1foodtech/send";
             Messages.Clear();
             s_answers.Clear();
             s_dialog_timers.ForEach(t => t.Dispose());
