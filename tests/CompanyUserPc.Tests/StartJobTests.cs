@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using BelleNor.CompanyUserPc;
 using BelleNor.CompanyUserPc.FormDialog;
 using Xunit;
@@ -45,6 +46,23 @@ namespace CompanyUserPc.Tests
                     Assert.Null(Job.Find<FormDlgLogin>());
                 }, newer);
             }
+        }
+
+        [Fact]
+        public void ExitAsksAndYesEndsTheMainWindow()
+        {
+            Job.Run(() =>
+            {
+                FormMain main = Job.Login();
+                Job.Ribbon(main, "프로그램 종료");
+                Assert.Equal(new[] { "프로그램을 종료 하시겠습니까?" }, Job.Messages);
+                Assert.True(main.Visible);
+
+                Job.Answer(DialogResult.Yes);
+                Job.Ribbon(main, "프로그램 종료");
+                Assert.Equal(2, Job.Messages.Count);
+                Assert.True(main.IsDisposed || !main.Visible);
+            });
         }
     }
 }
