@@ -118,7 +118,7 @@ namespace CompanyUserPc.Tests
         }
 
         // HTTP on the port, the sync socket on the port + 1: both free.
-        private static int freePortPair()
+        internal static int freePortPair()
         {
             while (true)
             {
@@ -166,6 +166,12 @@ namespace CompanyUserPc.Tests
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
                 timer.Tick += (s, e) => answerMessageBoxes();
                 timer.Start();
+                // Mono's WindowsFormsSynchronizationContext posts (the program's awaits) through
+                // one control, made on the first thread that made a control: in a run with the
+                // other tests maybe not this one. It is made here instead.
+                Control marshal = new Control();
+                marshal.CreateControl();
+                typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, marshal);
                 foreach (Action work in s_work.GetConsumingEnumerable())
                     work();
             }) { IsBackground = true, Name = "job UI" };
@@ -245,6 +251,20 @@ namespace CompanyUserPc.Tests
             RibbonControl ribbon = Field<RibbonControl>(_main, "ribbon");
             BarItem item = ribbon.Items.FirstOrDefault(i => i.Caption == _caption || i.Name == _caption);
             Assert.True(item != null && (item.Visibility == BarItemVisibility.Always || item.Visibility == BarItemVisibility.OnlyInRuntime), "no ribbon item " + _caption);
+            item.PerformClick();
+        }
+
+        /// <summary>Clicks an item of a popup (shortcut) menu, by its captions from the top level down.</summary>
+        public static void Menu(PopupMenu _menu, params string[] _captions)
+        {
+            IEnumerable<BarItemLink> links = _menu.ItemLinks;
+            BarItem item = null;
+            foreach (string caption in _captions)
+            {
+                item = links?.Select(l => l.Item).FirstOrDefault(i => i.Caption == caption);
+                Assert.True(item != null, "no menu item " + caption);
+                links = (item as BarSubItem)?.ItemLinks;
+            }
             item.PerformClick();
         }
 
