@@ -31,7 +31,6 @@ namespace CompanyUserPc.Tests
         {
             Job.Run(() =>
             {
-                resumeAwaitsOnThisThread();
                 FormMain main = Job.Login();
                 addDriver(main, "kim", "김철수", "900101-1234567", "010-5555-0001");
                 addDriver(main, "lee", "이영희", "920202-2345678", "010-5555-0002");
@@ -111,7 +110,7 @@ namespace CompanyUserPc.Tests
 
         private static void addFeeItem(FormDlgDriverOrderFeeGroup _dialog, string _from, string _to, string _fee, string _measure)
         {
-            pick(Job.Field<ComboBoxEdit>(_dialog, "ctr_cbx_order_fee_measure"), _measure);
+            Job.Pick(Job.Field<ComboBoxEdit>(_dialog, "ctr_cbx_order_fee_measure"), _measure);
             Job.Field<TextEdit>(_dialog, "ctr_tbx_driver_benefit_from").Text = _from;
             Job.Field<TextEdit>(_dialog, "ctr_tbx_driver_benefit_to").Text = _to;
             Job.Field<TextEdit>(_dialog, "ctr_tbx_driver_order_fee_amount").Text = _fee;
@@ -131,7 +130,7 @@ namespace CompanyUserPc.Tests
                 GridView groups = Job.Field<GridView>(dialog, "gridView_group");
                 selectRow(groups, Array.IndexOf(rows(groups, "group_name"), "보험료 그룹"));
 
-                pick(Job.Field<ComboBoxEdit>(dialog, "ctr_cbx_deduct_day"), "10일");
+                Job.Pick(Job.Field<ComboBoxEdit>(dialog, "ctr_cbx_deduct_day"), "10일");
                 pickCompany(Job.Field<UCGridComboCompany>(dialog, "ctr_cbx_target_company_select"), "본사 배송센터");
                 Job.Field<TextEdit>(dialog, "ctr_tbx_memo").Text = "보험료";
                 Job.Field<TextEdit>(dialog, "ctr_tbx_deduct_amount").Text = "";
@@ -159,7 +158,7 @@ namespace CompanyUserPc.Tests
                 FormSubDriverCashDeductPrivateSetting setting = Job.Field<FormSubDriverCashDeductPrivateSetting>(view, "m_sub_dlg_setting");
                 Assert.Equal("[ 본사 배송센터 ] 이기사 ( 1 )", Job.Field<LabelControl>(setting, "ctr_lbl_driver_info").Text);
 
-                pick(Job.Field<ComboBoxEdit>(setting, "ctr_cbx_deduct_type"), "적립");
+                Job.Pick(Job.Field<ComboBoxEdit>(setting, "ctr_cbx_deduct_type"), "적립");
                 pickCompany(Job.Field<UCGridComboCompany>(setting, "ctr_cbx_target_company_select"), "본사 배송센터");
                 Job.Field<TextEdit>(setting, "ctr_tbx_memo").Text = "장려금";
                 Job.Field<SimpleButton>(setting, "ctr_btn_setting_insert").PerformClick();
@@ -208,8 +207,7 @@ namespace CompanyUserPc.Tests
             {
                 Job.Run(() =>
                 {
-                    resumeAwaitsOnThisThread();
-                    FormMain main = Job.Login();
+                        FormMain main = Job.Login();
                     Job.WhenShown<FormDlgDriverCharge>(dialog =>
                     {
                         pickDriver(Job.Field<ButtonEdit>(dialog, "ctr_tbx_driver_select"), "이기사");
@@ -297,8 +295,8 @@ namespace CompanyUserPc.Tests
                 Job.Field<SimpleButton>(popup, "ctr_btn_save").PerformClick();
             });
             Job.Field<SimpleButton>(dialog, "ctr_btn_driver_name_verified").PerformClick();
-            pick(Job.Field<ComboBoxEdit>(dialog, "ctr_cbx_work_type_flag"), 1);
-            pick(Job.Field<ComboBoxEdit>(dialog, "ctr_cbx_accident_insurance_type_cd"), 0);
+            Job.Pick(Job.Field<ComboBoxEdit>(dialog, "ctr_cbx_work_type_flag"), "고용보험신고대상자");
+            Job.Pick(Job.Field<ComboBoxEdit>(dialog, "ctr_cbx_accident_insurance_type_cd"), "적용대상");
             Job.Field<SimpleButton>(dialog, "ctr_btn_save").PerformClick();
             Assert.True(Job.WaitFor(() => dialog.IsDisposed), "the driver dialog stays open");
         }
@@ -365,34 +363,12 @@ namespace CompanyUserPc.Tests
             Assert.Equal(_company_name, _box.UCSelectedObject?.company_name);
         }
 
-        // Mono's WindowsFormsSynchronizationContext resumes every await through one static control,
-        // made on the thread that first needed one; in a full run that may be another test's thread,
-        // which runs no message loop. The real-name check awaits its answer: it resumes on the job's
-        // UI thread with a control made here.
-        private static void resumeAwaitsOnThisThread()
-        {
-            Control resume = new Control();
-            Assert.NotEqual(IntPtr.Zero, resume.Handle);
-            typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, resume);
-        }
-
         // A company picked in the company tree of the company search (선택).
         private static void pickCompany(FormPopupCompanySelect _popup, string _company_name)
         {
             TreeList tree = Job.Field<TreeList>(_popup, "treelist_company");
             tree.FocusedNode = tree.NodesIterator.All.First(n => (string)tree.GetDataRow(n.Id)["company_name"] == _company_name);
             Job.Field<SimpleButton>(_popup, "ctr_btn_select").PerformClick();
-        }
-
-        // A choice in a drop-down list, as the user picks it.
-        private static void pick(ComboBoxEdit _combo, int _index)
-        {
-            _combo.SelectedIndex = _index;
-        }
-
-        private static void pick(ComboBoxEdit _combo, string _text)
-        {
-            pick(_combo, _combo.Properties.Items.Cast<object>().Select(i => i.ToString()).ToList().IndexOf(_text));
         }
     }
 }
