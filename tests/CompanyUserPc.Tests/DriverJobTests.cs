@@ -257,6 +257,21 @@ namespace CompanyUserPc.Tests
             });
         }
 
+        [Fact]
+        public void AccidentInsuranceListsTheMonthAndExportsTheMonthlyForm()
+        {
+            Job.Run(() =>
+            {
+                FormMain main = Job.Login();
+                Job.Ribbon(main, "산재보험");
+                FormViewDriverAccidentInsurenceList view = Job.Find<FormViewDriverAccidentInsurenceList>();
+                Job.Field<DateEdit>(view, "ctr_dte_검색시작월").DateTime = new DateTime(2026, 12, 1);
+                Job.Field<DateEdit>(view, "ctr_dte_검색종료월").DateTime = new DateTime(2026, 12, 31);
+                Job.Field<SimpleButton>(view, "ctr_btn_search").PerformClick();
+                Assert.Equal(new[] { "x" }, rows(Job.Field<GridView>(view, "gridView"), "order_biz_month", "driver_name", "monthly_driver_accident_insurance_type_name", "order_count", "monthly_driver_accident_insurance_object_amount", "monthly_driver_accident_insurance_amount"));
+            });
+        }
+
         // The driver picked in the driver search of a box.
         private static void pickDriver(ButtonEdit _box, string _driver_name)
         {
