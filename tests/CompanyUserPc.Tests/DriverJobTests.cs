@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -16,6 +19,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTreeList;
+using ExcelDataReader;
 using Xunit;
 
 namespace CompanyUserPc.Tests
@@ -268,8 +272,66 @@ namespace CompanyUserPc.Tests
                 Job.Field<DateEdit>(view, "ctr_dte_검색시작월").DateTime = new DateTime(2026, 12, 1);
                 Job.Field<DateEdit>(view, "ctr_dte_검색종료월").DateTime = new DateTime(2026, 12, 31);
                 Job.Field<SimpleButton>(view, "ctr_btn_search").PerformClick();
-                Assert.Equal(new[] { "x" }, rows(Job.Field<GridView>(view, "gridView"), "order_biz_month", "driver_name", "monthly_driver_accident_insurance_type_name", "order_count", "monthly_driver_accident_insurance_object_amount", "monthly_driver_accident_insurance_amount"));
+                Assert.Equal(new[] { "2026-12 박기사 일반노무 2 2,450,000 17,150", "2026-12 최기사 단기노무 1 1,830,000 12,810" },
+                    rows(Job.Field<GridView>(view, "gridView"), "order_biz_month", "driver_name", "monthly_driver_accident_insurance_type_name", "order_count", "monthly_driver_accident_insurance_object_amount", "monthly_driver_accident_insurance_amount"));
+
+                string file = Path.Combine(StandIn.RunFolder, "accident-insurance-" + Guid.NewGuid().ToString("N") + ".xlsx");
+                using (whenShown("엑셀저장 선택", box =>
+                {
+                    Job.Pick(box.Controls.OfType<ComboBoxEdit>().Single(), "월보수액 통보서(일반노무)");
+                    box.AcceptButton.PerformClick();
+                }))
+                using (whenShown("엑셀 저장", dialog => saveAs(Job.Field<SaveFileDialog>(view, "saveFileDialog"), file)))
+                {
+                    Job.Answer(DialogResult.Yes);
+                    Job.WhenShown<FormDlgExportExcelConfirm>(confirm =>
+                    {
+                        Job.Field<MemoEdit>(confirm, "ctr_tbx_memo").Text = "12월 신고";
+                        Job.Field<SimpleButton>(confirm, "ctr_btn_save").PerformClick();
+                    });
+                    Job.Field<SimpleButton>(view, "ctr_btn_export_excel").PerformClick();
+                }
+                Assert.Equal("월보수액 통보서(일반노무) 양식을 저장했습니다.\n" + file, Job.Messages.Last());
+                string[] sheet = sheetRows(file);
+                Assert.Equal("월보수액 통보서(일반노무)", sheet[0]);
+                Assert.Contains(sheet, r => r.Contains(" 박기사 ") && r.Contains(" 202612 ") && r.Contains(" 2450000 "));
             });
+        }
+
+        // Drives a window that is none of the program's types (the input box, the file dialog), by
+        // its title, when it opens; disposed, it waits no more.
+        private static IDisposable whenShown(string _title, Action<Form> _drive)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Text == _title);
+                if (form == null) return;
+                timer.Stop();
+                _drive(form);
+            };
+            timer.Start();
+            return timer;
+        }
+
+        // A file name typed in the open file dialog, and 저장.
+        private static void saveAs(FileDialog _dialog, string _file)
+        {
+            Job.Field<ComboBox>(_dialog, "fileNameComboBox").Text = _file;
+            Job.Field<Button>(_dialog, "openSaveButton").PerformClick();
+        }
+
+        // The rows of a workbook's first sheet as Excel shows them: the cells of a row, joined by spaces.
+        private static string[] sheetRows(string _file)
+        {
+            using (FileStream stream = File.OpenRead(_file))
+            using (IExcelDataReader reader = ExcelReaderFactory.CreateOpenXmlReader(stream))
+            {
+                List<string> sheet = new List<string>();
+                while (reader.Read())
+                    sheet.Add(string.Join(" ", Enumerable.Range(0, reader.FieldCount).Select(i => Convert.ToString(reader.GetValue(i), CultureInfo.InvariantCulture))).Trim());
+                return sheet.ToArray();
+            }
         }
 
         // The driver picked in the driver search of a box.
