@@ -298,6 +298,29 @@ namespace CompanyUserPc.Tests
             });
         }
 
+        [Fact]
+        public void EmploymentInsuranceListsTheMonthsEmployeesPermanentAndTemporary()
+        {
+            Job.Run(() =>
+            {
+                FormMain main = Job.Login();
+                Job.Ribbon(main, "고용보험 (일반)");
+                FormViewPermanentEmployeeList permanent = Job.Find<FormViewPermanentEmployeeList>();
+                Job.Field<DateEdit>(permanent, "ctr_dte_reg_yyyymm").DateTime = new DateTime(2026, 12, 1);
+                Job.Field<SimpleButton>(permanent, "ctr_btn_search").PerformClick();
+                string[] shown = rows(Job.Field<GridView>(permanent, "gridView"), "driver_name", "driver_social_num", "driver_id", "reg_yyyymm", "driver_salary");
+                Assert.Contains("이기사 8503151234567 1 202612 3500", shown);
+                Assert.Contains("박기사 8806152345678 2 202612 8500", shown);
+                Assert.DoesNotContain(shown, r => r.StartsWith("최기사")); // 단기
+
+                Job.Ribbon(main, "고용보험 (단기)");
+                FormViewTemporaryEmployeeList temporary = Job.Find<FormViewTemporaryEmployeeList>();
+                Job.Field<DateEdit>(temporary, "ctr_dte_reg_yyyymm").DateTime = new DateTime(2026, 12, 1);
+                Job.Field<SimpleButton>(temporary, "ctr_btn_search").PerformClick();
+                Assert.Equal(new[] { "최기사 3 202612 1 3500" }, rows(Job.Field<GridView>(temporary, "gridView"), "driver_name", "driver_id", "reg_yyyymm", "driver_working_days", "driver_salary"));
+            });
+        }
+
         // Drives a window that is none of the program's types (the input box, the file dialog), by
         // its title, when it opens; disposed, it waits no more.
         private static IDisposable whenShown(string _title, Action<Form> _drive)
