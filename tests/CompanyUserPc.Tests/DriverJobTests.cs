@@ -85,6 +85,24 @@ namespace CompanyUserPc.Tests
         }
 
         [Fact]
+        public void DriverReportShowsEachDriversOrdersOfTheDates()
+        {
+            Job.Run(() =>
+            {
+                FormMain main = Job.Login();
+                Job.Ribbon(main, "기사별 통계");
+                FormViewDriverReport view = Job.Find<FormViewDriverReport>();
+                Job.Field<RadioGroup>(view, "ctr_rdo_조회기간").SelectedIndex = 2; // 직접조회
+                Job.Field<DateEdit>(view, "ctr_dte_from").DateTime = new DateTime(2026, 12, 2);
+                Job.Field<DateEdit>(view, "ctr_dte_to").DateTime = new DateTime(2026, 12, 5);
+                Job.Field<SimpleButton>(view, "ctr_btn_search").PerformClick();
+                GridView report = Job.Field<GridView>(view, "gridView");
+                // 이기사's order of 12-01 is outside the dates.
+                Assert.Equal(new[] { "2 박기사 1 5,000 500", "3 최기사 1 4,000 500" }, rows(report, "driver_id", "driver_name", "done_count", "delivery_cost", "driver_order_fee"));
+            });
+        }
+
+        [Fact]
         public void OrderFeeGroupIsSavedWithTwoItemsAndListed()
         {
             Job.Run(() =>
