@@ -249,7 +249,7 @@ namespace CompanyUserPc.Tests
                         moveCash(dialog, "3000", "배달비 정산");
                     });
                     Job.Ribbon(main, "적립금이동\r\n(가맹점↔기사)");
-                    Assert.Equal(new[] { "[ 본사 배송센터 ](에)서 [ 이기사 ](으)로 적립금을 이동 하시겠습니까?", "", "[ 한강치킨 ](에)서 [ 이기사 ](으)로 적립금을 이동 하시겠습니까?", "" }, Job.Messages);
+                    Assert.Equal(new[] { "[ 본사 배송센터 ](에)서 [ 이기사 ](으)로 적립금을 이동 하시겠습니까?", "적립금이 이동되었습니다.", "[ 한강치킨 ](에)서 [ 이기사 ](으)로 적립금을 이동 하시겠습니까?", "적립금이 이동되었습니다." }, Job.Messages);
 
                     Job.Ribbon(main, "기사\r\n적립금 내역");
                     FormViewDriverCashPointList view = Job.Find<FormViewDriverCashPointList>();
