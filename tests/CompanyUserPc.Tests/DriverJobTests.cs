@@ -355,7 +355,7 @@ namespace CompanyUserPc.Tests
             return timer;
         }
 
-        // A file name typed in the open file dialog, and 저장.
+        // A file name typed in the open save dialog, and 저장.
         private static void saveAs(FileDialog _dialog, string _file)
         {
             Job.Field<ComboBox>(_dialog, "fileNameComboBox").Text = _file;
@@ -446,10 +446,9 @@ namespace CompanyUserPc.Tests
         // Double-clicks a row (as the user opens it) and returns the window that opened.
         private static T openRow<T>(GridView _grid, int _row, Func<T> _opened) where T : Form
         {
-            DataGridView cells = _grid.GridControl.Controls.OfType<DataGridView>().Single();
             MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0);
             typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(cells, new object[] { new DataGridViewCellMouseEventArgs(1, _row, 5, 5, click) });
+                .Invoke(cells(_grid), new object[] { new DataGridViewCellMouseEventArgs(1, _row, 5, 5, click) });
             T opened = _opened();
             Assert.True(opened != null, "no window opened");
             return opened;
@@ -464,8 +463,13 @@ namespace CompanyUserPc.Tests
         // Clicks a row (the grid's current cell moves there).
         private static void selectRow(GridView _grid, int _row)
         {
-            DataGridView cells = _grid.GridControl.Controls.OfType<DataGridView>().Single();
-            cells.CurrentCell = cells.Rows[_row].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            cells(_grid).CurrentCell = cells(_grid).Rows[_row].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+        }
+
+        // The cells the grid shows (the stand-in's grid is a DataGridView).
+        private static DataGridView cells(GridView _grid)
+        {
+            return _grid.GridControl.Controls.OfType<DataGridView>().Single();
         }
 
         // A company picked in the drop-down grid of a company box (a click on its row closes it).
