@@ -1,4 +1,6 @@
+using System.Windows.Forms;
 using BelleNor.CompanyUserPc;
+using BelleNor.CompanyUserPc.FormDialog;
 using Xunit;
 
 namespace CompanyUserPc.Tests
@@ -30,6 +32,36 @@ namespace CompanyUserPc.Tests
                 Assert.True(main.Visible);
                 Assert.Equal("통신:연결", Job.Field<DevExpress.XtraBars.BarItem>(main, "status_sync_server").Caption);
                 Assert.Empty(Job.Messages);
+            });
+        }
+
+        [Fact]
+        public void NewerVersionAtTheServerOpensTheUpdateInsteadOfTheLogin()
+        {
+            using (StandIn newer = StandIn.Start("9.9.9.9"))
+            {
+                Job.Run(() =>
+                {
+                    Assert.IsType<FormDlgUpdate>(Job.Start());
+                    Assert.Null(Job.Find<FormDlgLogin>());
+                }, newer);
+            }
+        }
+
+        [Fact]
+        public void ExitAsksAndYesEndsTheMainWindow()
+        {
+            Job.Run(() =>
+            {
+                FormMain main = Job.Login();
+                Job.Ribbon(main, "프로그램 종료");
+                Assert.Equal(new[] { "프로그램을 종료 하시겠습니까?" }, Job.Messages);
+                Assert.True(main.Visible);
+
+                Job.Answer(DialogResult.Yes);
+                Job.Ribbon(main, "프로그램 종료");
+                Assert.Equal(2, Job.Messages.Count);
+                Assert.True(main.IsDisposed || !main.Visible);
             });
         }
     }
