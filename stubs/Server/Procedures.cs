@@ -30,7 +30,8 @@ namespace ServerStandIn
             DEL,
             STATE_CHANGE,
             LOGIN,
-            CHECK
+            CHECK,
+            COMPUTED
         }
 
         private const string ORDER_ENTITY = "Order";
@@ -91,7 +92,7 @@ namespace ServerStandIn
             {
                 if (verb == VERB.LOGIN)
                 {
-                    return new ProcedureReply { Table = this.login(_params) };
+                    return new ProcedureReply { Table = this.addLoginSettings(this.login(_params)) };
                 }
                 // The key comes in the __lk header; every procedure but the login needs one that
                 // the login gave out.
@@ -113,8 +114,12 @@ namespace ServerStandIn
                     return new ProcedureReply { Table = this.setPassword(session, _params) };
                 }
 
-                switch (verb)
+                // Procedures answered from other stored rows (Procedures.Reports.cs) come first.
+                reply = this.executeComputed(_procedure, _params, session);
+                switch (reply == null ? verb : VERB.COMPUTED)
                 {
+                    case VERB.COMPUTED:
+                        break;
                     case VERB.LIST when entity.StartsWith("TalkMessage", StringComparison.Ordinal) && entity.Contains("And"):
                         reply = new ProcedureReply { Table = this.talkHistory(entity, _params) };
                         break;
@@ -395,7 +400,9 @@ namespace ServerStandIn
             }
             string key = keyColumn(_entity, _params, table);
             List<Dictionary<string, object>> rows = findRows(table, key, _params);
-            return resultTable(table, rows.Take(1).ToList(), key);
+            // The newest row: a record saved without its own id (CompanyOperatingState, by
+            // company_id) adds a row each time, and the last one is what it holds now.
+            return resultTable(table, rows.Skip(Math.Max(0, rows.Count - 1)).ToList(), key);
         }
 
         private DataTable delete(string _entity, List<KeyValuePair<string, object>> _params)
@@ -833,25 +840,26 @@ namespace ServerStandIn
         }
 
         /// <summary>
-        /// The table with its columns in the declared types (a stored int in an Int64 column).
+        /// The table as the program's table that takes it is made: the declared columns only, in
+        /// their types (a stored int in an Int64 column); the program merges the answer and adds
+        /// its rows by position (ccp_Order_List_Past2), so a column more breaks the list.
         /// </summary>
         private static DataTable retype(DataTable _dt, Dictionary<string, Type> _types)
         {
-            DataTable typed = _dt.Clone();
-            foreach (DataColumn column in typed.Columns)
+            DataTable typed = new DataTable(_dt.TableName);
+            foreach (KeyValuePair<string, Type> pair in _types)
             {
-                Type type;
-                if (_types.TryGetValue(column.ColumnName, out type))
-                {
-                    column.DataType = type;
-                }
+                typed.Columns.Add(pair.Key, pair.Value);
             }
             foreach (DataRow dr in _dt.Rows)
             {
                 DataRow typed_row = typed.NewRow();
                 foreach (DataColumn column in typed.Columns)
                 {
-                    typed_row[column] = Store.Coerce(dr[column.ColumnName], column.DataType);
+                    if (_dt.Columns.Contains(column.ColumnName))
+                    {
+                        typed_row[column] = Store.Coerce(dr[column.ColumnName], column.DataType);
+                    }
                 }
                 typed.Rows.Add(typed_row);
             }
