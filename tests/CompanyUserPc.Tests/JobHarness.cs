@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
-using System.Configuration;
+using System.Collections.Specialized;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -47,8 +47,11 @@ namespace CompanyUserPc.Tests
             Main = this;
         }
 
-        /// <summary>Another stand-in, answering this app version (dispose it at the test's end).</summary>
-        public static StandIn WithAppVersion(string _app_version)
+        /// <summary>
+        /// Another stand-in with fresh data, answering this app version (default: the program's);
+        /// dispose it at the test's end.
+        /// </summary>
+        public static StandIn Start(string _app_version = null)
         {
             return new StandIn(_app_version);
         }
@@ -115,7 +118,7 @@ namespace CompanyUserPc.Tests
         }
 
         // HTTP on the port, the sync socket on the port + 1: both free.
-        private static int freePortPair()
+        internal static int freePortPair()
         {
             while (true)
             {
@@ -136,10 +139,10 @@ namespace CompanyUserPc.Tests
     {
         private static readonly BlockingCollection<Action> s_work = new BlockingCollection<Action>();
         private static readonly Queue<DialogResult> s_answers = new Queue<DialogResult>();
-        private static readonly List<KeyValuePair<Type, Action<Form>>> s_dialogs = new List<KeyValuePair<Type, Action<Form>>>();
+        private static readonly List<System.Windows.Forms.Timer> s_dialog_timers = new List<System.Windows.Forms.Timer>();
         private static Exception s_dialog_error;
-        private static bool s_in_dialog;
         private static bool s_prepared;
+        private static volatile bool s_abort;
 
         /// <summary>The texts of the message boxes the program showed in this test, in order.</summary>
         public static List<string> Messages { get; } = new List<string>();
@@ -161,8 +164,14 @@ namespace CompanyUserPc.Tests
             Thread ui = new Thread(() =>
             {
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-                timer.Tick += (s, e) => onTick();
+                timer.Tick += (s, e) => answerMessageBoxes();
                 timer.Start();
+                // Mono's WindowsFormsSynchronizationContext posts (the program's awaits) through
+                // one control, made on the first thread that made a control: in a run with the
+                // other tests maybe not this one. It is made here instead.
+                Control marshal = new Control();
+                marshal.CreateControl();
+                typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, marshal);
                 foreach (Action work in s_work.GetConsumingEnumerable())
                     work();
             }) { IsBackground = true, Name = "job UI" };
@@ -198,8 +207,15 @@ namespace CompanyUserPc.Tests
                         done.Set();
                     }
                 });
-                if (!done.Wait(TimeSpan.FromMinutes(2)))
-                    throw new TimeoutException("the job test did not end (a modal window left open?)");
+                if (!done.Wait(TimeSpan.FromSeconds(90)))
+                {
+                    // The next ticks cancel the open modal windows, so that the UI thread is free again.
+                    string open = string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name));
+                    s_abort = true;
+                    done.Wait(TimeSpan.FromSeconds(30));
+                    s_abort = false;
+                    throw new TimeoutException("the job test did not end; open windows: " + open + "; messages shown: " + string.Join(" | ", Messages));
+                }
             }
             if (error != null)
                 throw new Exception(error.Message + "\nmessages shown: " + string.Join(" | ", Messages), error);
@@ -238,6 +254,28 @@ namespace CompanyUserPc.Tests
             item.PerformClick();
         }
 
+        /// <summary>Clicks an item of a popup (shortcut) menu, by its captions from the top level down.</summary>
+        public static void Menu(PopupMenu _menu, params string[] _captions)
+        {
+            IEnumerable<BarItemLink> links = _menu.ItemLinks;
+            BarItem item = null;
+            foreach (string caption in _captions)
+            {
+                item = links?.Select(l => l.Item).FirstOrDefault(i => i.Caption == caption);
+                Assert.True(item != null, "no menu item " + caption);
+                links = (item as BarSubItem)?.ItemLinks;
+            }
+            item.PerformClick();
+        }
+
+        /// <summary>Picks the item shown with this text in a combo box, as a user does.</summary>
+        public static void Pick(DevExpress.XtraEditors.ComboBoxEdit _combo, string _text)
+        {
+            int index = _combo.Properties.Items.Select(i => i.ToString()).ToList().IndexOf(_text);
+            Assert.True(index >= 0, "no item " + _text);
+            _combo.SelectedIndex = index;
+        }
+
         /// <summary>The next message boxes are answered with these (one each); without, OK / No.</summary>
         public static void Answer(params DialogResult[] _answers)
         {
@@ -251,7 +289,26 @@ namespace CompanyUserPc.Tests
         /// </summary>
         public static void WhenShown<T>(Action<T> _drive) where T : Form
         {
-            s_dialogs.Add(new KeyValuePair<Type, Action<Form>>(typeof(T), f => _drive((T)f)));
+            // A timer of its own: a timer does not tick again while its tick runs, and the handler
+            // may itself wait in a modal window.
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible);
+                if (form == null) return;
+                timer.Stop();
+                try
+                {
+                    _drive(form);
+                }
+                catch (Exception ex)
+                {
+                    s_dialog_error = s_dialog_error ?? ex;
+                    form.Close();
+                }
+            };
+            s_dialog_timers.Add(timer);
+            timer.Start();
         }
 
         /// <summary>An open window of type T (a dialog, or a view of FormMain), or null.</summary>
@@ -274,7 +331,7 @@ namespace CompanyUserPc.Tests
         }
 
         /// <summary>A designer field of a window or control (editors, buttons, grids, bar items).</summary>
-        public static T Field<T>(object _owner, string _name) where T : class
+        public static T Field<T>(object _owner, string _name)
         {
             for (Type type = _owner.GetType(); type != null; type = type.BaseType)
             {
@@ -286,30 +343,23 @@ namespace CompanyUserPc.Tests
 
         private static void pointSettingsAt(StandIn _stand_in)
         {
-            // The appSettings as ConfigurationManager serves them (Mono's configuration system
-            // keeps the loaded file; AppCore copies them when it is made). apiSslUrl comes from the
+            // The settings as the program's AppCore holds them, copied from the test assembly's
+            // App.config when it is made (Mono's ConfigurationManager serves a copy per read, and
+            // System.Web, once used, swaps its configuration system). apiSslUrl comes from the
             // tenant answer (b_rest), so the other tests' apiSslUrl stays as their App.config has it.
-            object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-            Configuration config = (Configuration)system.GetType().GetProperty("Configuration", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(system);
-            KeyValueConfigurationCollection settings = config.AppSettings.Settings;
-            foreach (KeyValuePair<string, string> setting in new Dictionary<string, string>
-            {
-                ["apiTenantUrl"] = _stand_in.Url,
-                ["apiTenantUrlSub"] = _stand_in.Url,
-                ["appProduct"] = "dev",
-                ["ntpServer"] = "127.0.0.1",
-                ["personalVerificationUrl"] = _stand_in.Url + "/personal-verification/",
-                ["apiWebMapSearchUrl"] = _stand_in.Url + "/map/WebGeoAPIV2_1.aspx",
-                ["apiDriverLicenseUrl"] = _stand_in.Url + "/driverlicense/api/validate",
-                ["apiFoodTechUrl"] = _stand_in.Url + "/v1foodtech/send",
-            })
-            {
-                settings.Remove(setting.Key);
-                settings.Add(setting.Key, setting.Value);
-            }
+            NameValueCollection settings = Field<NameValueCollection>(AppCore.Instance, "_appSettings");
+            settings["apiTenantUrl"] = _stand_in.Url;
+            settings["apiTenantUrlSub"] = _stand_in.Url;
+            settings["appProduct"] = "dev";
+            settings["ntpServer"] = "127.0.0.1";
+            settings["personalVerificationUrl"] = _stand_in.Url + "/personal-verification/";
+            settings["apiWebMapSearchUrl"] = _stand_in.Url + "/map/WebGeoAPIV2_1.aspx";
+            settings["apiDriverLicenseUrl"] = _stand_in.Url + "/driverlicense/api/validate";
+            settings["apiFoodTechUrl"] = _stand_in.Url + "/v1foodtech/send";
             Messages.Clear();
             s_answers.Clear();
-            s_dialogs.Clear();
+            s_dialog_timers.ForEach(t => t.Dispose());
+            s_dialog_timers.Clear();
             s_dialog_error = null;
         }
 
@@ -322,38 +372,19 @@ namespace CompanyUserPc.Tests
             Application.DoEvents();
         }
 
-        // Answers the open message box and drives the windows that WhenShown waits for.
-        private static void onTick()
+        // Answers the open message boxes (or, after a test's time is up, cancels every modal window).
+        private static void answerMessageBoxes()
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
             {
-                if (form.GetType().Name != "MessageBoxForm" || !form.Visible) continue;
+                if (s_abort && form.Modal)
+                    form.DialogResult = DialogResult.Cancel;
+                if (form.GetType().Name != "MessageBoxForm" || !form.Visible || s_abort) continue;
                 FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                 Messages.Add((string)text.GetValue(form));
                 MessageBoxButtons buttons = (MessageBoxButtons)form.GetType().GetField("msgbox_buttons", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
                 form.DialogResult = s_answers.Count > 0 ? s_answers.Dequeue()
                     : buttons == MessageBoxButtons.OK || buttons == MessageBoxButtons.OKCancel ? DialogResult.OK : DialogResult.No;
-            }
-            if (s_in_dialog) return;
-            foreach (KeyValuePair<Type, Action<Form>> handler in s_dialogs.ToList())
-            {
-                Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => handler.Key.IsInstanceOfType(f) && f.Visible);
-                if (form == null) continue;
-                s_dialogs.Remove(handler);
-                s_in_dialog = true;
-                try
-                {
-                    handler.Value(form);
-                }
-                catch (Exception ex)
-                {
-                    s_dialog_error = s_dialog_error ?? ex;
-                    form.Close();
-                }
-                finally
-                {
-                    s_in_dialog = false;
-                }
             }
         }
     }
