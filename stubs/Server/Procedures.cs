@@ -30,7 +30,8 @@ namespace ServerStandIn
             DEL,
             STATE_CHANGE,
             LOGIN,
-            CHECK
+            CHECK,
+            COMPUTED
         }
 
         private const string ORDER_ENTITY = "Order";
@@ -91,7 +92,7 @@ namespace ServerStandIn
             {
                 if (verb == VERB.LOGIN)
                 {
-                    return new ProcedureReply { Table = this.login(_params) };
+                    return new ProcedureReply { Table = this.addLoginSettings(this.login(_params)) };
                 }
                 // The key comes in the __lk header; every procedure but the login needs one that
                 // the login gave out.
@@ -113,8 +114,12 @@ namespace ServerStandIn
                     return new ProcedureReply { Table = this.setPassword(session, _params) };
                 }
 
-                switch (verb)
+                // Procedures answered from other stored rows (Procedures.Reports.cs) come first.
+                reply = this.executeComputed(_procedure, _params, session);
+                switch (reply == null ? verb : VERB.COMPUTED)
                 {
+                    case VERB.COMPUTED:
+                        break;
                     case VERB.LIST when entity.StartsWith("TalkMessage", StringComparison.Ordinal) && entity.Contains("And"):
                         reply = new ProcedureReply { Table = this.talkHistory(entity, _params) };
                         break;
