@@ -382,6 +382,13 @@ namespace ServerStandIn
             List<KeyValuePair<string, object>> filters = _params.Select(p => table.HasColumn(p.Key) || !table.HasColumn(p.Key + "_cd") ? p : new KeyValuePair<string, object>(p.Key + "_cd", p.Value))
                 .Where(p => !s_skip_params.Contains(p.Key) && table.HasColumn(p.Key) && !isWildcard(p.Value)).ToList();
             List<Dictionary<string, object>> rows = table.Rows.Where(r => filters.All(f => matches(r, f.Key, f.Value, true)) && inPeriod(r, _params)).ToList();
+            // sel_company_id: the chosen company's rows, and its sub-companies' when is_include_sub is 1.
+            long sel_company_id = toLong(findParam(_params, "sel_company_id"));
+            if (sel_company_id > 0 && table.HasColumn("company_id"))
+            {
+                bool include_sub = toLong(findParam(_params, "is_include_sub")) == 1;
+                rows = rows.Where(r => toLong(getValue(r, "company_id")) == sel_company_id || (include_sub && this.isUnder(toLong(getValue(r, "company_id")), sel_company_id))).ToList();
+            }
             // A paged list asks again with the smallest nid it holds (min_nid) for the rows below it.
             long min_nid = toLong(findParam(_params, "min_nid"));
             if (min_nid > 0)
