@@ -212,6 +212,7 @@ namespace ServerStandIn
                 case "Save":
                 case "Add":
                 case "Set":
+                case "SetProcState":
                     return VERB.SAVE;
                 case "ObjLoad":
                 case "Load":

@@ -2,11 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using BelleNor.CompanyUserPc;
 using BelleNor.CompanyUserPc.FormDialog;
 using BelleNor.CompanyUserPc.FormPopup;
 using BelleNor.CompanyUserPc.FormView;
+using BelleNor.CompanyUserPc.Object;
+using Lanlabex.Utility;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTreeList;
@@ -57,6 +60,64 @@ namespace CompanyUserPc.Tests
                     Assert.Contains("move one", File.ReadAllText(file)); // the grid export writes its rows as text
                 });
             }
+        }
+
+        [Fact]
+        public void CashRequestsAreListedAndOneIsProcessed()
+        {
+            using (StandIn standIn = StandIn.Start())
+            {
+                Job.Run(() =>
+                {
+                    FormMain main = Job.Login("hq", "hq1234");
+                    requestCash(main, "");
+                    Assert.Equal("요청 금액을 바르게 입력 해 주세요!\n금액은 양수로만 입력 가능합니다.", Job.Messages.Single());
+                    requestCash(main, "100,000");
+                    requestCash(main, "50,000");
+                    Assert.Contains("[ 본사 ] 적립금 50,000원을 지급 요청 하시겠습니까?", Job.Messages);
+
+                    Job.Ribbon(main, "적립금 출금 내역");
+                    FormViewCashPointRequestList view = Job.Find<FormViewCashPointRequestList>();
+                    GridView grid = Job.Field<GridView>(view, "gridView");
+                    Job.Field<SimpleButton>(view, "ctr_btn_search").PerformClick();
+                    Assert.True(Job.WaitFor(() => grid.RowCount == 2), "the requests are not listed");
+                    // 처리상태 is drawn as the state's name.
+                    Func<int, string> state = r => ObjCashPointRequest.getStateString(KnUtil.parseInt32(Convert.ToString(grid.GetRowCellValue(r, "proc_state"))));
+                    Assert.Equal(new[] { "본사 100,000 요청", "본사 50,000 요청" }, Enumerable.Range(0, 2).Select(r => cells(grid, "reg_company_name", "req_cash_point_amount")[r] + " " + state(r)).OrderByDescending(r => r.Length));
+
+                    int row = cells(grid, "req_cash_point_amount").ToList().IndexOf("100,000");
+                    typeof(GridView).GetMethod("OnGridRowClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0), row, null });
+                    FormDlgCashPointRequestProc dialog = Job.Find<FormDlgCashPointRequestProc>();
+                    Assert.Equal("100,000", Job.Field<TextEdit>(dialog, "ctr_tbx_req_cash_point_amount").Text);
+                    Job.Pick(Job.Field<ComboBoxEdit>(dialog, "ctr_cbx_proc_state"), "송금");
+                    Job.Field<TextEdit>(dialog, "ctr_tbx_proc_memo").Text = "sent";
+                    Job.Answer(DialogResult.Yes);
+                    Job.Field<SimpleButton>(dialog, "ctr_btn_save").PerformClick();
+                    Assert.Contains("지급요청 건을 [ 송금 ] 상태로 처리 하시겠습니까?", Job.Messages);
+                    Assert.True(Job.WaitFor(() => Job.Find<FormDlgCashPointRequestProc>() == null), "the request is not saved");
+
+                    Job.Field<SimpleButton>(view, "ctr_btn_search").PerformClick();
+                    Assert.True(Job.WaitFor(() => grid.RowCount == 2 && state(row) == "송금"), "the state is not shown");
+                    Assert.Equal("100,000 sent", cells(grid, "req_cash_point_amount", "proc_memo")[row]);
+                });
+            }
+        }
+
+        // 대리점 적립금 지급요청 filled with an account and the amount, and saved.
+        private static void requestCash(FormMain _main, string _amount)
+        {
+            Job.WhenShown<FormDlgCompanyCashPointRequest>(dialog =>
+            {
+                Job.Field<TextEdit>(dialog, "ctr_tbx_account_bank_name").Text = "Bank";
+                Job.Field<TextEdit>(dialog, "ctr_tbx_account_num").Text = "123-45";
+                Job.Field<TextEdit>(dialog, "ctr_tbx_account_person_name").Text = "Kim";
+                Job.Field<TextEdit>(dialog, "ctr_tbx_req_cash_point_amount").Text = _amount;
+                Job.Answer(DialogResult.Yes);
+                Job.Field<SimpleButton>(dialog, "ctr_btn_save").PerformClick();
+                dialog.Close();
+            });
+            Job.Ribbon(_main, "대리점 적립금 지급요청");
         }
 
         // The company of this name picked in the company search of a box.
