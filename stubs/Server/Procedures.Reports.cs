@@ -69,6 +69,19 @@ namespace ServerStandIn
                 case "ccp_DriverCompanyWorkReport_List":
                     table = this.workReport(_params, _session, "driver_company_id", true);
                     break;
+                case "ccp_CompanyCashpoint_Report":
+                case "ccp_CompanyCashpoint_ReportDetail":
+                    table = this.companyCashReport(_params, _procedure.EndsWith("Detail", StringComparison.Ordinal));
+                    break;
+                case "ccp_CompanyTaxReportShop_List":
+                    table = this.shopTaxReport(_params);
+                    break;
+                case "ccp_CompanyTaxReportDriver_DriverList":
+                    table = this.taxReportDrivers(_params);
+                    break;
+                case "ccp_CompanyTaxReportDriver_TaxList":
+                    table = this.driverTaxReport(_params);
+                    break;
                 default:
                     return null;
             }

@@ -678,8 +678,8 @@ namespace ServerStandIn
         }
 
         /// <summary>
-        /// from_ymd / to_ymd (a period search) keep the rows registered in that period; rows
-        /// with no registration time stay.
+        /// from_ymd / to_ymd or search_df / search_dt (a period search) keep the rows registered in
+        /// that period; rows with no registration time stay.
         /// </summary>
         private static bool inPeriod(Dictionary<string, object> _row, List<KeyValuePair<string, object>> _params)
         {
@@ -694,11 +694,11 @@ namespace ServerStandIn
                 return true;
             }
             DateTime from, to;
-            if (parseYmd(findParam(_params, "from_ymd"), out from) && registered.Date < from)
+            if (parseYmd(findParam(_params, "from_ymd") ?? findParam(_params, "search_df"), out from) && registered.Date < from)
             {
                 return false;
             }
-            if (parseYmd(findParam(_params, "to_ymd"), out to) && registered.Date > to)
+            if (parseYmd(findParam(_params, "to_ymd") ?? findParam(_params, "search_dt"), out to) && registered.Date > to)
             {
                 return false;
             }

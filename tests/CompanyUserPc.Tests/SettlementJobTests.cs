@@ -33,18 +33,7 @@ namespace CompanyUserPc.Tests
                 Job.Run(() =>
                 {
                     FormMain main = Job.Login("hq", "hq1234");
-                    Job.WhenShown<FormDlgCompanyCashMove>(dialog =>
-                    {
-                        pickCompany(Job.Field<ButtonEdit>(dialog, "ctr_tbx_company_select"), "서울지역");
-                        Job.Field<TextEdit>(dialog, "ctr_tbx_deposit_amount").Text = "30,000";
-                        Job.Field<TextEdit>(dialog, "ctr_tbx_memo").Text = "move one";
-                        Job.Answer(DialogResult.Yes);
-                        Job.Field<SimpleButton>(dialog, "ctr_btn_save").PerformClick();
-                        Assert.Equal("470,000", Job.Field<TextEdit>(dialog, "ctr_tbx_base_company_cash_amount").Text);
-                        Assert.Equal("30,000", Job.Field<TextEdit>(dialog, "ctr_tbx_company_cash_amount").Text);
-                        dialog.Close();
-                    });
-                    Job.Ribbon(main, "btn_cash_move_company");
+                    moveCash(main, "서울지역", "30,000", "move one", "470,000", "30,000");
                     Assert.Equal(new[] { "[ 본사 ](에)서 [ 서울지역 ](으)로 적립금을 이동 하시겠습니까?", "적립금이 이동되었습니다." }, Job.Messages);
 
                     Job.Ribbon(main, "btn_company_cash_point_list");
@@ -58,7 +47,7 @@ namespace CompanyUserPc.Tests
                     saveAs(view, file);
                     Job.Field<SimpleButton>(view, "ctr_btn_export_excel").PerformClick();
                     Assert.Contains("move one", File.ReadAllText(file)); // the grid export writes its rows as text
-                });
+                }, standIn);
             }
         }
 
@@ -100,8 +89,92 @@ namespace CompanyUserPc.Tests
                     Job.Field<SimpleButton>(view, "ctr_btn_search").PerformClick();
                     Assert.True(Job.WaitFor(() => grid.RowCount == 2 && state(row) == "송금"), "the state is not shown");
                     Assert.Equal("100,000 sent", cells(grid, "req_cash_point_amount", "proc_memo")[row]);
-                });
+                }, standIn);
             }
+        }
+
+        [Fact]
+        public void CashReportListsTheMovesByType()
+        {
+            using (StandIn standIn = StandIn.Start())
+            {
+                Job.Run(() =>
+                {
+                    FormMain main = Job.Login("hq", "hq1234");
+                    moveCash(main, "서울지역", "30,000", "move one", "470,000", "30,000");
+                    moveCash(main, "중부본부", "20,000", "move two", "450,000", "20,000");
+
+                    Job.Ribbon(main, "대리점 적립금 통계");
+                    FormViewCompanCashPointReport view = Job.Find<FormViewCompanCashPointReport>();
+                    Job.Field<DateEdit>(view, "ctr_dte_to").EditValue = DateTime.Today;
+                    Job.Field<SimpleButton>(view, "ctr_btn_search").PerformClick();
+                    GridView grid = Job.Field<GridView>(view, "gridView_company");
+                    Assert.Equal(new[] { "본사 차감 0 50,000 -50,000" }, cells(grid, "company_name", "deposit_type_name", "sum_in_amount", "sum_out_amount", "sum_deposit_amount"));
+                }, standIn);
+            }
+        }
+
+        [Fact]
+        public void TaxReportsListTheDoneOrdersOfShopsAndDrivers()
+        {
+            Job.Run(() =>
+            {
+                FormMain main = Job.Login("hq", "hq1234");
+                Job.Ribbon(main, "정산/세무 (가맹점)");
+                FormViewCompanyTaxReportShop shops = Job.Find<FormViewCompanyTaxReportShop>();
+                inDecember(shops);
+                Job.Field<CheckEdit>(shops, "check_is_include_sub").Checked = true;
+                Job.Field<SimpleButton>(shops, "ctr_btn_search").PerformClick();
+                Assert.Equal(new[] { "남산분식 본사 배송센터 2", "한강치킨 본사 배송센터 2" }, cells(Job.Field<GridView>(shops, "gridView_company"), "shop_name", "shop_company_name", "done_count"));
+
+                Job.Ribbon(main, "정산/세무 (기사)");
+                FormViewCompanyTaxReportDriver drivers = Job.Find<FormViewCompanyTaxReportDriver>();
+                inDecember(drivers);
+                Job.Field<SimpleButton>(drivers, "ctr_btn_driver_search").PerformClick();
+                GridView driverGrid = Job.Field<GridView>(drivers, "gridViewDriver");
+                driverGrid.FocusedRowHandle = cells(driverGrid, "driver_name").ToList().IndexOf("박기사");
+                Job.Field<SimpleButton>(drivers, "ctr_btn_tax_search").PerformClick();
+                Assert.Equal(new[] { "박기사 20261201", "박기사 20261202" }, cells(Job.Field<GridView>(drivers, "gridView"), "driver_name", "order_biz_date"));
+            });
+        }
+
+        [Fact]
+        public void CardChargesAreListed()
+        {
+            Job.Run(() =>
+            {
+                FormMain main = Job.Login("hq", "hq1234");
+                Job.Ribbon(main, "btn_pg_card_pay_request_list");
+                FormViewPgCardPayRequestList view = Job.Find<FormViewPgCardPayRequestList>();
+                inDecember(view);
+                Job.Field<SimpleButton>(view, "ctr_btn_search").PerformClick();
+                Assert.Contains("충전 100,000 KB국민카드 성공", cells(Job.Field<GridView>(view, "gridView"), "req_type_name", "req_card_amt", "res_acquirer_nm", "res_cd_name"));
+            });
+        }
+
+        // The view's period set to the days of the seeded orders (December 2026).
+        private static void inDecember(Form _view)
+        {
+            Job.Field<DateEdit>(_view, "ctr_dte_from").EditValue = new DateTime(2026, 12, 1);
+            Job.Field<DateEdit>(_view, "ctr_dte_to").EditValue = new DateTime(2026, 12, 31);
+        }
+
+        // 적립금이동 (대리점간): the amount moved from the login's company to the company of this
+        // name; the dialog shows both balances after the move.
+        private static void moveCash(FormMain _main, string _company_name, string _amount, string _memo, string _base_balance, string _balance)
+        {
+            Job.WhenShown<FormDlgCompanyCashMove>(dialog =>
+            {
+                pickCompany(Job.Field<ButtonEdit>(dialog, "ctr_tbx_company_select"), _company_name);
+                Job.Field<TextEdit>(dialog, "ctr_tbx_deposit_amount").Text = _amount;
+                Job.Field<TextEdit>(dialog, "ctr_tbx_memo").Text = _memo;
+                Job.Answer(DialogResult.Yes);
+                Job.Field<SimpleButton>(dialog, "ctr_btn_save").PerformClick();
+                Assert.Equal(_base_balance, Job.Field<TextEdit>(dialog, "ctr_tbx_base_company_cash_amount").Text);
+                Assert.Equal(_balance, Job.Field<TextEdit>(dialog, "ctr_tbx_company_cash_amount").Text);
+                dialog.Close();
+            });
+            Job.Ribbon(_main, "btn_cash_move_company");
         }
 
         // 대리점 적립금 지급요청 filled with an account and the amount, and saved.
