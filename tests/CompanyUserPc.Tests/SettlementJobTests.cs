@@ -75,8 +75,7 @@ namespace CompanyUserPc.Tests
                     Assert.Equal(new[] { "본사 100,000 요청", "본사 50,000 요청" }, Enumerable.Range(0, 2).Select(r => cells(grid, "reg_company_name", "req_cash_point_amount")[r] + " " + state(r)).OrderByDescending(r => r.Length));
 
                     int row = cells(grid, "req_cash_point_amount").ToList().IndexOf("100,000");
-                    typeof(GridView).GetMethod("OnGridRowClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                        .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0), row, null });
+                    doubleClick(grid, row);
                     FormDlgCashPointRequestProc dialog = Job.Find<FormDlgCashPointRequestProc>();
                     Assert.Equal("100,000", Job.Field<TextEdit>(dialog, "ctr_tbx_req_cash_point_amount").Text);
                     Job.Pick(Job.Field<ComboBoxEdit>(dialog, "ctr_cbx_proc_state"), "송금");
@@ -150,6 +149,100 @@ namespace CompanyUserPc.Tests
                 Job.Field<SimpleButton>(view, "ctr_btn_search").PerformClick();
                 Assert.Contains("충전 100,000 KB국민카드 성공", cells(Job.Field<GridView>(view, "gridView"), "req_type_name", "req_card_amt", "res_acquirer_nm", "res_cd_name"));
             });
+        }
+
+        [Fact]
+        public void NoticesAreSavedAndAnEmptyTitleIsRefused()
+        {
+            using (StandIn standIn = StandIn.Start())
+            {
+                Job.Run(() =>
+                {
+                    FormMain main = Job.Login("hq", "hq1234");
+                    FormDlgNotice dialog = openNotice(main, "기사 공지", "", "body");
+                    Job.Field<SimpleButton>(dialog, "ctr_btn_save").PerformClick();
+                    Assert.Equal("제목을 입력하세요.", Job.Messages.Single());
+                    Job.Field<TextEdit>(dialog, "ctr_tbx_notice_head").Text = "driver news";
+                    Job.Field<SimpleButton>(dialog, "ctr_btn_save").PerformClick();
+                    Assert.True(Job.WaitFor(() => !dialog.Visible), "the driver notice is not saved");
+                    saveNotice(main, "상점 공지", "shop news");
+                    Assert.Equal(new[] { "30 driver news 91", "20 shop news 91" }, standIn.Rows("NoticeBoard").Select(r => r["target_type_cd"] + " " + r["notice_head"] + " " + r["target_company_id"]));
+                }, standIn);
+            }
+        }
+
+        [Fact]
+        public void EachBoardListsItsNoticesAndOneIsEditedAndOneDeleted()
+        {
+            using (StandIn standIn = StandIn.Start())
+            {
+                Job.Run(() =>
+                {
+                    FormMain main = Job.Login("hq", "hq1234");
+                    saveNotice(main, "대리점 공지", "company news");
+                    saveNotice(main, "상점 공지", "shop news");
+                    saveNotice(main, "기사 공지", "driver news");
+                    saveNotice(main, "기사 공지", "driver rules");
+                    Assert.Equal(new[] { "company news" }, board(main, "대리점 공지"));
+                    Assert.Equal(new[] { "shop news" }, board(main, "btn_notice_shop"));
+
+                    Assert.Equal(new[] { "driver news", "driver rules" }, board(main, "btn_notice_driver").OrderBy(t => t));
+                    FormViewNoticeBoard view = Job.Find<FormViewNoticeBoard>();
+                    GridView grid = Job.Field<GridView>(view, "gridView");
+                    editNotice(grid, "driver news", dialog => Job.Field<TextEdit>(dialog, "ctr_tbx_notice_head").Text = "driver news 2");
+                    editNotice(grid, "driver rules", dialog => Job.Pick(Job.Field<ComboBoxEdit>(dialog, "ctr_cbx_state_type"), "삭제"));
+                    Job.Field<SimpleButton>(view, "ctr_btn_search").PerformClick();
+                    // 상태 is drawn as the state's name.
+                    Assert.Equal(new[] { "driver news 2 정상", "driver rules 삭제" }, Enumerable.Range(0, grid.RowCount)
+                        .Select(r => grid.GetRowCellDisplayText(r, "notice_head") + " " + ObjNoticeBoard.getNoticeStateString(KnUtil.parseInt32(grid.GetRowCellDisplayText(r, "state_cd")))).OrderBy(t => t));
+                }, standIn);
+            }
+        }
+
+        // 공지 등록 opened, its target type picked, title and body typed.
+        private static FormDlgNotice openNotice(FormMain _main, string _target_type, string _head, string _body)
+        {
+            Job.Ribbon(_main, "btn_notice_add");
+            FormDlgNotice dialog = Job.Find<FormDlgNotice>();
+            Job.Pick(Job.Field<ComboBoxEdit>(dialog, "ctr_cbx_target_type_cd"), _target_type);
+            Job.Field<TextEdit>(dialog, "ctr_tbx_notice_head").Text = _head;
+            Job.Field<RichTextBox>(dialog, "ctr_tbx_notice_body").Text = _body;
+            return dialog;
+        }
+
+        // A notice of that target type saved through 공지 등록 (the dialog closes).
+        private static void saveNotice(FormMain _main, string _target_type, string _head)
+        {
+            FormDlgNotice dialog = openNotice(_main, _target_type, _head, _head + " body");
+            Job.Field<SimpleButton>(dialog, "ctr_btn_save").PerformClick();
+            Assert.True(Job.WaitFor(() => !dialog.Visible), "the notice is not saved: " + _head);
+        }
+
+        // The titles a notice board (opened by its ribbon item) lists.
+        private static string[] board(FormMain _main, string _ribbon_item)
+        {
+            Job.Ribbon(_main, _ribbon_item);
+            GridView grid = Job.Field<GridView>(Job.Find<FormViewNoticeBoard>(), "gridView");
+            Job.WaitFor(() => grid.RowCount > 0, 5);
+            return cells(grid, "notice_head");
+        }
+
+        // The notice of that title opened from the board (a double click), changed and saved.
+        private static void editNotice(GridView _grid, string _head, Action<FormDlgNotice> _change)
+        {
+            doubleClick(_grid, cells(_grid, "notice_head").ToList().IndexOf(_head));
+            FormDlgNotice dialog = Job.Find<FormDlgNotice>();
+            Assert.Equal(_head, Job.Field<TextEdit>(dialog, "ctr_tbx_notice_head").Text);
+            _change(dialog);
+            Job.Field<SimpleButton>(dialog, "ctr_btn_save").PerformClick();
+            Assert.True(Job.WaitFor(() => !dialog.Visible), "the notice is not saved: " + _head);
+        }
+
+        // A left double click on the grid's row.
+        private static void doubleClick(GridView _grid, int _row)
+        {
+            typeof(GridView).GetMethod("OnGridRowClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(_grid, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0), _row, null });
         }
 
         // The view's period set to the days of the seeded orders (December 2026).
