@@ -69,6 +69,12 @@ namespace ServerStandIn
                 case "ccp_DriverCompanyWorkReport_List":
                     table = this.workReport(_params, _session, "driver_company_id", true);
                     break;
+                case "ccp_NoticeBoard_PopupList":
+                    table = this.unreadNotices(_session);
+                    break;
+                case "ccp_NoticeBoard_ObjRead":
+                    table = this.readNotice(_params, _session);
+                    break;
                 case "ccp_CompanyCashpoint_Report":
                 case "ccp_CompanyCashpoint_ReportDetail":
                     table = this.companyCashReport(_params, _procedure.EndsWith("Detail", StringComparison.Ordinal));

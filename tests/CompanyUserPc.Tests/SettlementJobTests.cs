@@ -10,6 +10,7 @@ using BelleNor.CompanyUserPc.FormPopup;
 using BelleNor.CompanyUserPc.FormView;
 using BelleNor.CompanyUserPc.Object;
 using Lanlabex.Utility;
+using DevExpress.XtraBars.Alerter;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTreeList;
@@ -195,6 +196,36 @@ namespace CompanyUserPc.Tests
                     // 상태 is drawn as the state's name.
                     Assert.Equal(new[] { "driver news 2 정상", "driver rules 삭제" }, Enumerable.Range(0, grid.RowCount)
                         .Select(r => grid.GetRowCellDisplayText(r, "notice_head") + " " + ObjNoticeBoard.getNoticeStateString(KnUtil.parseInt32(grid.GetRowCellDisplayText(r, "state_cd")))).OrderBy(t => t));
+                }, standIn);
+            }
+        }
+
+        [Fact]
+        public void NewCompanyNoticeIsAnnouncedAndPopsUpUntilRead()
+        {
+            using (StandIn standIn = StandIn.Start())
+            {
+                Job.Run(() =>
+                {
+                    FormMain main = Job.Login("hq", "hq1234");
+                    Assert.Null(Job.Find<FormDlgLoadNotice>());
+                    saveNotice(main, "대리점 공지", "meeting");
+                    Assert.True(Job.WaitFor(() => Job.Find<AlertForm>() != null), "the new notice is not announced");
+                    Assert.Equal("meeting\nmeeting body", Job.Find<AlertForm>().Info.Text);
+                }, standIn);
+                Job.Run(() =>
+                {
+                    Job.Login("hq", "hq1234");
+                    Assert.True(Job.WaitFor(() => Job.Find<FormDlgLoadNotice>() != null), "the unread notice does not pop up");
+                    FormDlgLoadNotice popup = Job.Find<FormDlgLoadNotice>();
+                    Assert.Equal("meeting", Job.Field<TextEdit>(popup, "ctr_tbx_notice_head").Text);
+                    Job.Field<SimpleButton>(popup, "ctr_btn_read").PerformClick();
+                    Assert.False(popup.Visible);
+                }, standIn);
+                Job.Run(() =>
+                {
+                    Job.Login("hq", "hq1234");
+                    Assert.False(Job.WaitFor(() => Job.Find<FormDlgLoadNotice>() != null, 2), "a read notice pops up again");
                 }, standIn);
             }
         }
