@@ -57,6 +57,9 @@ namespace ServerStandIn
                 case "ccp_CompanyEmployeeList":
                     table = this.listEmployees(_params, _session);
                     break;
+                case "ccp_Order_List_Today_Find":
+                    table = this.listTodayOrders(_params);
+                    break;
                 case "ccp_DriverWorkReport_List":
                     table = this.workReport(_params, _session, "driver_id", false);
                     break;
@@ -114,11 +117,11 @@ namespace ServerStandIn
             {
                 return saved;
             }
-            setCell(users, user, "authority_level_name", getValue(level, "level_name"));
-            setCell(users, user, "authority_mask", (getValue(level, "authority_data") as byte[])?.Clone());
+            setValue(users, user, "authority_level_name", getValue(level, "level_name"));
+            setValue(users, user, "authority_mask", (getValue(level, "authority_data") as byte[])?.Clone());
             if (is_new)
             {
-                setCell(users, user, "authority_data", (getValue(level, "authority_default") as byte[])?.Clone());
+                setValue(users, user, "authority_data", (getValue(level, "authority_default") as byte[])?.Clone());
             }
             this.m_store.Save();
             return resultTable(users, new List<Dictionary<string, object>> { user }, "company_user_id");
@@ -137,7 +140,7 @@ namespace ServerStandIn
             {
                 return resultTable(0, MSG_NOT_FOUND, id);
             }
-            setCell(users, user, "authority_data", findParam(_params, "authority_data"));
+            setValue(users, user, "authority_data", findParam(_params, "authority_data"));
             this.m_store.Save();
             return resultTable(1, "", id);
         }
@@ -176,13 +179,13 @@ namespace ServerStandIn
             {
                 row = EntityTable.NewRow();
                 denies.Rows.Add(row);
-                setCell(denies, row, "shop_deny_driver_id", (int)denies.Rows.Select(r => toLong(getValue(r, "shop_deny_driver_id"))).DefaultIfEmpty(0).Max() + 1);
-                setCell(denies, row, "shop_id", (int)_shop_id);
-                setCell(denies, row, "driver_id", (int)_driver_id);
-                setCell(denies, row, "deny_memo", Convert.ToString(_memo ?? "", CultureInfo.InvariantCulture));
+                setValue(denies, row, "shop_deny_driver_id", (int)denies.Rows.Select(r => toLong(getValue(r, "shop_deny_driver_id"))).DefaultIfEmpty(0).Max() + 1);
+                setValue(denies, row, "shop_id", (int)_shop_id);
+                setValue(denies, row, "driver_id", (int)_driver_id);
+                setValue(denies, row, "deny_memo", Convert.ToString(_memo ?? "", CultureInfo.InvariantCulture));
                 Dictionary<string, object> user = this.rowsOf("CompanyUser").FirstOrDefault(r => toLong(getValue(r, "company_user_id")) == _session.CompanyUserId);
-                setCell(denies, row, "reg_person_name", user == null ? _session.LoginId : getValue(user, "company_user_name"));
-                setCell(denies, row, REG_DATETIME, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
+                setValue(denies, row, "reg_person_name", user == null ? _session.LoginId : getValue(user, "company_user_name"));
+                setValue(denies, row, REG_DATETIME, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
             }
             this.m_store.Save();
         }
@@ -491,6 +494,21 @@ namespace ServerStandIn
         }
 
         /// <summary>
+        /// ccp_Order_List_Today_Find(2): the generic list of the orders, of today's only (their
+        /// business day, else their registration day), as past days are kept apart.
+        /// </summary>
+        private DataTable listTodayOrders(List<KeyValuePair<string, object>> _params)
+        {
+            HashSet<long> today = new HashSet<long>(this.rowsOf(ORDER_ENTITY).Where(o => orderDay(o, false) == DateTime.Today).Select(o => toLong(getValue(o, "order_id"))));
+            DataTable orders = this.list(ORDER_ENTITY, _params);
+            foreach (DataRow dr in orders.Select().Where(r => !today.Contains(toLong(r["order_id"]))))
+            {
+                orders.Rows.Remove(dr);
+            }
+            return orders;
+        }
+
+        /// <summary>
         /// The stored orders done (state 6) in the days given, by business day, or by closing
         /// day when _closed.
         /// </summary>
@@ -540,12 +558,6 @@ namespace ServerStandIn
             return this.rowsOf(_entity).FirstOrDefault(r => toLong(getValue(r, _column)) == _id);
         }
 
-        private string companyName(long _company_id)
-        {
-            Dictionary<string, object> company = this.rowById("Company", "company_id", _company_id);
-            return company == null ? "" : Convert.ToString(getValue(company, "company_name"), CultureInfo.InvariantCulture);
-        }
-
         /// <summary>
         /// Whether the company is _root_id or below it (one of its company_level_N_id is _root_id).
         /// </summary>
@@ -562,12 +574,6 @@ namespace ServerStandIn
         private static long sum(List<Dictionary<string, object>> _rows, string _column)
         {
             return _rows.Sum(r => toLong(getValue(r, _column)));
-        }
-
-        private static void setCell(EntityTable _table, Dictionary<string, object> _row, string _column, object _value)
-        {
-            _table.NoteColumn(_column, _value);
-            _row[_column] = _value;
         }
 
         /// <summary>
