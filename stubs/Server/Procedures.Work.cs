@@ -306,5 +306,12 @@ namespace ServerStandIn
             Dictionary<string, object> user = users?.Rows.FirstOrDefault(r => string.Equals(Convert.ToString(getValue(r, "login_id"), CultureInfo.InvariantCulture), _login_id, StringComparison.OrdinalIgnoreCase));
             return user == null ? _login_id : Convert.ToString(getValue(user, "company_user_name"), CultureInfo.InvariantCulture);
         }
+
+        private string companyName(long _company_id)
+        {
+            EntityTable companies = this.m_store.GetTable("Company", false);
+            Dictionary<string, object> company = companies?.Rows.FirstOrDefault(r => toLong(getValue(r, "company_id")) == _company_id);
+            return company == null ? "" : Convert.ToString(getValue(company, "company_name"), CultureInfo.InvariantCulture);
+        }
     }
 }
