@@ -212,6 +212,7 @@ namespace ServerStandIn
                 case "Save":
                 case "Add":
                 case "Set":
+                case "SetProcState":
                     return VERB.SAVE;
                 case "ObjLoad":
                 case "Load":
@@ -382,6 +383,13 @@ namespace ServerStandIn
             List<KeyValuePair<string, object>> filters = _params.Select(p => table.HasColumn(p.Key) || !table.HasColumn(p.Key + "_cd") ? p : new KeyValuePair<string, object>(p.Key + "_cd", p.Value))
                 .Where(p => !s_skip_params.Contains(p.Key) && table.HasColumn(p.Key) && !isWildcard(p.Value)).ToList();
             List<Dictionary<string, object>> rows = table.Rows.Where(r => filters.All(f => matches(r, f.Key, f.Value, true)) && inPeriod(r, _params)).ToList();
+            // sel_company_id: the chosen company's rows, and its sub-companies' when is_include_sub is 1.
+            long sel_company_id = toLong(findParam(_params, "sel_company_id"));
+            if (sel_company_id > 0 && table.HasColumn("company_id"))
+            {
+                bool include_sub = toLong(findParam(_params, "is_include_sub")) == 1;
+                rows = rows.Where(r => toLong(getValue(r, "company_id")) == sel_company_id || (include_sub && this.isUnder(toLong(getValue(r, "company_id")), sel_company_id))).ToList();
+            }
             // A paged list asks again with the smallest nid it holds (min_nid) for the rows below it.
             long min_nid = toLong(findParam(_params, "min_nid"));
             if (min_nid > 0)
@@ -672,8 +680,8 @@ namespace ServerStandIn
         }
 
         /// <summary>
-        /// from_ymd / to_ymd (a period search) keep the rows registered in that period; rows
-        /// with no registration time stay.
+        /// from_ymd / to_ymd or search_df / search_dt (a period search) keep the rows registered in
+        /// that period; rows with no registration time stay.
         /// </summary>
         private static bool inPeriod(Dictionary<string, object> _row, List<KeyValuePair<string, object>> _params)
         {
@@ -688,11 +696,11 @@ namespace ServerStandIn
                 return true;
             }
             DateTime from, to;
-            if (parseYmd(findParam(_params, "from_ymd"), out from) && registered.Date < from)
+            if (parseYmd(findParam(_params, "from_ymd") ?? findParam(_params, "search_df"), out from) && registered.Date < from)
             {
                 return false;
             }
-            if (parseYmd(findParam(_params, "to_ymd"), out to) && registered.Date > to)
+            if (parseYmd(findParam(_params, "to_ymd") ?? findParam(_params, "search_dt"), out to) && registered.Date > to)
             {
                 return false;
             }
