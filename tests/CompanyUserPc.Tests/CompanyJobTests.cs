@@ -3,6 +3,8 @@ using System.Reflection;
 using System.Windows.Forms;
 using BelleNor.CompanyUserPc;
 using BelleNor.CompanyUserPc.FormDialog;
+using BelleNor.CompanyUserPc.FormView;
+using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
@@ -40,6 +42,28 @@ namespace CompanyUserPc.Tests
             Job.Run(() => Assert.NotNull(Job.Login("lee02", "pw1234")));
         }
 
+        [Fact]
+        public void UserListEditsAUserAndTheReopenShowsTheEdit()
+        {
+            Job.Run(() =>
+            {
+                FormMain main = Job.Login();
+                FormViewCompanyUserList list = open<FormViewCompanyUserList>(main, "사용자 관리");
+                pick(list, "ctr_cbx_company_user_state", "- 전  체 -");
+                click(list, "ctr_btn_search");
+                GridView grid = Job.Field<GridView>(list, "gridView");
+                int row = rowOf(grid, "login_id", "admin");
+                clickRow(grid, row, "company_user_name", 2);
+                FormDlgCompanyUser edit = Job.Find<FormDlgCompanyUser>();
+                text(edit, "ctr_tbx_memo", "memo of the list job");
+                click(edit, "ctr_btn_save");
+                Assert.Equal(new[] { "저장 하였습니다." }, Job.Messages);
+
+                clickRow(grid, rowOf(grid, "login_id", "admin"), "company_user_name", 2);
+                Assert.Equal("memo of the list job", Job.Field<Control>(Job.Find<FormDlgCompanyUser>(), "ctr_tbx_memo").Text);
+            });
+        }
+
         // ---------------------------------------------------------------- driving
 
         /// <summary>Clicks the ribbon item and returns the window it opened.</summary>
@@ -54,6 +78,38 @@ namespace CompanyUserPc.Tests
         private static void text(object _owner, string _field, string _text)
         {
             Job.Field<Control>(_owner, _field).Text = _text;
+        }
+
+        /// <summary>Picks the item of a combo box that shows this text.</summary>
+        private static void pick(object _owner, string _field, string _item)
+        {
+            ComboBoxEdit combo = Job.Field<ComboBoxEdit>(_owner, _field);
+            int index = combo.Properties.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == _item);
+            Assert.True(index >= 0, _field + " has no item " + _item);
+            combo.SelectedIndex = index;
+        }
+
+        /// <summary>The handle of the first row showing this value in the column, or -1.</summary>
+        private static int rowOf(GridView _grid, string _field, object _value)
+        {
+            for (int row = 0; row < _grid.RowCount; row++)
+            {
+                if (Equals(_grid.GetRowCellValue(row, _field)?.ToString(), _value.ToString())) return row;
+            }
+            return -1;
+        }
+
+        /// <summary>Clicks (or with 2, double-clicks) a row's cell in the column, as the mouse does.</summary>
+        private static void clickRow(GridView _grid, int _row, string _field, int _clicks)
+        {
+            Assert.True(_row >= 0, "no such row");
+            _grid.FocusedRowHandle = _row;
+            DataGridView shown = (DataGridView)typeof(BaseView).GetProperty("Grid", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_grid);
+            DataGridViewColumn column = shown.Columns.Cast<DataGridViewColumn>().First(c => c.Tag == _grid.Columns[_field]);
+            shown.FirstDisplayedScrollingRowIndex = _row;
+            System.Drawing.Rectangle cell = shown.GetCellDisplayRectangle(column.Index, _row, false);
+            typeof(ColumnView).GetMethod("OnGridRowClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(_grid, new object[] { new MouseEventArgs(MouseButtons.Left, _clicks, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0), _row, _grid.Columns[_field] });
         }
 
         private static void click(object _owner, string _field)
