@@ -64,6 +64,31 @@ namespace CompanyUserPc.Tests
             });
         }
 
+        [Fact]
+        public void AuthorityLevelSetupKeepsALevelsChangeOnReload()
+        {
+            Job.Run(() =>
+            {
+                FormMain main = Job.Login();
+                FormViewCompanyUserAuthorityLevelSetup setup = open<FormViewCompanyUserAuthorityLevelSetup>(main, "사용자 권한등급 설정");
+                GridView levels = Job.Field<GridView>(setup, "gridViewLeft");
+                GridView rights = Job.Field<GridView>(setup, "gridViewRight");
+                clickRow(levels, rowOf(levels, "level_name", "센터관리"), "level_name", 1);
+                int row = rowOf(rights, "bit_num", 11);
+                Assert.Equal("1", rights.GetRowCellValue(row, "is_have").ToString());
+                clickRow(rights, row, "is_have", 1);
+                click(setup, "ctr_btn_save");
+                setup.Close();
+
+                setup = open<FormViewCompanyUserAuthorityLevelSetup>(main, "사용자 권한등급 설정");
+                levels = Job.Field<GridView>(setup, "gridViewLeft");
+                rights = Job.Field<GridView>(setup, "gridViewRight");
+                clickRow(levels, rowOf(levels, "level_name", "센터관리"), "level_name", 1);
+                Assert.Equal("0", rights.GetRowCellValue(rowOf(rights, "bit_num", 11), "is_have").ToString());
+                Assert.Equal("1", rights.GetRowCellValue(rowOf(rights, "bit_num", 12), "is_have").ToString());
+            });
+        }
+
         // ---------------------------------------------------------------- driving
 
         /// <summary>Clicks the ribbon item and returns the window it opened.</summary>
