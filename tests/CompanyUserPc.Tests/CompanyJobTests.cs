@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -6,6 +7,8 @@ using BelleNor.CompanyUserPc.FormDialog;
 using BelleNor.CompanyUserPc.FormView;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 
@@ -89,6 +92,27 @@ namespace CompanyUserPc.Tests
             });
         }
 
+        [Fact]
+        public void CompanyListEditsACompanyAndTheReopenShowsTheEdit()
+        {
+            Job.Run(() =>
+            {
+                FormMain main = Job.Login();
+                FormViewCompanyList list = open<FormViewCompanyList>(main, "대리점 관리");
+                click(list, "ctr_btn_search");
+                TreeList tree = Job.Field<TreeList>(list, "treelist_company");
+                doubleClickNode(tree, "company_name", "중부본부");
+                FormDlgCompany edit = Job.Find<FormDlgCompany>();
+                text(edit, "ctr_tbx_manager_name", "Park Manager");
+                click(edit, "ctr_btn_save");
+                Assert.Equal(new[] { "저장 하였습니다." }, Job.Messages);
+                Assert.Equal("Park Manager", nodeOf(tree, "company_name", "중부본부").GetValue("manager_name"));
+
+                doubleClickNode(tree, "company_name", "중부본부");
+                Assert.Equal("Park Manager", Job.Field<Control>(Job.Find<FormDlgCompany>(), "ctr_tbx_manager_name").Text);
+            });
+        }
+
         // ---------------------------------------------------------------- driving
 
         /// <summary>Clicks the ribbon item and returns the window it opened.</summary>
@@ -135,6 +159,22 @@ namespace CompanyUserPc.Tests
             System.Drawing.Rectangle cell = shown.GetCellDisplayRectangle(column.Index, _row, false);
             typeof(ColumnView).GetMethod("OnGridRowClick", BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(_grid, new object[] { new MouseEventArgs(MouseButtons.Left, _clicks, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0), _row, _grid.Columns[_field] });
+        }
+
+        private static TreeListNode nodeOf(TreeList _tree, string _field, object _value)
+        {
+            TreeListNode node = _tree.NodesIterator.All.FirstOrDefault(n => Equals(n.GetValue(_field)?.ToString(), _value.ToString()));
+            Assert.True(node != null, "no node " + _value);
+            return node;
+        }
+
+        /// <summary>Double-clicks the node showing this value, as the mouse does.</summary>
+        private static void doubleClickNode(TreeList _tree, string _field, object _value)
+        {
+            TreeListNode node = nodeOf(_tree, _field, _value);
+            _tree.FocusedNode = node;
+            MulticastDelegate clicked = (MulticastDelegate)typeof(TreeList).GetField("RowClick", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_tree);
+            clicked.DynamicInvoke(_tree, new DevExpress.XtraTreeList.RowClickEventArgs(new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0), node));
         }
 
         private static void click(object _owner, string _field)
