@@ -113,6 +113,40 @@ namespace CompanyUserPc.Tests
             });
         }
 
+        [Fact]
+        public void BizCompanyListSavesTwoBusinessesAndRefusesABadNumber()
+        {
+            Job.Run(() =>
+            {
+                FormMain main = Job.Login();
+                FormViewBizCompanyList list = open<FormViewBizCompanyList>(main, "사업자 관리");
+                foreach (string[] biz in new[] { new[] { "가나상회", "1234567891" }, new[] { "다라상사", "2208162031" }, new[] { "마바상점", "1234567890" } })
+                {
+                    Job.WhenShown<FormDlgBizCompanyRegistration>(dlg =>
+                    {
+                        text(dlg, "ctr_tbx_name", biz[0]);
+                        text(dlg, "ctr_tbx_registration_num", biz[1]);
+                        text(dlg, "ctr_tbx_representative_name", "홍길동");
+                        text(dlg, "ctr_tbx_email", "biz@example.com");
+                        later(dlg, () =>
+                        {
+                            click(dlg, "ctr_btn_save");
+                            if (!dlg.IsDisposed) click(dlg, "ctr_btn_close");
+                        });
+                    });
+                    click(list, "ctr_btn_biz_company_registration");
+                }
+                Assert.Equal("[사업자등록번호]가 유효하지 않습니다.", Job.Messages.Last());
+                Assert.Equal(2, Job.Messages.Count(m => m.StartsWith("기사활동(콜 수행)하시는 대표자는")));
+
+                click(list, "ctr_btn_search");
+                GridView grid = Job.Field<GridView>(list, "gridView");
+                Assert.True(rowOf(grid, "name", "가나상회") >= 0);
+                Assert.True(rowOf(grid, "name", "다라상사") >= 0);
+                Assert.Equal(-1, rowOf(grid, "name", "마바상점"));
+            });
+        }
+
         // ---------------------------------------------------------------- driving
 
         /// <summary>Clicks the ribbon item and returns the window it opened.</summary>
@@ -175,6 +209,15 @@ namespace CompanyUserPc.Tests
             _tree.FocusedNode = node;
             MulticastDelegate clicked = (MulticastDelegate)typeof(TreeList).GetField("RowClick", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_tree);
             clicked.DynamicInvoke(_tree, new DevExpress.XtraTreeList.RowClickEventArgs(new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0), node));
+        }
+
+        /// <summary>
+        /// Runs the action from the window's message loop once the WhenShown handler has returned,
+        /// so that the message boxes it shows are answered.
+        /// </summary>
+        private static void later(Form _form, Action _action)
+        {
+            _form.BeginInvoke(_action);
         }
 
         private static void click(object _owner, string _field)
