@@ -36,6 +36,18 @@ namespace DevExpress.XtraEditors
         public bool AllowMdiBar { get; set; }
         public bool CloseBox { get; set; } = true;
         public string HtmlText { get; set; }
+
+        // Mono's ShowDialog disables every open form before its modal loop, also the forms placed
+        // inside the dialog (TopLevel false), which Windows leaves enabled: those are enabled again.
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            base.OnEnabledChanged(e);
+            System.Reflection.MethodBase caller = new System.Diagnostics.StackFrame(2).GetMethod();
+            if (!this.TopLevel && !this.Enabled && caller != null && caller.Name == "ShowDialog" && caller.DeclaringType == typeof(Form))
+            {
+                this.Enabled = true;
+            }
+        }
     }
 
     public class XtraUserControl : UserControl
