@@ -1,12 +1,20 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using BelleNor.CompanyUserPc;
 using BelleNor.CompanyUserPc.FormDialog;
+using BelleNor.CompanyUserPc.FormPopup;
+using BelleNor.CompanyUserPc.FormSub;
 using BelleNor.CompanyUserPc.FormView;
+using BelleNor.CompanyUserPc.Model;
+using BelleNor.CompanyUserPc.UserControl;
+using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraTab;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraGrid.Views.Grid;
@@ -52,7 +60,7 @@ namespace CompanyUserPc.Tests
             {
                 FormMain main = Job.Login();
                 FormViewCompanyUserList list = open<FormViewCompanyUserList>(main, "사용자 관리");
-                pick(list, "ctr_cbx_company_user_state", "- 전  체 -");
+                Job.Pick(Job.Field<ComboBoxEdit>(list, "ctr_cbx_company_user_state"), "- 전  체 -");
                 click(list, "ctr_btn_search");
                 GridView grid = Job.Field<GridView>(list, "gridView");
                 int row = rowOf(grid, "login_id", "admin");
@@ -65,6 +73,36 @@ namespace CompanyUserPc.Tests
                 clickRow(grid, rowOf(grid, "login_id", "admin"), "company_user_name", 2);
                 Assert.Equal("memo of the list job", Job.Field<Control>(Job.Find<FormDlgCompanyUser>(), "ctr_tbx_memo").Text);
             });
+        }
+
+        [Fact]
+        public void UserAuthoritySetupGivesARightThatTheUsersNextLoginOffers()
+        {
+            Job.Run(() =>
+            {
+                FormMain main = Job.Login();
+                FormDlgCompanyUser add = open<FormDlgCompanyUser>(main, "사용자 등록");
+                text(add, "ctr_tbx_company_user_name", "user choi03");
+                text(add, "ctr_tbx_contact_num", "01012345678");
+                text(add, "ctr_tbx_login_id", "choi03");
+                text(add, "ctr_tbx_login_pw", "pw1234");
+                click(add, "ctr_btn_save");
+                setRight(main, "choi03", false);
+            });
+            Job.Run(() => Assert.Equal(BarItemVisibility.Never, Job.Field<BarItem>(Job.Login("choi03", "pw1234"), "btn_notice_company").Visibility));
+            Job.Run(() => setRight(Job.Login(), "choi03", true));
+            Job.Run(() => Assert.Equal(BarItemVisibility.Always, Job.Field<BarItem>(Job.Login("choi03", "pw1234"), "btn_notice_company").Visibility));
+        }
+
+        /// <summary>사용자 권한설정: the user's 공지사항 본사 조회 (bit 181) ticked or not, saved.</summary>
+        private static void setRight(FormMain _main, string _login_id, bool _given)
+        {
+            FormViewCompanyUserAuthoritySetup setup = open<FormViewCompanyUserAuthoritySetup>(_main, "사용자 권한설정");
+            click(setup, "ctr_btn_search");
+            GridView users = Job.Field<GridView>(setup, "gridViewLeft");
+            clickRow(users, rowOf(users, "login_id", _login_id), "login_id", 1);
+            nodeOf(Job.Field<TreeList>(setup, "treeList_element"), "bit_num", 181).Checked = _given;
+            click(setup, "ctr_btn_save_user_authority");
         }
 
         [Fact]
@@ -93,6 +131,24 @@ namespace CompanyUserPc.Tests
         }
 
         [Fact]
+        public void CompanyAddSavesASubCompanyThatTheListShows()
+        {
+            Job.Run(() =>
+            {
+                FormMain main = Job.Login("hq", "hq1234");
+                FormDlgCompany add = open<FormDlgCompany>(main, "대리점 등록");
+                text(add, "ctr_tbx_company_name", "동부지사");
+                Job.Field<CheckedListBoxControl>(add, "ctr_clb_van_company_flag").Items[0].CheckState = CheckState.Checked;
+                click(add, "ctr_btn_save");
+                Assert.Equal("저장 하였습니다.", Job.Messages.Last());
+
+                FormViewCompanyList list = open<FormViewCompanyList>(main, "대리점 관리");
+                click(list, "ctr_btn_search");
+                Assert.Equal("본사", nodeOf(Job.Field<TreeList>(list, "treelist_company"), "company_name", "동부지사").ParentNode.GetValue("company_name"));
+            });
+        }
+
+        [Fact]
         public void CompanyListEditsACompanyAndTheReopenShowsTheEdit()
         {
             Job.Run(() =>
@@ -114,6 +170,22 @@ namespace CompanyUserPc.Tests
         }
 
         [Fact]
+        public void CompanyWorkReportCountsACompanysDoneOrdersOfTheDateRange()
+        {
+            Job.Run(() =>
+            {
+                FormMain main = Job.Login();
+                FormViewCompanyReport report = open<FormViewCompanyReport>(main, "대리점별 통계");
+                Job.Field<RadioGroup>(report, "ctr_rdo_조회기간").SelectedIndex = 2;
+                Job.Field<DateEdit>(report, "ctr_dte_from").DateTime = new DateTime(2026, 12, 1);
+                Job.Field<DateEdit>(report, "ctr_dte_to").DateTime = new DateTime(2026, 12, 2);
+                click(report, "ctr_btn_search");
+                GridView grid = Job.Field<GridView>(report, "gridView_Shop");
+                Assert.Equal("3", grid.GetRowCellValue(rowOf(grid, "company_name", "본사 배송센터"), "done_count").ToString());
+            });
+        }
+
+        [Fact]
         public void BizCompanyListSavesTwoBusinessesAndRefusesABadNumber()
         {
             Job.Run(() =>
@@ -128,11 +200,8 @@ namespace CompanyUserPc.Tests
                         text(dlg, "ctr_tbx_registration_num", biz[1]);
                         text(dlg, "ctr_tbx_representative_name", "홍길동");
                         text(dlg, "ctr_tbx_email", "biz@example.com");
-                        later(dlg, () =>
-                        {
-                            click(dlg, "ctr_btn_save");
-                            if (!dlg.IsDisposed) click(dlg, "ctr_btn_close");
-                        });
+                        click(dlg, "ctr_btn_save");
+                        if (dlg.Visible) click(dlg, "ctr_btn_close");
                     });
                     click(list, "ctr_btn_biz_company_registration");
                 }
@@ -144,6 +213,117 @@ namespace CompanyUserPc.Tests
                 Assert.True(rowOf(grid, "name", "가나상회") >= 0);
                 Assert.True(rowOf(grid, "name", "다라상사") >= 0);
                 Assert.Equal(-1, rowOf(grid, "name", "마바상점"));
+            });
+        }
+
+        [Fact]
+        public void CompanyDeliverySetupKeepsARequestTimeOfTheCompany()
+        {
+            Job.Run(() =>
+            {
+                FormMain main = Job.Login();
+                foreach (bool reopen in new[] { false, true })
+                {
+                    Job.WhenShown<FormDlgCompanyDeliveryCombinationSetup>(dlg =>
+                    {
+                        Job.Field<XtraTabControl>(dlg, "tabControlSetting").SelectedTabPageIndex = 2;
+                        FormSubCompanyDeliverySetupShopOrderRequestTime times = Job.Find<FormSubCompanyDeliverySetupShopOrderRequestTime>();
+                        CheckEdit min_15 = Job.Field<CheckEdit>(times, "ctr_check_min_15");
+                        if (reopen)
+                        {
+                            Assert.True(min_15.Checked);
+                            Assert.False(Job.Field<CheckEdit>(times, "ctr_check_min_20").Checked);
+                        }
+                        else
+                        {
+                            min_15.Checked = true;
+                            click(times, "ctr_btn_save");
+                        }
+                        dlg.Close();
+                    });
+                    Job.Ribbon(main, "btn_company_delivery_combination_setup");
+                }
+                Assert.Equal(new[] { "선택하신 요청시간 설정을 저장 하였습니다." }, Job.Messages);
+            });
+        }
+
+        [Fact]
+        public void CompanyShareSetupSavesAShareThatItsListShows()
+        {
+            Job.Run(() =>
+            {
+                FormMain main = Job.Login();
+                Job.WhenShown<FormDlgCompanyOrderShareSetup>(setup =>
+                {
+                    Job.WhenShown<FormDlgCompanyOrderShareAdd>(add =>
+                    {
+                        Job.WhenShown<FormPopupCompanySelect>(popup => doubleClickNode(Job.Field<TreeList>(popup, "treelist_company"), "company_name", "중부본부"));
+                        ButtonEdit company = Job.Field<ButtonEdit>(add, "ctr_tbx_company_select");
+                        company.PerformClick(company.Properties.Buttons.Cast<EditorButton>().First(b => b.Kind == ButtonPredefines.Plus));
+                        text(add, "ctr_tbx_memo", "share of the job");
+                        click(add, "ctr_btn_save");
+                    });
+                    click(setup, "ctr_btn_order_share_company_add");
+                    GridView grid = Job.Field<GridView>(setup, "gridView");
+                    int row = rowOf(grid, "share_company_name", "중부본부");
+                    Assert.Equal("share of the job", grid.GetRowCellValue(row, "memo"));
+                    setup.Close();
+                });
+                Job.Ribbon(main, "공유설정");
+                Assert.Empty(Job.Messages);
+            });
+        }
+
+        [Fact]
+        public void LocateUserPointManagementSavesAPlaceThatTheSearchReadsBack()
+        {
+            Job.Run(() =>
+            {
+                FormMain main = Job.Login();
+                // The map search reads its address once per run from the configuration file; the
+                // run's stand-in is on a port of its own.
+                typeof(ModelWebMapSearchAPI).GetField("m_url_WEB_MAP_API", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(ModelWebMapSearchAPI.Instance, StandIn.Main.Url + "/map/WebGeoAPIV2_1.aspx");
+                FormDlgLocateUserPointManagement places = open<FormDlgLocateUserPointManagement>(main, "지역설정");
+                text(places, "ctr_tbx_search", "세종대로");
+                click(places, "ctr_btn_map_keyword_search");
+                GridView found = Job.Field<GridView>(places, "gridView_map");
+                clickRow(found, 0, "address", 1);
+                Job.WhenShown<FormDlgLocateUserPointAdd>(add =>
+                {
+                    text(add, "ctr_tbx_locate_name", "시청 앞");
+                    click(add, "ctr_btn_save");
+                });
+                click(places, "ctr_btn_insert");
+
+                click(places, "ctr_btn_search");
+                GridView grid = Job.Field<GridView>(places, "gridView");
+                Assert.Contains("세종대로", grid.GetRowCellValue(rowOf(grid, "locate_name", "시청 앞"), "locate_address").ToString());
+                Assert.Empty(Job.Messages);
+            });
+        }
+
+        [Fact]
+        public void CompanyDeductPrivateSettingSavesADeductionAndAsksForAMissingAmount()
+        {
+            Job.Run(() =>
+            {
+                FormMain main = Job.Login();
+                FormViewCompanyCashDeductPrivateSetting view = open<FormViewCompanyCashDeductPrivateSetting>(main, "대리점\r\n개별차감");
+                click(view, "ctr_btn_search");
+                Job.Field<TreeList>(view, "treelist_company").FocusedNode = nodeOf(Job.Field<TreeList>(view, "treelist_company"), "company_name", "본사 배송센터");
+                FormSubCompanyCashDeductPrivateSetting setting = Job.Field<FormSubCompanyCashDeductPrivateSetting>(view, "m_sub_dlg_setting");
+                Job.Field<UCGridComboCompany>(setting, "ctr_cbx_target_company_select").setSelectObject(93);
+                text(setting, "ctr_tbx_memo", "deduct of the job");
+                click(setting, "ctr_btn_setting_insert");
+                Assert.Equal(new[] { "금액을 입력 해 주세요." }, Job.Messages);
+
+                text(setting, "ctr_tbx_deduct_amount", "5000");
+                Job.Answer(DialogResult.Yes);
+                click(setting, "ctr_btn_setting_insert");
+                GridView grid = Job.Field<GridView>(setting, "gridView");
+                int row = rowOf(grid, "memo", "deduct of the job");
+                Assert.Equal("5000", grid.GetRowCellValue(row, "deduct_amount").ToString());
+                Assert.Equal("중부본부", grid.GetRowCellValue(row, "target_company_name"));
             });
         }
 
@@ -161,15 +341,6 @@ namespace CompanyUserPc.Tests
         private static void text(object _owner, string _field, string _text)
         {
             Job.Field<Control>(_owner, _field).Text = _text;
-        }
-
-        /// <summary>Picks the item of a combo box that shows this text.</summary>
-        private static void pick(object _owner, string _field, string _item)
-        {
-            ComboBoxEdit combo = Job.Field<ComboBoxEdit>(_owner, _field);
-            int index = combo.Properties.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == _item);
-            Assert.True(index >= 0, _field + " has no item " + _item);
-            combo.SelectedIndex = index;
         }
 
         /// <summary>The handle of the first row showing this value in the column, or -1.</summary>
@@ -195,9 +366,11 @@ namespace CompanyUserPc.Tests
                 .Invoke(_grid, new object[] { new MouseEventArgs(MouseButtons.Left, _clicks, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0), _row, _grid.Columns[_field] });
         }
 
+        /// <summary>The shown node (not one a filter hides) with this value in the column.</summary>
         private static TreeListNode nodeOf(TreeList _tree, string _field, object _value)
         {
-            TreeListNode node = _tree.NodesIterator.All.FirstOrDefault(n => Equals(n.GetValue(_field)?.ToString(), _value.ToString()));
+            List<TreeListNode> shown = (List<TreeListNode>)typeof(TreeList).GetField("m_shown", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_tree);
+            TreeListNode node = shown.FirstOrDefault(n => Equals(n.GetValue(_field)?.ToString(), _value.ToString()));
             Assert.True(node != null, "no node " + _value);
             return node;
         }
@@ -211,18 +384,11 @@ namespace CompanyUserPc.Tests
             clicked.DynamicInvoke(_tree, new DevExpress.XtraTreeList.RowClickEventArgs(new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0), node));
         }
 
-        /// <summary>
-        /// Runs the action from the window's message loop once the WhenShown handler has returned,
-        /// so that the message boxes it shows are answered.
-        /// </summary>
-        private static void later(Form _form, Action _action)
-        {
-            _form.BeginInvoke(_action);
-        }
-
         private static void click(object _owner, string _field)
         {
-            Job.Field<Button>(_owner, _field).PerformClick();
+            Button button = Job.Field<Button>(_owner, _field);
+            Assert.True(button.Enabled && button.Visible, _field + " is not offered");
+            button.PerformClick();
         }
     }
 }
