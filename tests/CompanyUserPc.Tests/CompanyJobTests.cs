@@ -14,10 +14,10 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
-using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 
 namespace CompanyUserPc.Tests
@@ -34,16 +34,8 @@ namespace CompanyUserPc.Tests
             Job.Run(() =>
             {
                 FormMain main = Job.Login();
-                foreach (string id in new[] { "kim01", "lee02" })
-                {
-                    FormDlgCompanyUser add = open<FormDlgCompanyUser>(main, "사용자 등록");
-                    text(add, "ctr_tbx_company_user_name", "user " + id);
-                    text(add, "ctr_tbx_contact_num", "01012345678");
-                    text(add, "ctr_tbx_login_id", id);
-                    text(add, "ctr_tbx_login_pw", "pw1234");
-                    click(add, "ctr_btn_save");
-                    Assert.True(add.IsDisposed);
-                }
+                Assert.True(addUser(main, "kim01").IsDisposed);
+                Assert.True(addUser(main, "lee02").IsDisposed);
                 FormDlgCompanyUser dlg = open<FormDlgCompanyUser>(main, "사용자 등록");
                 click(dlg, "ctr_btn_login_id_check");
                 text(dlg, "ctr_tbx_login_id", "kim01");
@@ -51,6 +43,18 @@ namespace CompanyUserPc.Tests
                 Assert.Equal(new[] { "저장 하였습니다.", "저장 하였습니다.", "로그인ID를 입력해 주세요!", "입력하신 ID는 이미 사용 중입니다." }, Job.Messages);
             });
             Job.Run(() => Assert.NotNull(Job.Login("lee02", "pw1234")));
+        }
+
+        /// <summary>사용자 등록: a user of the login company with this id and the password pw1234.</summary>
+        private static FormDlgCompanyUser addUser(FormMain _main, string _login_id)
+        {
+            FormDlgCompanyUser add = open<FormDlgCompanyUser>(_main, "사용자 등록");
+            text(add, "ctr_tbx_company_user_name", "user " + _login_id);
+            text(add, "ctr_tbx_contact_num", "01012345678");
+            text(add, "ctr_tbx_login_id", _login_id);
+            text(add, "ctr_tbx_login_pw", "pw1234");
+            click(add, "ctr_btn_save");
+            return add;
         }
 
         [Fact]
@@ -81,12 +85,7 @@ namespace CompanyUserPc.Tests
             Job.Run(() =>
             {
                 FormMain main = Job.Login();
-                FormDlgCompanyUser add = open<FormDlgCompanyUser>(main, "사용자 등록");
-                text(add, "ctr_tbx_company_user_name", "user choi03");
-                text(add, "ctr_tbx_contact_num", "01012345678");
-                text(add, "ctr_tbx_login_id", "choi03");
-                text(add, "ctr_tbx_login_pw", "pw1234");
-                click(add, "ctr_btn_save");
+                addUser(main, "choi03");
                 setRight(main, "choi03", false);
             });
             Job.Run(() => Assert.Equal(BarItemVisibility.Never, Job.Field<BarItem>(Job.Login("choi03", "pw1234"), "btn_notice_company").Visibility));
