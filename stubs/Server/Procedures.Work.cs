@@ -94,6 +94,7 @@ namespace ServerStandIn
             setValue(logs, log, "log_head", head);
             setValue(logs, log, "log_body", body);
             setValue(logs, log, "reg_user_login_id", _change.LoginId);
+            setValue(logs, log, "reg_person_name", this.userName(_change.LoginId));
             setValue(logs, log, REG_DATETIME, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
             logs.Rows.Add(log);
         }
@@ -165,9 +166,10 @@ namespace ServerStandIn
                 {
                     continue;
                 }
-                foreach (string column in table.Columns)
+                foreach (string column in table.Columns.Where(c => !history.HasColumn(c)))
                 {
-                    history.NoteColumn(column, table.Types[column] == typeof(string) ? (object)"" : Store.Coerce(0, table.Types[column]));
+                    history.Columns.Add(column);
+                    history.Types[column] = table.Types[column];
                 }
                 foreach (Dictionary<string, object> row in table.Rows.Where(r => toLong(getValue(r, way[1])) == other_id))
                 {
@@ -205,6 +207,8 @@ namespace ServerStandIn
             { "ccp_ShopCashPoint_Charge", new[] { "Company:base_company_id", "Shop:shop_id" } },
         };
 
+        private const string MSG_CASH_MOVED = "적립금이 이동되었습니다.";
+
         private static readonly Dictionary<string, string> s_cash_party_names = new Dictionary<string, string>
         {
             { "Company", "대리점" }, { "Driver", "기사" }, { "Shop", "가맹점" }
@@ -232,13 +236,11 @@ namespace ServerStandIn
             long amount = toLong(findParam(_params, "deposit_amount"));
             string memo = Convert.ToString(findParam(_params, "memo") ?? "", CultureInfo.InvariantCulture);
             int deposit_type_cd = (int)toLong(findParam(_params, "deposit_type_cd"));
-            EntityTable users = this.m_store.GetTable("CompanyUser", false);
-            Dictionary<string, object> user = users?.Rows.FirstOrDefault(r => toLong(getValue(r, "company_user_id")) == _session.CompanyUserId);
-            string person = user == null ? _session.LoginId : Convert.ToString(getValue(user, "company_user_name"), CultureInfo.InvariantCulture);
+            string person = this.userName(_session.LoginId);
             this.addCash(payer, -amount, payee, deposit_type_cd, memo, person);
             long balance = this.addCash(payee, amount, payer, deposit_type_cd, memo, person);
             this.m_store.Save();
-            return resultTable(1, "", balance);
+            return resultTable(1, MSG_CASH_MOVED, balance);
         }
 
         private CashParty findCashParty(string _side, List<KeyValuePair<string, object>> _params)
@@ -293,6 +295,16 @@ namespace ServerStandIn
             setValue(history, row, "counterparty_name", Convert.ToString(getValue(_counterparty.Row, counter_prefix + "_name"), CultureInfo.InvariantCulture));
             history.Rows.Add(row);
             return balance;
+        }
+
+        /// <summary>
+        /// The company user's name (company_user_name) of a login id, else the login id.
+        /// </summary>
+        private string userName(string _login_id)
+        {
+            EntityTable users = this.m_store.GetTable("CompanyUser", false);
+            Dictionary<string, object> user = users?.Rows.FirstOrDefault(r => string.Equals(Convert.ToString(getValue(r, "login_id"), CultureInfo.InvariantCulture), _login_id, StringComparison.OrdinalIgnoreCase));
+            return user == null ? _login_id : Convert.ToString(getValue(user, "company_user_name"), CultureInfo.InvariantCulture);
         }
 
         private string companyName(long _company_id)
