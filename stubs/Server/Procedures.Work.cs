@@ -122,13 +122,14 @@ namespace ServerStandIn
         }
 
         /// <summary>
-        /// ccp_Driver_Order_List (driver_id): the orders that driver has.
+        /// ccp_Driver_Order_List (driver_id): the orders that driver has today (as 배차현황 and
+        /// 기사현황 show a driver's day; past days are kept apart, as in the today list).
         /// </summary>
         private DataTable driverOrderList(List<KeyValuePair<string, object>> _params)
         {
             EntityTable orders = this.m_store.GetTable(ORDER_ENTITY, false);
             long driver_id = toLong(findParam(_params, "driver_id"));
-            List<Dictionary<string, object>> rows = orders == null || driver_id <= 0 ? new List<Dictionary<string, object>>() : orders.Rows.Where(r => toLong(getValue(r, "driver_id")) == driver_id).ToList();
+            List<Dictionary<string, object>> rows = orders == null || driver_id <= 0 ? new List<Dictionary<string, object>>() : orders.Rows.Where(r => toLong(getValue(r, "driver_id")) == driver_id && orderDay(r, false) == DateTime.Today).ToList();
             return resultTable(orders, rows, "order_id");
         }
 

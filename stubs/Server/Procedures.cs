@@ -382,7 +382,7 @@ namespace ServerStandIn
             // parameter may leave out the column's _cd (target_type → target_type_cd).
             List<KeyValuePair<string, object>> filters = _params.Select(p => table.HasColumn(p.Key) || !table.HasColumn(p.Key + "_cd") ? p : new KeyValuePair<string, object>(p.Key + "_cd", p.Value))
                 .Where(p => !s_skip_params.Contains(p.Key) && table.HasColumn(p.Key) && !isWildcard(p.Value)).ToList();
-            List<Dictionary<string, object>> rows = table.Rows.Where(r => filters.All(f => matches(r, f.Key, f.Value, true)) && inPeriod(r, _params)).ToList();
+            List<Dictionary<string, object>> rows = table.Rows.Where(r => filters.All(f => f.Key == CALL_TYPE ? callTypeIn(r, f.Value) : matches(r, f.Key, f.Value, true)) && inPeriod(r, _params)).ToList();
             // sel_company_id: the chosen company's rows, and its sub-companies' when is_include_sub is 1.
             long sel_company_id = toLong(findParam(_params, "sel_company_id"));
             if (sel_company_id > 0 && table.HasColumn("company_id"))
@@ -751,6 +751,18 @@ namespace ServerStandIn
         private static bool isNumber(object _value)
         {
             return _value is int || _value is long || _value is double || _value is short || _value is decimal || _value is float;
+        }
+
+        private const string CALL_TYPE = "call_type";
+
+        /// <summary>
+        /// call_type is asked as a sum of the call types wanted (자사콜 1, 공유콜(자사) 2, 공유콜(타사) 4);
+        /// an order without one is the company's own (1).
+        /// </summary>
+        private static bool callTypeIn(Dictionary<string, object> _row, object _value)
+        {
+            long call_type = toLong(getValue(_row, CALL_TYPE));
+            return ((call_type == 0 ? 1 : call_type) & toLong(_value)) != 0;
         }
 
         private static bool matches(Dictionary<string, object> _row, string _column, object _value, bool _text_contains)

@@ -10,6 +10,7 @@ using BelleNor.CompanyUserPc.FormDialog;
 using BelleNor.CompanyUserPc.FormPopup;
 using BelleNor.CompanyUserPc.FormSub;
 using BelleNor.CompanyUserPc.FormView;
+using BelleNor.CompanyUserPc.Model;
 using BelleNor.CompanyUserPc.Object;
 using BelleNor.CompanyUserPc.UserControl;
 using DevExpress.XtraBars;
@@ -40,7 +41,7 @@ namespace CompanyUserPc.Tests
                     addOrder(main, "S0002", "01050000002");
                     Assert.False(Job.Find<FormDlgOrder>().Visible);
                     Assert.Equal(new[] { "01050000001|1|2", "01050000002|2|2" },
-                        standIn.Rows("Order").Where(r => ((string)r["arv_person_tel_num"]).StartsWith("0105000"))
+                        standIn.Rows("Order").Where(r => (string)r["arv_person_tel_num"] != null)
                             .Select(r => r["arv_person_tel_num"] + "|" + r["shop_id"] + "|" + r["state_cd"]));
                 });
             }
@@ -106,7 +107,7 @@ namespace CompanyUserPc.Tests
                 Assert.False(dialog.Visible);
                 Assert.True(Job.WaitFor(() => column(list, "arv_person_tel_num")[0] == "010-7777-8888"), column(list, "arv_person_tel_num")[0]);
                 Assert.Equal("101-dong 202-ho", column(list, "arv_locate_memo")[0]);
-                Assert.Single(standIn.Rows("Order"));
+                Assert.Equal(new[] { "01077778888" }, standIn.Rows("Order").Select(r => (string)r["arv_person_tel_num"]).Where(p => p != null));
             });
         }
 
@@ -297,6 +298,7 @@ namespace CompanyUserPc.Tests
                 Job.Run(() =>
                 {
                     FormMain main = Job.Login();
+                    pointMapSearchAt(standIn);
                     Job.Ribbon(main, "콜 일괄등록");
                     FormDlgOrderExcelUpload upload = Job.Find<FormDlgOrderExcelUpload>();
                     int before = standIn.Rows("Order").Count;
@@ -309,7 +311,7 @@ namespace CompanyUserPc.Tests
 
                     importAndRegister(upload, uploadSheet("01061110001", "01061110002"));
                     Assert.True(Job.WaitFor(() => !Job.Field<Control>(upload, "ctr_progress_panel").Visible, 20));
-                    Assert.Equal(new[] { "1", "1" }, column(upload, "proc_result_code"));
+                    Assert.Equal(new[] { "1", "1", "", "" }, column(upload, "proc_result_code").Concat(column(upload, "proc_result_message")));
                     List<Newtonsoft.Json.Linq.JObject> orders = standIn.Rows("Order").Skip(before).ToList();
                     Assert.Equal(new[] { "01061110001|1|2|EX-1", "01061110002|1|2|EX-2" },
                         orders.Select(r => r["arv_person_tel_num"] + "|" + r["shop_id"] + "|" + r["state_cd"] + "|" + r["extern_data_string"]));
@@ -470,6 +472,17 @@ namespace CompanyUserPc.Tests
                     Assert.Equal(_expected, shown);
                 }, standIn);
             }
+        }
+
+        /// <summary>
+        /// The program's map search is one per process and reads its address from the
+        /// configuration file once: the test's program is pointed at its stand-in, as the
+        /// configuration of a program run against it would do.
+        /// </summary>
+        private static void pointMapSearchAt(StandIn _stand_in)
+        {
+            typeof(ModelWebMapSearchAPI).GetField("m_url_WEB_MAP_API", BindingFlags.Instance | BindingFlags.NonPublic)
+                .SetValue(ModelWebMapSearchAPI.Instance, _stand_in.Url + "/map/WebGeoAPIV2_1.aspx");
         }
 
         /// <summary>콜 일괄등록's form (its header row) with two orders of 한강치킨 to these phones.</summary>
