@@ -54,6 +54,34 @@ namespace CompanyUserPc.Tests
             });
         }
 
+        [Fact]
+        public void ShopListFindsShopsByNameAndKeepsAnEdit()
+        {
+            Job.Run(() =>
+            {
+                FormMain main = Job.Login();
+                FormViewShopList list = openShopList(main, "");
+                Assert.Contains("한강치킨", cells(list, "shop_name"));
+                Assert.Contains("남산분식", cells(list, "shop_name"));
+
+                text(list, "CtrlTbx_SearchText", "한강");
+                click(list, "ctr_btn_search");
+                Assert.Equal(new[] { "한강치킨" }, cells(list, "shop_name"));
+
+                FormDlgShop dlg = openRow(list, 0);
+                text(dlg, "ctr_tbx_fax_num", "0299998888");
+                text(dlg, "ctr_tbx_memo", "edited memo");
+                click(dlg, "ctr_btn_save");
+                Assert.Equal(new[] { "저장 하였습니다." }, Job.Messages);
+
+                click(list, "ctr_btn_search");
+                FormDlgShop reopened = openRow(list, 0);
+                Assert.NotSame(dlg, reopened);
+                Assert.Equal("0299998888", KnUtil.parseNormalString(Job.Field<Control>(reopened, "ctr_tbx_fax_num").Text));
+                Assert.Equal("edited memo", Job.Field<Control>(reopened, "ctr_tbx_memo").Text);
+            });
+        }
+
         // ------------------------------------------------------------------ the screens
 
         /// <summary>Fills a shop dialog's required editors; the address is picked in the map search.</summary>
