@@ -82,6 +82,38 @@ namespace CompanyUserPc.Tests
             });
         }
 
+        [Fact]
+        public void ShopExcelUploadRegistersTheRowsAndReportsAMissingValue()
+        {
+            string file = System.IO.Path.Combine(StandIn.RunFolder, "shops.xlsx");
+            writeXlsx(file, new[]
+            {
+                new[] { "상점명", "전화번호", "휴대폰", "주소명", "주소", "상호", "사업자번호", "대표자", "생년월일", "아이디", "비밀번호" },
+                new[] { "xlshop1", "0215550001", "01015550001", "xl1", "서울특별시 중구 세종대로 1", "xl1 biz", "1110000001", "ceo1", "19800101", "xlshop1id", "pw1234" },
+                new[] { "xlshop2", "", "01015550002", "xl2", "서울특별시 중구 세종대로 2", "xl2 biz", "1110000002", "ceo2", "19800102", "xlshop2id", "pw1234" },
+                new[] { "xlshop3", "0215550003", "01015550003", "xl3", "서울특별시 중구 세종대로 3", "xl3 biz", "1110000003", "ceo3", "19800103", "xlshop3id", "pw1234" },
+            });
+            Job.Run(() =>
+            {
+                FormMain main = Job.Login();
+                List<string> results = null;
+                whenShown<BelleNor.CompanyUserPc.FormPopup.FormPopupExcelUpload>(popup =>
+                {
+                    Job.Answer(DialogResult.Yes);
+                    pickFile(file);
+                    click(popup, "ctr_btn_excel_fileopen");
+                    results = cells(popup, "target_name", null).Zip(cells(popup, "success_code", null), (n, r) => n + " " + r)
+                        .Zip(cells(popup, "return_message", null), (n, m) => n + " " + m).Select(r => r.Trim()).ToList();
+                });
+                Job.Ribbon(main, "btn_shop_excel_upload");
+
+                Assert.Equal(new[] { "xlshop1 성공", "xlshop2 실패 필수값 누락", "xlshop3 성공" }, results);
+                Assert.Equal("총 [3]건 중 [2]건 완료", Job.Messages.Last());
+                FormViewShopList list = openShopList(main, "xlshop");
+                Assert.Equal(new[] { "xlshop1", "xlshop3" }, cells(list, "shop_name").OrderBy(n => n));
+            });
+        }
+
         // ------------------------------------------------------------------ the screens
 
         /// <summary>Fills a shop dialog's required editors; the address is picked in the map search.</summary>
@@ -128,9 +160,10 @@ namespace CompanyUserPc.Tests
             return Job.Find<FormDlgShop>();
         }
 
+        /// <summary>The display texts of a column (the view's gridView, or else its gridControl's main view).</summary>
         private static List<string> cells(Form _view, string _field, string _grid_view = "gridView")
         {
-            GridView view = Job.Field<GridView>(_view, _grid_view);
+            GridView view = _grid_view != null ? Job.Field<GridView>(_view, _grid_view) : (GridView)Job.Field<GridControl>(_view, "gridControl").MainView;
             return Enumerable.Range(0, view.RowCount).Select(r => view.GetRowCellDisplayText(r, _field)).ToList();
         }
 
@@ -152,6 +185,72 @@ namespace CompanyUserPc.Tests
         {
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(_control, new object[] { new KeyEventArgs(_key) });
             Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Job.WhenShown for a modal window whose driving shows message boxes: the drive runs
+        /// after the harness's tick (which answers message boxes and is not called again while it
+        /// runs).
+        /// </summary>
+        private static void whenShown<T>(Action<T> _drive) where T : Form
+        {
+            Job.WhenShown<T>(form => form.BeginInvoke(new Action(() =>
+            {
+                try { _drive(form); }
+                catch (Exception) { } // what the drive did not do, the body's asserts miss
+                finally { form.Close(); }
+            })));
+        }
+
+        /// <summary>The next file dialog (a modal one that no test body waits for) picks this file.</summary>
+        private static void pickFile(string _path)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm");
+                if (dialog == null) return;
+                timer.Dispose();
+                List<Control> controls = all(dialog).ToList();
+                controls.OfType<ComboBox>().First(c => c.Name == "" && c.DropDownStyle == ComboBoxStyle.DropDown).Text = _path;
+                controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+            };
+            timer.Start();
+        }
+
+        private static IEnumerable<Control> all(Control _parent)
+        {
+            foreach (Control child in _parent.Controls)
+            {
+                yield return child;
+                foreach (Control grand_child in all(child)) yield return grand_child;
+            }
+        }
+
+        /// <summary>A workbook of one sheet whose cells are these texts (as inline strings).</summary>
+        private static void writeXlsx(string _path, string[][] _rows)
+        {
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(_path));
+            string sheet = string.Concat(_rows.Select((row, r) => "<row r=\"" + (r + 1) + "\">" + string.Concat(row.Select((cell, c) =>
+                "<c r=\"" + (char)('A' + c) + (r + 1) + "\" t=\"inlineStr\"><is><t>" + System.Security.SecurityElement.Escape(cell) + "</t></is></c>")) + "</row>"));
+            string rel = "http://schemas.openxmlformats.org/officeDocument/2006/relationships";
+            var parts = new Dictionary<string, string>
+            {
+                ["[Content_Types].xml"] = "<Types xmlns=\"http://schemas.openxmlformats.org/package/2006/content-types\"><Default Extension=\"rels\" ContentType=\"application/vnd.openxmlformats-package.relationships+xml\"/><Default Extension=\"xml\" ContentType=\"application/xml\"/>"
+                    + "<Override PartName=\"/xl/workbook.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml\"/><Override PartName=\"/xl/worksheets/sheet1.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml\"/></Types>",
+                ["_rels/.rels"] = "<Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"r1\" Type=\"" + rel + "/officeDocument\" Target=\"xl/workbook.xml\"/></Relationships>",
+                ["xl/workbook.xml"] = "<workbook xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\" xmlns:r=\"" + rel + "\"><sheets><sheet name=\"Sheet1\" sheetId=\"1\" r:id=\"r1\"/></sheets></workbook>",
+                ["xl/_rels/workbook.xml.rels"] = "<Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\"><Relationship Id=\"r1\" Type=\"" + rel + "/worksheet\" Target=\"worksheets/sheet1.xml\"/></Relationships>",
+                ["xl/worksheets/sheet1.xml"] = "<worksheet xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\"><sheetData>" + sheet + "</sheetData></worksheet>",
+            };
+            using (var zip = new System.IO.Compression.ZipArchive(System.IO.File.Create(_path), System.IO.Compression.ZipArchiveMode.Create))
+            {
+                foreach (var part in parts)
+                {
+                    using (var writer = new System.IO.StreamWriter(zip.CreateEntry(part.Key).Open()))
+                        writer.Write(part.Value);
+                }
+            }
         }
 
         /// <summary>The grid that a view shows its rows in.</summary>
