@@ -36,7 +36,7 @@ namespace CompanyUserPc.Tests
                         click(dlg, "ctr_btn_save");
                         Assert.Equal(new[] { "저장 할 상점명이 입력되지 않았습니다." }, Job.Messages);
                     }
-                    fillShop(dlg, "newshop" + i, "세종대로", "0212340" + i + "01", "0212340" + i + "02");
+                    fillShop(dlg, "newshop" + i, "세종대로 110", "0212340" + i + "01", "0212340" + i + "02");
                     Job.Messages.Clear();
                     click(dlg, "ctr_btn_save");
                     Assert.Equal(new[] { "저장 하였습니다." }, Job.Messages);
