@@ -114,6 +114,37 @@ namespace CompanyUserPc.Tests
             });
         }
 
+        [Fact]
+        public void ShopGroupSetupAddsRenamesAndDeletesGroups()
+        {
+            Job.Run(() =>
+            {
+                FormMain main = Job.Login();
+                Job.WhenShown<FormDlgShopManagementGroup>(dlg =>
+                {
+                    foreach (string name in new[] { "grpA", "grpB" })
+                    {
+                        text(dlg, "ctr_tbx_group_name", name);
+                        click(dlg, "ctr_btn_insert");
+                    }
+                    GridView groups = Job.Field<GridView>(dlg, "gridView");
+                    groups.FocusedRowHandle = cells(dlg, "group_name").IndexOf("grpA");
+                    text(dlg, "ctr_tbx_group_name", "grpA2");
+                    click(dlg, "ctr_btn_update");
+                    groups.FocusedRowHandle = cells(dlg, "group_name").IndexOf("grpB");
+                    click(dlg, "ctr_btn_delete");
+                    dlg.Close();
+                });
+                Job.Ribbon(main, "btn_shop_group_setup");
+
+                List<string> shown = null;
+                Job.WhenShown<FormDlgShopManagementGroup>(dlg => { shown = cells(dlg, "group_name"); dlg.Close(); });
+                Job.Ribbon(main, "btn_shop_group_setup");
+                Assert.Equal(new[] { "grpA2" }, shown);
+                Assert.Empty(Job.Messages);
+            });
+        }
+
         // ------------------------------------------------------------------ the screens
 
         /// <summary>Fills a shop dialog's required editors; the address is picked in the map search.</summary>
