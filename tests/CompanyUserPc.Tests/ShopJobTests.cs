@@ -145,7 +145,47 @@ namespace CompanyUserPc.Tests
             });
         }
 
+        [Fact]
+        public void DeliverySetupKeepsAShopsRequestTimes()
+        {
+            Job.Run(() =>
+            {
+                FormMain main = Job.Login();
+                whenShown<FormDlgCompanyDeliveryCombinationSetup>(dlg =>
+                {
+                    Form times = requestTimesOfShop(dlg, "한강치킨");
+                    Job.Field<CheckEdit>(times, "ctr_check_min_10").Checked = true;
+                    Job.Field<CheckEdit>(times, "ctr_check_min_30").Checked = true;
+                    click(times, "ctr_btn_save");
+                });
+                Job.Ribbon(main, "btn_shop_delivery_combination_setup");
+                Assert.Equal(new[] { "선택하신 요청시간 설정을 저장 하였습니다." }, Job.Messages);
+
+                List<string> shown = null;
+                whenShown<FormDlgCompanyDeliveryCombinationSetup>(dlg =>
+                {
+                    Form times = requestTimesOfShop(dlg, "한강치킨");
+                    shown = all(times).OfType<CheckEdit>().Where(c => c.Checked && c.Name.StartsWith("ctr_check_min_")).Select(c => c.Name).ToList();
+                });
+                Job.Ribbon(main, "btn_shop_delivery_combination_setup");
+                Assert.Equal(new[] { "ctr_check_min_10", "ctr_check_min_30" }, shown.OrderBy(n => n.Length).ThenBy(n => n));
+            });
+        }
+
         // ------------------------------------------------------------------ the screens
+
+        /// <summary>운영설정: the shop searched and double-clicked, then the tab 배달요청시간 (its sub form).</summary>
+        private static Form requestTimesOfShop(FormDlgCompanyDeliveryCombinationSetup _dlg, string _shop_name)
+        {
+            click(_dlg, "ctr_btn_shop_search");
+            doubleClickRow(Job.Field<GridView>(_dlg, "gridViewShopList"), cells(_dlg, "shop_name", "gridViewShopList").IndexOf(_shop_name));
+            var tabs = Job.Field<DevExpress.XtraTab.XtraTabControl>(_dlg, "tabControlSetting");
+            tabs.SelectedTabPage = tabs.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().First(p => p.Text == "배달요청시간");
+            Application.DoEvents();
+            Form sub_form = (Form)tabs.SelectedTabPage.Controls[0];
+            Assert.True(Job.Field<Control>(sub_form, "ctr_btn_save").Enabled, "the setting is not loaded");
+            return sub_form;
+        }
 
         /// <summary>Fills a shop dialog's required editors; the address is picked in the map search.</summary>
         private static void fillShop(FormDlgShop _dlg, string _name, string _address, params string[] _tels)
