@@ -172,7 +172,74 @@ namespace CompanyUserPc.Tests
             });
         }
 
+        [Fact]
+        public void ShopSurchargeSetupIsSavedAndReadBack()
+        {
+            Job.Run(() =>
+            {
+                FormMain main = Job.Login();
+                FormDlgShopOrderSetup dlg = surchargeOfShop(main, "한강치킨");
+                Job.Field<CheckEdit>(dlg, "CtrlChk_additional_cost").Checked = true;
+                Job.Field<CheckEdit>(dlg, "CtrlChk_additional_cost_by_extra").Checked = true;
+                text(dlg, "CtrlTbx_additional_cost", "1500");
+                text(dlg, "CtrlTbx_additional_cost_memo", "snow");
+                click(dlg, "CtrlBtn_Save");
+                Assert.Equal(new[] { "저장되었습니다." }, Job.Messages);
+
+                FormDlgShopOrderSetup reopened = surchargeOfShop(main, "한강치킨");
+                Assert.NotSame(dlg, reopened);
+                Assert.True(Job.Field<CheckEdit>(reopened, "CtrlChk_additional_cost").Checked);
+                Assert.True(Job.Field<CheckEdit>(reopened, "CtrlChk_additional_cost_by_extra").Checked);
+                Assert.False(Job.Field<CheckEdit>(reopened, "CtrlChk_additional_cost_by_day").Checked);
+                Assert.Equal("1500", KnUtil.parseNormalString(Job.Field<Control>(reopened, "CtrlTbx_additional_cost").Text).Replace(",", ""));
+                Assert.Equal("snow", Job.Field<Control>(reopened, "CtrlTbx_additional_cost_memo").Text);
+            });
+        }
+
+        [Fact]
+        public void ShopCallSetupIsSavedAndReadBack()
+        {
+            Job.Run(() =>
+            {
+                FormMain main = Job.Login();
+                FormViewShopList list = openShopList(main, "한강");
+                Job.Field<GridView>(list, "gridView").FocusedRowHandle = 0;
+                whenShown<FormDlgShopOrderRegistartionSetup>(dlg =>
+                {
+                    Job.Field<CheckEdit>(dlg, "ctr_check_shop_order_registration_use").Checked = true;
+                    Job.Field<CheckEdit>(dlg, "ctr_check_shop_order_registration_flag_cancel").Checked = true;
+                    text(dlg, "ctr_tbx_order_fee_fix_amount", "300");
+                    click(dlg, "ctr_btn_save");
+                });
+                Job.Ribbon(main, "btn_shop_order_registration_setup");
+                Assert.Equal(new[] { "정상적으로 저장 되었습니다." }, Job.Messages);
+
+                var shown = new Dictionary<string, string>();
+                Job.WhenShown<FormDlgShopOrderRegistartionSetup>(dlg =>
+                {
+                    foreach (string check in new[] { "ctr_check_shop_order_registration_use", "ctr_check_shop_order_registration_flag_cancel", "ctr_check_shop_order_registration_flag_self" })
+                        shown[check] = Job.Field<CheckEdit>(dlg, check).Checked.ToString();
+                    shown["fee"] = Job.Field<Control>(dlg, "ctr_tbx_order_fee_fix_amount").Text;
+                    dlg.Close();
+                });
+                Job.Ribbon(main, "btn_shop_order_registration_setup");
+                Assert.Equal("True True False 300", string.Join(" ", shown.Values));
+            });
+        }
+
         // ------------------------------------------------------------------ the screens
+
+        /// <summary>가맹점 할증설정 opened and the shop picked in its shop search.</summary>
+        private static FormDlgShopOrderSetup surchargeOfShop(FormMain _main, string _shop_name)
+        {
+            Job.Ribbon(_main, "btn_shop_order_setup");
+            FormDlgShopOrderSetup dlg = Job.Find<FormDlgShopOrderSetup>();
+            Job.WhenShown<BelleNor.CompanyUserPc.FormPopup.FormPopupShopSelect>(popup => click(popup, "ctr_btn_select"));
+            text(dlg, "CtrlTbx_ShopSelecter", _shop_name);
+            key(Job.Field<Control>(dlg, "CtrlTbx_ShopSelecter"), Keys.Enter);
+            Assert.Equal(_shop_name, Job.Field<Control>(dlg, "CtrlTbx_ShopSelecter").Text);
+            return dlg;
+        }
 
         /// <summary>운영설정: the shop searched and double-clicked, then the tab 배달요청시간 (its sub form).</summary>
         private static Form requestTimesOfShop(FormDlgCompanyDeliveryCombinationSetup _dlg, string _shop_name)
