@@ -227,6 +227,38 @@ namespace CompanyUserPc.Tests
             });
         }
 
+        [Fact]
+        public void CashMoveToAShopIsListedInItsCashHistory()
+        {
+            Job.Run(() =>
+            {
+                FormMain main = Job.Login();
+                string shop_balance = null;
+                whenShown<FormDlgShopCashMove>(dlg =>
+                {
+                    Job.WhenShown<BelleNor.CompanyUserPc.FormPopup.FormPopupShopSelect>(popup => click(popup, "ctr_btn_select"));
+                    text(dlg, "ctr_tbx_shop_select", "남산");
+                    key(Job.Field<Control>(dlg, "ctr_tbx_shop_select"), Keys.Enter);
+                    text(dlg, "ctr_tbx_deposit_amount", "7000");
+                    text(dlg, "ctr_tbx_memo", "move one");
+                    Job.Answer(DialogResult.Yes);
+                    click(dlg, "ctr_btn_save");
+                    shop_balance = Job.Field<Control>(dlg, "ctr_tbx_shop_cash_amount").Text;
+                });
+                Job.Ribbon(main, "btn_cash_move_company_to_shop");
+                Assert.Equal("[ 본사 배송센터 ](에)서 [ 남산분식 ](으)로 적립금을 이동 하시겠습니까?", Job.Messages[0]);
+                Assert.Equal("7,000", shop_balance);
+
+                Job.Ribbon(main, "btn_shop_cash_point_list");
+                Form history = Job.Find<BelleNor.CompanyUserPc.FormView.FormViewShopCashPointList>();
+                click(history, "ctr_btn_search");
+                Assert.True(Job.WaitFor(() => cells(history, "memo").Contains("move one")), "no history row");
+                int row = cells(history, "memo").IndexOf("move one");
+                Assert.Equal("남산분식", cells(history, "shop_name")[row]);
+                Assert.Equal("7,000", cells(history, "deposit")[row]);
+            });
+        }
+
         // ------------------------------------------------------------------ the screens
 
         /// <summary>가맹점 할증설정 opened and the shop picked in its shop search.</summary>
