@@ -259,6 +259,26 @@ namespace CompanyUserPc.Tests
             });
         }
 
+        [Fact]
+        public void OrderAddFindsTheShopsCustomerByPhone()
+        {
+            Job.Run(() =>
+            {
+                FormMain main = Job.Login();
+                Job.Ribbon(main, "btn_order_add");
+                Form order = all(Job.Find<FormDlgOrder>()).OfType<BelleNor.CompanyUserPc.FormSub.FormSubOrderDelivery>().First();
+                Job.WhenShown<BelleNor.CompanyUserPc.FormPopup.FormPopupShopSelect>(popup => click(popup, "ctr_btn_select"));
+                text(order, "ctr_tbx_shop_name", "한강치킨");
+                click(order, "ctr_btn_shop_name_search");
+
+                text(order, "ctr_tbx_arv_person_tel_num", "010-4000-0001");
+                key(Job.Field<Control>(order, "ctr_tbx_arv_person_tel_num"), Keys.Enter);
+                Assert.Empty(Job.Messages);
+                Assert.Equal("서울특별시 중구 명동길 10", Job.Field<Control>(order, "ctr_tbx_arv_locate_address").Text);
+                Assert.Equal("01040000001", KnUtil.parseNormalString(Job.Field<Control>(order, "ctr_tbx_arv_person_tel_num").Text));
+            });
+        }
+
         // ------------------------------------------------------------------ the screens
 
         /// <summary>가맹점 할증설정 opened and the shop picked in its shop search.</summary>
