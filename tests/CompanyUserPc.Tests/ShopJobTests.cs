@@ -279,6 +279,27 @@ namespace CompanyUserPc.Tests
             });
         }
 
+        [Fact]
+        public void ShopMessageSentFromTheShopListIsInItsHistory()
+        {
+            Job.Run(() =>
+            {
+                FormMain main = Job.Login();
+                FormViewShopList list = openShopList(main, "남산");
+                Job.Field<GridView>(list, "gridView").FocusedRowHandle = 0;
+                menu(list, "shop_message_send");
+                Form send = Job.Find<FormDlgTalkMessageToShop>();
+                click(send, "ctr_btn_save");
+                text(send, "ctr_tbx_send_message", "hello shop");
+                click(send, "ctr_btn_save");
+                Assert.Equal(new[] { "발신 메세지가 입력 되지 않았습니다.", "메세지를 전송 하였습니다." }, Job.Messages);
+
+                menu(list, "shop_message_recv");
+                Form history = Job.Find<FormDlgTalkMessageFromShop>();
+                Assert.True(Job.WaitFor(() => cells(history, "message_body").Contains("hello shop")), "not in the history");
+            });
+        }
+
         // ------------------------------------------------------------------ the screens
 
         /// <summary>가맹점 할증설정 opened and the shop picked in its shop search.</summary>
@@ -358,6 +379,13 @@ namespace CompanyUserPc.Tests
         }
 
         // ------------------------------------------------------------------ the user's hands
+
+        /// <summary>Clicks the item of a view's right-click menu (popupMenu) with this name.</summary>
+        private static void menu(Form _view, string _item)
+        {
+            Job.Field<DevExpress.XtraBars.PopupMenu>(_view, "popupMenu").ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>().First(l => l.Item.Name == _item).Item.PerformClick();
+            Application.DoEvents();
+        }
 
         private static void text(object _owner, string _editor, string _text)
         {
