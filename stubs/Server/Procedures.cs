@@ -121,6 +121,9 @@ namespace ServerStandIn
                     case VERB.OTHER when isCashMove(_procedure):
                         reply = new ProcedureReply { Table = this.moveCash(_procedure, _params, session) };
                         break;
+                    case VERB.SAVE when entity == "ShopPaymentVanBatchRequest":
+                        reply = new ProcedureReply { Table = this.requestVanBatch(_params, session, ref after_unlock) };
+                        break;
                     case VERB.LIST:
                         reply = new ProcedureReply { Table = this.list(entity, _params) };
                         break;

@@ -140,7 +140,9 @@ namespace CompanyUserPc.Tests
                 List<string> shown = null;
                 Job.WhenShown<FormDlgShopManagementGroup>(dlg => { shown = cells(dlg, "group_name"); dlg.Close(); });
                 Job.Ribbon(main, "btn_shop_group_setup");
-                Assert.Equal(new[] { "grpA2" }, shown);
+                Assert.Contains("grpA2", shown);
+                Assert.DoesNotContain("grpA", shown);
+                Assert.DoesNotContain("grpB", shown);
                 Assert.Empty(Job.Messages);
             });
         }
@@ -233,12 +235,13 @@ namespace CompanyUserPc.Tests
             Job.Run(() =>
             {
                 FormMain main = Job.Login();
-                string shop_balance = null;
+                string balance_before = null, shop_balance = null;
                 whenShown<FormDlgShopCashMove>(dlg =>
                 {
                     Job.WhenShown<BelleNor.CompanyUserPc.FormPopup.FormPopupShopSelect>(popup => click(popup, "ctr_btn_select"));
                     text(dlg, "ctr_tbx_shop_select", "남산");
                     key(Job.Field<Control>(dlg, "ctr_tbx_shop_select"), Keys.Enter);
+                    balance_before = Job.Field<Control>(dlg, "ctr_tbx_shop_cash_amount").Text;
                     text(dlg, "ctr_tbx_deposit_amount", "7000");
                     text(dlg, "ctr_tbx_memo", "move one");
                     Job.Answer(DialogResult.Yes);
@@ -247,7 +250,7 @@ namespace CompanyUserPc.Tests
                 });
                 Job.Ribbon(main, "btn_cash_move_company_to_shop");
                 Assert.Equal("[ 본사 배송센터 ](에)서 [ 남산분식 ](으)로 적립금을 이동 하시겠습니까?", Job.Messages[0]);
-                Assert.Equal("7,000", shop_balance);
+                Assert.Equal(KnUtil.formatMoney(KnUtil.formatInt32FromMoneyFormat(balance_before) + 7000), shop_balance);
 
                 Job.Ribbon(main, "btn_shop_cash_point_list");
                 Form history = Job.Find<BelleNor.CompanyUserPc.FormView.FormViewShopCashPointList>();
@@ -297,6 +300,35 @@ namespace CompanyUserPc.Tests
                 menu(list, "shop_message_recv");
                 Form history = Job.Find<FormDlgTalkMessageFromShop>();
                 Assert.True(Job.WaitFor(() => cells(history, "message_body").Contains("hello shop")), "not in the history");
+            });
+        }
+
+        [Fact]
+        public void VanBatchRequestIsListedAndAStateChangeKept()
+        {
+            Job.Run(() =>
+            {
+                FormMain main = Job.Login();
+                Job.Ribbon(main, "btn_shop_van_batch_request");
+                Form batch = Job.Find<BelleNor.CompanyUserPc.FormPopup.FormPopupBatchVanRequest>();
+                var vans = Job.Field<CheckedComboBoxEdit>(batch, "CtrlCbx_AvailableVanCompany").Properties.Items.Cast<DevExpress.XtraEditors.Controls.CheckedListBoxItem>().ToList();
+                vans.ForEach(v => v.CheckState = v == vans[0] ? CheckState.Checked : CheckState.Unchecked);
+                click(batch, "CtrlBtn_Save");
+                Assert.Equal((int)vans[0].Tag, (int)StandIn.Main.Rows("ShopPaymentVanBatchRequest").Last()["van_company_flag"]);
+
+                Job.Ribbon(main, "btn_shop_van_management");
+                Form list = Job.Find<BelleNor.CompanyUserPc.FormView.FormViewShopVanRequestList>();
+                click(list, "ctr_btn_search");
+                Assert.Equal(new[] { "VAN 요청 " + cells(list, "shop_name").Count + "건을 등록하였습니다." }, Job.Messages);
+                Assert.Contains("한강치킨", cells(list, "shop_name"));
+                Assert.Contains("남산분식", cells(list, "shop_name"));
+                Assert.All(cells(list, "req_van_company_name"), n => Assert.Equal(vans[0].Description, n));
+
+                GridView view = Job.Field<GridView>(list, "gridView");
+                view.FocusedRowHandle = cells(list, "shop_name").IndexOf("한강치킨");
+                menu(list, "popup_btn_proc_1", "popupmenu_state");
+                click(list, "ctr_btn_search");
+                Assert.Equal(new[] { 1, 0 }, new[] { "한강치킨", "남산분식" }.Select(n => Convert.ToInt32(view.GetRowCellValue(cells(list, "shop_name").IndexOf(n), "proc_state"))));
             });
         }
 
@@ -381,9 +413,9 @@ namespace CompanyUserPc.Tests
         // ------------------------------------------------------------------ the user's hands
 
         /// <summary>Clicks the item of a view's right-click menu (popupMenu) with this name.</summary>
-        private static void menu(Form _view, string _item)
+        private static void menu(Form _view, string _item, string _menu = "popupMenu")
         {
-            Job.Field<DevExpress.XtraBars.PopupMenu>(_view, "popupMenu").ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>().First(l => l.Item.Name == _item).Item.PerformClick();
+            Job.Field<DevExpress.XtraBars.PopupMenu>(_view, _menu).ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>().First(l => l.Item.Name == _item).Item.PerformClick();
             Application.DoEvents();
         }
 

@@ -1,0 +1,67 @@
+// Stand-in for the company's back-end: the VAN batch request (VAN 일괄요청) makes a request of
+// each of the company's shops, as the popup tells the user it does.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.Linq;
+
+namespace ServerStandIn
+{
+    internal sealed partial class Procedures
+    {
+        /// <summary>
+        /// ccp_ShopPaymentVanBatchRequest_ObjSave (company_id, van_company_flag): the batch is
+        /// stored, then each shop of the company with a business number, a phone and a mobile
+        /// number gets a ShopPaymentVanRequest (proc_state 0, 등록 요청) for each VAN whose flag is
+        /// in van_company_flag, unless it has one in that state for the VAN already.
+        /// </summary>
+        private DataTable requestVanBatch(List<KeyValuePair<string, object>> _params, LoginSession _session, ref Action _after_unlock)
+        {
+            this.save("ShopPaymentVanBatchRequest", _params, _session, ref _after_unlock);
+            long company_id = toLong(findParam(_params, "company_id"));
+            long van_flags = toLong(findParam(_params, "van_company_flag"));
+            Func<string, List<Dictionary<string, object>>> rows = entity => this.m_store.GetTable(entity, false)?.Rows.ToList() ?? new List<Dictionary<string, object>>();
+            Func<Dictionary<string, object>, string, string> text = (row, column) => Convert.ToString(getValue(row, column), CultureInfo.InvariantCulture) ?? "";
+            List<Dictionary<string, object>> requests = rows("ShopPaymentVanRequest");
+            int made = 0;
+            foreach (Dictionary<string, object> shop in rows("Shop").Where(s => toLong(getValue(s, "company_id")) == company_id))
+            {
+                long shop_id = toLong(getValue(shop, "shop_id"));
+                string tel_num = text(shop, "tel_num").Length > 0 ? text(shop, "tel_num")
+                    : rows("ShopTel").Where(t => toLong(getValue(t, "shop_id")) == shop_id).Select(t => text(t, "tel_num")).FirstOrDefault() ?? "";
+                if (text(shop, "biz_num").Length == 0 || tel_num.Length == 0 || text(shop, "mobile_num").Length == 0)
+                {
+                    continue;
+                }
+                foreach (Dictionary<string, object> van in rows("ShopPaymentVanCompany").Where(v => (toLong(getValue(v, "van_company_flag")) & van_flags) != 0))
+                {
+                    long van_id = toLong(getValue(van, "van_company_id"));
+                    if (requests.Any(r => toLong(getValue(r, "shop_id")) == shop_id && toLong(getValue(r, "req_van_company_id")) == van_id && toLong(getValue(r, "proc_state")) == 0))
+                    {
+                        continue;
+                    }
+                    this.save("ShopPaymentVanRequest", new List<KeyValuePair<string, object>>
+                    {
+                        new KeyValuePair<string, object>("req_id", 0),
+                        new KeyValuePair<string, object>("shop_id", (int)shop_id),
+                        new KeyValuePair<string, object>("shop_company_id", (int)company_id),
+                        new KeyValuePair<string, object>("shop_company_name", this.companyName(company_id)),
+                        new KeyValuePair<string, object>("tel_num", tel_num),
+                        new KeyValuePair<string, object>("mobile_num", text(shop, "mobile_num")),
+                        new KeyValuePair<string, object>("biz_num", text(shop, "biz_num")),
+                        new KeyValuePair<string, object>("req_van_company_id", (int)van_id),
+                        new KeyValuePair<string, object>("req_van_company_name", text(van, "van_company_name")),
+                        new KeyValuePair<string, object>("proc_state", 0),
+                        new KeyValuePair<string, object>("reg_company_id", _session.CompanyId),
+                        new KeyValuePair<string, object>("reg_company", this.companyName(_session.CompanyId)),
+                        new KeyValuePair<string, object>("reg_company_user_id", _session.CompanyUserId),
+                        new KeyValuePair<string, object>("reg_company_user", _session.LoginId),
+                    }, _session, ref _after_unlock);
+                    made++;
+                }
+            }
+            return resultTable(1, string.Format(CultureInfo.InvariantCulture, "VAN 요청 {0}건을 등록하였습니다.", made), made);
+        }
+    }
+}
