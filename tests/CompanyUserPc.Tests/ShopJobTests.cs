@@ -332,6 +332,26 @@ namespace CompanyUserPc.Tests
             });
         }
 
+        [Fact]
+        public void ShopReportCountsTheShopsDoneOrdersOfTheDays()
+        {
+            Job.Run(() =>
+            {
+                FormMain main = Job.Login();
+                Job.Ribbon(main, "btn_shop_work_report_list");
+                Form report = Job.Find<BelleNor.CompanyUserPc.FormView.FormViewShopReport>();
+                Job.Field<RadioGroup>(report, "ctr_rdo_조회기간").SelectedIndex = 2;
+                Job.Field<DateEdit>(report, "ctr_dte_from").DateTime = new DateTime(2026, 12, 1);
+                Job.Field<DateEdit>(report, "ctr_dte_to").DateTime = new DateTime(2026, 12, 2);
+                click(report, "ctr_btn_search");
+
+                // The stand-in's seeded done orders: 한강치킨 on the 1st and the 2nd, 남산분식 on the 1st and the 5th.
+                List<string> shops = cells(report, "shop_name");
+                Assert.Equal("2", cells(report, "done_count")[shops.IndexOf("한강치킨")]);
+                Assert.Equal("1", cells(report, "done_count")[shops.IndexOf("남산분식")]);
+            });
+        }
+
         // ------------------------------------------------------------------ the screens
 
         /// <summary>가맹점 할증설정 opened and the shop picked in its shop search.</summary>
