@@ -97,13 +97,14 @@ namespace CompanyUserPc.Tests
             {
                 FormMain main = Job.Login();
                 List<string> results = null;
-                whenShown<BelleNor.CompanyUserPc.FormPopup.FormPopupExcelUpload>(popup =>
+                Job.WhenShown<BelleNor.CompanyUserPc.FormPopup.FormPopupExcelUpload>(popup =>
                 {
                     Job.Answer(DialogResult.Yes);
                     pickFile(file);
                     click(popup, "ctr_btn_excel_fileopen");
                     results = cells(popup, "target_name", null).Zip(cells(popup, "success_code", null), (n, r) => n + " " + r)
                         .Zip(cells(popup, "return_message", null), (n, m) => n + " " + m).Select(r => r.Trim()).ToList();
+                    popup.Close();
                 });
                 Job.Ribbon(main, "btn_shop_excel_upload");
 
@@ -153,21 +154,23 @@ namespace CompanyUserPc.Tests
             Job.Run(() =>
             {
                 FormMain main = Job.Login();
-                whenShown<FormDlgCompanyDeliveryCombinationSetup>(dlg =>
+                Job.WhenShown<FormDlgCompanyDeliveryCombinationSetup>(dlg =>
                 {
                     Form times = requestTimesOfShop(dlg, "한강치킨");
                     Job.Field<CheckEdit>(times, "ctr_check_min_10").Checked = true;
                     Job.Field<CheckEdit>(times, "ctr_check_min_30").Checked = true;
                     click(times, "ctr_btn_save");
+                    dlg.Close();
                 });
                 Job.Ribbon(main, "btn_shop_delivery_combination_setup");
                 Assert.Equal(new[] { "선택하신 요청시간 설정을 저장 하였습니다." }, Job.Messages);
 
                 List<string> shown = null;
-                whenShown<FormDlgCompanyDeliveryCombinationSetup>(dlg =>
+                Job.WhenShown<FormDlgCompanyDeliveryCombinationSetup>(dlg =>
                 {
                     Form times = requestTimesOfShop(dlg, "한강치킨");
                     shown = all(times).OfType<CheckEdit>().Where(c => c.Checked && c.Name.StartsWith("ctr_check_min_")).Select(c => c.Name).ToList();
+                    dlg.Close();
                 });
                 Job.Ribbon(main, "btn_shop_delivery_combination_setup");
                 Assert.Equal(new[] { "ctr_check_min_10", "ctr_check_min_30" }, shown.OrderBy(n => n.Length).ThenBy(n => n));
@@ -206,7 +209,7 @@ namespace CompanyUserPc.Tests
                 FormMain main = Job.Login();
                 FormViewShopList list = openShopList(main, "한강");
                 Job.Field<GridView>(list, "gridView").FocusedRowHandle = 0;
-                whenShown<FormDlgShopOrderRegistartionSetup>(dlg =>
+                Job.WhenShown<FormDlgShopOrderRegistartionSetup>(dlg =>
                 {
                     Job.Field<CheckEdit>(dlg, "ctr_check_shop_order_registration_use").Checked = true;
                     Job.Field<CheckEdit>(dlg, "ctr_check_shop_order_registration_flag_cancel").Checked = true;
@@ -236,7 +239,7 @@ namespace CompanyUserPc.Tests
             {
                 FormMain main = Job.Login();
                 string balance_before = null, shop_balance = null;
-                whenShown<FormDlgShopCashMove>(dlg =>
+                Job.WhenShown<FormDlgShopCashMove>(dlg =>
                 {
                     Job.WhenShown<BelleNor.CompanyUserPc.FormPopup.FormPopupShopSelect>(popup => click(popup, "ctr_btn_select"));
                     text(dlg, "ctr_tbx_shop_select", "남산");
@@ -247,6 +250,7 @@ namespace CompanyUserPc.Tests
                     Job.Answer(DialogResult.Yes);
                     click(dlg, "ctr_btn_save");
                     shop_balance = Job.Field<Control>(dlg, "ctr_tbx_shop_cash_amount").Text;
+                    dlg.Close();
                 });
                 Job.Ribbon(main, "btn_cash_move_company_to_shop");
                 Assert.Equal("[ 본사 배송센터 ](에)서 [ 남산분식 ](으)로 적립금을 이동 하시겠습니까?", Job.Messages[0]);
@@ -279,6 +283,8 @@ namespace CompanyUserPc.Tests
                 Assert.Empty(Job.Messages);
                 Assert.Equal("서울특별시 중구 명동길 10", Job.Field<Control>(order, "ctr_tbx_arv_locate_address").Text);
                 Assert.Equal("01040000001", KnUtil.parseNormalString(Job.Field<Control>(order, "ctr_tbx_arv_person_tel_num").Text));
+                // The order form shows its bottom tab after a delay: let that pass before the form is closed.
+                Assert.True(Job.WaitFor(() => Job.Field<Timer>(order, "timerDelayShowBottomTab") == null));
             });
         }
 
@@ -290,14 +296,14 @@ namespace CompanyUserPc.Tests
                 FormMain main = Job.Login();
                 FormViewShopList list = openShopList(main, "남산");
                 Job.Field<GridView>(list, "gridView").FocusedRowHandle = 0;
-                menu(list, "shop_message_send");
+                Job.Menu(Job.Field<DevExpress.XtraBars.PopupMenu>(list, "popupMenu"), "가맹점메세지 발송");
                 Form send = Job.Find<FormDlgTalkMessageToShop>();
                 click(send, "ctr_btn_save");
                 text(send, "ctr_tbx_send_message", "hello shop");
                 click(send, "ctr_btn_save");
                 Assert.Equal(new[] { "발신 메세지가 입력 되지 않았습니다.", "메세지를 전송 하였습니다." }, Job.Messages);
 
-                menu(list, "shop_message_recv");
+                Job.Menu(Job.Field<DevExpress.XtraBars.PopupMenu>(list, "popupMenu"), "가맹점메세지 수신내역");
                 Form history = Job.Find<FormDlgTalkMessageFromShop>();
                 Assert.True(Job.WaitFor(() => cells(history, "message_body").Contains("hello shop")), "not in the history");
             });
@@ -326,7 +332,7 @@ namespace CompanyUserPc.Tests
 
                 GridView view = Job.Field<GridView>(list, "gridView");
                 view.FocusedRowHandle = cells(list, "shop_name").IndexOf("한강치킨");
-                menu(list, "popup_btn_proc_1", "popupmenu_state");
+                Job.Menu(Job.Field<DevExpress.XtraBars.PopupMenu>(list, "popupmenu_state"), "등록완료");
                 click(list, "ctr_btn_search");
                 Assert.Equal(new[] { 1, 0 }, new[] { "한강치킨", "남산분식" }.Select(n => Convert.ToInt32(view.GetRowCellValue(cells(list, "shop_name").IndexOf(n), "proc_state"))));
             });
@@ -398,6 +404,10 @@ namespace CompanyUserPc.Tests
             text(_dlg, "ctr_tbx_mananger_contact_num", "01077778888");
             Job.Field<DateEdit>(_dlg, "ctr_dte_mananger_birthday_ymd").DateTime = new DateTime(1980, 1, 2);
 
+            // The map search reads its address from the configuration once (not from the settings
+            // the harness points at the stand-in).
+            typeof(BelleNor.CompanyUserPc.Model.ModelWebMapSearchAPI).GetField("m_url_WEB_MAP_API", BindingFlags.Instance | BindingFlags.NonPublic)
+                .SetValue(BelleNor.CompanyUserPc.Model.ModelWebMapSearchAPI.Instance, StandIn.Main.Url + "/map/WebGeoAPIV2_1.aspx");
             click(_dlg, "ctr_btn_map");
             FormDlgMapSearch map = Job.Find<FormDlgMapSearch>();
             text(map, "ctr_tbx_search", _address);
@@ -432,12 +442,6 @@ namespace CompanyUserPc.Tests
 
         // ------------------------------------------------------------------ the user's hands
 
-        /// <summary>Clicks the item of a view's right-click menu (popupMenu) with this name.</summary>
-        private static void menu(Form _view, string _item, string _menu = "popupMenu")
-        {
-            Job.Field<DevExpress.XtraBars.PopupMenu>(_view, _menu).ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>().First(l => l.Item.Name == _item).Item.PerformClick();
-            Application.DoEvents();
-        }
 
         private static void text(object _owner, string _editor, string _text)
         {
@@ -455,21 +459,6 @@ namespace CompanyUserPc.Tests
         {
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(_control, new object[] { new KeyEventArgs(_key) });
             Application.DoEvents();
-        }
-
-        /// <summary>
-        /// Job.WhenShown for a modal window whose driving shows message boxes: the drive runs
-        /// after the harness's tick (which answers message boxes and is not called again while it
-        /// runs).
-        /// </summary>
-        private static void whenShown<T>(Action<T> _drive) where T : Form
-        {
-            Job.WhenShown<T>(form => form.BeginInvoke(new Action(() =>
-            {
-                try { _drive(form); }
-                catch (Exception) { } // what the drive did not do, the body's asserts miss
-                finally { form.Close(); }
-            })));
         }
 
         /// <summary>The next file dialog (a modal one that no test body waits for) picks this file.</summary>
