@@ -126,6 +126,9 @@ namespace ServerStandIn
                     case VERB.OTHER when isCashMove(_procedure):
                         reply = new ProcedureReply { Table = this.moveCash(_procedure, _params, session) };
                         break;
+                    case VERB.SAVE when entity == "ShopTel":
+                        reply = new ProcedureReply { Table = this.saveShopTel(_params, session, ref after_unlock) };
+                        break;
                     case VERB.SAVE when entity == "ShopPaymentVanBatchRequest":
                         reply = new ProcedureReply { Table = this.requestVanBatch(_params, session, ref after_unlock) };
                         break;

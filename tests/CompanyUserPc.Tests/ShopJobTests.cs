@@ -46,6 +46,7 @@ namespace CompanyUserPc.Tests
                 FormViewShopList list = openShopList(main, "newshop");
                 Assert.Equal(new[] { "newshop1", "newshop2" }, cells(list, "shop_name").OrderBy(s => s));
                 Assert.All(cells(list, "locate_address"), a => Assert.Contains("세종대로", a));
+                Assert.All(cells(list, "tel_num"), t => Assert.StartsWith("02-1234-0", t));
                 string n = cells(list, "shop_name")[0].Substring("newshop".Length);
                 FormDlgShop reopened = openRow(list, 0);
                 Assert.Equal(new[] { "0212340" + n + "01", "0212340" + n + "02" },
@@ -79,6 +80,7 @@ namespace CompanyUserPc.Tests
                 Assert.NotSame(dlg, reopened);
                 Assert.Equal("0299998888", KnUtil.parseNormalString(Job.Field<Control>(reopened, "ctr_tbx_fax_num").Text));
                 Assert.Equal("edited memo", Job.Field<Control>(reopened, "ctr_tbx_memo").Text);
+                Assert.Equal(new[] { "021112222" }, Job.Field<ComboBoxEdit>(reopened, "ctr_cbx_tel_num").Properties.Items.Cast<object>().Select(t => KnUtil.parseNormalString(t.ToString())));
             });
         }
 

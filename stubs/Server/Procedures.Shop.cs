@@ -1,5 +1,6 @@
-// Stand-in for the company's back-end: the VAN batch request (VAN 일괄요청) makes a request of
-// each of the company's shops, as the popup tells the user it does.
+// Stand-in for the company's back-end: a shop's phone list (its first phone is the shop's phone),
+// and the VAN batch request (VAN 일괄요청), which makes a request of each of the company's shops,
+// as the popup tells the user it does.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -10,6 +11,27 @@ namespace ServerStandIn
 {
     internal sealed partial class Procedures
     {
+        /// <summary>
+        /// ccp_ShopTel_ObjSave (company_id, shop_id, tel_num, view_seq): the shop dialog saves the
+        /// whole list in order after each save of the shop, so view_seq 0 starts it anew (the
+        /// phones before are dropped) and is the shop's own tel_num.
+        /// </summary>
+        private DataTable saveShopTel(List<KeyValuePair<string, object>> _params, LoginSession _session, ref Action _after_unlock)
+        {
+            long shop_id = toLong(findParam(_params, "shop_id"));
+            if (toLong(findParam(_params, "view_seq")) == 0)
+            {
+                this.m_store.GetTable("ShopTel", false)?.Rows.RemoveAll(r => toLong(getValue(r, "shop_id")) == shop_id);
+                EntityTable shops = this.m_store.GetTable("Shop", false);
+                Dictionary<string, object> shop = shops?.Rows.FirstOrDefault(r => toLong(getValue(r, "shop_id")) == shop_id);
+                if (shop != null)
+                {
+                    setValue(shops, shop, "tel_num", Convert.ToString(findParam(_params, "tel_num"), CultureInfo.InvariantCulture));
+                }
+            }
+            return this.save("ShopTel", _params, _session, ref _after_unlock);
+        }
+
         /// <summary>
         /// ccp_ShopPaymentVanBatchRequest_ObjSave (company_id, van_company_flag): the batch is
         /// stored, then each shop of the company with a business number, a phone and a mobile
