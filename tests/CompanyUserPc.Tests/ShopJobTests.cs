@@ -221,16 +221,16 @@ namespace CompanyUserPc.Tests
                 Job.Ribbon(main, "btn_shop_order_registration_setup");
                 Assert.Equal(new[] { "정상적으로 저장 되었습니다." }, Job.Messages);
 
-                var shown = new Dictionary<string, string>();
+                var shown = new List<string>();
                 Job.WhenShown<FormDlgShopOrderRegistartionSetup>(dlg =>
                 {
                     foreach (string check in new[] { "ctr_check_shop_order_registration_use", "ctr_check_shop_order_registration_flag_cancel", "ctr_check_shop_order_registration_flag_self" })
-                        shown[check] = Job.Field<CheckEdit>(dlg, check).Checked.ToString();
-                    shown["fee"] = Job.Field<Control>(dlg, "ctr_tbx_order_fee_fix_amount").Text;
+                        shown.Add(Job.Field<CheckEdit>(dlg, check).Checked.ToString());
+                    shown.Add(Job.Field<Control>(dlg, "ctr_tbx_order_fee_fix_amount").Text);
                     dlg.Close();
                 });
                 Job.Ribbon(main, "btn_shop_order_registration_setup");
-                Assert.Equal("True True False 300", string.Join(" ", shown.Values));
+                Assert.Equal("True True False 300", string.Join(" ", shown));
             });
         }
 
@@ -355,6 +355,8 @@ namespace CompanyUserPc.Tests
 
                 // The stand-in's seeded done orders: 한강치킨 on the 1st and the 2nd, 남산분식 on the 1st and the 5th.
                 List<string> shops = cells(report, "shop_name");
+                Assert.Contains("한강치킨", shops);
+                Assert.Contains("남산분식", shops);
                 Assert.Equal("2", cells(report, "done_count")[shops.IndexOf("한강치킨")]);
                 Assert.Equal("1", cells(report, "done_count")[shops.IndexOf("남산분식")]);
             });
@@ -443,7 +445,6 @@ namespace CompanyUserPc.Tests
         }
 
         // ------------------------------------------------------------------ the user's hands
-
 
         private static void text(object _owner, string _editor, string _text)
         {
