@@ -34,29 +34,29 @@ namespace ServerStandIn
 
         /// <summary>
         /// ccp_ShopPaymentVanBatchRequest_ObjSave (company_id, van_company_flag): the batch is
-        /// stored, then each shop of the company with a business number, a phone and a mobile
-        /// number gets a ShopPaymentVanRequest (proc_state 0, 등록 요청) for each VAN whose flag is
-        /// in van_company_flag, unless it has one in that state for the VAN already.
+        /// stored, then each shop of the company with a business number, a phone (its tel_num, see
+        /// saveShopTel) and a mobile number gets a ShopPaymentVanRequest (proc_state 0, 등록 요청)
+        /// for each VAN whose flag is in van_company_flag, unless it has one in that state for the
+        /// VAN already. The requests carry the names the request list shows.
         /// </summary>
         private DataTable requestVanBatch(List<KeyValuePair<string, object>> _params, LoginSession _session, ref Action _after_unlock)
         {
             this.save("ShopPaymentVanBatchRequest", _params, _session, ref _after_unlock);
             long company_id = toLong(findParam(_params, "company_id"));
             long van_flags = toLong(findParam(_params, "van_company_flag"));
-            Func<string, List<Dictionary<string, object>>> rows = entity => this.m_store.GetTable(entity, false)?.Rows.ToList() ?? new List<Dictionary<string, object>>();
-            Func<Dictionary<string, object>, string, string> text = (row, column) => Convert.ToString(getValue(row, column), CultureInfo.InvariantCulture) ?? "";
-            List<Dictionary<string, object>> requests = rows("ShopPaymentVanRequest");
+            Func<Dictionary<string, object>, string, string> text = (row, column) => Convert.ToString(getValue(row ?? EntityTable.NewRow(), column), CultureInfo.InvariantCulture) ?? "";
+            Dictionary<string, object> reg_company = this.rowById("Company", "company_id", _session.CompanyId);
+            Dictionary<string, object> reg_user = this.rowById("CompanyUser", "company_user_id", _session.CompanyUserId);
+            List<Dictionary<string, object>> requests = this.rowsOf("ShopPaymentVanRequest").ToList();
             int made = 0;
-            foreach (Dictionary<string, object> shop in rows("Shop").Where(s => toLong(getValue(s, "company_id")) == company_id))
+            foreach (Dictionary<string, object> shop in this.rowsOf("Shop").Where(s => toLong(getValue(s, "company_id")) == company_id).ToList())
             {
                 long shop_id = toLong(getValue(shop, "shop_id"));
-                string tel_num = text(shop, "tel_num").Length > 0 ? text(shop, "tel_num")
-                    : rows("ShopTel").Where(t => toLong(getValue(t, "shop_id")) == shop_id).Select(t => text(t, "tel_num")).FirstOrDefault() ?? "";
-                if (text(shop, "biz_num").Length == 0 || tel_num.Length == 0 || text(shop, "mobile_num").Length == 0)
+                if (text(shop, "biz_num").Length == 0 || text(shop, "tel_num").Length == 0 || text(shop, "mobile_num").Length == 0)
                 {
                     continue;
                 }
-                foreach (Dictionary<string, object> van in rows("ShopPaymentVanCompany").Where(v => (toLong(getValue(v, "van_company_flag")) & van_flags) != 0))
+                foreach (Dictionary<string, object> van in this.rowsOf("ShopPaymentVanCompany").Where(v => (toLong(getValue(v, "van_company_flag")) & van_flags) != 0).ToList())
                 {
                     long van_id = toLong(getValue(van, "van_company_id"));
                     if (requests.Any(r => toLong(getValue(r, "shop_id")) == shop_id && toLong(getValue(r, "req_van_company_id")) == van_id && toLong(getValue(r, "proc_state")) == 0))
@@ -69,16 +69,18 @@ namespace ServerStandIn
                         new KeyValuePair<string, object>("shop_id", (int)shop_id),
                         new KeyValuePair<string, object>("shop_company_id", (int)company_id),
                         new KeyValuePair<string, object>("shop_company_name", this.companyName(company_id)),
-                        new KeyValuePair<string, object>("tel_num", tel_num),
+                        new KeyValuePair<string, object>("tel_num", text(shop, "tel_num")),
                         new KeyValuePair<string, object>("mobile_num", text(shop, "mobile_num")),
                         new KeyValuePair<string, object>("biz_num", text(shop, "biz_num")),
                         new KeyValuePair<string, object>("req_van_company_id", (int)van_id),
                         new KeyValuePair<string, object>("req_van_company_name", text(van, "van_company_name")),
                         new KeyValuePair<string, object>("proc_state", 0),
                         new KeyValuePair<string, object>("reg_company_id", _session.CompanyId),
-                        new KeyValuePair<string, object>("reg_company", this.companyName(_session.CompanyId)),
+                        new KeyValuePair<string, object>("reg_company_name", text(reg_company, "company_name")),
+                        new KeyValuePair<string, object>("reg_company_num", text(reg_company, "company_num")),
                         new KeyValuePair<string, object>("reg_company_user_id", _session.CompanyUserId),
-                        new KeyValuePair<string, object>("reg_company_user", _session.LoginId),
+                        new KeyValuePair<string, object>("reg_company_user_name", text(reg_user, "company_user_name")),
+                        new KeyValuePair<string, object>("reg_company_user_login_id", _session.LoginId),
                     }, _session, ref _after_unlock);
                     made++;
                 }
