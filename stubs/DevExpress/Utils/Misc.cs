@@ -17,8 +17,18 @@ namespace DevExpress.Utils
 
     public class FormatInfo
     {
+        string m_format_string;
+
         public FormatType FormatType { get; set; }
-        public string FormatString { get; set; }
+
+        public string FormatString
+        {
+            get { return this.m_format_string; }
+            set { this.m_format_string = value; this.Changed?.Invoke(); }
+        }
+
+        // Set by the settings that hold this format: their editor shows its value in the new format.
+        internal Action Changed;
         public IFormatProvider Format { get; set; }
 
         // Formats the value as the format string says (plain string.Format / IFormattable).

@@ -18,6 +18,7 @@ namespace DevExpress.XtraEditors.Repository
             this.AppearanceFocused = new AppearanceObject();
             this.AppearanceReadOnly = new AppearanceObject();
             this.DisplayFormat = new FormatInfo();
+            this.DisplayFormat.Changed = () => this.OwnerEdit?.Refresh();
             this.EditFormat = new FormatInfo();
             this.AutoHeight = true;
             this.AllowFocused = true;
