@@ -1,0 +1,91 @@
+// Stand-in for the company's back-end: a shop's phone list (its first phone is the shop's phone),
+// and the VAN batch request (VAN 일괄요청), which makes a request of each of the company's shops,
+// as the popup tells the user it does.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.Linq;
+
+namespace ServerStandIn
+{
+    internal sealed partial class Procedures
+    {
+        /// <summary>
+        /// ccp_ShopTel_ObjSave (company_id, shop_id, tel_num, view_seq): the shop dialog saves the
+        /// whole list in order after each save of the shop, so view_seq 0 starts it anew (the
+        /// phones before are dropped) and is the shop's own tel_num.
+        /// </summary>
+        private DataTable saveShopTel(List<KeyValuePair<string, object>> _params, LoginSession _session, ref Action _after_unlock)
+        {
+            long shop_id = toLong(findParam(_params, "shop_id"));
+            if (toLong(findParam(_params, "view_seq")) == 0)
+            {
+                this.m_store.GetTable("ShopTel", false)?.Rows.RemoveAll(r => toLong(getValue(r, "shop_id")) == shop_id);
+                EntityTable shops = this.m_store.GetTable("Shop", false);
+                Dictionary<string, object> shop = shops?.Rows.FirstOrDefault(r => toLong(getValue(r, "shop_id")) == shop_id);
+                if (shop != null)
+                {
+                    setValue(shops, shop, "tel_num", Convert.ToString(findParam(_params, "tel_num"), CultureInfo.InvariantCulture));
+                }
+            }
+            return this.save("ShopTel", _params, _session, ref _after_unlock);
+        }
+
+        /// <summary>
+        /// ccp_ShopPaymentVanBatchRequest_ObjSave (company_id, van_company_flag): the batch is
+        /// stored, then each shop of the company with a business number, a phone (its tel_num, see
+        /// saveShopTel) and a mobile number gets a ShopPaymentVanRequest (proc_state 0, 등록 요청)
+        /// for each VAN whose flag is in van_company_flag, unless it has one in that state for the
+        /// VAN already. The requests carry the names the request list shows.
+        /// </summary>
+        private DataTable requestVanBatch(List<KeyValuePair<string, object>> _params, LoginSession _session, ref Action _after_unlock)
+        {
+            this.save("ShopPaymentVanBatchRequest", _params, _session, ref _after_unlock);
+            long company_id = toLong(findParam(_params, "company_id"));
+            long van_flags = toLong(findParam(_params, "van_company_flag"));
+            Func<Dictionary<string, object>, string, string> text = (row, column) => Convert.ToString(getValue(row ?? EntityTable.NewRow(), column), CultureInfo.InvariantCulture) ?? "";
+            Dictionary<string, object> reg_company = this.rowById("Company", "company_id", _session.CompanyId);
+            Dictionary<string, object> reg_user = this.rowById("CompanyUser", "company_user_id", _session.CompanyUserId);
+            List<Dictionary<string, object>> requests = this.rowsOf("ShopPaymentVanRequest").ToList();
+            int made = 0;
+            foreach (Dictionary<string, object> shop in this.rowsOf("Shop").Where(s => toLong(getValue(s, "company_id")) == company_id).ToList())
+            {
+                long shop_id = toLong(getValue(shop, "shop_id"));
+                if (text(shop, "biz_num").Length == 0 || text(shop, "tel_num").Length == 0 || text(shop, "mobile_num").Length == 0)
+                {
+                    continue;
+                }
+                foreach (Dictionary<string, object> van in this.rowsOf("ShopPaymentVanCompany").Where(v => (toLong(getValue(v, "van_company_flag")) & van_flags) != 0).ToList())
+                {
+                    long van_id = toLong(getValue(van, "van_company_id"));
+                    if (requests.Any(r => toLong(getValue(r, "shop_id")) == shop_id && toLong(getValue(r, "req_van_company_id")) == van_id && toLong(getValue(r, "proc_state")) == 0))
+                    {
+                        continue;
+                    }
+                    this.save("ShopPaymentVanRequest", new List<KeyValuePair<string, object>>
+                    {
+                        new KeyValuePair<string, object>("req_id", 0),
+                        new KeyValuePair<string, object>("shop_id", (int)shop_id),
+                        new KeyValuePair<string, object>("shop_company_id", (int)company_id),
+                        new KeyValuePair<string, object>("shop_company_name", this.companyName(company_id)),
+                        new KeyValuePair<string, object>("tel_num", text(shop, "tel_num")),
+                        new KeyValuePair<string, object>("mobile_num", text(shop, "mobile_num")),
+                        new KeyValuePair<string, object>("biz_num", text(shop, "biz_num")),
+                        new KeyValuePair<string, object>("req_van_company_id", (int)van_id),
+                        new KeyValuePair<string, object>("req_van_company_name", text(van, "van_company_name")),
+                        new KeyValuePair<string, object>("proc_state", 0),
+                        new KeyValuePair<string, object>("reg_company_id", _session.CompanyId),
+                        new KeyValuePair<string, object>("reg_company_name", text(reg_company, "company_name")),
+                        new KeyValuePair<string, object>("reg_company_num", text(reg_company, "company_num")),
+                        new KeyValuePair<string, object>("reg_company_user_id", _session.CompanyUserId),
+                        new KeyValuePair<string, object>("reg_company_user_name", text(reg_user, "company_user_name")),
+                        new KeyValuePair<string, object>("reg_company_user_login_id", _session.LoginId),
+                    }, _session, ref _after_unlock);
+                    made++;
+                }
+            }
+            return resultTable(1, string.Format(CultureInfo.InvariantCulture, "VAN 요청 {0}건을 등록하였습니다.", made), made);
+        }
+    }
+}
