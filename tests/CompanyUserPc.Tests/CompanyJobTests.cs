@@ -279,9 +279,6 @@ namespace CompanyUserPc.Tests
             Job.Run(() =>
             {
                 FormMain main = Job.Login();
-                // The map search reads its address once per run from the configuration file; the
-                // run's stand-in is on a port of its own.
-                typeof(ModelWebMapSearchAPI).GetField("m_url_WEB_MAP_API", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(ModelWebMapSearchAPI.Instance, StandIn.Main.Url + "/map/WebGeoAPIV2_1.aspx");
                 FormDlgLocateUserPointManagement places = open<FormDlgLocateUserPointManagement>(main, "지역설정");
                 text(places, "ctr_tbx_search", "세종대로");
                 click(places, "ctr_btn_map_keyword_search");

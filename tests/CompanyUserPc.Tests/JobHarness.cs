@@ -70,7 +70,7 @@ namespace CompanyUserPc.Tests
                 UseShellExecute = false,
             };
             this.m_process = Process.Start(info);
-            for (int i = 0; i < 1200 && !listening(this.Port + 1); i++)
+            for (int i = 0; i < 1200 && !(listening(this.Port) && listening(this.Port + 1)); i++)
             {
                 if (this.m_process.HasExited)
                     throw new InvalidOperationException("stand-in ended: " + File.ReadAllText(log));
@@ -120,14 +120,29 @@ namespace CompanyUserPc.Tests
         // HTTP on the port, the sync socket on the port + 1: both free.
         internal static int freePortPair()
         {
+            // Below the range of the ports that outgoing connections take (32768 and up), so that
+            // no connection of the program takes one before the stand-in listens on it.
+            Random random = new Random();
             while (true)
             {
-                TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-                probe.Start();
-                int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-                probe.Stop();
-                if (port < 65535 && !listening(port) && !listening(port + 1))
+                int port = random.Next(20000, 32000);
+                if (free(port) && free(port + 1))
                     return port;
+            }
+        }
+
+        private static bool free(int _port)
+        {
+            try
+            {
+                TcpListener probe = new TcpListener(IPAddress.Loopback, _port);
+                probe.Start();
+                probe.Stop();
+                return true;
+            }
+            catch (SocketException)
+            {
+                return false;
             }
         }
     }
@@ -203,7 +218,18 @@ namespace CompanyUserPc.Tests
                     }
                     finally
                     {
-                        end();
+                        try
+                        {
+                            // A program timer still pending (the order dialog's refresh after a
+                            // save) ticks while its window is there; one that throws fails this
+                            // test only.
+                            WaitFor(() => false, 0.3);
+                            end();
+                        }
+                        catch (Exception ex)
+                        {
+                            error = error ?? ex;
+                        }
                         done.Set();
                     }
                 });
@@ -356,6 +382,9 @@ namespace CompanyUserPc.Tests
             settings["apiWebMapSearchUrl"] = _stand_in.Url + "/map/WebGeoAPIV2_1.aspx";
             settings["apiDriverLicenseUrl"] = _stand_in.Url + "/driverlicense/api/validate";
             settings["apiFoodTechUrl"] = _stand_in.Url + "/v1foodtech/send";
+            // The map search is one per process and reads its address from the configuration once.
+            typeof(BelleNor.CompanyUserPc.Model.ModelWebMapSearchAPI).GetField("m_url_WEB_MAP_API", BindingFlags.Instance | BindingFlags.NonPublic)
+                .SetValue(BelleNor.CompanyUserPc.Model.ModelWebMapSearchAPI.Instance, settings["apiWebMapSearchUrl"]);
             Messages.Clear();
             s_answers.Clear();
             s_dialog_timers.ForEach(t => t.Dispose());

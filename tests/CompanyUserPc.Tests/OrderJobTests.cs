@@ -298,7 +298,6 @@ namespace CompanyUserPc.Tests
                 Job.Run(() =>
                 {
                     FormMain main = Job.Login();
-                    pointMapSearchAt(standIn);
                     Job.Ribbon(main, "콜 일괄등록");
                     FormDlgOrderExcelUpload upload = Job.Find<FormDlgOrderExcelUpload>();
                     int before = standIn.Rows("Order").Count;
@@ -356,30 +355,10 @@ namespace CompanyUserPc.Tests
             }
         }
 
-        /// <summary>Job.Run after the login, with the end settled (see settle) whatever the body does.</summary>
+        /// <summary>Job.Run after the login.</summary>
         private static void runLoggedIn(StandIn _stand_in, Action<FormMain> _body)
         {
-            Job.Run(() =>
-            {
-                FormMain main = Job.Login();
-                try
-                {
-                    _body(main);
-                }
-                finally
-                {
-                    settle();
-                }
-            }, _stand_in);
-        }
-
-        /// <summary>
-        /// Lets the order dialog's delayed refresh (a timer of 100 ms after a save) run while its
-        /// window is there: the program's end disposes the windows and a timer left would tick on them.
-        /// </summary>
-        private static void settle()
-        {
-            Job.WaitFor(() => false, 0.3);
+            Job.Run(() => _body(Job.Login()), _stand_in);
         }
 
         /// <summary>
@@ -472,17 +451,6 @@ namespace CompanyUserPc.Tests
                     Assert.Equal(_expected, shown);
                 }, standIn);
             }
-        }
-
-        /// <summary>
-        /// The program's map search is one per process and reads its address from the
-        /// configuration file once: the test's program is pointed at its stand-in, as the
-        /// configuration of a program run against it would do.
-        /// </summary>
-        private static void pointMapSearchAt(StandIn _stand_in)
-        {
-            typeof(ModelWebMapSearchAPI).GetField("m_url_WEB_MAP_API", BindingFlags.Instance | BindingFlags.NonPublic)
-                .SetValue(ModelWebMapSearchAPI.Instance, _stand_in.Url + "/map/WebGeoAPIV2_1.aspx");
         }
 
         /// <summary>콜 일괄등록's form (its header row) with two orders of 한강치킨 to these phones.</summary>

@@ -408,10 +408,6 @@ namespace CompanyUserPc.Tests
             text(_dlg, "ctr_tbx_mananger_contact_num", "01077778888");
             Job.Field<DateEdit>(_dlg, "ctr_dte_mananger_birthday_ymd").DateTime = new DateTime(1980, 1, 2);
 
-            // The map search reads its address from the configuration once (not from the settings
-            // the harness points at the stand-in).
-            typeof(BelleNor.CompanyUserPc.Model.ModelWebMapSearchAPI).GetField("m_url_WEB_MAP_API", BindingFlags.Instance | BindingFlags.NonPublic)
-                .SetValue(BelleNor.CompanyUserPc.Model.ModelWebMapSearchAPI.Instance, StandIn.Main.Url + "/map/WebGeoAPIV2_1.aspx");
             click(_dlg, "ctr_btn_map");
             FormDlgMapSearch map = Job.Find<FormDlgMapSearch>();
             text(map, "ctr_tbx_search", _address);
