@@ -395,7 +395,14 @@ namespace CompanyUserPc.Tests
         private static void end()
         {
             if (AppCore.IsInstanceCreated)
-                AppCore.Instance.Exit();
+            {
+                AppCore core = AppCore.Instance;
+                core.Exit();
+                // The session countdown's timer ends with the process in a real run; the test
+                // process goes on, and Mono's unload of the tests' domain at the end can hang on a
+                // timer still running.
+                core.SessionManager.Initialize(0);
+            }
             foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().ToList())
                 form.Dispose();
             Application.DoEvents();
