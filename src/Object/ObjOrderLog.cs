@@ -45,6 +45,7 @@ namespace BelleNor.CompanyUserPc.Object
             _des_table.Columns.Add("log_head", typeof(System.String));
             _des_table.Columns.Add("log_body", typeof(System.String));
             _des_table.Columns.Add("reg_user_login_id", typeof(System.String));
+            _des_table.Columns.Add("reg_person_name", typeof(System.String));
             _des_table.Columns.Add("reg_datetime", typeof(System.DateTime));
         }
 

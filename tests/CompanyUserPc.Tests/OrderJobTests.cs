@@ -123,6 +123,7 @@ namespace CompanyUserPc.Tests
                 FormDlgOrderLog log = Job.Find<FormDlgOrderLog>();
                 Assert.True(Job.WaitFor(() => grid(log).RowCount == 2), "log rows: " + grid(log).RowCount);
                 Assert.Equal(new[] { "접수", "접수 → 배차 (이기사)" }, column(log, "log_body").OrderBy(s => s.Length));
+                Assert.Equal(new[] { "관리자", "관리자" }, column(log, "reg_person_name")); // admin's company_user_name
             });
         }
 
