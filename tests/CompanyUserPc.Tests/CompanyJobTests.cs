@@ -290,10 +290,20 @@ namespace CompanyUserPc.Tests
                     click(add, "ctr_btn_save");
                 });
                 click(places, "ctr_btn_insert");
+                // A second search refills the result grid under its focused row 0: its place is the one registered.
+                text(places, "ctr_tbx_search", "Oak Ave 7");
+                click(places, "ctr_btn_map_keyword_search");
+                Job.WhenShown<FormDlgLocateUserPointAdd>(add =>
+                {
+                    text(add, "ctr_tbx_locate_name", "Point B");
+                    click(add, "ctr_btn_save");
+                });
+                click(places, "ctr_btn_insert");
 
                 click(places, "ctr_btn_search");
                 GridView grid = Job.Field<GridView>(places, "gridView");
                 Assert.Contains("세종대로", grid.GetRowCellValue(rowOf(grid, "locate_name", "시청 앞"), "locate_address").ToString());
+                Assert.Equal("Oak Ave 7", grid.GetRowCellValue(rowOf(grid, "locate_name", "Point B"), "locate_address"));
                 Assert.Empty(Job.Messages);
             });
         }

@@ -706,6 +706,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal override void OnDataSourceChanged()
         {
+            if (this.m_data_view != null) this.m_data_view.ListChanged -= OnDataViewListChanged;
             this.m_table = null;
             this.m_data_view = null;
             this.m_new_row = null;
@@ -741,7 +742,14 @@ namespace DevExpress.XtraGrid.Views.Base
                 }
                 finally { this.m_syncing = false; }
             }
+            if (this.m_data_view != null) this.m_data_view.ListChanged += OnDataViewListChanged;
             ApplySortAndFilter();
+        }
+
+        /// <summary>Rows added to, removed from or replaced in the table move the focus as OnRowsChanged does (after the grid took them).</summary>
+        void OnDataViewListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (!this.m_syncing && e.ListChangedType != ListChangedType.ItemChanged) OnRowsChanged();
         }
 
         static IList ResolveList(object source)
