@@ -85,6 +85,12 @@ namespace ServerStandIn
                 case "ccp_CompanyTaxReportShop_List":
                     table = this.shopTaxReport(_params);
                     break;
+                case "ccp_CompanyTaxReportShop_DetailList":
+                    table = this.shopTaxReportDetail(_params);
+                    break;
+                case "ccp_CompanyTaxReportShop_ListToExcelUpload":
+                    table = this.shopTaxUpload(_params);
+                    break;
                 case "ccp_CompanyTaxReportDriver_DriverList":
                     table = this.taxReportDrivers(_params);
                     break;

@@ -103,6 +103,72 @@ namespace ServerStandIn
         }
 
         /// <summary>
+        /// ccp_CompanyTaxReportShop_DetailList2 (shop_cost_tax_management_company_id, shop_id,
+        /// from_dt, to_dt): the shop's done orders of the days, one row each with its cost, tax
+        /// and driver.
+        /// </summary>
+        private DataTable shopTaxReportDetail(List<KeyValuePair<string, object>> _params)
+        {
+            long shop_id = toLong(findParam(_params, "shop_id"));
+            Dictionary<string, object> shop = this.rowById("Shop", "shop_id", shop_id) ?? EntityTable.NewRow();
+            long shop_company_id = toLong(getValue(shop, "company_id"));
+            return answer("CompanyTaxReportShopDetail", this.doneOrdersOf(_params, "shop_id", shop_id).Select(o => new Dictionary<string, object>
+            {
+                ["shop_cost_tax_management_company_id"] = (int)toLong(findParam(_params, "shop_cost_tax_management_company_id")),
+                ["shop_id"] = (int)shop_id,
+                ["shop_name"] = getValue(shop, "shop_name"),
+                ["shop_company_id"] = (int)shop_company_id,
+                ["shop_company_name"] = this.companyName(shop_company_id),
+                ["order_biz_date"] = (int)toLong(getValue(o, "order_biz_date")),
+                ["order_num"] = getValue(o, "order_num"),
+                ["driver_id"] = (int)toLong(getValue(o, "driver_id")),
+                ["driver_name"] = getValue(o, "driver_name"),
+                ["driver_contact_num"] = getValue(o, "driver_contact_num"),
+                ["driver_company_name"] = this.companyName(toLong(getValue(o, "driver_company_id"))),
+                ["shop_cost"] = (int)toLong(getValue(o, "shop_cost")),
+                ["tax_amount"] = (int)toLong(getValue(o, "shop_cost_tax_amount")),
+                ["sum_amount"] = (int)(toLong(getValue(o, "shop_cost")) + toLong(getValue(o, "shop_cost_tax_amount"))),
+                ["tax_withholding_amount"] = (int)toLong(getValue(o, "shop_cost_tax_withholding_amount")),
+            }).ToList(), "shop_id");
+        }
+
+        /// <summary>
+        /// ccp_CompanyTaxReportShop_ListToExcelUpload (company_id, is_include_sub, from_dt, to_dt):
+        /// the shops of ccp_CompanyTaxReportShop_List2 as rows of the tax office's upload form,
+        /// all text: the supplier is the shop's tax company (else its own company, its manager
+        /// as the name), the buyer the shop, the sums of the days written on the last day.
+        /// </summary>
+        private DataTable shopTaxUpload(List<KeyValuePair<string, object>> _params)
+        {
+            DateTime to;
+            parseYmd(findParam(_params, "to_dt"), out to);
+            return answer("CompanyTaxReportShopExcelUpload", this.shopTaxReport(_params).Rows.Cast<DataRow>().Select(r =>
+            {
+                long tax_company_id = toLong(r["shop_cost_tax_management_company_id"]);
+                Dictionary<string, object> company = this.rowById("Company", "company_id", tax_company_id > 0 ? tax_company_id : toLong(r["shop_company_id"])) ?? EntityTable.NewRow();
+                return new Dictionary<string, object>
+                {
+                    ["col_01"] = "01",
+                    ["col_02"] = to.ToString("yyyyMMdd", CultureInfo.InvariantCulture),
+                    ["col_11"] = getValue(company, "biz_num"),
+                    ["col_13"] = getValue(company, "biz_name"),
+                    ["col_14"] = getValue(company, "manager_name"),
+                    ["col_15"] = getValue(company, "locate_address"),
+                    ["col_18"] = getValue(company, "manager_email"),
+                    ["col_21"] = r["biz_num"],
+                    ["col_23"] = r["biz_name"],
+                    ["col_24"] = r["biz_ceo_name"],
+                    ["col_31"] = r["sum_shop_cost"],
+                    ["col_32"] = r["sum_tax_amount"],
+                    ["col_41"] = to.ToString("dd", CultureInfo.InvariantCulture),
+                    ["col_42"] = r["sum_shop_cost"],
+                    ["col_43"] = r["sum_tax_amount"],
+                    ["col_44"] = "01",
+                }.ToDictionary(p => p.Key, p => (object)Convert.ToString(p.Value, CultureInfo.InvariantCulture));
+            }).ToList(), "col_21");
+        }
+
+        /// <summary>
         /// ccp_CompanyTaxReportDriver_DriverList (sel_company_id): the drivers of the company and
         /// its sub-companies.
         /// </summary>
@@ -118,12 +184,9 @@ namespace ServerStandIn
         /// </summary>
         private DataTable driverTaxReport(List<KeyValuePair<string, object>> _params)
         {
-            DateTime from, to;
-            parseYmd(findParam(_params, "from_dt"), out from);
-            parseYmd(findParam(_params, "to_dt"), out to);
             long driver_id = toLong(findParam(_params, "sel_driver_id"));
             Dictionary<string, object> driver = this.rowById("Driver", "driver_id", driver_id) ?? EntityTable.NewRow();
-            return answer("CompanyTaxReportDriver", this.doneOrders(from, to, false).Where(o => toLong(getValue(o, "driver_id")) == driver_id).Select(o =>
+            return answer("CompanyTaxReportDriver", this.doneOrdersOf(_params, "driver_id", driver_id).Select(o =>
             {
                 DateTime day = orderDay(o, false);
                 long shop_cost = toLong(getValue(o, "shop_cost"));
@@ -147,6 +210,17 @@ namespace ServerStandIn
                     ["text_day_1"] = day.ToString("dd", CultureInfo.InvariantCulture),
                 };
             }).ToList(), "driver_id");
+        }
+
+        /// <summary>
+        /// The done orders of the days from_dt to to_dt whose _column is _id.
+        /// </summary>
+        private List<Dictionary<string, object>> doneOrdersOf(List<KeyValuePair<string, object>> _params, string _column, long _id)
+        {
+            DateTime from, to;
+            parseYmd(findParam(_params, "from_dt"), out from);
+            parseYmd(findParam(_params, "to_dt"), out to);
+            return this.doneOrders(from, to, false).Where(o => toLong(getValue(o, _column)) == _id).ToList();
         }
     }
 }

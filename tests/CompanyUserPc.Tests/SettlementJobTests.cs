@@ -125,7 +125,17 @@ namespace CompanyUserPc.Tests
                 inDecember(shops);
                 Job.Field<CheckEdit>(shops, "check_is_include_sub").Checked = true;
                 Job.Field<SimpleButton>(shops, "ctr_btn_search").PerformClick();
-                Assert.Equal(new[] { "남산분식 본사 배송센터 2", "한강치킨 본사 배송센터 2" }, cells(Job.Field<GridView>(shops, "gridView_company"), "shop_name", "shop_company_name", "done_count"));
+                GridView shopGrid = Job.Field<GridView>(shops, "gridView_company");
+                Assert.Equal(new[] { "남산분식 본사 배송센터 2", "한강치킨 본사 배송센터 2" }, cells(shopGrid, "shop_name", "shop_company_name", "done_count"));
+                shopGrid.FocusedRowHandle = 1;
+                Assert.Equal(new[] { "20261202 O0003 한강치킨 박기사 5,000 500 5,500", "20261201 O0001 한강치킨 이기사 4,000 400 4,400" },
+                    cells(Job.Field<GridView>(shops, "gridView_detail"), "order_biz_date", "order_num", "shop_name", "driver_name", "shop_cost", "tax_amount", "sum_amount"));
+                Job.Field<SimpleButton>(shops, "ctr_btn_show_excel_upload_form").PerformClick();
+                FormDlgCompanyTaxReportShopToUpload upload = Job.Find<FormDlgCompanyTaxReportShopToUpload>();
+                inDecember(upload);
+                Job.Field<CheckEdit>(upload, "check_is_include_sub").Checked = true;
+                Job.Field<SimpleButton>(upload, "ctr_btn_search").PerformClick();
+                Assert.Equal(new[] { "123-45-67890 111-22-33333 한강치킨 9000 900", "123-45-67890 222-33-44444 남산분식 8500 850" }, cells(Job.Field<GridView>(upload, "gridView"), "col_11", "col_21", "col_23", "col_31", "col_32"));
 
                 Job.Ribbon(main, "정산/세무 (기사)");
                 FormViewCompanyTaxReportDriver drivers = Job.Find<FormViewCompanyTaxReportDriver>();
