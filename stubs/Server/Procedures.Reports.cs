@@ -54,6 +54,10 @@ namespace ServerStandIn
                 case "ccp_ReportCompanyDriverAccidentInsurance_MonthlySummary":
                     table = this.listAccidentInsurance(_params);
                     break;
+                case "ccp_AccidentInsurance_ExportExcel_Monthly":
+                case "ccp_AccidentInsurance_ExportExcel_Monthly_Short":
+                    table = resultTable(this.m_store.GetTable("AccidentInsurance", true), this.accidentInsuranceRows(_params, _procedure.EndsWith("_Short", StringComparison.Ordinal) ? 1 : 0), "accident_insurance_id");
+                    break;
                 case "ccp_CompanyEmployeeList":
                     table = this.listEmployees(_params, _session);
                     break;
@@ -297,22 +301,13 @@ namespace ServerStandIn
         /// </summary>
         private DataTable listAccidentInsurance(List<KeyValuePair<string, object>> _params)
         {
-            long company_id = toLong(findParam(_params, "sel_company_id"));
-            long from = toLong(findParam(_params, "search_dt_f"));
-            long to = toLong(findParam(_params, "search_dt_t"));
-            bool include_sub = toLong(findParam(_params, "include_sub_company")) == 1;
-            long type_cd = toLong(findParam(_params, "accident_insurance_type_cd"));
             List<Dictionary<string, object>> rows = new List<Dictionary<string, object>>();
-            foreach (Dictionary<string, object> report in this.rowsOf("AccidentInsurance").OrderBy(r => toLong(getValue(r, "report_ym"))))
+            foreach (Dictionary<string, object> report in this.accidentInsuranceRows(_params, toLong(findParam(_params, "accident_insurance_type_cd"))))
             {
                 long ym = toLong(getValue(report, "report_ym"));
                 long report_company_id = toLong(getValue(report, "company_id"));
                 Dictionary<string, object> driver = this.rowById("Driver", "driver_id", toLong(getValue(report, "driver_id"))) ?? EntityTable.NewRow();
                 int type = toLong(getValue(driver, "work_type_cd")) == DRIVER_WORK_TYPE_SHORT ? 1 : 0;
-                if (ym < from || ym > to || (include_sub ? !this.isUnder(report_company_id, company_id) : report_company_id != company_id) || (type_cd >= 0 && type != type_cd))
-                {
-                    continue;
-                }
                 DateTime month = DateTime.ParseExact(ym.ToString(CultureInfo.InvariantCulture), "yyyyMM", CultureInfo.InvariantCulture);
                 List<Dictionary<string, object>> orders = this.doneOrders(month, month.AddMonths(1).AddDays(-1), false).Where(o => toLong(getValue(o, "driver_id")) == toLong(getValue(report, "driver_id"))).ToList();
                 long profit = sum(orders, "shop_cost") - sum(orders, "driver_order_fee");
@@ -349,6 +344,28 @@ namespace ServerStandIn
                 });
             }
             return answer("AccidentInsuranceSummary", rows, "nid");
+        }
+
+        /// <summary>
+        /// The stored AccidentInsurance rows of the months search_dt_f to search_dt_t (yyyyMM) of
+        /// sel_company_id (and of those below it when include_sub_company is 1), of the drivers of
+        /// work type 단기 for _type_cd 1 and the others for 0 (-1 all), by month. As
+        /// ccp_AccidentInsurance_ExportExcel_Monthly (0) and _Short (1) they are the form's rows.
+        /// </summary>
+        private List<Dictionary<string, object>> accidentInsuranceRows(List<KeyValuePair<string, object>> _params, long _type_cd)
+        {
+            long company_id = toLong(findParam(_params, "sel_company_id"));
+            long from = toLong(findParam(_params, "search_dt_f"));
+            long to = toLong(findParam(_params, "search_dt_t"));
+            bool include_sub = toLong(findParam(_params, "include_sub_company")) == 1;
+            return this.rowsOf("AccidentInsurance").Where(report =>
+            {
+                long ym = toLong(getValue(report, "report_ym"));
+                long report_company_id = toLong(getValue(report, "company_id"));
+                Dictionary<string, object> driver = this.rowById("Driver", "driver_id", toLong(getValue(report, "driver_id"))) ?? EntityTable.NewRow();
+                int type = toLong(getValue(driver, "work_type_cd")) == DRIVER_WORK_TYPE_SHORT ? 1 : 0;
+                return ym >= from && ym <= to && (include_sub ? this.isUnder(report_company_id, company_id) : report_company_id == company_id) && (_type_cd < 0 || type == _type_cd);
+            }).OrderBy(r => toLong(getValue(r, "report_ym"))).ToList();
         }
 
         /// <summary>

@@ -313,6 +313,7 @@ namespace CompanyUserPc.Tests
                 string[] sheet = sheetRows(file);
                 Assert.Equal("월보수액 통보서(일반노무)", sheet[0]);
                 Assert.Contains(sheet, r => r.Contains(" 박기사 ") && r.Contains(" 202612 ") && r.Contains(" 2450000 "));
+                Assert.Single(sheet, r => r.Contains("기사 ")); // not 박기사's 2026-11 row, nor 최기사's (단기노무)
             });
         }
 
