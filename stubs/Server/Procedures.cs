@@ -687,8 +687,8 @@ namespace ServerStandIn
         }
 
         /// <summary>
-        /// from_ymd / to_ymd or search_df / search_dt (a period search) keep the rows registered in
-        /// that period; rows with no registration time stay.
+        /// from_ymd / to_ymd, search_df / search_dt or from_dt / to_dt (a period search) keep the
+        /// rows registered in that period; rows with no registration time stay.
         /// </summary>
         private static bool inPeriod(Dictionary<string, object> _row, List<KeyValuePair<string, object>> _params)
         {
@@ -703,11 +703,11 @@ namespace ServerStandIn
                 return true;
             }
             DateTime from, to;
-            if (parseYmd(findParam(_params, "from_ymd") ?? findParam(_params, "search_df"), out from) && registered.Date < from)
+            if (parseYmd(findParam(_params, "from_ymd") ?? findParam(_params, "search_df") ?? findParam(_params, "from_dt"), out from) && registered.Date < from)
             {
                 return false;
             }
-            if (parseYmd(findParam(_params, "to_ymd") ?? findParam(_params, "search_dt"), out to) && registered.Date > to)
+            if (parseYmd(findParam(_params, "to_ymd") ?? findParam(_params, "search_dt") ?? findParam(_params, "to_dt"), out to) && registered.Date > to)
             {
                 return false;
             }

@@ -276,6 +276,9 @@ namespace CompanyUserPc.Tests
                 Assert.Equal(new[] { "T202612010001 국민은행 12345678901234 300,000 신한은행 김관리", "T202612030002 국민은행 12345678901234 150,000 우리은행 김관리" },
                     rows(Job.Field<GridView>(view, "gridView"), "tlf_sno", "bank_nm", "account_no", "amount", "depo_bknm", "deposit_nm"));
                 Assert.Empty(Job.Messages);
+                Job.Field<DateEdit>(view, "ctr_dte_to").DateTime = new DateTime(2026, 12, 2);
+                Job.Field<SimpleButton>(view, "ctr_btn_search").PerformClick();
+                Assert.Equal(new[] { "T202612010001" }, rows(Job.Field<GridView>(view, "gridView"), "tlf_sno"));
             });
         }
 
