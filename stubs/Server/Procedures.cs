@@ -390,11 +390,13 @@ namespace ServerStandIn
                 .Where(p => !s_skip_params.Contains(p.Key) && table.HasColumn(p.Key) && !isWildcard(p.Value)).ToList();
             List<Dictionary<string, object>> rows = table.Rows.Where(r => filters.All(f => f.Key == CALL_TYPE ? callTypeIn(r, f.Value) : matches(r, f.Key, f.Value, true)) && inPeriod(r, _params)).ToList();
             // sel_company_id: the chosen company's rows, and its sub-companies' when is_include_sub is 1.
+            // A request's company is the one that made it (reg_company_id).
             long sel_company_id = toLong(findParam(_params, "sel_company_id"));
-            if (sel_company_id > 0 && table.HasColumn("company_id"))
+            string company_column = table.HasColumn("company_id") ? "company_id" : "reg_company_id";
+            if (sel_company_id > 0 && table.HasColumn(company_column))
             {
                 bool include_sub = toLong(findParam(_params, "is_include_sub")) == 1;
-                rows = rows.Where(r => toLong(getValue(r, "company_id")) == sel_company_id || (include_sub && this.isUnder(toLong(getValue(r, "company_id")), sel_company_id))).ToList();
+                rows = rows.Where(r => toLong(getValue(r, company_column)) == sel_company_id || (include_sub && this.isUnder(toLong(getValue(r, company_column)), sel_company_id))).ToList();
             }
             // A paged list asks again with the smallest nid it holds (min_nid) for the rows below it.
             long min_nid = toLong(findParam(_params, "min_nid"));

@@ -9,6 +9,7 @@ using BelleNor.CompanyUserPc.FormDialog;
 using BelleNor.CompanyUserPc.FormPopup;
 using BelleNor.CompanyUserPc.FormView;
 using BelleNor.CompanyUserPc.Object;
+using BelleNor.CompanyUserPc.UserControl;
 using Lanlabex.Utility;
 using DevExpress.XtraBars.Alerter;
 using DevExpress.XtraEditors;
@@ -89,6 +90,10 @@ namespace CompanyUserPc.Tests
                     Job.Field<SimpleButton>(view, "ctr_btn_search").PerformClick();
                     Assert.True(Job.WaitFor(() => grid.RowCount == 2 && state(row) == "송금"), "the state is not shown");
                     Assert.Equal("100,000 sent", cells(grid, "req_cash_point_amount", "proc_memo")[row]);
+
+                    Job.Field<UCGridComboCompany>(view, "ctr_cbx_company_select").setSelectObject(92); // 서울지역 requested nothing
+                    Job.Field<SimpleButton>(view, "ctr_btn_search").PerformClick();
+                    Assert.True(Job.WaitFor(() => grid.RowCount == 0), "another company's requests are listed");
                 }, standIn);
             }
         }
