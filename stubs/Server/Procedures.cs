@@ -390,11 +390,13 @@ namespace ServerStandIn
                 .Where(p => !s_skip_params.Contains(p.Key) && table.HasColumn(p.Key) && !isWildcard(p.Value)).ToList();
             List<Dictionary<string, object>> rows = table.Rows.Where(r => filters.All(f => f.Key == CALL_TYPE ? callTypeIn(r, f.Value) : matches(r, f.Key, f.Value, true)) && inPeriod(r, _params)).ToList();
             // sel_company_id: the chosen company's rows, and its sub-companies' when is_include_sub is 1.
+            // A request's company is the one that made it (reg_company_id).
             long sel_company_id = toLong(findParam(_params, "sel_company_id"));
-            if (sel_company_id > 0 && table.HasColumn("company_id"))
+            string company_column = table.HasColumn("company_id") ? "company_id" : "reg_company_id";
+            if (sel_company_id > 0 && table.HasColumn(company_column))
             {
                 bool include_sub = toLong(findParam(_params, "is_include_sub")) == 1;
-                rows = rows.Where(r => toLong(getValue(r, "company_id")) == sel_company_id || (include_sub && this.isUnder(toLong(getValue(r, "company_id")), sel_company_id))).ToList();
+                rows = rows.Where(r => toLong(getValue(r, company_column)) == sel_company_id || (include_sub && this.isUnder(toLong(getValue(r, company_column)), sel_company_id))).ToList();
             }
             // A paged list asks again with the smallest nid it holds (min_nid) for the rows below it.
             long min_nid = toLong(findParam(_params, "min_nid"));
@@ -687,8 +689,8 @@ namespace ServerStandIn
         }
 
         /// <summary>
-        /// from_ymd / to_ymd or search_df / search_dt (a period search) keep the rows registered in
-        /// that period; rows with no registration time stay.
+        /// from_ymd / to_ymd, search_df / search_dt or from_dt / to_dt (a period search) keep the
+        /// rows registered in that period; rows with no registration time stay.
         /// </summary>
         private static bool inPeriod(Dictionary<string, object> _row, List<KeyValuePair<string, object>> _params)
         {
@@ -703,11 +705,11 @@ namespace ServerStandIn
                 return true;
             }
             DateTime from, to;
-            if (parseYmd(findParam(_params, "from_ymd") ?? findParam(_params, "search_df"), out from) && registered.Date < from)
+            if (parseYmd(findParam(_params, "from_ymd") ?? findParam(_params, "search_df") ?? findParam(_params, "from_dt"), out from) && registered.Date < from)
             {
                 return false;
             }
-            if (parseYmd(findParam(_params, "to_ymd") ?? findParam(_params, "search_dt"), out to) && registered.Date > to)
+            if (parseYmd(findParam(_params, "to_ymd") ?? findParam(_params, "search_dt") ?? findParam(_params, "to_dt"), out to) && registered.Date > to)
             {
                 return false;
             }

@@ -276,6 +276,9 @@ namespace CompanyUserPc.Tests
                 Assert.Equal(new[] { "T202612010001 국민은행 12345678901234 300,000 신한은행 김관리", "T202612030002 국민은행 12345678901234 150,000 우리은행 김관리" },
                     rows(Job.Field<GridView>(view, "gridView"), "tlf_sno", "bank_nm", "account_no", "amount", "depo_bknm", "deposit_nm"));
                 Assert.Empty(Job.Messages);
+                Job.Field<DateEdit>(view, "ctr_dte_to").DateTime = new DateTime(2026, 12, 2);
+                Job.Field<SimpleButton>(view, "ctr_btn_search").PerformClick();
+                Assert.Equal(new[] { "T202612010001" }, rows(Job.Field<GridView>(view, "gridView"), "tlf_sno"));
             });
         }
 
@@ -313,6 +316,7 @@ namespace CompanyUserPc.Tests
                 string[] sheet = sheetRows(file);
                 Assert.Equal("월보수액 통보서(일반노무)", sheet[0]);
                 Assert.Contains(sheet, r => r.Contains(" 박기사 ") && r.Contains(" 202612 ") && r.Contains(" 2450000 "));
+                Assert.Single(sheet, r => r.Contains("기사 ")); // not 박기사's 2026-11 row, nor 최기사's (단기노무)
             });
         }
 
