@@ -1,6 +1,7 @@
 // Stand-in for DevExpress (DevExpress.XtraTreeList): a TreeList builds nodes from the rows of its
 // DataSource (KeyFieldName/ParentFieldName) and shows them, all expanded and indented, in a plain
-// DataGridView; node Ids are the row positions in the data source.
+// DataGridView (with OptionsView.ShowCheckBoxes, a first column of the nodes' Checked boxes, which a
+// click toggles before RowClick); node Ids are the row positions in the data source.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -97,6 +98,7 @@ namespace DevExpress.XtraTreeList
         string m_active_filter = string.Empty;
         string m_find_filter = string.Empty;
         TreeListNode m_focused;
+        DataGridViewCheckBoxColumn m_check_column;
         int m_init_count;
         bool m_syncing;
 
@@ -538,6 +540,9 @@ namespace DevExpress.XtraTreeList
                 this.m_grid.RowHeadersVisible = this.OptionsView.ShowIndicator;
                 this.m_grid.Rows.Clear();
                 this.m_grid.Columns.Clear();
+                this.m_check_column = this.OptionsView.ShowCheckBoxes ? new DataGridViewCheckBoxColumn { Width = 24, SortMode = DataGridViewColumnSortMode.NotSortable } : null;
+                if (this.m_check_column != null) this.m_grid.Columns.Add(this.m_check_column);
+                int first = this.m_grid.Columns.Count;
                 List<TreeListColumn> columns = GetVisibleColumns();
                 foreach (TreeListColumn column in columns)
                 {
@@ -559,8 +564,9 @@ namespace DevExpress.XtraTreeList
                     for (int i = 0; i < columns.Count; i++)
                     {
                         string text = GetDisplayText(node, columns[i], node.GetValue(columns[i].FieldName));
-                        row.Cells[i].Value = i == 0 ? new string(' ', node.Level * 4) + text : text;
+                        row.Cells[first + i].Value = i == 0 ? new string(' ', node.Level * 4) + text : text;
                     }
+                    if (this.m_check_column != null) row.Cells[this.m_check_column.Index].Value = node.Checked;
                     row.Tag = node;
                     this.m_grid.Rows.Add(row);
                 }
@@ -645,7 +651,17 @@ namespace DevExpress.XtraTreeList
 
         void OnGridCellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.RowIndex >= 0) RaiseRowClick(e, e.Clicks);
+            if (e.RowIndex < 0) return;
+            TreeListNode node = this.m_grid.Rows[e.RowIndex].Tag as TreeListNode;
+            if (this.m_check_column != null && e.ColumnIndex == this.m_check_column.Index && e.Button == MouseButtons.Left) node.Checked = !node.Checked;
+            RaiseRowClick(e, e.Clicks);
+        }
+
+        /// <summary>Shows a node's Checked set from code in its box.</summary>
+        internal void OnNodeChecked(TreeListNode node)
+        {
+            int index = this.m_shown.IndexOf(node);
+            if (this.m_check_column != null && index >= 0 && index < this.m_grid.Rows.Count) this.m_grid.Rows[index].Cells[this.m_check_column.Index].Value = node.Checked;
         }
 
         void OnGridCellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
@@ -682,7 +698,7 @@ namespace DevExpress.XtraTreeList
                     using (SolidBrush brush = new SolidBrush(e.CellStyle.SelectionBackColor)) e.Graphics.FillRectangle(brush, Rectangle.Inflate(e.CellBounds, 0, -1));
                 }
                 Rectangle bounds = e.CellBounds;
-                if (e.ColumnIndex == 0)
+                if (e.ColumnIndex == (this.m_check_column == null ? 0 : 1))
                 {
                     int indent = node.Level * 12;
                     bounds = new Rectangle(bounds.X + indent, bounds.Y, Math.Max(0, bounds.Width - indent), bounds.Height);
@@ -1015,6 +1031,7 @@ namespace DevExpress.XtraTreeList.Nodes
         readonly TreeList m_tree;
         readonly TreeListNodes m_nodes;
         bool m_visible = true;
+        bool m_checked;
 
         public TreeListNode(TreeList treeList, int id)
         {
@@ -1038,7 +1055,15 @@ namespace DevExpress.XtraTreeList.Nodes
 
         public bool Expanded { get; private set; }
 
-        public bool Checked { get; set; }
+        public bool Checked
+        {
+            get { return this.m_checked; }
+            set
+            {
+                this.m_checked = value;
+                this.m_tree.OnNodeChecked(this);
+            }
+        }
 
         public bool Selected { get; set; }
 
