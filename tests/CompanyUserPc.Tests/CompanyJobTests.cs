@@ -86,21 +86,30 @@ namespace CompanyUserPc.Tests
             {
                 FormMain main = Job.Login();
                 addUser(main, "choi03");
-                setRight(main, "choi03", false);
+                setRight(main, "choi03", 180, false);
             });
             Job.Run(() => Assert.Equal(BarItemVisibility.Never, Job.Field<BarItem>(Job.Login("choi03", "pw1234"), "btn_notice_company").Visibility));
-            Job.Run(() => setRight(Job.Login(), "choi03", true));
+            Job.Run(() => setRight(Job.Login(), "choi03", 181, true));
             Job.Run(() => Assert.Equal(BarItemVisibility.Always, Job.Field<BarItem>(Job.Login("choi03", "pw1234"), "btn_notice_company").Visibility));
         }
 
-        /// <summary>사용자 권한설정: the user's 공지사항 본사 조회 (bit 181) ticked or not, saved.</summary>
-        private static void setRight(FormMain _main, string _login_id, bool _given)
+        /// <summary>사용자 권한설정: a click on the box of the user's 공지사항 탭 사용 (group 180, its rights with it) or
+        /// 공지사항 본사 조회 (bit 181) that ticks it or not, saved.</summary>
+        private static void setRight(FormMain _main, string _login_id, int _bit_num, bool _given)
         {
             FormViewCompanyUserAuthoritySetup setup = open<FormViewCompanyUserAuthoritySetup>(_main, "사용자 권한설정");
             click(setup, "ctr_btn_search");
             GridView users = Job.Field<GridView>(setup, "gridViewLeft");
             clickRow(users, rowOf(users, "login_id", _login_id), "login_id", 1);
-            nodeOf(Job.Field<TreeList>(setup, "treeList_element"), "bit_num", 181).Checked = _given;
+            TreeList tree = Job.Field<TreeList>(setup, "treeList_element");
+            TreeListNode node = nodeOf(tree, "bit_num", _bit_num);
+            DataGridView shown = Job.Field<DataGridView>(tree, "m_grid");
+            int row = shown.Rows.Cast<DataGridViewRow>().First(r => r.Tag == node).Index;
+            shown.FirstDisplayedScrollingRowIndex = row;
+            System.Drawing.Rectangle box = shown.GetCellDisplayRectangle(0, row, false);
+            typeof(DataGridView).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(shown, new object[] { new MouseEventArgs(MouseButtons.Left, 1, box.X + box.Width / 2, box.Y + box.Height / 2, 0) });
+            Assert.All(node.Nodes.Append(node), n => Assert.Equal(_given, n.Checked));
             click(setup, "ctr_btn_save_user_authority");
         }
 
