@@ -112,7 +112,7 @@ namespace ServerStandIn
             EntityTable users = this.m_store.GetTable("CompanyUser", false);
             long id = toLong(saved.Rows[0]["ret_val"]);
             Dictionary<string, object> user = users.Rows.First(r => toLong(getValue(r, "company_user_id")) == id);
-            Dictionary<string, object> level = this.rowsOf("CompanyUserAuthorityLevel").FirstOrDefault(r => toLong(getValue(r, "authority_level_id")) == toLong(getValue(user, "authority_level_id")));
+            Dictionary<string, object> level = this.levelOf(user);
             if (level == null)
             {
                 return saved;
@@ -125,6 +125,15 @@ namespace ServerStandIn
             }
             this.m_store.Save();
             return resultTable(users, new List<Dictionary<string, object>> { user }, "company_user_id");
+        }
+
+        /// <summary>
+        /// The user's CompanyUserAuthorityLevel row (a user with no level has none).
+        /// </summary>
+        private Dictionary<string, object> levelOf(Dictionary<string, object> _user)
+        {
+            object level_id = getValue(_user, "authority_level_id");
+            return this.rowsOf("CompanyUserAuthorityLevel").FirstOrDefault(r => matches(r, "authority_level_id", level_id, false));
         }
 
         /// <summary>
@@ -147,7 +156,7 @@ namespace ServerStandIn
 
         /// <summary>
         /// The login row also carries the user's session timeouts (자동 종료 설정), kept in
-        /// CompanyUser_SessionTimeout.
+        /// CompanyUser_SessionTimeout, and the rights of the user's level now (authority_mask).
         /// </summary>
         private DataTable addLoginSettings(DataTable _login)
         {
@@ -159,6 +168,11 @@ namespace ServerStandIn
             Dictionary<string, object> timeout = this.rowsOf("CompanyUser_SessionTimeout").FirstOrDefault(r => toLong(getValue(r, "company_user_id")) == id);
             setColumn(_login, _login.Rows[0], "application_timeout", (int)toLong(timeout == null ? null : getValue(timeout, "application_timeout")));
             setColumn(_login, _login.Rows[0], "crm_timeout", (int)toLong(timeout == null ? null : getValue(timeout, "crm_timeout")));
+            Dictionary<string, object> level = this.levelOf(this.rowById("CompanyUser", "company_user_id", id));
+            if (level != null)
+            {
+                setColumn(_login, _login.Rows[0], "authority_mask", getValue(level, "authority_data"));
+            }
             return _login;
         }
 

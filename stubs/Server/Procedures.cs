@@ -444,7 +444,8 @@ namespace ServerStandIn
             EntityTable table = this.m_store.GetTable(_entity, true);
             string key = keyColumn(_entity, _params, table);
             long id = toLong(findParam(_params, key));
-            Dictionary<string, object> row = id > 0 ? table.Rows.FirstOrDefault(r => toLong(getValue(r, key)) == id) : null;
+            // An id of 0 is a new row, unless a stored row has that id (the level 접수상담).
+            Dictionary<string, object> row = id > 0 || findParam(_params, key) != null ? table.Rows.FirstOrDefault(r => matches(r, key, id, false)) : null;
             Dictionary<string, object> old_row = row == null ? null : new Dictionary<string, object>(row, StringComparer.OrdinalIgnoreCase);
             bool is_new = row == null;
             if (is_new)

@@ -107,26 +107,33 @@ namespace CompanyUserPc.Tests
         [Fact]
         public void AuthorityLevelSetupKeepsALevelsChangeOnReload()
         {
-            Job.Run(() =>
+            // A stand-in of its own: new users take 접수상담 (id 0), whose 공지사항 본사 조회 (bit 181) this takes away.
+            using (StandIn standIn = StandIn.Start())
             {
-                FormMain main = Job.Login();
-                FormViewCompanyUserAuthorityLevelSetup setup = open<FormViewCompanyUserAuthorityLevelSetup>(main, "사용자 권한등급 설정");
-                GridView levels = Job.Field<GridView>(setup, "gridViewLeft");
-                GridView rights = Job.Field<GridView>(setup, "gridViewRight");
-                clickRow(levels, rowOf(levels, "level_name", "센터관리"), "level_name", 1);
-                int row = rowOf(rights, "bit_num", 11);
-                Assert.Equal("1", rights.GetRowCellValue(row, "is_have").ToString());
-                clickRow(rights, row, "is_have", 1);
-                click(setup, "ctr_btn_save");
-                setup.Close();
+                Job.Run(() =>
+                {
+                    FormMain main = Job.Login();
+                    addUser(main, "jung04");
+                    FormViewCompanyUserAuthorityLevelSetup setup = open<FormViewCompanyUserAuthorityLevelSetup>(main, "사용자 권한등급 설정");
+                    GridView levels = Job.Field<GridView>(setup, "gridViewLeft");
+                    GridView rights = Job.Field<GridView>(setup, "gridViewRight");
+                    clickRow(levels, rowOf(levels, "level_name", "접수상담"), "level_name", 1);
+                    int row = rowOf(rights, "bit_num", 181);
+                    Assert.Equal("1", rights.GetRowCellValue(row, "is_have").ToString());
+                    clickRow(rights, row, "is_have", 1);
+                    click(setup, "ctr_btn_save");
+                    setup.Close();
 
-                setup = open<FormViewCompanyUserAuthorityLevelSetup>(main, "사용자 권한등급 설정");
-                levels = Job.Field<GridView>(setup, "gridViewLeft");
-                rights = Job.Field<GridView>(setup, "gridViewRight");
-                clickRow(levels, rowOf(levels, "level_name", "센터관리"), "level_name", 1);
-                Assert.Equal("0", rights.GetRowCellValue(rowOf(rights, "bit_num", 11), "is_have").ToString());
-                Assert.Equal("1", rights.GetRowCellValue(rowOf(rights, "bit_num", 12), "is_have").ToString());
-            });
+                    setup = open<FormViewCompanyUserAuthorityLevelSetup>(main, "사용자 권한등급 설정");
+                    levels = Job.Field<GridView>(setup, "gridViewLeft");
+                    rights = Job.Field<GridView>(setup, "gridViewRight");
+                    Assert.Equal(-1, rowOf(levels, "level_name", ""));
+                    clickRow(levels, rowOf(levels, "level_name", "접수상담"), "level_name", 1);
+                    Assert.Equal("0", rights.GetRowCellValue(rowOf(rights, "bit_num", 181), "is_have").ToString());
+                    Assert.Equal("1", rights.GetRowCellValue(rowOf(rights, "bit_num", 12), "is_have").ToString());
+                }, standIn);
+                Job.Run(() => Assert.Equal(BarItemVisibility.Never, Job.Field<BarItem>(Job.Login("jung04", "pw1234"), "btn_notice_company").Visibility), standIn);
+            }
         }
 
         [Fact]
