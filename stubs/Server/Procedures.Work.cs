@@ -13,9 +13,9 @@ namespace ServerStandIn
     internal sealed partial class Procedures
     {
         /// <summary>
-        /// ccp_CompanyUser_LoginID_Check (login_id), ccp_Driver_DeviceNum_Check (driver_device_num):
-        /// ret_cd 1 when no other stored row of the entity has the value, else 0. The row of the
-        /// entity's own id (the one being edited) does not count.
+        /// ccp_CompanyUser_LoginID_Check (login_id), ccp_Driver_DeviceNum_Check (driver_device_num),
+        /// ccp_Company_Num_Able (company_num): ret_cd 1 when no other stored row of the entity has
+        /// the value, else 0. The row of the entity's own id (the one being edited) does not count.
         /// </summary>
         private DataTable check(string _entity, List<KeyValuePair<string, object>> _params)
         {

@@ -233,6 +233,7 @@ namespace ServerStandIn
                 case "StateChange":
                     return VERB.STATE_CHANGE;
                 case "Check":
+                case "Able":
                     return VERB.CHECK;
                 case "Login":
                     return _first_segment == "CompanyUser" ? VERB.LOGIN : VERB.OTHER;

@@ -145,8 +145,11 @@ namespace CompanyUserPc.Tests
                 FormDlgCompany add = open<FormDlgCompany>(main, "대리점 등록");
                 text(add, "ctr_tbx_company_name", "동부지사");
                 Job.Field<CheckedListBoxControl>(add, "ctr_clb_van_company_flag").Items[0].CheckState = CheckState.Checked;
+                text(add, "ctr_tbx_company_num", "C0092");
+                click(add, "ctr_btn_company_num");
+                text(add, "ctr_tbx_company_num", "C0094");
                 click(add, "ctr_btn_save");
-                Assert.Equal("저장 하였습니다.", Job.Messages.Last());
+                Assert.Equal(new[] { "입력하신 대리점번호는 이미 사용 중입니다.", "저장 하였습니다." }, Job.Messages);
 
                 FormViewCompanyList list = open<FormViewCompanyList>(main, "대리점 관리");
                 click(list, "ctr_btn_search");
