@@ -1,6 +1,6 @@
 // Stand-in for the company's back-end: a shop's phone list (its first phone is the shop's phone),
-// and the VAN batch request (VAN 일괄요청), which makes a request of each of the company's shops,
-// as the popup tells the user it does.
+// the VAN batch request (VAN 일괄요청), which makes a request of each of the company's shops, as
+// the popup tells the user it does, and one shop's VAN request, which carries the same names.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -44,15 +44,12 @@ namespace ServerStandIn
             this.save("ShopPaymentVanBatchRequest", _params, _session, ref _after_unlock);
             long company_id = toLong(findParam(_params, "company_id"));
             long van_flags = toLong(findParam(_params, "van_company_flag"));
-            Func<Dictionary<string, object>, string, string> text = (row, column) => Convert.ToString(getValue(row ?? EntityTable.NewRow(), column), CultureInfo.InvariantCulture) ?? "";
-            Dictionary<string, object> reg_company = this.rowById("Company", "company_id", _session.CompanyId);
-            Dictionary<string, object> reg_user = this.rowById("CompanyUser", "company_user_id", _session.CompanyUserId);
             List<Dictionary<string, object>> requests = this.rowsOf("ShopPaymentVanRequest").ToList();
             int made = 0;
             foreach (Dictionary<string, object> shop in this.rowsOf("Shop").Where(s => toLong(getValue(s, "company_id")) == company_id).ToList())
             {
                 long shop_id = toLong(getValue(shop, "shop_id"));
-                if (text(shop, "biz_num").Length == 0 || text(shop, "tel_num").Length == 0 || text(shop, "mobile_num").Length == 0)
+                if (textOf(shop, "biz_num").Length == 0 || textOf(shop, "tel_num").Length == 0 || textOf(shop, "mobile_num").Length == 0)
                 {
                     continue;
                 }
@@ -67,25 +64,60 @@ namespace ServerStandIn
                     {
                         new KeyValuePair<string, object>("req_id", 0),
                         new KeyValuePair<string, object>("shop_id", (int)shop_id),
-                        new KeyValuePair<string, object>("shop_company_id", (int)company_id),
-                        new KeyValuePair<string, object>("shop_company_name", this.companyName(company_id)),
-                        new KeyValuePair<string, object>("tel_num", text(shop, "tel_num")),
-                        new KeyValuePair<string, object>("mobile_num", text(shop, "mobile_num")),
-                        new KeyValuePair<string, object>("biz_num", text(shop, "biz_num")),
+                        new KeyValuePair<string, object>("tel_num", textOf(shop, "tel_num")),
+                        new KeyValuePair<string, object>("mobile_num", textOf(shop, "mobile_num")),
+                        new KeyValuePair<string, object>("biz_num", textOf(shop, "biz_num")),
                         new KeyValuePair<string, object>("req_van_company_id", (int)van_id),
-                        new KeyValuePair<string, object>("req_van_company_name", text(van, "van_company_name")),
                         new KeyValuePair<string, object>("proc_state", 0),
-                        new KeyValuePair<string, object>("reg_company_id", _session.CompanyId),
-                        new KeyValuePair<string, object>("reg_company_name", text(reg_company, "company_name")),
-                        new KeyValuePair<string, object>("reg_company_num", text(reg_company, "company_num")),
-                        new KeyValuePair<string, object>("reg_company_user_id", _session.CompanyUserId),
-                        new KeyValuePair<string, object>("reg_company_user_name", text(reg_user, "company_user_name")),
-                        new KeyValuePair<string, object>("reg_company_user_login_id", _session.LoginId),
-                    }, _session, ref _after_unlock);
+                    }.Concat(this.vanRequestNames(shop_id, van_id, _session)).ToList(), _session, ref _after_unlock);
                     made++;
                 }
             }
             return resultTable(1, string.Format(CultureInfo.InvariantCulture, "VAN 요청 {0}건을 등록하였습니다.", made), made);
+        }
+
+        /// <summary>
+        /// ccp_ShopPaymentVanRequest_ObjSave: a new request (req_id 0, the VAN 요청 of one shop)
+        /// carries the names a batch request carries; a request processed is saved as sent.
+        /// </summary>
+        private DataTable requestVan(List<KeyValuePair<string, object>> _params, LoginSession _session, ref Action _after_unlock)
+        {
+            if (toLong(findParam(_params, "req_id")) <= 0)
+            {
+                _params.AddRange(this.vanRequestNames(toLong(findParam(_params, "shop_id")), toLong(findParam(_params, "req_van_company_id")), _session));
+            }
+            return this.save("ShopPaymentVanRequest", _params, _session, ref _after_unlock);
+        }
+
+        /// <summary>
+        /// What the request list (요청관리) shows beside a request's ids: the shop's company
+        /// (소속대리점), the VAN's name of the VAN companies (요청VAN), and the requesting company and
+        /// user with the user's login id.
+        /// </summary>
+        private List<KeyValuePair<string, object>> vanRequestNames(long _shop_id, long _van_id, LoginSession _session)
+        {
+            long shop_company_id = toLong(getValue(this.rowById("Shop", "shop_id", _shop_id) ?? EntityTable.NewRow(), "company_id"));
+            Dictionary<string, object> reg_company = this.rowById("Company", "company_id", _session.CompanyId);
+            return new List<KeyValuePair<string, object>>
+            {
+                new KeyValuePair<string, object>("shop_company_id", (int)shop_company_id),
+                new KeyValuePair<string, object>("shop_company_name", this.companyName(shop_company_id)),
+                new KeyValuePair<string, object>("req_van_company_name", textOf(this.rowById("ShopPaymentVanCompany", "van_company_id", _van_id), "van_company_name")),
+                new KeyValuePair<string, object>("reg_company_id", _session.CompanyId),
+                new KeyValuePair<string, object>("reg_company_name", textOf(reg_company, "company_name")),
+                new KeyValuePair<string, object>("reg_company_num", textOf(reg_company, "company_num")),
+                new KeyValuePair<string, object>("reg_company_user_id", _session.CompanyUserId),
+                new KeyValuePair<string, object>("reg_company_user_name", textOf(this.rowById("CompanyUser", "company_user_id", _session.CompanyUserId), "company_user_name")),
+                new KeyValuePair<string, object>("reg_company_user_login_id", _session.LoginId),
+            };
+        }
+
+        /// <summary>
+        /// A row's column as text; "" when there is no row or no value.
+        /// </summary>
+        private static string textOf(Dictionary<string, object> _row, string _column)
+        {
+            return Convert.ToString(getValue(_row ?? EntityTable.NewRow(), _column), CultureInfo.InvariantCulture) ?? "";
         }
     }
 }

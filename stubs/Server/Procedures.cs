@@ -132,6 +132,9 @@ namespace ServerStandIn
                     case VERB.SAVE when entity == "ShopPaymentVanBatchRequest":
                         reply = new ProcedureReply { Table = this.requestVanBatch(_params, session, ref after_unlock) };
                         break;
+                    case VERB.SAVE when entity == "ShopPaymentVanRequest":
+                        reply = new ProcedureReply { Table = this.requestVan(_params, session, ref after_unlock) };
+                        break;
                     case VERB.LIST:
                         reply = new ProcedureReply { Table = this.list(entity, _params) };
                         break;
