@@ -60,6 +60,10 @@ namespace ServerStandIn
                 case "ccp_Order_List_Today_Find":
                     table = this.listTodayOrders(_params);
                     break;
+                case "ccp_ShopManagement_ShopOrderRequestTime_Get":
+                    // The group's request times (group_id), as ccp_ShopManagementGroup_ShopOrderRequestTime_Set saved them.
+                    table = this.load("ShopManagementGroup_ShopOrderRequestTime", _params);
+                    break;
                 case "ccp_DriverWorkReport_List":
                     table = this.workReport(_params, _session, "driver_id", false);
                     break;

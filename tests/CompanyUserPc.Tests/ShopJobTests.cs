@@ -158,7 +158,7 @@ namespace CompanyUserPc.Tests
                 FormMain main = Job.Login();
                 Job.WhenShown<FormDlgCompanyDeliveryCombinationSetup>(dlg =>
                 {
-                    Form times = requestTimesOfShop(dlg, "한강치킨");
+                    Form times = requestTimesOf(dlg, "한강치킨");
                     Job.Field<CheckEdit>(times, "ctr_check_min_10").Checked = true;
                     Job.Field<CheckEdit>(times, "ctr_check_min_30").Checked = true;
                     click(times, "ctr_btn_save");
@@ -170,12 +170,30 @@ namespace CompanyUserPc.Tests
                 List<string> shown = null;
                 Job.WhenShown<FormDlgCompanyDeliveryCombinationSetup>(dlg =>
                 {
-                    Form times = requestTimesOfShop(dlg, "한강치킨");
+                    Form times = requestTimesOf(dlg, "한강치킨");
                     shown = all(times).OfType<CheckEdit>().Where(c => c.Checked && c.Name.StartsWith("ctr_check_min_")).Select(c => c.Name).ToList();
                     dlg.Close();
                 });
                 Job.Ribbon(main, "btn_shop_delivery_combination_setup");
                 Assert.Equal(new[] { "ctr_check_min_10", "ctr_check_min_30" }, shown.OrderBy(n => n.Length).ThenBy(n => n));
+
+                // 상점그룹별: a group's times, saved and read back.
+                Job.WhenShown<FormDlgShopManagementGroup>(dlg => { text(dlg, "ctr_tbx_group_name", "grpTimes"); click(dlg, "ctr_btn_insert"); dlg.Close(); });
+                Job.Ribbon(main, "btn_shop_group_setup");
+                bool kept = false;
+                foreach (bool reopen in new[] { false, true })
+                {
+                    Job.WhenShown<FormDlgCompanyDeliveryCombinationSetup>(dlg =>
+                    {
+                        Form times = requestTimesOf(dlg, "grpTimes", true);
+                        CheckEdit min_20 = Job.Field<CheckEdit>(times, "ctr_check_min_20");
+                        if (reopen) kept = min_20.Checked;
+                        else { min_20.Checked = true; click(times, "ctr_btn_save"); }
+                        dlg.Close();
+                    });
+                    Job.Ribbon(main, "btn_shop_delivery_combination_setup");
+                }
+                Assert.True(kept, "the group's request time is not read back");
             });
         }
 
@@ -376,11 +394,13 @@ namespace CompanyUserPc.Tests
             return dlg;
         }
 
-        /// <summary>운영설정: the shop searched and double-clicked, then the tab 배달요청시간 (its sub form).</summary>
-        private static Form requestTimesOfShop(FormDlgCompanyDeliveryCombinationSetup _dlg, string _shop_name)
+        /// <summary>운영설정: the shop (or shop group) searched and double-clicked, then the tab 배달요청시간 (its sub form).</summary>
+        private static Form requestTimesOf(FormDlgCompanyDeliveryCombinationSetup _dlg, string _name, bool _group = false)
         {
-            click(_dlg, "ctr_btn_shop_search");
-            doubleClickRow(Job.Field<GridView>(_dlg, "gridViewShopList"), cells(_dlg, "shop_name", "gridViewShopList").IndexOf(_shop_name));
+            string list = _group ? "gridViewShopManagementGroupList" : "gridViewShopList";
+            Job.Field<DevExpress.XtraTab.XtraTabControl>(_dlg, "tabControlSearch").SelectedTabPageIndex = _group ? 1 : 2;
+            click(_dlg, _group ? "ctr_btn_shop_group_search" : "ctr_btn_shop_search");
+            doubleClickRow(Job.Field<GridView>(_dlg, list), cells(_dlg, _group ? "group_name" : "shop_name", list).IndexOf(_name));
             var tabs = Job.Field<DevExpress.XtraTab.XtraTabControl>(_dlg, "tabControlSetting");
             tabs.SelectedTabPage = tabs.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().First(p => p.Text == "배달요청시간");
             Application.DoEvents();
