@@ -1,5 +1,5 @@
-// Stand-in for the company's back-end: the company notices a user has not read yet (the popup
-// after login) and the note that the user has read one.
+// Stand-in for the company's back-end: a notice's target name, the company notices a user has not
+// read yet (the popup after login) and the note that the user has read one.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -12,6 +12,29 @@ namespace ServerStandIn
     {
         private const string NOTICE_READ_ENTITY = "NoticeBoardRead";
         private const int NOTICE_TYPE_INCLUDE_SUB = 2;
+        /// <summary>
+        /// A notice's target_type_cd → the entity its target_id names (대리점, 상점, 기사 공지).
+        /// </summary>
+        private static readonly Dictionary<long, string> s_notice_targets = new Dictionary<long, string> { { 10, "Company" }, { 20, "Shop" }, { 30, "Driver" } };
+
+        /// <summary>
+        /// ccp_NoticeBoard_ObjSave2: the notice, with the name of its target (target_name, the
+        /// boards' 대상): the company, shop or driver of target_id, or the target company
+        /// (target_company_id) when no one is picked.
+        /// </summary>
+        private DataTable saveNotice(List<KeyValuePair<string, object>> _params, LoginSession _session, ref Action _after_unlock)
+        {
+            string entity;
+            long target_id = toLong(findParam(_params, "target_id"));
+            if (target_id <= 0 || !s_notice_targets.TryGetValue(toLong(findParam(_params, "target_type_cd")), out entity))
+            {
+                entity = "Company";
+                target_id = toLong(findParam(_params, "target_company_id"));
+            }
+            string prefix = entity.ToLowerInvariant();
+            _params.Add(new KeyValuePair<string, object>("target_name", textOf(this.rowById(entity, prefix + "_id", target_id), prefix + "_name")));
+            return this.save(NOTICE_ENTITY, _params, _session, ref _after_unlock);
+        }
 
         /// <summary>
         /// ccp_NoticeBoard_PopupList: the company notices in force now that reach the login's

@@ -135,6 +135,9 @@ namespace ServerStandIn
                     case VERB.SAVE when entity == "ShopPaymentVanRequest":
                         reply = new ProcedureReply { Table = this.requestVan(_params, session, ref after_unlock) };
                         break;
+                    case VERB.SAVE when entity == NOTICE_ENTITY:
+                        reply = new ProcedureReply { Table = this.saveNotice(_params, session, ref after_unlock) };
+                        break;
                     case VERB.LIST:
                         reply = new ProcedureReply { Table = this.list(entity, _params) };
                         break;

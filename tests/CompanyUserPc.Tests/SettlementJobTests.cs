@@ -196,6 +196,8 @@ namespace CompanyUserPc.Tests
                     // 상태 is drawn as the state's name.
                     Assert.Equal(new[] { "driver news 2 정상", "driver rules 삭제" }, Enumerable.Range(0, grid.RowCount)
                         .Select(r => grid.GetRowCellDisplayText(r, "notice_head") + " " + ObjNoticeBoard.getNoticeStateString(KnUtil.parseInt32(grid.GetRowCellDisplayText(r, "state_cd")))).OrderBy(t => t));
+                    // 대상: no driver picked, the target company (the login's).
+                    Assert.Equal(new[] { "본사", "본사" }, cells(grid, "target_name"));
                 }, standIn);
             }
         }
