@@ -60,6 +60,9 @@ namespace ServerStandIn
                 case "ccp_Order_List_Today_Find":
                     table = this.listTodayOrders(_params);
                     break;
+                case "ccp_Driver_List":
+                    table = this.listDrivers(_params);
+                    break;
                 case "ccp_ShopManagement_ShopOrderRequestTime_Get":
                     // The group's request times (group_id), as ccp_ShopManagementGroup_ShopOrderRequestTime_Set saved them.
                     table = this.load("ShopManagementGroup_ShopOrderRequestTime", _params);
@@ -414,6 +417,22 @@ namespace ServerStandIn
                 });
             }
             return answer("CompanyEmployeeList", rows, "driver_id");
+        }
+
+        /// <summary>
+        /// ccp_Driver_List6: the drivers, each with its 산재보험 (accident_insurance_type_cd, 1 적용대상,
+        /// 9 적용제외) as the driver dialog saved it in Driver_EmploymentInsuranceInfo.
+        /// </summary>
+        private DataTable listDrivers(List<KeyValuePair<string, object>> _params)
+        {
+            DataTable dt = this.list("Driver", _params);
+            dt.Columns.Add("accident_insurance_type_cd", typeof(int));
+            foreach (DataRow dr in dt.Rows)
+            {
+                Dictionary<string, object> info = this.rowById("Driver_EmploymentInsuranceInfo", "driver_id", toLong(dr["driver_id"]));
+                dr["accident_insurance_type_cd"] = Store.Coerce(info == null ? null : getValue(info, "accident_insurance_type_cd"), typeof(int));
+            }
+            return dt;
         }
 
         // ---------------------------------------------------------------- work reports

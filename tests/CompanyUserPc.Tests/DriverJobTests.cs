@@ -69,6 +69,7 @@ namespace CompanyUserPc.Tests
                 Assert.Contains("1 이기사 ", shown);
                 Assert.Contains("2 박기사 ", shown);
                 Assert.DoesNotContain(shown, r => r.Contains("최기사")); // 휴직: not 재직, the default 근무상태
+                Assert.Contains("1 이기사 1", rows(grid, "driver_id", "driver_name", "accident_insurance_type_cd")); // 산재보험 적용대상
 
                 int row = Array.IndexOf(shown, "2 박기사 ");
                 FormDlgDriver dialog = openRow(grid, row, () => Job.Find<FormDlgDriver>());
