@@ -64,6 +64,13 @@ namespace ServerStandIn
                 case "ccp_Order_List_Today_Find":
                     table = this.listTodayOrders(_params);
                     break;
+                case "ccp_Driver_List":
+                    table = this.listDrivers(_params);
+                    break;
+                case "ccp_ShopManagement_ShopOrderRequestTime_Get":
+                    // The group's request times (group_id), as ccp_ShopManagementGroup_ShopOrderRequestTime_Set saved them.
+                    table = this.load("ShopManagementGroup_ShopOrderRequestTime", _params);
+                    break;
                 case "ccp_DriverWorkReport_List":
                     table = this.workReport(_params, _session, "driver_id", false);
                     break;
@@ -122,7 +129,7 @@ namespace ServerStandIn
             EntityTable users = this.m_store.GetTable("CompanyUser", false);
             long id = toLong(saved.Rows[0]["ret_val"]);
             Dictionary<string, object> user = users.Rows.First(r => toLong(getValue(r, "company_user_id")) == id);
-            Dictionary<string, object> level = this.rowsOf("CompanyUserAuthorityLevel").FirstOrDefault(r => toLong(getValue(r, "authority_level_id")) == toLong(getValue(user, "authority_level_id")));
+            Dictionary<string, object> level = this.levelOf(user);
             if (level == null)
             {
                 return saved;
@@ -135,6 +142,15 @@ namespace ServerStandIn
             }
             this.m_store.Save();
             return resultTable(users, new List<Dictionary<string, object>> { user }, "company_user_id");
+        }
+
+        /// <summary>
+        /// The user's CompanyUserAuthorityLevel row (a user with no level has none).
+        /// </summary>
+        private Dictionary<string, object> levelOf(Dictionary<string, object> _user)
+        {
+            object level_id = getValue(_user, "authority_level_id");
+            return this.rowsOf("CompanyUserAuthorityLevel").FirstOrDefault(r => matches(r, "authority_level_id", level_id, false));
         }
 
         /// <summary>
@@ -157,7 +173,7 @@ namespace ServerStandIn
 
         /// <summary>
         /// The login row also carries the user's session timeouts (자동 종료 설정), kept in
-        /// CompanyUser_SessionTimeout.
+        /// CompanyUser_SessionTimeout, and the rights of the user's level now (authority_mask).
         /// </summary>
         private DataTable addLoginSettings(DataTable _login)
         {
@@ -169,6 +185,11 @@ namespace ServerStandIn
             Dictionary<string, object> timeout = this.rowsOf("CompanyUser_SessionTimeout").FirstOrDefault(r => toLong(getValue(r, "company_user_id")) == id);
             setColumn(_login, _login.Rows[0], "application_timeout", (int)toLong(timeout == null ? null : getValue(timeout, "application_timeout")));
             setColumn(_login, _login.Rows[0], "crm_timeout", (int)toLong(timeout == null ? null : getValue(timeout, "crm_timeout")));
+            Dictionary<string, object> level = this.levelOf(this.rowById("CompanyUser", "company_user_id", id));
+            if (level != null)
+            {
+                setColumn(_login, _login.Rows[0], "authority_mask", getValue(level, "authority_data"));
+            }
             return _login;
         }
 
@@ -419,6 +440,22 @@ namespace ServerStandIn
                 });
             }
             return answer("CompanyEmployeeList", rows, "driver_id");
+        }
+
+        /// <summary>
+        /// ccp_Driver_List6: the drivers, each with its 산재보험 (accident_insurance_type_cd, 1 적용대상,
+        /// 9 적용제외) as the driver dialog saved it in Driver_EmploymentInsuranceInfo.
+        /// </summary>
+        private DataTable listDrivers(List<KeyValuePair<string, object>> _params)
+        {
+            DataTable dt = this.list("Driver", _params);
+            dt.Columns.Add("accident_insurance_type_cd", typeof(int));
+            foreach (DataRow dr in dt.Rows)
+            {
+                Dictionary<string, object> info = this.rowById("Driver_EmploymentInsuranceInfo", "driver_id", toLong(dr["driver_id"]));
+                dr["accident_insurance_type_cd"] = Store.Coerce(info == null ? null : getValue(info, "accident_insurance_type_cd"), typeof(int));
+            }
+            return dt;
         }
 
         // ---------------------------------------------------------------- work reports

@@ -132,6 +132,12 @@ namespace ServerStandIn
                     case VERB.SAVE when entity == "ShopPaymentVanBatchRequest":
                         reply = new ProcedureReply { Table = this.requestVanBatch(_params, session, ref after_unlock) };
                         break;
+                    case VERB.SAVE when entity == "ShopPaymentVanRequest":
+                        reply = new ProcedureReply { Table = this.requestVan(_params, session, ref after_unlock) };
+                        break;
+                    case VERB.SAVE when entity == NOTICE_ENTITY:
+                        reply = new ProcedureReply { Table = this.saveNotice(_params, session, ref after_unlock) };
+                        break;
                     case VERB.LIST:
                         reply = new ProcedureReply { Table = this.list(entity, _params) };
                         break;
@@ -233,6 +239,7 @@ namespace ServerStandIn
                 case "StateChange":
                     return VERB.STATE_CHANGE;
                 case "Check":
+                case "Able":
                     return VERB.CHECK;
                 case "Login":
                     return _first_segment == "CompanyUser" ? VERB.LOGIN : VERB.OTHER;
@@ -446,7 +453,8 @@ namespace ServerStandIn
             EntityTable table = this.m_store.GetTable(_entity, true);
             string key = keyColumn(_entity, _params, table);
             long id = toLong(findParam(_params, key));
-            Dictionary<string, object> row = id > 0 ? table.Rows.FirstOrDefault(r => toLong(getValue(r, key)) == id) : null;
+            // An id of 0 is a new row, unless a stored row has that id (the level 접수상담).
+            Dictionary<string, object> row = id > 0 || findParam(_params, key) != null ? table.Rows.FirstOrDefault(r => matches(r, key, id, false)) : null;
             Dictionary<string, object> old_row = row == null ? null : new Dictionary<string, object>(row, StringComparer.OrdinalIgnoreCase);
             bool is_new = row == null;
             if (is_new)
