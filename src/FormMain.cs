@@ -428,7 +428,7 @@ namespace BelleNor.CompanyUserPc
 					else if (AppCore.Instance.SessionManager.IsRequiringTimeout)
 					{
 						// 경고창이 떠 있는 동안 만료된 경우: 경고창이 닫힌 뒤에 메인창을 닫는다.
-						Close();
+						closeOnTimeout();
 					}
 					// Cleared after every showing so that the next warning builds a new dialog
 					// instead of reusing a closed one.
@@ -454,8 +454,27 @@ namespace BelleNor.CompanyUserPc
 			Invoke(new MethodInvoker(() =>
 			{
 				if (_formDlgSessionTimeout != null) return;
-				Close();
+				closeOnTimeout();
 			}));
+		}
+
+		/// <summary>
+		/// Cancels the modal boxes still open and closes the main window from a tick of its own
+		/// message loop once their loops have returned: inside a box's loop the close is ignored,
+		/// or ends the window but not the program's message loop.
+		/// </summary>
+		private void closeOnTimeout()
+		{
+			List<Form> boxes = Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList();
+			boxes.ForEach(box => box.DialogResult = DialogResult.Cancel);
+			System.Windows.Forms.Timer wait = new System.Windows.Forms.Timer { Interval = 100 };
+			wait.Tick += (s, e) =>
+			{
+				if (boxes.Any(box => box.Modal)) return;
+				wait.Dispose();
+				Close();
+			};
+			wait.Start();
 		}
 		#endregion
 

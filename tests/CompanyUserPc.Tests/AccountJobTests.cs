@@ -68,8 +68,17 @@ namespace CompanyUserPc.Tests
                 }, standIn);
                 Job.Run(() =>
                 {
+                    // 환경설정 is opened at once and left open: the time runs out under it. The main
+                    // window closes once the box has returned (closed inside its loop, it would not
+                    // end the program's message loop).
+                    Job.WhenShown<FormMain>(opened =>
+                    {
+                        Job.Ribbon(opened, "환경설정");
+                        Assert.False(opened.IsDisposed);
+                    });
                     FormMain main = Job.Login();
                     Assert.True(Job.WaitFor(() => main.IsDisposed || !main.Visible, 20));
+                    Assert.Null(Job.Find<FormDlgProgramSetup>());
                     Assert.Empty(Job.Messages);
                 }, standIn);
             }
