@@ -172,6 +172,9 @@ namespace CompanyUserPc.Tests
             s_prepared = true;
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(StandIn.RunFolder, "config"));
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(StandIn.RunFolder, "data"));
+            // The program's file dialogs open at the desktop, which a machine may not have: the run's own.
+            string desktop = Directory.CreateDirectory(Path.Combine(StandIn.RunFolder, "desktop")).FullName;
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", desktop);
             // The program reads its brand file beside the running exe (here the test runner's).
             string brand = Path.Combine(Application.StartupPath, "DevExtraEnviroment.XData.bin");
             if (!File.Exists(brand))
