@@ -327,9 +327,7 @@ namespace ServerStandIn
 
         private string companyName(long _company_id)
         {
-            EntityTable companies = this.m_store.GetTable("Company", false);
-            Dictionary<string, object> company = companies?.Rows.FirstOrDefault(r => toLong(getValue(r, "company_id")) == _company_id);
-            return company == null ? "" : Convert.ToString(getValue(company, "company_name"), CultureInfo.InvariantCulture);
+            return textOf(this.rowById("Company", "company_id", _company_id), "company_name");
         }
     }
 }
