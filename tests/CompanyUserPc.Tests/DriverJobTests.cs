@@ -298,21 +298,19 @@ namespace CompanyUserPc.Tests
                     rows(Job.Field<GridView>(view, "gridView"), "order_biz_month", "driver_name", "monthly_driver_accident_insurance_type_name", "order_count", "monthly_driver_accident_insurance_object_amount", "monthly_driver_accident_insurance_amount"));
 
                 string file = Path.Combine(StandIn.RunFolder, "accident-insurance-" + Guid.NewGuid().ToString("N") + ".xlsx");
-                using (whenShown("엑셀저장 선택", box =>
+                Job.WhenShown(f => f.Text == "엑셀저장 선택", box =>
                 {
                     Job.Pick(box.Controls.OfType<ComboBoxEdit>().Single(), "월보수액 통보서(일반노무)");
                     box.AcceptButton.PerformClick();
-                }))
-                using (whenShown("엑셀 저장", dialog => saveAs(Job.Field<SaveFileDialog>(view, "saveFileDialog"), file)))
+                });
+                Job.PickFile(file);
+                Job.Answer(DialogResult.Yes);
+                Job.WhenShown<FormDlgExportExcelConfirm>(confirm =>
                 {
-                    Job.Answer(DialogResult.Yes);
-                    Job.WhenShown<FormDlgExportExcelConfirm>(confirm =>
-                    {
-                        Job.Field<MemoEdit>(confirm, "ctr_tbx_memo").Text = "12월 신고";
-                        Job.Field<SimpleButton>(confirm, "ctr_btn_save").PerformClick();
-                    });
-                    Job.Field<SimpleButton>(view, "ctr_btn_export_excel").PerformClick();
-                }
+                    Job.Field<MemoEdit>(confirm, "ctr_tbx_memo").Text = "12월 신고";
+                    Job.Field<SimpleButton>(confirm, "ctr_btn_save").PerformClick();
+                });
+                Job.Field<SimpleButton>(view, "ctr_btn_export_excel").PerformClick();
                 Assert.Equal("월보수액 통보서(일반노무) 양식을 저장했습니다.\n" + file, Job.Messages.Last());
                 string[] sheet = sheetRows(file);
                 Assert.Equal("월보수액 통보서(일반노무)", sheet[0]);
@@ -342,29 +340,6 @@ namespace CompanyUserPc.Tests
                 Job.Field<SimpleButton>(temporary, "ctr_btn_search").PerformClick();
                 Assert.Equal(new[] { "최기사 3 202612 1 3500" }, rows(Job.Field<GridView>(temporary, "gridView"), "driver_name", "driver_id", "reg_yyyymm", "driver_working_days", "driver_salary"));
             });
-        }
-
-        // Drives a window that is none of the program's types (the input box, the file dialog), by
-        // its title, when it opens; disposed, it waits no more.
-        private static IDisposable whenShown(string _title, Action<Form> _drive)
-        {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Text == _title);
-                if (form == null) return;
-                timer.Stop();
-                _drive(form);
-            };
-            timer.Start();
-            return timer;
-        }
-
-        // A file name typed in the open save dialog, and 저장.
-        private static void saveAs(FileDialog _dialog, string _file)
-        {
-            Job.Field<ComboBox>(_dialog, "fileNameComboBox").Text = _file;
-            Job.Field<Button>(_dialog, "openSaveButton").PerformClick();
         }
 
         // The rows of a workbook's first sheet as Excel shows them: the cells of a row, joined by spaces.

@@ -318,12 +318,21 @@ namespace CompanyUserPc.Tests
         /// </summary>
         public static void WhenShown<T>(Action<T> _drive) where T : Form
         {
+            WhenShown(f => f is T, f => _drive((T)f));
+        }
+
+        /// <summary>
+        /// WhenShown for a window that matches (the system's and the stand-in's plain windows, by
+        /// their title or type).
+        /// </summary>
+        public static void WhenShown(Func<Form, bool> _match, Action<Form> _drive)
+        {
             // A timer of its own: a timer does not tick again while its tick runs, and the handler
             // may itself wait in a modal window.
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                T form = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible);
+                Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && _match(f));
                 if (form == null) return;
                 timer.Stop();
                 try
@@ -338,6 +347,17 @@ namespace CompanyUserPc.Tests
             };
             s_dialog_timers.Add(timer);
             timer.Start();
+        }
+
+        /// <summary>The next file dialog (open or save) that opens is given this file, and its Open/Save.</summary>
+        public static void PickFile(string _path)
+        {
+            WhenShown(f => f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm", form =>
+            {
+                FileDialog files = Field<FileDialog>(form, "owner");
+                Field<ComboBox>(files, "fileNameComboBox").Text = _path;
+                Field<Button>(files, "openSaveButton").PerformClick();
+            });
         }
 
         /// <summary>An open window of type T (a dialog, or a view of FormMain), or null.</summary>

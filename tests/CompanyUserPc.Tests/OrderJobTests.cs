@@ -239,7 +239,7 @@ namespace CompanyUserPc.Tests
                 Job.Field<CheckEdit>(dialog, "check_call_state_wait_count").Checked = true;
                 Job.Field<SpinEdit>(dialog, "spinedit_state_1_count").Value = 7;
                 Job.Field<CheckEdit>(dialog, "check_use_delay_pickup_time_type_cd").Checked = true;
-                pick(Job.Field<ComboBoxEdit>(dialog, "combo_delay_pickup_time_value"), "25 분");
+                Job.Pick(Job.Field<ComboBoxEdit>(dialog, "combo_delay_pickup_time_value"), "25 분");
             }, dialog => new[]
             {
                 Job.Field<CheckEdit>(dialog, "check_call_state_view").Checked.ToString(),
@@ -278,7 +278,7 @@ namespace CompanyUserPc.Tests
                 Job.Field<CheckEdit>(dialog, "ctr_chk_additional_cost_by_extra").Checked = true;
                 Job.Field<Control>(dialog, "ctr_tbx_additional_cost").Text = "1,500";
                 Job.Field<Control>(dialog, "ctr_tbx_additional_cost_memo").Text = "night";
-                pick(Job.Field<ComboBoxEdit>(dialog, "ctr_cbx_additional_cost_measure"), "%");
+                Job.Pick(Job.Field<ComboBoxEdit>(dialog, "ctr_cbx_additional_cost_measure"), "%");
             }, dialog => new[]
             {
                 Job.Field<CheckEdit>(dialog, "ctr_chk_additional_cost").Checked.ToString(),
@@ -480,43 +480,15 @@ namespace CompanyUserPc.Tests
         /// <summary>엑셀 불러오기 (the file chosen in the open dialog), then 콜 등록 as 접수 등록.</summary>
         private static void importAndRegister(Form _upload, string _path)
         {
-            whenWindow(form => form.GetType().Name == "DialogForm", form =>
-            {
-                FileDialog files = Job.Field<FileDialog>(form, "owner");
-                Job.Field<ComboBox>(files, "fileNameComboBox").Text = _path;
-                Job.Field<Button>(files, "openSaveButton").PerformClick();
-            });
+            Job.PickFile(_path);
             Job.Field<Button>(_upload, "ctr_btn_import_excel").PerformClick();
             Assert.Equal(_path, Job.Field<Control>(_upload, "ctr_tbx_excel_file_path").Text);
-            whenWindow(form => form.Text == "등록 상태 선택", form =>
+            Job.WhenShown(form => form.Text == "등록 상태 선택", form =>
             {
-                pick(form.Controls.OfType<ComboBoxEdit>().Single(), "접수 등록");
+                Job.Pick(form.Controls.OfType<ComboBoxEdit>().Single(), "접수 등록");
                 ((Button)form.AcceptButton).PerformClick();
             });
             Job.Field<Button>(_upload, "ctr_btn_register_order").PerformClick();
-        }
-
-        /// <summary>
-        /// Drives the next window that matches (for the system's and the stand-in's plain windows,
-        /// which have no type of their own to wait for), once.
-        /// </summary>
-        private static void whenWindow(Func<Form, bool> _match, Action<Form> _drive)
-        {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += (sender, e) =>
-            {
-                Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && _match(f));
-                if (form == null) return;
-                timer.Dispose();
-                _drive(form);
-            };
-            timer.Start();
-        }
-
-        /// <summary>A combo's item picked by its text.</summary>
-        private static void pick(ComboBoxEdit _combo, string _text)
-        {
-            _combo.SelectedItem = _combo.Properties.Items.Cast<object>().Single(item => item.ToString() == _text);
         }
 
         /// <summary>기사선택: the driver's row, 선택하기.</summary>

@@ -46,7 +46,7 @@ namespace CompanyUserPc.Tests
                     Assert.Equal(new[] { "본사 30,000 470,000 move one 서울지역" }, cells(grid, "company_name", "withdraw", "new_amount", "memo", "counterparty_name"));
 
                     string file = Path.Combine(StandIn.RunFolder, "company-cash.xlsx");
-                    saveAs(view, file);
+                    Job.PickFile(file);
                     Job.Field<SimpleButton>(view, "ctr_btn_export_excel").PerformClick();
                     Assert.Contains("move one", File.ReadAllText(file)); // the grid export writes its rows as text
                 }, standIn);
@@ -357,19 +357,5 @@ namespace CompanyUserPc.Tests
             return Enumerable.Range(0, _grid.RowCount).Select(r => string.Join(" ", _fields.Select(f => _grid.GetRowCellDisplayText(r, f)))).ToArray();
         }
 
-        // The file name typed in the view's file dialog when it opens (titled 엑셀 저장), and 저장.
-        private static void saveAs(Form _view, string _file)
-        {
-            FileDialog dialog = Job.Field<FileDialog>(_view, "saveFileDialog");
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                if (!Application.OpenForms.Cast<Form>().Any(f => f.Visible && f.Text == "엑셀 저장")) return;
-                timer.Dispose();
-                Job.Field<ComboBox>(dialog, "fileNameComboBox").Text = _file;
-                Job.Field<Button>(dialog, "openSaveButton").PerformClick();
-            };
-            timer.Start();
-        }
     }
 }

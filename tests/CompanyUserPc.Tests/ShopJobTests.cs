@@ -102,7 +102,7 @@ namespace CompanyUserPc.Tests
                 Job.WhenShown<BelleNor.CompanyUserPc.FormPopup.FormPopupExcelUpload>(popup =>
                 {
                     Job.Answer(DialogResult.Yes);
-                    pickFile(file);
+                    Job.PickFile(file);
                     click(popup, "ctr_btn_excel_fileopen");
                     results = cells(popup, "target_name", null).Zip(cells(popup, "success_code", null), (n, r) => n + " " + r)
                         .Zip(cells(popup, "return_message", null), (n, m) => n + " " + m).Select(r => r.Trim()).ToList();
@@ -478,22 +478,6 @@ namespace CompanyUserPc.Tests
         {
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(_control, new object[] { new KeyEventArgs(_key) });
             Application.DoEvents();
-        }
-
-        /// <summary>The next file dialog (a modal one that no test body waits for) picks this file.</summary>
-        private static void pickFile(string _path)
-        {
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm");
-                if (dialog == null) return;
-                timer.Dispose();
-                List<Control> controls = all(dialog).ToList();
-                controls.OfType<ComboBox>().First(c => c.Name == "" && c.DropDownStyle == ComboBoxStyle.DropDown).Text = _path;
-                controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
-            };
-            timer.Start();
         }
 
         private static IEnumerable<Control> all(Control _parent)
