@@ -328,7 +328,7 @@ namespace ServerStandIn
                 long ym = toLong(getValue(report, "report_ym"));
                 long report_company_id = toLong(getValue(report, "company_id"));
                 Dictionary<string, object> driver = this.rowById("Driver", "driver_id", toLong(getValue(report, "driver_id"))) ?? EntityTable.NewRow();
-                int type = toLong(getValue(driver, "work_type_cd")) == DRIVER_WORK_TYPE_SHORT ? 1 : 0;
+                int type = accidentInsuranceType(driver);
                 DateTime month = DateTime.ParseExact(ym.ToString(CultureInfo.InvariantCulture), "yyyyMM", CultureInfo.InvariantCulture);
                 List<Dictionary<string, object>> orders = this.doneOrders(month, month.AddMonths(1).AddDays(-1), false).Where(o => toLong(getValue(o, "driver_id")) == toLong(getValue(report, "driver_id"))).ToList();
                 long profit = sum(orders, "shop_cost") - sum(orders, "driver_order_fee");
@@ -384,9 +384,17 @@ namespace ServerStandIn
                 long ym = toLong(getValue(report, "report_ym"));
                 long report_company_id = toLong(getValue(report, "company_id"));
                 Dictionary<string, object> driver = this.rowById("Driver", "driver_id", toLong(getValue(report, "driver_id"))) ?? EntityTable.NewRow();
-                int type = toLong(getValue(driver, "work_type_cd")) == DRIVER_WORK_TYPE_SHORT ? 1 : 0;
+                int type = accidentInsuranceType(driver);
                 return ym >= from && ym <= to && (include_sub ? this.isUnder(report_company_id, company_id) : report_company_id == company_id) && (_type_cd < 0 || type == _type_cd);
             }).OrderBy(r => toLong(getValue(r, "report_ym"))).ToList();
+        }
+
+        /// <summary>
+        /// A driver's 산재보험 kind: 1 단기노무 (work type 단기), else 0 일반노무.
+        /// </summary>
+        private static int accidentInsuranceType(Dictionary<string, object> _driver)
+        {
+            return toLong(getValue(_driver, "work_type_cd")) == DRIVER_WORK_TYPE_SHORT ? 1 : 0;
         }
 
         /// <summary>
