@@ -14,7 +14,11 @@ namespace DevExpress.XtraEditors
         {
             this.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
             this.Properties.Items.CollectionChanged += delegate { RefreshEditValue(); };
+            this.Properties.Items.ItemCheckStateChanged += delegate { if (!this.m_setting_items) RefreshEditValue(); };
         }
+
+        // True while this editor sets several items' check states, to refresh EditValue once after.
+        bool m_setting_items;
 
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemCheckedComboBoxEdit(); }
 
@@ -25,7 +29,9 @@ namespace DevExpress.XtraEditors
 
         void SetAll(CheckState state)
         {
+            this.m_setting_items = true;
             foreach (CheckedListBoxItem item in this.Properties.Items) item.CheckState = state;
+            this.m_setting_items = false;
             RefreshEditValue();
         }
 
@@ -43,8 +49,10 @@ namespace DevExpress.XtraEditors
                 string text = value == null || value == DBNull.Value ? string.Empty : value.ToString();
                 List<string> values = new List<string>();
                 foreach (string part in text.Split(this.Properties.SeparatorChar)) if (part.Trim().Length > 0) values.Add(part.Trim());
+                this.m_setting_items = true;
                 foreach (CheckedListBoxItem item in this.Properties.Items)
                     item.CheckState = values.Contains(Convert.ToString(item.Value)) ? CheckState.Checked : CheckState.Unchecked;
+                this.m_setting_items = false;
                 base.EditValue = value;
             }
         }
@@ -97,11 +105,13 @@ namespace DevExpress.XtraEditors
         protected override void OnPopupClosed(Control content)
         {
             CheckedListBox list = (CheckedListBox)content;
+            this.m_setting_items = true;
             for (int i = 0; i < list.Items.Count; i++)
             {
                 CheckedListBoxItem item = list.Items[i] as CheckedListBoxItem;
                 if (item != null) item.CheckState = list.GetItemCheckState(i);
             }
+            this.m_setting_items = false;
             RefreshEditValue();
         }
     }
