@@ -393,16 +393,18 @@ namespace ServerStandIn
             // Parameters that name columns filter the rows; 0, negative numbers, empty text and
             // text of zeros mean "all", and text matches as a part (as a search box does). A code
             // parameter may leave out the column's _cd (target_type → target_type_cd).
+            // sel_company_id (or company_id, when is_include_sub 1 comes without it): the chosen
+            // company's rows, and its sub-companies' when is_include_sub is 1.
+            bool include_sub = toLong(findParam(_params, "is_include_sub")) == 1;
+            string scope = include_sub && findParam(_params, "sel_company_id") == null ? "company_id" : "sel_company_id";
             List<KeyValuePair<string, object>> filters = _params.Select(p => table.HasColumn(p.Key) || !table.HasColumn(p.Key + "_cd") ? p : new KeyValuePair<string, object>(p.Key + "_cd", p.Value))
-                .Where(p => !s_skip_params.Contains(p.Key) && table.HasColumn(p.Key) && !isWildcard(p.Value)).ToList();
+                .Where(p => !s_skip_params.Contains(p.Key) && p.Key != scope && table.HasColumn(p.Key) && !isWildcard(p.Value)).ToList();
             List<Dictionary<string, object>> rows = table.Rows.Where(r => filters.All(f => f.Key == CALL_TYPE ? callTypeIn(r, f.Value) : matches(r, f.Key, f.Value, true)) && inPeriod(r, _params)).ToList();
-            // sel_company_id: the chosen company's rows, and its sub-companies' when is_include_sub is 1.
             // A request's company is the one that made it (reg_company_id).
-            long sel_company_id = toLong(findParam(_params, "sel_company_id"));
+            long sel_company_id = toLong(findParam(_params, scope));
             string company_column = table.HasColumn("company_id") ? "company_id" : "reg_company_id";
             if (sel_company_id > 0 && table.HasColumn(company_column))
             {
-                bool include_sub = toLong(findParam(_params, "is_include_sub")) == 1;
                 rows = rows.Where(r => toLong(getValue(r, company_column)) == sel_company_id || (include_sub && this.isUnder(toLong(getValue(r, company_column)), sel_company_id))).ToList();
             }
             // A paged list asks again with the smallest nid it holds (min_nid) for the rows below it.

@@ -83,6 +83,14 @@ namespace CompanyUserPc.Tests
                 Assert.Equal("night shift", Job.Field<MemoEdit>(dialog, "ctr_tbx_memo").Text);
                 Assert.Equal(new[] { "저장 하였습니다." }, Job.Messages);
             });
+            Job.Run(() =>
+            {
+                // hq's 본사 with 하위 대리점 포함: the drivers of 본사 배송센터, below it.
+                Job.Ribbon(Job.Login("hq", "hq1234"), "기사관리");
+                FormViewDriverList view = Job.Find<FormViewDriverList>();
+                Job.Field<SimpleButton>(view, "ctr_btn_search").PerformClick();
+                Assert.Contains("1 이기사", rows(Job.Field<GridView>(view, "gridView"), "driver_id", "driver_name"));
+            });
         }
 
         [Fact]
