@@ -28,6 +28,9 @@ namespace ServerStandIn
                 case "ccp_CompanyUser_ObjSave":
                     table = this.saveCompanyUser(_params, _session);
                     break;
+                case "ccp_CompanyUser_ObjLoad":
+                    table = this.addLevelRights(this.load("CompanyUser", _params));
+                    break;
                 case "ccp_CompanyUser_AuthorityDataSet":
                     table = this.setUserAuthorityData(_params);
                     break;
@@ -185,12 +188,24 @@ namespace ServerStandIn
             Dictionary<string, object> timeout = this.rowsOf("CompanyUser_SessionTimeout").FirstOrDefault(r => toLong(getValue(r, "company_user_id")) == id);
             setColumn(_login, _login.Rows[0], "application_timeout", (int)toLong(timeout == null ? null : getValue(timeout, "application_timeout")));
             setColumn(_login, _login.Rows[0], "crm_timeout", (int)toLong(timeout == null ? null : getValue(timeout, "crm_timeout")));
-            Dictionary<string, object> level = this.levelOf(this.rowById("CompanyUser", "company_user_id", id));
-            if (level != null)
+            return this.addLevelRights(_login);
+        }
+
+        /// <summary>
+        /// The rights of each user's level now (authority_mask), which the login row and the
+        /// user's load (ccp_CompanyUser_ObjLoad) answer.
+        /// </summary>
+        private DataTable addLevelRights(DataTable _users)
+        {
+            foreach (DataRow dr in _users.Rows)
             {
-                setColumn(_login, _login.Rows[0], "authority_mask", getValue(level, "authority_data"));
+                Dictionary<string, object> level = this.levelOf(this.rowById("CompanyUser", "company_user_id", toLong(dr["company_user_id"])));
+                if (level != null)
+                {
+                    setColumn(_users, dr, "authority_mask", getValue(level, "authority_data"));
+                }
             }
-            return _login;
+            return _users;
         }
 
         // ---------------------------------------------------------------- driver restrictions

@@ -91,6 +91,13 @@ namespace CompanyUserPc.Tests
             Job.Run(() => Assert.Equal(BarItemVisibility.Never, Job.Field<BarItem>(Job.Login("choi03", "pw1234"), "btn_notice_company").Visibility));
             Job.Run(() => setRight(Job.Login(), "choi03", 181, true));
             Job.Run(() => Assert.Equal(BarItemVisibility.Always, Job.Field<BarItem>(Job.Login("choi03", "pw1234"), "btn_notice_company").Visibility));
+            Job.Run(() =>
+            {
+                // 운영자관리 탭 사용 (bit 120), which choi03's level 접수상담 gets after choi03 was saved, is offered.
+                FormMain main = Job.Login();
+                toggleLevelRight(main, "접수상담", 120);
+                setRight(main, "choi03", 120, true);
+            });
         }
 
         /// <summary>사용자 권한설정: a click on the box of the user's 공지사항 탭 사용 (group 180, its rights with it) or
@@ -123,19 +130,11 @@ namespace CompanyUserPc.Tests
                 {
                     FormMain main = Job.Login();
                     addUser(main, "jung04");
+                    toggleLevelRight(main, "접수상담", 181);
+
                     FormViewCompanyUserAuthorityLevelSetup setup = open<FormViewCompanyUserAuthorityLevelSetup>(main, "사용자 권한등급 설정");
                     GridView levels = Job.Field<GridView>(setup, "gridViewLeft");
                     GridView rights = Job.Field<GridView>(setup, "gridViewRight");
-                    clickRow(levels, rowOf(levels, "level_name", "접수상담"), "level_name", 1);
-                    int row = rowOf(rights, "bit_num", 181);
-                    Assert.Equal("1", rights.GetRowCellValue(row, "is_have").ToString());
-                    clickRow(rights, row, "is_have", 1);
-                    click(setup, "ctr_btn_save");
-                    setup.Close();
-
-                    setup = open<FormViewCompanyUserAuthorityLevelSetup>(main, "사용자 권한등급 설정");
-                    levels = Job.Field<GridView>(setup, "gridViewLeft");
-                    rights = Job.Field<GridView>(setup, "gridViewRight");
                     Assert.Equal(-1, rowOf(levels, "level_name", ""));
                     clickRow(levels, rowOf(levels, "level_name", "접수상담"), "level_name", 1);
                     Assert.Equal("0", rights.GetRowCellValue(rowOf(rights, "bit_num", 181), "is_have").ToString());
@@ -143,6 +142,18 @@ namespace CompanyUserPc.Tests
                 }, standIn);
                 Job.Run(() => Assert.Equal(BarItemVisibility.Never, Job.Field<BarItem>(Job.Login("jung04", "pw1234"), "btn_notice_company").Visibility), standIn);
             }
+        }
+
+        /// <summary>사용자 권한등급 설정: a click on the level's box of this right, which gives or takes it, saved.</summary>
+        private static void toggleLevelRight(FormMain _main, string _level_name, int _bit_num)
+        {
+            FormViewCompanyUserAuthorityLevelSetup setup = open<FormViewCompanyUserAuthorityLevelSetup>(_main, "사용자 권한등급 설정");
+            GridView levels = Job.Field<GridView>(setup, "gridViewLeft");
+            GridView rights = Job.Field<GridView>(setup, "gridViewRight");
+            clickRow(levels, rowOf(levels, "level_name", _level_name), "level_name", 1);
+            clickRow(rights, rowOf(rights, "bit_num", _bit_num), "is_have", 1);
+            click(setup, "ctr_btn_save");
+            setup.Close();
         }
 
         [Fact]
