@@ -175,7 +175,6 @@ namespace DevExpress.XtraEditors
             host.Margin = Padding.Empty;
             host.Padding = Padding.Empty;
             host.AutoSize = false;
-            host.Size = new Size(Math.Max(content.Width, this.Properties.PopupFormSize.Width > 0 ? this.Properties.PopupFormSize.Width : this.Width), content.Height);
             this.m_popup.Items.Add(host);
             this.m_popup.Closed += delegate (object sender, ToolStripDropDownClosedEventArgs e)
             {
@@ -188,6 +187,8 @@ namespace DevExpress.XtraEditors
                 if (picked && args.AcceptValue && !object.Equals(args.Value, this.EditValue)) this.EditValue = args.Value;
             };
             this.m_popup.Show(this, new Point(0, this.Height));
+            // Sized once shown: a calendar takes the drop-down's font only then, and its size with it.
+            host.Size = new Size(Math.Max(content.Width, this.Properties.PopupFormSize.Width > 0 ? this.Properties.PopupFormSize.Width : this.Width), content.Height);
             this.Properties.RaisePopup(this);
         }
 
