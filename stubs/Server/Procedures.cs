@@ -471,6 +471,19 @@ namespace ServerStandIn
                     table.NoteColumn(REG_DATETIME, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
                     row[REG_DATETIME] = DateTime.Now;
                 }
+                // Its registering user, where the client names none, is the login's; a new order
+                // takes the number after the stored orders' highest (O0004 → O0005).
+                foreach (KeyValuePair<string, object> reg_user in new Dictionary<string, object> { { "reg_user_id", _session.CompanyUserId }, { "reg_user_login_id", _session.LoginId }, { "reg_user_name", this.userName(_session.LoginId) } })
+                {
+                    if (findParam(_params, reg_user.Key) == null)
+                    {
+                        setValue(table, row, reg_user.Key, reg_user.Value);
+                    }
+                }
+                if (_entity == ORDER_ENTITY && findParam(_params, "order_num") == null)
+                {
+                    setValue(table, row, "order_num", "O" + (table.Rows.Select(r => toLong(textOf(r, "order_num").TrimStart('O'))).Max() + 1).ToString("D4", CultureInfo.InvariantCulture));
+                }
             }
             foreach (KeyValuePair<string, object> pair in _params)
             {
