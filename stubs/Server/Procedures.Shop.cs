@@ -78,13 +78,15 @@ namespace ServerStandIn
 
         /// <summary>
         /// ccp_ShopPaymentVanRequest_ObjSave: a new request (req_id 0, the VAN 요청 of one shop)
-        /// carries the names a batch request carries; a request processed is saved as sent.
+        /// carries the names a batch request carries and its memo as the request's reg_memo
+        /// (요청메모); a request processed is saved as sent.
         /// </summary>
         private DataTable requestVan(List<KeyValuePair<string, object>> _params, LoginSession _session, ref Action _after_unlock)
         {
             if (toLong(findParam(_params, "req_id")) <= 0)
             {
                 _params.AddRange(this.vanRequestNames(toLong(findParam(_params, "shop_id")), toLong(findParam(_params, "req_van_company_id")), _session));
+                _params.Add(new KeyValuePair<string, object>("reg_memo", findParam(_params, "memo")));
             }
             return this.save("ShopPaymentVanRequest", _params, _session, ref _after_unlock);
         }
