@@ -43,6 +43,7 @@ namespace ServerStandIn
         private const string MSG_USER_STOPPED = "사용이 중지된 계정입니다. 관리자에게 문의해 주세요.";
         private const string MSG_NOT_FOUND = "대상 정보를 찾을 수 없습니다.";
         private const string MSG_STATE_CHANGED = "이미 상태가 변경되었습니다. 목록을 새로 고친 후 다시 시도해 주세요.";
+        private const string MSG_SAVED = "저장되었습니다.";
 
         /// <summary>
         /// Parameters that are never stored as columns.
@@ -501,7 +502,7 @@ namespace ServerStandIn
             this.noteOrderEvent(_entity, old_row, row, new OrderChange { LoginId = _session.LoginId }, true, ref _after_unlock);
             this.noteNoticeEvent(_entity, is_new, row, ref _after_unlock);
             this.m_store.Save();
-            return resultTable(table, new List<Dictionary<string, object>> { row }, key);
+            return resultTable(table, new List<Dictionary<string, object>> { row }, key, MSG_SAVED);
         }
 
         /// <summary>
@@ -856,9 +857,9 @@ namespace ServerStandIn
 
         /// <summary>
         /// The entity's columns (typed as first stored) and the given rows, each with ret_cd 1,
-        /// ret_msg "" and ret_val = its id.
+        /// ret_msg _ret_msg ("", a save's: that it was saved) and ret_val = its id.
         /// </summary>
-        private static DataTable resultTable(EntityTable _table, List<Dictionary<string, object>> _rows, string _key)
+        private static DataTable resultTable(EntityTable _table, List<Dictionary<string, object>> _rows, string _key, string _ret_msg = "")
         {
             DataTable dt = newTable(_table == null ? "Result" : _table.Name);
             if (_table != null)
@@ -882,7 +883,7 @@ namespace ServerStandIn
                     }
                 }
                 dr["ret_cd"] = 1;
-                dr["ret_msg"] = "";
+                dr["ret_msg"] = _ret_msg;
                 dr["ret_val"] = toLong(getValue(row, _key));
                 dt.Rows.Add(dr);
             }

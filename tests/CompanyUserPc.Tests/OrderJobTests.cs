@@ -403,7 +403,7 @@ namespace CompanyUserPc.Tests
             sendMessage(Job.Find<TSend>(), " ");
             Assert.Equal("발신 메세지가 입력 되지 않았습니다.", Job.Messages.Last());
             sendMessage(Job.Find<TSend>(), "오늘은 비가 옵니다");
-            Assert.Equal("메세지를 전송 하였습니다.", Job.Messages.Last());
+            Assert.Equal("저장되었습니다.", Job.Messages.Last());
             Assert.Null(Job.Find<TSend>());
 
             menu(_list, _menu + "_send");

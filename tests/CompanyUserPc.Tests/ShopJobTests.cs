@@ -110,7 +110,7 @@ namespace CompanyUserPc.Tests
                 });
                 Job.Ribbon(main, "btn_shop_excel_upload");
 
-                Assert.Equal(new[] { "xlshop1 성공", "xlshop2 실패 필수값 누락", "xlshop3 성공" }, results);
+                Assert.Equal(new[] { "xlshop1 성공 저장되었습니다.", "xlshop2 실패 필수값 누락", "xlshop3 성공 저장되었습니다." }, results);
                 Assert.Equal("총 [3]건 중 [2]건 완료", Job.Messages.Last());
                 FormViewShopList list = openShopList(main, "xlshop");
                 Assert.Equal(new[] { "xlshop1", "xlshop3" }, cells(list, "shop_name").OrderBy(n => n));
@@ -321,7 +321,7 @@ namespace CompanyUserPc.Tests
                 click(send, "ctr_btn_save");
                 text(send, "ctr_tbx_send_message", "hello shop");
                 click(send, "ctr_btn_save");
-                Assert.Equal(new[] { "발신 메세지가 입력 되지 않았습니다.", "메세지를 전송 하였습니다." }, Job.Messages);
+                Assert.Equal(new[] { "발신 메세지가 입력 되지 않았습니다.", "저장되었습니다." }, Job.Messages);
 
                 Job.Menu(Job.Field<DevExpress.XtraBars.PopupMenu>(list, "popupMenu"), "가맹점메세지 수신내역");
                 Form history = Job.Find<FormDlgTalkMessageFromShop>();
