@@ -43,6 +43,7 @@ namespace ServerStandIn
         private const string MSG_USER_STOPPED = "사용이 중지된 계정입니다. 관리자에게 문의해 주세요.";
         private const string MSG_NOT_FOUND = "대상 정보를 찾을 수 없습니다.";
         private const string MSG_STATE_CHANGED = "이미 상태가 변경되었습니다. 목록을 새로 고친 후 다시 시도해 주세요.";
+        private const string MSG_SAVED = "저장되었습니다.";
 
         /// <summary>
         /// Parameters that are never stored as columns.
@@ -473,6 +474,19 @@ namespace ServerStandIn
                     table.NoteColumn(REG_DATETIME, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
                     row[REG_DATETIME] = DateTime.Now;
                 }
+                // Its registering user, where the client names none, is the login's; a new order
+                // takes the number after the stored orders' highest (O0004 → O0005).
+                foreach (KeyValuePair<string, object> reg_user in new Dictionary<string, object> { { "reg_user_id", _session.CompanyUserId }, { "reg_user_login_id", _session.LoginId }, { "reg_user_name", this.userName(_session.LoginId) } })
+                {
+                    if (findParam(_params, reg_user.Key) == null)
+                    {
+                        setValue(table, row, reg_user.Key, reg_user.Value);
+                    }
+                }
+                if (_entity == ORDER_ENTITY && findParam(_params, "order_num") == null)
+                {
+                    setValue(table, row, "order_num", "O" + (table.Rows.Select(r => toLong(textOf(r, "order_num").TrimStart('O'))).Max() + 1).ToString("D4", CultureInfo.InvariantCulture));
+                }
             }
             foreach (KeyValuePair<string, object> pair in _params)
             {
@@ -490,7 +504,7 @@ namespace ServerStandIn
             this.noteOrderEvent(_entity, old_row, row, new OrderChange { LoginId = _session.LoginId }, true, ref _after_unlock);
             this.noteNoticeEvent(_entity, is_new, row, ref _after_unlock);
             this.m_store.Save();
-            return resultTable(table, new List<Dictionary<string, object>> { row }, key);
+            return resultTable(table, new List<Dictionary<string, object>> { row }, key, MSG_SAVED);
         }
 
         /// <summary>
@@ -845,9 +859,9 @@ namespace ServerStandIn
 
         /// <summary>
         /// The entity's columns (typed as first stored) and the given rows, each with ret_cd 1,
-        /// ret_msg "" and ret_val = its id.
+        /// ret_msg _ret_msg ("", a save's: that it was saved) and ret_val = its id.
         /// </summary>
-        private static DataTable resultTable(EntityTable _table, List<Dictionary<string, object>> _rows, string _key)
+        private static DataTable resultTable(EntityTable _table, List<Dictionary<string, object>> _rows, string _key, string _ret_msg = "")
         {
             DataTable dt = newTable(_table == null ? "Result" : _table.Name);
             if (_table != null)
@@ -871,7 +885,7 @@ namespace ServerStandIn
                     }
                 }
                 dr["ret_cd"] = 1;
-                dr["ret_msg"] = "";
+                dr["ret_msg"] = _ret_msg;
                 dr["ret_val"] = toLong(getValue(row, _key));
                 dt.Rows.Add(dr);
             }
