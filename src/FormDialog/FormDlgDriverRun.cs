@@ -1128,6 +1128,9 @@ namespace BelleNor.CompanyUserPc.FormDialog
 							e.Graphics.DrawImage(bmp, point.X, point.Y, bmp.Width, bmp.Height);
 						}
 
+						Rectangle rect_login_id = new Rectangle(e.Bounds.X + text_x_space, e.Bounds.Y, e.Bounds.Width - text_x_space, e.Bounds.Height);
+						e.Appearance.DrawString(e.Cache, str_login_id, rect_login_id);
+
 						e.Handled = true;
 						break;
 
