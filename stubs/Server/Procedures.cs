@@ -487,6 +487,13 @@ namespace ServerStandIn
                 {
                     setValue(table, row, "order_num", "O" + (table.Rows.Select(r => toLong(textOf(r, "order_num").TrimStart('O'))).Max() + 1).ToString("D4", CultureInfo.InvariantCulture));
                 }
+                // A new order is opened now, on today's business day (yyyyMMdd), which 과거 주문's
+                // 접수일 and the tax reports' detail show; a value the client gives is written below.
+                if (_entity == ORDER_ENTITY)
+                {
+                    setValue(table, row, "opened_at", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
+                    setValue(table, row, "order_biz_date", int.Parse(DateTime.Now.ToString("yyyyMMdd", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture));
+                }
             }
             foreach (KeyValuePair<string, object> pair in _params)
             {
