@@ -79,7 +79,8 @@ namespace ServerStandIn
         /// <summary>
         /// ccp_ShopPaymentVanRequest_ObjSave: a new request (req_id 0, the VAN 요청 of one shop)
         /// carries the names a batch request carries and its memo as the request's reg_memo
-        /// (요청메모); a request processed is saved as sent.
+        /// (요청메모); a request processed carries its memo as proc_memo (처리메모), the time and the
+        /// login's company and user with their number and login id (처리대리점, 처리사용자).
         /// </summary>
         private DataTable requestVan(List<KeyValuePair<string, object>> _params, LoginSession _session, ref Action _after_unlock)
         {
@@ -87,6 +88,16 @@ namespace ServerStandIn
             {
                 _params.AddRange(this.vanRequestNames(toLong(findParam(_params, "shop_id")), toLong(findParam(_params, "req_van_company_id")), _session));
                 _params.Add(new KeyValuePair<string, object>("reg_memo", findParam(_params, "memo")));
+            }
+            else
+            {
+                Dictionary<string, object> proc_company = this.rowById("Company", "company_id", _session.CompanyId);
+                _params.Add(new KeyValuePair<string, object>("proc_memo", findParam(_params, "memo")));
+                _params.Add(new KeyValuePair<string, object>("proc_datetime", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture)));
+                _params.Add(new KeyValuePair<string, object>("proc_company_name", textOf(proc_company, "company_name")));
+                _params.Add(new KeyValuePair<string, object>("proc_company_num", textOf(proc_company, "company_num")));
+                _params.Add(new KeyValuePair<string, object>("proc_company_user_name", textOf(this.rowById("CompanyUser", "company_user_id", _session.CompanyUserId), "company_user_name")));
+                _params.Add(new KeyValuePair<string, object>("proc_company_user_login_id", _session.LoginId));
             }
             return this.save("ShopPaymentVanRequest", _params, _session, ref _after_unlock);
         }

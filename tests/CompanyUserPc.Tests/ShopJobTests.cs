@@ -356,6 +356,33 @@ namespace CompanyUserPc.Tests
                 click(list, "ctr_btn_search");
                 Assert.Equal(new[] { 1, 0 }, new[] { "한강치킨", "남산분식" }.Select(n => Convert.ToInt32(view.GetRowCellValue(cells(list, "shop_name").IndexOf(n), "proc_state"))));
             });
+
+            // hq (level 1) processes 남산분식's request in its dialog, with a memo; the list and the reopened request show it.
+            Job.Run(() =>
+            {
+                Job.Ribbon(Job.Login("hq", "hq1234"), "btn_shop_van_management");
+                Form list = Job.Find<BelleNor.CompanyUserPc.FormView.FormViewShopVanRequestList>();
+                click(list, "ctr_btn_search");
+                Job.WhenShown<FormDlgShopVanRequest>(dlg =>
+                {
+                    Job.Pick(Job.Field<ComboBoxEdit>(dlg, "ctr_cbx_proc_state"), "등록완료");
+                    text(dlg, "ctr_tbx_proc_memo", "done by hq");
+                    click(dlg, "ctr_btn_save");
+                });
+                doubleClickRow(Job.Field<GridView>(list, "gridView"), cells(list, "shop_name").IndexOf("남산분식"));
+                click(list, "ctr_btn_search");
+                int row = cells(list, "shop_name").IndexOf("남산분식");
+                Assert.Equal("done by hq", cells(list, "proc_memo")[row]);
+                Assert.NotEqual("", cells(list, "proc_datetime")[row]);
+                string processed = null;
+                Job.WhenShown<FormDlgShopVanRequest>(dlg =>
+                {
+                    processed = Job.Field<Control>(dlg, "ctr_tbx_proc_memo").Text + " / " + Job.Field<Control>(dlg, "ctr_tbx_proc_company_user_name").Text;
+                    dlg.Close();
+                });
+                doubleClickRow(Job.Field<GridView>(list, "gridView"), row);
+                Assert.Equal("done by hq / 본사관리자 [hq]", processed);
+            });
         }
 
         [Fact]
