@@ -45,7 +45,8 @@ namespace ServerStandIn
         private static readonly string[] s_order_state_names = { "대기", "예약", "접수", "요청", "배차", "픽업", "완료", "취소", "묶음대기", "묶음접수" };
 
         /// <summary>
-        /// 배차 (state 4) names the driver in extra_data_int: the order takes that driver.
+        /// 배차 (state 4) names the driver in extra_data_int: the order takes that driver and the
+        /// name of the driver's company.
         /// </summary>
         private void assignDriver(Dictionary<string, object> _order, OrderChange _change)
         {
@@ -60,6 +61,7 @@ namespace ServerStandIn
             setValue(orders, _order, "driver_name", driver == null ? "" : getValue(driver, "driver_name"));
             setValue(orders, _order, "driver_contact_num", driver == null ? "" : getValue(driver, "driver_contact_num"));
             setValue(orders, _order, "driver_company_id", driver == null ? 0 : getValue(driver, "company_id"));
+            setValue(orders, _order, "driver_company_name", driver == null ? "" : this.companyName(toLong(getValue(driver, "company_id"))));
         }
 
         /// <summary>
