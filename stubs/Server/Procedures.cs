@@ -36,6 +36,7 @@ namespace ServerStandIn
 
         private const string ORDER_ENTITY = "Order";
         private const string DRIVER_ORDER_ENTITY = "Driver_Order";
+        private const string CASH_POINT_REQUEST_ENTITY = "CashPointRequest";
         private const string REG_DATETIME = "reg_datetime";
         private const string MSG_BAD_LOGIN_KEY = "로그인 정보가 유효하지 않습니다. 다시 로그인 해주세요.";
         private const string MSG_BAD_PROCEDURE = "알 수 없는 요청입니다.";
@@ -494,6 +495,16 @@ namespace ServerStandIn
                     setValue(table, row, "opened_at", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
                     setValue(table, row, "order_biz_date", int.Parse(DateTime.Now.ToString("yyyyMMdd", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture));
                 }
+                // A cash point request keeps its company's balance when it is made.
+                if (_entity == CASH_POINT_REQUEST_ENTITY)
+                {
+                    setValue(table, row, "old_cash_point_amount", toLong(getValue(this.rowById("Company", "company_id", toLong(findParam(_params, "reg_company_id"))) ?? EntityTable.NewRow(), "company_cash_amount")));
+                }
+            }
+            // Its processing (ccp_CashPointRequest_SetProcState) gets its time.
+            else if (_entity == CASH_POINT_REQUEST_ENTITY && findParam(_params, "proc_state") != null)
+            {
+                setValue(table, row, "proc_datetime", DateTime.Now);
             }
             foreach (KeyValuePair<string, object> pair in _params)
             {
