@@ -665,6 +665,8 @@ namespace ServerStandIn
             setColumn(dt, dr, "company_id", company_id);
             setColumn(dt, dr, "company_name", company == null ? "" : Convert.ToString(getValue(company, "company_name"), CultureInfo.InvariantCulture));
             setColumn(dt, dr, "company_level_cd", company == null ? 0 : Convert.ToInt32(getValue(company, "company_level_cd") ?? 0, CultureInfo.InvariantCulture));
+            // The config flag of the level-1 company above the login company (its 본사).
+            setColumn(dt, dr, "company_lev_1_config_flag", (int)toLong(getValue(this.rowById("Company", "company_id", toLong(getValue(company ?? EntityTable.NewRow(), "company_level_1_id"))) ?? EntityTable.NewRow(), "company_config_flag")));
             setColumn(dt, dr, "sync_server_ip", this.m_sync_server_ip);
             setColumn(dt, dr, "sync_server_port", this.m_sync_server_port);
             return dt;
