@@ -490,10 +490,16 @@ namespace ServerStandIn
                 }
                 // A new order is opened now, on today's business day (yyyyMMdd), which 과거 주문's
                 // 접수일 and the tax reports' detail show; a value the client gives is written below.
+                // Its shop cost's tax is the server's (10 % VAT, 3.3 % withheld, as the seed's
+                // orders hold), in place of the 0 the client sends.
                 if (_entity == ORDER_ENTITY)
                 {
                     setValue(table, row, "opened_at", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
                     setValue(table, row, "order_biz_date", int.Parse(DateTime.Now.ToString("yyyyMMdd", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture));
+                    int shop_cost = (int)toLong(findParam(_params, "shop_cost"));
+                    _params.RemoveAll(p => string.Equals(p.Key, "shop_cost_tax_amount", StringComparison.OrdinalIgnoreCase));
+                    setValue(table, row, "shop_cost_tax_amount", shop_cost / 10);
+                    setValue(table, row, "shop_cost_tax_withholding_amount", shop_cost * 33 / 1000);
                 }
                 // A cash point request keeps its company's balance when it is made.
                 if (_entity == CASH_POINT_REQUEST_ENTITY)
