@@ -36,6 +36,7 @@ namespace ServerStandIn
 
         private const string ORDER_ENTITY = "Order";
         private const string DRIVER_ORDER_ENTITY = "Driver_Order";
+        private const string CASH_POINT_REQUEST_ENTITY = "CashPointRequest";
         private const string REG_DATETIME = "reg_datetime";
         private const string MSG_BAD_LOGIN_KEY = "로그인 정보가 유효하지 않습니다. 다시 로그인 해주세요.";
         private const string MSG_BAD_PROCEDURE = "알 수 없는 요청입니다.";
@@ -489,11 +490,27 @@ namespace ServerStandIn
                 }
                 // A new order is opened now, on today's business day (yyyyMMdd), which 과거 주문's
                 // 접수일 and the tax reports' detail show; a value the client gives is written below.
+                // Its shop cost's tax is the server's (10 % VAT, 3.3 % withheld, as the seed's
+                // orders hold), in place of the 0 the client sends.
                 if (_entity == ORDER_ENTITY)
                 {
                     setValue(table, row, "opened_at", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
                     setValue(table, row, "order_biz_date", int.Parse(DateTime.Now.ToString("yyyyMMdd", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture));
+                    int shop_cost = (int)toLong(findParam(_params, "shop_cost"));
+                    _params.RemoveAll(p => string.Equals(p.Key, "shop_cost_tax_amount", StringComparison.OrdinalIgnoreCase));
+                    setValue(table, row, "shop_cost_tax_amount", shop_cost / 10);
+                    setValue(table, row, "shop_cost_tax_withholding_amount", shop_cost * 33 / 1000);
                 }
+                // A cash point request keeps its company's balance when it is made.
+                if (_entity == CASH_POINT_REQUEST_ENTITY)
+                {
+                    setValue(table, row, "old_cash_point_amount", toLong(getValue(this.rowById("Company", "company_id", toLong(findParam(_params, "reg_company_id"))) ?? EntityTable.NewRow(), "company_cash_amount")));
+                }
+            }
+            // Its processing (ccp_CashPointRequest_SetProcState) gets its time.
+            else if (_entity == CASH_POINT_REQUEST_ENTITY && findParam(_params, "proc_state") != null)
+            {
+                setValue(table, row, "proc_datetime", DateTime.Now);
             }
             foreach (KeyValuePair<string, object> pair in _params)
             {
@@ -654,6 +671,8 @@ namespace ServerStandIn
             setColumn(dt, dr, "company_id", company_id);
             setColumn(dt, dr, "company_name", company == null ? "" : Convert.ToString(getValue(company, "company_name"), CultureInfo.InvariantCulture));
             setColumn(dt, dr, "company_level_cd", company == null ? 0 : Convert.ToInt32(getValue(company, "company_level_cd") ?? 0, CultureInfo.InvariantCulture));
+            // The config flag of the level-1 company above the login company (its 본사).
+            setColumn(dt, dr, "company_lev_1_config_flag", (int)toLong(getValue(this.rowById("Company", "company_id", toLong(getValue(company ?? EntityTable.NewRow(), "company_level_1_id"))) ?? EntityTable.NewRow(), "company_config_flag")));
             setColumn(dt, dr, "sync_server_ip", this.m_sync_server_ip);
             setColumn(dt, dr, "sync_server_port", this.m_sync_server_port);
             return dt;
