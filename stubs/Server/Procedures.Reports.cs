@@ -466,17 +466,29 @@ namespace ServerStandIn
         }
 
         /// <summary>
-        /// ccp_Driver_List6: the drivers, each with its 산재보험 (accident_insurance_type_cd, 1 적용대상,
-        /// 9 적용제외) as the driver dialog saved it in Driver_EmploymentInsuranceInfo.
+        /// ccp_Driver_List6: the drivers whose nickname or real name (driver_name_2) holds
+        /// driver_name, each with its 산재보험 (accident_insurance_type_cd, 1 적용대상, 9 적용제외)
+        /// as the driver dialog saved it in Driver_EmploymentInsuranceInfo, and its nation's name
+        /// (nation_name) from NationCode.
         /// </summary>
         private DataTable listDrivers(List<KeyValuePair<string, object>> _params)
         {
-            DataTable dt = this.list("Driver", _params);
+            object name = findParam(_params, "driver_name");
+            DataTable dt = this.list("Driver", _params.Where(p => !string.Equals(p.Key, "driver_name", StringComparison.OrdinalIgnoreCase)).ToList());
             dt.Columns.Add("accident_insurance_type_cd", typeof(int));
-            foreach (DataRow dr in dt.Rows)
+            dt.Columns.Add("nation_name", typeof(string));
+            foreach (DataRow dr in dt.Select())
             {
+                Dictionary<string, object> driver = this.rowById("Driver", "driver_id", toLong(dr["driver_id"]));
+                if (!isWildcard(name) && !matches(driver, "driver_name", name, true) && !matches(driver, "driver_name_2", name, true))
+                {
+                    dt.Rows.Remove(dr);
+                    continue;
+                }
                 Dictionary<string, object> info = this.rowById("Driver_EmploymentInsuranceInfo", "driver_id", toLong(dr["driver_id"]));
                 dr["accident_insurance_type_cd"] = Store.Coerce(info == null ? null : getValue(info, "accident_insurance_type_cd"), typeof(int));
+                Dictionary<string, object> nation = this.rowsOf("NationCode").FirstOrDefault(r => matches(r, "code", getValue(driver, "nation_code"), false));
+                dr["nation_name"] = Store.Coerce(nation == null ? null : getValue(nation, "name"), typeof(string));
             }
             return dt;
         }

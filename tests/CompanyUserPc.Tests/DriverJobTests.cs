@@ -90,6 +90,12 @@ namespace CompanyUserPc.Tests
                 FormViewDriverList view = Job.Find<FormViewDriverList>();
                 Job.Field<SimpleButton>(view, "ctr_btn_search").PerformClick();
                 Assert.Contains("1 이기사", rows(Job.Field<GridView>(view, "gridView"), "driver_id", "driver_name"));
+
+                // 기사(닉네임/실명) finds 박기사 by the real name too.
+                Job.Pick(Job.Field<ComboBoxEdit>(view, "ctr_cbx_search_type"), "기사(닉네임/실명)");
+                Job.Field<TextEdit>(view, "ctr_tbx_search_text").Text = "박민호";
+                Job.Field<SimpleButton>(view, "ctr_btn_search").PerformClick();
+                Assert.Equal(new[] { "2 박기사" }, rows(Job.Field<GridView>(view, "gridView"), "driver_id", "driver_name"));
             });
         }
 
