@@ -65,7 +65,11 @@ namespace ServerStandIn
                     table = this.listEmployees(_params, _session);
                     break;
                 case "ccp_Order_List_Today_Find":
-                    table = this.listTodayOrders(_params);
+                case "ccp_Order_CustomerHistoryToday":
+                    table = this.listTodayOrders(_params, false);
+                    break;
+                case "ccp_Order_CustomerHistoryPast":
+                    table = this.listTodayOrders(_params, true);
                     break;
                 case "ccp_Driver_List":
                     table = this.listDrivers(_params);
@@ -589,14 +593,15 @@ namespace ServerStandIn
         }
 
         /// <summary>
-        /// ccp_Order_List_Today_Find(2): the generic list of the orders, of today's only (their
-        /// business day, else their registration day), as past days are kept apart.
+        /// ccp_Order_List_Today_Find(2), ccp_Order_CustomerHistoryToday (shop_id): the generic list
+        /// of the orders, of today's only (their business day, else their registration day), as
+        /// past days are kept apart; ccp_Order_CustomerHistoryPast (_past): those before today.
         /// </summary>
-        private DataTable listTodayOrders(List<KeyValuePair<string, object>> _params)
+        private DataTable listTodayOrders(List<KeyValuePair<string, object>> _params, bool _past)
         {
-            HashSet<long> today = new HashSet<long>(this.rowsOf(ORDER_ENTITY).Where(o => orderDay(o, false) == DateTime.Today).Select(o => toLong(getValue(o, "order_id"))));
+            HashSet<long> kept = new HashSet<long>(this.rowsOf(ORDER_ENTITY).Where(o => _past ? orderDay(o, false) < DateTime.Today : orderDay(o, false) == DateTime.Today).Select(o => toLong(getValue(o, "order_id"))));
             DataTable orders = this.list(ORDER_ENTITY, _params);
-            foreach (DataRow dr in orders.Select().Where(r => !today.Contains(toLong(r["order_id"]))))
+            foreach (DataRow dr in orders.Select().Where(r => !kept.Contains(toLong(r["order_id"]))))
             {
                 orders.Rows.Remove(dr);
             }
