@@ -71,6 +71,10 @@ namespace ServerStandIn
                 case "ccp_Order_CustomerHistoryPast":
                     table = this.listTodayOrders(_params, true);
                     break;
+                case "ccp_Company_CompactListSub":
+                case "ccp_Company_UCListSub":
+                    table = this.listSubCompanies(_params, _session);
+                    break;
                 case "ccp_Driver_List":
                     table = this.listDrivers(_params);
                     break;
@@ -606,6 +610,20 @@ namespace ServerStandIn
                 orders.Rows.Remove(dr);
             }
             return orders;
+        }
+
+        /// <summary>
+        /// ccp_Company_CompactListSub, ccp_Company_UCListSub (company_type, state_cd): the generic
+        /// list of the companies, of the login's company and those below it only.
+        /// </summary>
+        private DataTable listSubCompanies(List<KeyValuePair<string, object>> _params, LoginSession _session)
+        {
+            DataTable companies = this.list("Company", _params);
+            foreach (DataRow dr in companies.Select().Where(r => !this.isUnder(toLong(r["company_id"]), _session.CompanyId)))
+            {
+                companies.Rows.Remove(dr);
+            }
+            return companies;
         }
 
         /// <summary>

@@ -281,7 +281,8 @@ namespace CompanyUserPc.Tests
         {
             Job.Run(() =>
             {
-                FormMain main = Job.Login();
+                // hq: the company lists hold the login's company and those below it, as 중부본부 is below 본사.
+                FormMain main = Job.Login("hq", "hq1234");
                 Job.WhenShown<FormDlgCompanyOrderShareSetup>(setup =>
                 {
                     Job.WhenShown<FormDlgCompanyOrderShareAdd>(add =>
@@ -343,7 +344,8 @@ namespace CompanyUserPc.Tests
         {
             Job.Run(() =>
             {
-                FormMain main = Job.Login();
+                // hq: the target 중부본부 is below its 본사 (the company lists hold the login's company and those below it).
+                FormMain main = Job.Login("hq", "hq1234");
                 FormViewCompanyCashDeductPrivateSetting view = open<FormViewCompanyCashDeductPrivateSetting>(main, "대리점\r\n개별차감");
                 click(view, "ctr_btn_search");
                 Job.Field<TreeList>(view, "treelist_company").FocusedNode = nodeOf(Job.Field<TreeList>(view, "treelist_company"), "company_name", "본사 배송센터");
