@@ -65,7 +65,15 @@ namespace ServerStandIn
                     table = this.listEmployees(_params, _session);
                     break;
                 case "ccp_Order_List_Today_Find":
-                    table = this.listTodayOrders(_params);
+                case "ccp_Order_CustomerHistoryToday":
+                    table = this.listTodayOrders(_params, false);
+                    break;
+                case "ccp_Order_CustomerHistoryPast":
+                    table = this.listTodayOrders(_params, true);
+                    break;
+                case "ccp_Company_CompactListSub":
+                case "ccp_Company_UCListSub":
+                    table = this.listSubCompanies(_params, _session);
                     break;
                 case "ccp_Driver_List":
                     table = this.listDrivers(_params);
@@ -466,17 +474,29 @@ namespace ServerStandIn
         }
 
         /// <summary>
-        /// ccp_Driver_List6: the drivers, each with its 산재보험 (accident_insurance_type_cd, 1 적용대상,
-        /// 9 적용제외) as the driver dialog saved it in Driver_EmploymentInsuranceInfo.
+        /// ccp_Driver_List6: the drivers whose nickname or real name (driver_name_2) holds
+        /// driver_name, each with its 산재보험 (accident_insurance_type_cd, 1 적용대상, 9 적용제외)
+        /// as the driver dialog saved it in Driver_EmploymentInsuranceInfo, and its nation's name
+        /// (nation_name) from NationCode.
         /// </summary>
         private DataTable listDrivers(List<KeyValuePair<string, object>> _params)
         {
-            DataTable dt = this.list("Driver", _params);
+            object name = findParam(_params, "driver_name");
+            DataTable dt = this.list("Driver", _params.Where(p => !string.Equals(p.Key, "driver_name", StringComparison.OrdinalIgnoreCase)).ToList());
             dt.Columns.Add("accident_insurance_type_cd", typeof(int));
-            foreach (DataRow dr in dt.Rows)
+            dt.Columns.Add("nation_name", typeof(string));
+            foreach (DataRow dr in dt.Select())
             {
+                Dictionary<string, object> driver = this.rowById("Driver", "driver_id", toLong(dr["driver_id"]));
+                if (!isWildcard(name) && !matches(driver, "driver_name", name, true) && !matches(driver, "driver_name_2", name, true))
+                {
+                    dt.Rows.Remove(dr);
+                    continue;
+                }
                 Dictionary<string, object> info = this.rowById("Driver_EmploymentInsuranceInfo", "driver_id", toLong(dr["driver_id"]));
                 dr["accident_insurance_type_cd"] = Store.Coerce(info == null ? null : getValue(info, "accident_insurance_type_cd"), typeof(int));
+                Dictionary<string, object> nation = this.rowsOf("NationCode").FirstOrDefault(r => matches(r, "code", getValue(driver, "nation_code"), false));
+                dr["nation_name"] = Store.Coerce(nation == null ? null : getValue(nation, "name"), typeof(string));
             }
             return dt;
         }
@@ -577,18 +597,33 @@ namespace ServerStandIn
         }
 
         /// <summary>
-        /// ccp_Order_List_Today_Find(2): the generic list of the orders, of today's only (their
-        /// business day, else their registration day), as past days are kept apart.
+        /// ccp_Order_List_Today_Find(2), ccp_Order_CustomerHistoryToday (shop_id): the generic list
+        /// of the orders, of today's only (their business day, else their registration day), as
+        /// past days are kept apart; ccp_Order_CustomerHistoryPast (_past): those before today.
         /// </summary>
-        private DataTable listTodayOrders(List<KeyValuePair<string, object>> _params)
+        private DataTable listTodayOrders(List<KeyValuePair<string, object>> _params, bool _past)
         {
-            HashSet<long> today = new HashSet<long>(this.rowsOf(ORDER_ENTITY).Where(o => orderDay(o, false) == DateTime.Today).Select(o => toLong(getValue(o, "order_id"))));
+            HashSet<long> kept = new HashSet<long>(this.rowsOf(ORDER_ENTITY).Where(o => _past ? orderDay(o, false) < DateTime.Today : orderDay(o, false) == DateTime.Today).Select(o => toLong(getValue(o, "order_id"))));
             DataTable orders = this.list(ORDER_ENTITY, _params);
-            foreach (DataRow dr in orders.Select().Where(r => !today.Contains(toLong(r["order_id"]))))
+            foreach (DataRow dr in orders.Select().Where(r => !kept.Contains(toLong(r["order_id"]))))
             {
                 orders.Rows.Remove(dr);
             }
             return orders;
+        }
+
+        /// <summary>
+        /// ccp_Company_CompactListSub, ccp_Company_UCListSub (company_type, state_cd): the generic
+        /// list of the companies, of the login's company and those below it only.
+        /// </summary>
+        private DataTable listSubCompanies(List<KeyValuePair<string, object>> _params, LoginSession _session)
+        {
+            DataTable companies = this.list("Company", _params);
+            foreach (DataRow dr in companies.Select().Where(r => !this.isUnder(toLong(r["company_id"]), _session.CompanyId)))
+            {
+                companies.Rows.Remove(dr);
+            }
+            return companies;
         }
 
         /// <summary>
