@@ -73,7 +73,8 @@ namespace ServerStandIn
                     break;
                 case "ccp_Company_CompactListSub":
                 case "ccp_Company_UCListSub":
-                    table = this.listSubCompanies(_params, _session);
+                    // The login's company and those below it, as the generic list keeps them for sel_company_id with is_include_sub 1.
+                    table = this.list("Company", _params.Concat(new[] { new KeyValuePair<string, object>("sel_company_id", _session.CompanyId), new KeyValuePair<string, object>("is_include_sub", 1) }).ToList());
                     break;
                 case "ccp_Driver_List":
                     table = this.listDrivers(_params);
@@ -610,20 +611,6 @@ namespace ServerStandIn
                 orders.Rows.Remove(dr);
             }
             return orders;
-        }
-
-        /// <summary>
-        /// ccp_Company_CompactListSub, ccp_Company_UCListSub (company_type, state_cd): the generic
-        /// list of the companies, of the login's company and those below it only.
-        /// </summary>
-        private DataTable listSubCompanies(List<KeyValuePair<string, object>> _params, LoginSession _session)
-        {
-            DataTable companies = this.list("Company", _params);
-            foreach (DataRow dr in companies.Select().Where(r => !this.isUnder(toLong(r["company_id"]), _session.CompanyId)))
-            {
-                companies.Rows.Remove(dr);
-            }
-            return companies;
         }
 
         /// <summary>
