@@ -79,8 +79,10 @@ namespace ServerStandIn
         /// <summary>
         /// ccp_ShopPaymentVanRequest_ObjSave: a new request (req_id 0, the VAN 요청 of one shop)
         /// carries the names a batch request carries and its memo as the request's reg_memo
-        /// (요청메모); a request processed carries its memo as proc_memo (처리메모), the time and the
-        /// login's company and user with their number and login id (처리대리점, 처리사용자).
+        /// (요청메모); a request processed, in its dialog or by 요청관리's 처리변경
+        /// (ccp_ShopPaymentVanRequest_StateChange, which sends no memo), carries the memo sent as
+        /// proc_memo (처리메모), the time and the login's company and user with their number and
+        /// login id (처리대리점, 처리사용자).
         /// </summary>
         private DataTable requestVan(List<KeyValuePair<string, object>> _params, LoginSession _session, ref Action _after_unlock)
         {
@@ -92,8 +94,13 @@ namespace ServerStandIn
             else
             {
                 Dictionary<string, object> proc_company = this.rowById("Company", "company_id", _session.CompanyId);
-                _params.Add(new KeyValuePair<string, object>("proc_memo", findParam(_params, "memo")));
+                if (findParam(_params, "memo") != null)
+                {
+                    _params.Add(new KeyValuePair<string, object>("proc_memo", findParam(_params, "memo")));
+                }
                 _params.Add(new KeyValuePair<string, object>("proc_datetime", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture)));
+                _params.Add(new KeyValuePair<string, object>("proc_company_id", _session.CompanyId));
+                _params.Add(new KeyValuePair<string, object>("proc_company_user_id", _session.CompanyUserId));
                 _params.Add(new KeyValuePair<string, object>("proc_company_name", textOf(proc_company, "company_name")));
                 _params.Add(new KeyValuePair<string, object>("proc_company_num", textOf(proc_company, "company_num")));
                 _params.Add(new KeyValuePair<string, object>("proc_company_user_name", textOf(this.rowById("CompanyUser", "company_user_id", _session.CompanyUserId), "company_user_name")));

@@ -135,6 +135,7 @@ namespace ServerStandIn
                         reply = new ProcedureReply { Table = this.requestVanBatch(_params, session, ref after_unlock) };
                         break;
                     case VERB.SAVE when entity == "ShopPaymentVanRequest":
+                    case VERB.STATE_CHANGE when entity == "ShopPaymentVanRequest":
                         reply = new ProcedureReply { Table = this.requestVan(_params, session, ref after_unlock) };
                         break;
                     case VERB.SAVE when entity == NOTICE_ENTITY:

@@ -355,6 +355,9 @@ namespace CompanyUserPc.Tests
                 Job.Menu(Job.Field<DevExpress.XtraBars.PopupMenu>(list, "popupmenu_state"), "등록완료");
                 click(list, "ctr_btn_search");
                 Assert.Equal(new[] { 1, 0 }, new[] { "한강치킨", "남산분식" }.Select(n => Convert.ToInt32(view.GetRowCellValue(cells(list, "shop_name").IndexOf(n), "proc_state"))));
+                int changed = cells(list, "shop_name").IndexOf("한강치킨");
+                Assert.Equal("admin", Convert.ToString(view.GetRowCellValue(changed, "proc_company_user_login_id")));
+                Assert.NotEqual("", cells(list, "proc_datetime")[changed]);
             });
 
             // hq (level 1) processes 남산분식's request in its dialog, with a memo; the list and the reopened request show it.
