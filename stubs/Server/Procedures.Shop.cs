@@ -93,18 +93,12 @@ namespace ServerStandIn
             }
             else
             {
-                Dictionary<string, object> proc_company = this.rowById("Company", "company_id", _session.CompanyId);
                 if (findParam(_params, "memo") != null)
                 {
                     _params.Add(new KeyValuePair<string, object>("proc_memo", findParam(_params, "memo")));
                 }
                 _params.Add(new KeyValuePair<string, object>("proc_datetime", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture)));
-                _params.Add(new KeyValuePair<string, object>("proc_company_id", _session.CompanyId));
-                _params.Add(new KeyValuePair<string, object>("proc_company_user_id", _session.CompanyUserId));
-                _params.Add(new KeyValuePair<string, object>("proc_company_name", textOf(proc_company, "company_name")));
-                _params.Add(new KeyValuePair<string, object>("proc_company_num", textOf(proc_company, "company_num")));
-                _params.Add(new KeyValuePair<string, object>("proc_company_user_name", textOf(this.rowById("CompanyUser", "company_user_id", _session.CompanyUserId), "company_user_name")));
-                _params.Add(new KeyValuePair<string, object>("proc_company_user_login_id", _session.LoginId));
+                _params.AddRange(this.loginNames("proc_", _session));
             }
             return this.save("ShopPaymentVanRequest", _params, _session, ref _after_unlock);
         }
@@ -117,18 +111,29 @@ namespace ServerStandIn
         private List<KeyValuePair<string, object>> vanRequestNames(long _shop_id, long _van_id, LoginSession _session)
         {
             long shop_company_id = toLong(getValue(this.rowById("Shop", "shop_id", _shop_id) ?? EntityTable.NewRow(), "company_id"));
-            Dictionary<string, object> reg_company = this.rowById("Company", "company_id", _session.CompanyId);
             return new List<KeyValuePair<string, object>>
             {
                 new KeyValuePair<string, object>("shop_company_id", (int)shop_company_id),
                 new KeyValuePair<string, object>("shop_company_name", this.companyName(shop_company_id)),
                 new KeyValuePair<string, object>("req_van_company_name", textOf(this.rowById("ShopPaymentVanCompany", "van_company_id", _van_id), "van_company_name")),
-                new KeyValuePair<string, object>("reg_company_id", _session.CompanyId),
-                new KeyValuePair<string, object>("reg_company_name", textOf(reg_company, "company_name")),
-                new KeyValuePair<string, object>("reg_company_num", textOf(reg_company, "company_num")),
-                new KeyValuePair<string, object>("reg_company_user_id", _session.CompanyUserId),
-                new KeyValuePair<string, object>("reg_company_user_name", textOf(this.rowById("CompanyUser", "company_user_id", _session.CompanyUserId), "company_user_name")),
-                new KeyValuePair<string, object>("reg_company_user_login_id", _session.LoginId),
+            }.Concat(this.loginNames("reg_", _session)).ToList();
+        }
+
+        /// <summary>
+        /// The login's company and user, with the company's name and number and the user's name and
+        /// login id, as a request's requesting (reg_) or processing (proc_) columns.
+        /// </summary>
+        private List<KeyValuePair<string, object>> loginNames(string _prefix, LoginSession _session)
+        {
+            Dictionary<string, object> company = this.rowById("Company", "company_id", _session.CompanyId);
+            return new List<KeyValuePair<string, object>>
+            {
+                new KeyValuePair<string, object>(_prefix + "company_id", _session.CompanyId),
+                new KeyValuePair<string, object>(_prefix + "company_name", textOf(company, "company_name")),
+                new KeyValuePair<string, object>(_prefix + "company_num", textOf(company, "company_num")),
+                new KeyValuePair<string, object>(_prefix + "company_user_id", _session.CompanyUserId),
+                new KeyValuePair<string, object>(_prefix + "company_user_name", textOf(this.rowById("CompanyUser", "company_user_id", _session.CompanyUserId), "company_user_name")),
+                new KeyValuePair<string, object>(_prefix + "company_user_login_id", _session.LoginId),
             };
         }
 
