@@ -469,6 +469,8 @@ namespace BelleNor.CompanyUserPc.AppMain
             // AcquireAppMode then builds its version request from WebRestApiSslUrl. Swapping the
             // two calls would query the configured address instead of the tenant's.
             this.RefreshTenantUrlInfo();
+            if (string.IsNullOrWhiteSpace(this.RemoteHelperUrl))
+                return (ApplicationContext)null;
             AppCore.ApplicationLaunchMode _app_mode = this.AcquireAppMode();
             return _app_mode == AppCore.ApplicationLaunchMode.None ? (ApplicationContext)null : this.SetAppMode(_app_mode);
         }
@@ -729,34 +731,34 @@ namespace BelleNor.CompanyUserPc.AppMain
             }
         }
         /// <summary>
-        /// Deinitialize runs before the restart so temp_export is removed. Any exception from
-        /// either step is discarded.
+        /// Deinitialize runs before the restart so temp_export is removed. A failure in that
+        /// cleanup is discarded and the restart still runs.
         /// </summary>
         public void Restart()
         {
             try
             {
                 this.Deinitialize();
-                Application.Restart();
             }
             catch
             {
             }
+            Application.Restart();
         }
         /// <summary>
-        /// Same cleanup as Restart. Exceptions are discarded, so a failed delete can prevent
-        /// Application.Exit from being called.
+        /// Same cleanup as Restart. A failed cleanup is discarded and Application.Exit is still
+        /// called.
         /// </summary>
         public void Exit()
         {
             try
             {
                 this.Deinitialize();
-                Application.Exit();
             }
             catch
             {
             }
+            Application.Exit();
         }
         /// <summary>
         /// An unknown tenant gives null.
