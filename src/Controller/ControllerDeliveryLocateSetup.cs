@@ -210,6 +210,7 @@ namespace BelleNor.CompanyUserPc.Controller
             }
             catch (System.Exception exp)
             {
+                initObj();
                 AppCore.detectException(exp.Message, false, false);
             }
         }
@@ -353,6 +354,7 @@ namespace BelleNor.CompanyUserPc.Controller
             }
             catch (System.Exception exp)
             {
+                initObj();
                 AppCore.detectException(exp.Message, false, false);
             }
         }
@@ -490,6 +492,7 @@ namespace BelleNor.CompanyUserPc.Controller
             }
             catch (System.Exception exp)
             {
+                initObj();
                 AppCore.detectException(exp.Message, false, false);
             }
         }
