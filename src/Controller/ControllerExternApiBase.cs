@@ -19,8 +19,8 @@ namespace BelleNor.CompanyUserPc.Controller
         private string m_last_error_message = "";
 
         /// <summary>
-        /// Default receive buffer handed out by getRecvBuffer; its 4096 bytes limit how much a
-        /// response can be stored when it is used.
+        /// Default receive buffer handed out by getRecvBuffer; its 4096 bytes are the starting size,
+        /// and requestWebRest grows the caller's buffer through the ref parameter when needed.
         /// </summary>
         private byte[] m_recv_buf = new byte[4096]; //recv 4k
         private byte[] m_temp_buf = new byte[1024]; //temp 1k
@@ -81,7 +81,9 @@ namespace BelleNor.CompanyUserPc.Controller
                         if (0 >= read_len) break;
 
                         // Writing starts at recv_total_len, not at _recv_offset. A response larger
-                        // than _recv_buf makes Array.Copy throw, and that comes back as 0.
+                        // than _recv_buf grows it through the ref parameter.
+                        if (recv_total_len + read_len > _recv_buf.Length)
+                            System.Array.Resize(ref _recv_buf, System.Math.Max(_recv_buf.Length * 2, recv_total_len + read_len));
                         System.Array.Copy(temp_buf, 0, _recv_buf, recv_total_len, read_len);
                         recv_total_len += read_len;
                     } while (0 < read_len);                   
