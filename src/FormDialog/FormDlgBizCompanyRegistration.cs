@@ -138,17 +138,17 @@ namespace BelleNor.CompanyUserPc.FormDialog
             m_obj_biz_company.registration_num = (this.ctr_tbx_registration_num.EditValue ?? "").ToString().Trim();
             m_obj_biz_company.representative_name = (this.ctr_tbx_representative_name.EditValue ?? "").ToString().Trim();
             m_obj_biz_company.open_date = this.ctr_dte_open_date.DateTime;
-            m_obj_biz_company.biz_type = this.ctr_tbx_biz_type.EditValue.ToString().Trim();
-            m_obj_biz_company.biz_item = this.ctr_tbx_biz_item.EditValue.ToString().Trim();
-            m_obj_biz_company.representative_tel = this.ctr_tbx_representative_tel.EditValue.ToString().Trim();
-            m_obj_biz_company.email = this.ctr_tbx_email.EditValue.ToString().Trim();
+            m_obj_biz_company.biz_type = (this.ctr_tbx_biz_type.EditValue ?? "").ToString().Trim();
+            m_obj_biz_company.biz_item = (this.ctr_tbx_biz_item.EditValue ?? "").ToString().Trim();
+            m_obj_biz_company.representative_tel = (this.ctr_tbx_representative_tel.EditValue ?? "").ToString().Trim();
+            m_obj_biz_company.email = (this.ctr_tbx_email.EditValue ?? "").ToString().Trim();
             m_obj_biz_company.status = ctr_lbl_status_check.Tag == null ? "" : ctr_lbl_status_check.Tag.ToString();
             m_obj_biz_company.authenticity_check = ctr_lbl_authenticity_check.Tag == null ? 0 : KnUtil.parseInt32(ctr_lbl_authenticity_check.Tag.ToString());
             // The label's Tag is non-null only while a certificate is attached, either loaded from
             // the server or picked locally. The Text then holds the file name. Otherwise the Text
             // is the size-limit note, which must not be saved.
             m_obj_biz_company.file_name = ctr_lbl_file_upload.Tag == null ? "" : ctr_lbl_file_upload.Text;
-            m_obj_biz_company.biz_open_num = this.ctr_tbx_biz_open_num.EditValue.ToString().Trim();
+            m_obj_biz_company.biz_open_num = (this.ctr_tbx_biz_open_num.EditValue ?? "").ToString().Trim();
 
             // isValidateCheck returns true when a check fails, so the confirmation prompt only
             // appears once every check has passed, and the save only runs when the user answers
@@ -175,7 +175,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                         {
                             // The whole file is read into memory and the file handle is closed
                             // before the awaited upload starts.
-                            using (FileStream f = new FileStream(m_upload_file.full_name, FileMode.Open, FileAccess.ReadWrite))
+                            using (FileStream f = new FileStream(m_upload_file.full_name, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                             {
                                 f.CopyTo(ms);
                             }
@@ -191,6 +191,10 @@ namespace BelleNor.CompanyUserPc.FormDialog
                     catch (Calvezo.Api.Legacy.ApiException<Calvezo.Api.Legacy.Error> ex)
                     {
                         KnDevexpressFunc.showMessage(ex.Result.Ret_msg, "알림", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                    catch (IOException ex)
+                    {
+                        KnDevexpressFunc.showMessage(ex.Message, "알림", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
 
