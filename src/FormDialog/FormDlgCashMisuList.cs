@@ -147,6 +147,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
             KnDevexpressFunc.ComboBoxSetSelectByKey(this.ctr_cbx_charge_type, "", true);
 
             string title_name = "";
+            if (0 < this.m_target_id)
             switch (this.m_base_type)
             {
                 case TARGET_TYPE.COMPANY:
