@@ -296,6 +296,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                 // loop after the call in flight returns.
                 while (false == return_flag)
                 {
+                    result_dt = null;
                     await System.Threading.Tasks.Task.Run(() =>
                     {
                         using (ModelDBServer.MyDbConnection conn = ModelDBServer.getConnection())
