@@ -165,13 +165,12 @@ namespace BelleNor.CompanyUserPc.FormDialog
                 return;
             }
             ObjProcedureResult n_result = m_obj_company.saveToDB();
-            // Runs whatever saveToDB returned, using the company_id the object holds at this
-            // point.
-            m_obj_company.saveCompanyRemainSetting((int)ctr_shop_remain_edit.Value, m_obj_company.company_id);  // 알림 설정 저장
             // Only a positive ResultCode counts as success. ResultValue is passed to the listener
             // as an int id, then the dialog closes with OK.
             if (0 < n_result.ResultCode)
             {
+                // Runs only after a successful save, using the id returned by saveToDB.
+                m_obj_company.saveCompanyRemainSetting((int)ctr_shop_remain_edit.Value, (int)n_result.ResultValue);  // 알림 설정 저장
                 KnDevexpressFunc.showMessage("저장 하였습니다.", "성공", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 if (m_onChangeObjectDelegate != null)
                 {
