@@ -431,7 +431,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
 
                     // The company group toggles Enabled while the rider group toggles ReadOnly,
                     // both from the same flag.
-                    this.ctr_rdg_company_tax_management_type_cd.Enabled = (false == this.m_is_allow_tax_company_select);
+                    this.ctr_rdg_company_tax_management_type_cd.Enabled = (true == this.m_is_allow_tax_company_select);
                     this.ctr_rdg_driver_tax_management_type_cd.ReadOnly = (false == this.m_is_allow_tax_company_select);
 
                     break;
@@ -468,7 +468,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                     this.ctr_check_company_config_flag_account_withdraw.ReadOnly = true;
                     this.ctr_tbx_company_withdraw_min_remain.ReadOnly = true;
 
-                    this.ctr_rdg_company_tax_management_type_cd.Enabled = ( false == this.m_is_allow_tax_company_select);
+                    this.ctr_rdg_company_tax_management_type_cd.Enabled = ( true == this.m_is_allow_tax_company_select);
                     this.ctr_rdg_driver_tax_management_type_cd.ReadOnly = (false == this.m_is_allow_tax_company_select);
 
                     break;
@@ -519,7 +519,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                     this.ctr_check_company_config_flag_account_withdraw.ReadOnly = true;
                     this.ctr_tbx_company_withdraw_min_remain.ReadOnly = true;
 
-                    this.ctr_rdg_company_tax_management_type_cd.Enabled = (false == this.m_is_allow_tax_company_select);
+                    this.ctr_rdg_company_tax_management_type_cd.Enabled = (true == this.m_is_allow_tax_company_select);
                     this.ctr_rdg_driver_tax_management_type_cd.ReadOnly = (false == this.m_is_allow_tax_company_select);
                     break;
             }
