@@ -116,6 +116,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                 dt.Clear();
                 if (0 >= _company_id)
                 {
+                    this.Cursor = Cursors.Default;
                     return;
                 }
                 //데이터 베이스 수행 결과 
@@ -210,6 +211,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
             {
                 //저장 실패 할 경우
                 AppCore.detectException(ex.Message, false, false);
+                return;
             }
             KnDevexpressFunc.showMessage("저장 하였습니다.", "성공", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
