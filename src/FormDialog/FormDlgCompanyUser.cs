@@ -165,17 +165,19 @@ namespace BelleNor.CompanyUserPc.FormDialog
             if (procedureResult.ResultCode != 1 && !string.IsNullOrEmpty(procedureResult.ResultMessage))
             {
               KnDevexpressFunc.showMessage(procedureResult.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-              return;
             }
-            foreach (DataRow row in dataTable.Rows)
+            else
             {
-              global::BelleNor.CompanyUserPc.Object.ObjCompanyUserAuthorityLevel userAuthorityLevel = new global::BelleNor.CompanyUserPc.Object.ObjCompanyUserAuthorityLevel();
-              userAuthorityLevel.setObj(row);
-              // Authority levels with a negative id are not offered.
-              if (0 <= userAuthorityLevel.m_authority_level_id)
-                KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_authority_level, userAuthorityLevel.m_authority_level_id.ToString(), userAuthorityLevel.m_level_name);
+              foreach (DataRow row in dataTable.Rows)
+              {
+                global::BelleNor.CompanyUserPc.Object.ObjCompanyUserAuthorityLevel userAuthorityLevel = new global::BelleNor.CompanyUserPc.Object.ObjCompanyUserAuthorityLevel();
+                userAuthorityLevel.setObj(row);
+                // Authority levels with a negative id are not offered.
+                if (0 <= userAuthorityLevel.m_authority_level_id)
+                  KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_authority_level, userAuthorityLevel.m_authority_level_id.ToString(), userAuthorityLevel.m_level_name);
+              }
+              KnDevexpressFunc.ComboBoxSetSelectByKey(this.ctr_cbx_authority_level, "0", true);
             }
-            KnDevexpressFunc.ComboBoxSetSelectByKey(this.ctr_cbx_authority_level, "0", true);
           }
         }
       }
@@ -567,6 +569,8 @@ namespace BelleNor.CompanyUserPc.FormDialog
             if (cbx_item.ToString() == ObjCompanyUser.AUTHORITY_LEVEL.프랜차이즈관리.ToString())
             {
               ctr_cbx_authority_level.Properties.Items.Remove(cbx_item);
+              KnDevexpressFunc.ComboBoxSetSelectByKey(ctr_cbx_authority_level, this.m_obj_company_user.authority_level_id.ToString(), true);
+              ctr_cbx_authority_level.ReadOnly = 99 <= this.m_obj_company_user.authority_level_id || AppCore.Instance.LoginUser.m_authority_level_id < this.m_obj_company_user.authority_level_id;
               break;
             }
           }
