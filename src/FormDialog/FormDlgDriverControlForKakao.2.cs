@@ -284,7 +284,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                     dtGvOrder.Merge(dt_driver_order_list, false);
                     // Merge only adds and updates rows. This loop deletes grid rows whose order_id
                     // no longer comes back, so finished or moved orders disappear.
-                    foreach (var i in dtGvOrder.AsEnumerable().Select(s => s["order_id"]).Except(dt_driver_order_list.AsEnumerable().Select(s => s["order_id"]))) {
+                    foreach (var i in dtGvOrder.AsEnumerable().Select(s => s["order_id"]).Except(dt_driver_order_list.AsEnumerable().Select(s => s["order_id"])).ToList()) {
                         var selectRow = dtGvOrder.Select("order_id = " + i)?[0];
                         selectRow?.Delete();
                     }
@@ -429,7 +429,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                     if (dtGvDriverOrder != null) {
                         dtGvDriverOrder.PrimaryKey = new[] { dtGvDriverOrder.Columns["order_id"] };
                         dtGvDriverOrder.Merge(dt_driver_received_order_list, false);
-                        foreach (var i in dtGvDriverOrder.AsEnumerable().Select(s => s["order_id"]).Except(dt_driver_received_order_list.AsEnumerable().Select(s => s["order_id"]))) {
+                        foreach (var i in dtGvDriverOrder.AsEnumerable().Select(s => s["order_id"]).Except(dt_driver_received_order_list.AsEnumerable().Select(s => s["order_id"])).ToList()) {
                             var selectRow = dtGvDriverOrder.Select("order_id = " + i)?[0];
                             selectRow?.Delete();
                         }
