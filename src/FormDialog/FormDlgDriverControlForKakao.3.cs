@@ -975,6 +975,10 @@ namespace BelleNor.CompanyUserPc.FormDialog
                 {
                     this.gridView_driver_list.Columns["is_login"].FilterInfo = new ColumnFilterInfo(string.Format("[is_login] = {0}", m_login_state_cd));
                 }
+                else
+                {
+                    this.gridView_driver_list.Columns["is_login"].ClearFilter();
+                }
 
                 // 공유 정보 '보기'
                 if (m_is_show_share_drivers)
