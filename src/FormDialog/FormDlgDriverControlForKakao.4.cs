@@ -81,6 +81,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
 
                         e.Appearance.ForeColor = elapsedscolor;
                         e.Appearance.DrawString(e.Cache, elapsedsc, dimen);
+                        e.Handled = true;
                     }
                     else if (state_cd1 == 6)
                     {
@@ -92,6 +93,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
 
                         e.Appearance.ForeColor = elapsedscolor;
                         e.Appearance.DrawString(e.Cache, elapsedsc, Dimen);
+                        e.Handled = true;
                     }
                     else
                     {
@@ -297,7 +299,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
         private void ctr_cbx_recevied_order_count_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The grid is refreshed so the row filter runs again with the newly chosen count.
-            gridControl_received_order_list.Refresh();
+            gridView_received_order_list.RefreshData();
             setReceivedOrderCount();
         }
 
