@@ -222,6 +222,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
 												e.Bounds.Height);
 
 											e.Appearance.DrawString(e.Cache, nElapsedTime.ToString(), rt);
+											e.Handled = true;
 										}
 										else if (prtsTime != DateTime.MinValue && rdTime != DateTime.MinValue)
 										{
@@ -235,6 +236,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
 												e.Bounds.Height);
 
 											e.Appearance.DrawString(e.Cache, nElapsedTime.ToString(), rt);
+											e.Handled = true;
 										}
 										else
 										{
@@ -280,6 +282,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
 												e.Bounds.Height);
 
 											e.Appearance.DrawString(e.Cache, nElapsedTime.ToString(), rt);
+											e.Handled = true;
 										}
 										else if (rdTime != DateTime.MinValue && ecTime != DateTime.MinValue)
 										{
@@ -293,6 +296,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
 												e.Bounds.Height);
 
 											e.Appearance.DrawString(e.Cache, nElapsedTime.ToString(), rt);
+											e.Handled = true;
 										}
 										else
 										{
