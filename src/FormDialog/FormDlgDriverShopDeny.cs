@@ -34,10 +34,10 @@ namespace BelleNor.CompanyUserPc.FormDialog
             this.MaximizeBox = true;
             this.FormBorderStyle = FormBorderStyle.Sizable;
 
-            // initMenuPanel already queries through selectCompany; initView then rebuilds the
-            // grid's columns.
-            initMenuPanel();
+            // initView builds the grid's columns first; initMenuPanel then queries through
+            // selectCompany.
             initView();
+            initMenuPanel();
         }
 
         //---------------------------------------------------------------------
@@ -254,7 +254,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                     col_name = "driver_name";
                     break;
                 case "3":
-                    col_name = "deny_memo";
+                    col_name = "memo";
                     break;
                 case "4":
                     col_name = "driver_contact_num";
