@@ -343,7 +343,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                     }
                     else
                     {
-                        return 1;
+                        return (_b != null && _b.x != 0d && _b.y != 0d) ? 1 : 0;
                     }
                 });
             }
