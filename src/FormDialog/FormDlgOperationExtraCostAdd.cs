@@ -51,12 +51,18 @@ namespace BelleNor.CompanyUserPc.FormDialog
 
         private void btn_Send_Click(object sender, EventArgs e)
         {
-            // Stays disabled while saving; it is enabled again only when confirmation is declined,
-            // since every other path closes the dialog.
+            // Stays disabled while saving; it is enabled again only when confirmation is declined
+            // or a save fails before anything was saved, since every other path closes the dialog.
             btn_Send.Enabled = false;
             try
             {
                 ObjProcedureResult result = saveToDB();
+                if (result == null)
+                {
+                    btn_Send.Enabled = true;
+
+                    return;
+                }
 
                 // Code 11 means the server wants confirmation; the same charge is resent with
                 // is_confirm set to 1.
@@ -68,6 +74,13 @@ namespace BelleNor.CompanyUserPc.FormDialog
                         _confirm = true;
 
                         result = saveToDB();
+                        if (result == null)
+                        {
+                            _confirm = false;
+                            btn_Send.Enabled = true;
+
+                            return;
+                        }
                     }
                     else
                     {
@@ -85,6 +98,12 @@ namespace BelleNor.CompanyUserPc.FormDialog
                 for (int i = 1; i < (int)nud_overloading_count.Value; i++)
                 {
                     result = saveToDB();
+                    if (result == null)
+                    {
+                        Close();
+
+                        return;
+                    }
                 }
 
                 KnDevexpressFunc.showMessage(result.ResultMessage, MessageBoxIcon.Information);
