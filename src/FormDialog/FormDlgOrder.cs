@@ -152,7 +152,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
             // 그냥 숨김.
             try
             {
-                if (this.IsHandleCreated == false)
+                if (this.IsHandleCreated == false || e.CloseReason != CloseReason.UserClosing)
                 {
                     return;
                 }
@@ -513,7 +513,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
 
         private void showExpendWindowFormMap()
         {
-            if (m_form_map_search == null)
+            if (m_form_map_search == null || m_form_map_search.IsDisposed)
             {
                 m_form_map_search = new FormDlgMapSearch(this, new FormDlgMapSearch.PosSelectCallback(this.onCallbackSelectAddress), FormDlgMapSearch.RESULT_POS_TYPE.ARV);
             }
