@@ -91,7 +91,8 @@ namespace BelleNor.CompanyUserPc.FormDialog
             KnDevexpressFunc.ComboBoxAddItem(this.CtrlCbx_additional_cost_measure, "1", EnumHelper.GetEnumDisplayName(Measure.Percent));
             // Keys are the stored measure codes as strings: "0" for Won, "1" for Percent. Won is
             // the default until a shop's settings are applied.
-            KnDevexpressFunc.ComboBoxSetSelectByKey(this.CtrlCbx_additional_cost_measure, "0", true);
+            KnDevexpressFunc.ComboBoxSetSelectByKey(this.CtrlCbx_additional_cost_measure,
+                this._objShopOrderSetup.shop_id > 0 ? this._objShopOrderSetup.additional_cost_measure.ToString() : "0", true);
             #endregion
         }
         #endregion
