@@ -320,8 +320,8 @@ namespace BelleNor.CompanyUserPc.FormDialog
         }
 
         /// <summary>
-        /// Saves the same field set once per checked provider. Each successful save gets its own
-        /// copy of the attached files.
+        /// Saves the same field set once per checked provider. Each successful save of a new
+        /// request gets its own copy of the attached files.
         /// </summary>
         private void objectSave()
         {
@@ -353,9 +353,9 @@ namespace BelleNor.CompanyUserPc.FormDialog
                     // message.
                     rlt_dic.Add(van_item.Description, rlt);
 
-                    // Files are uploaded only for saves that report code 1, under the request id
-                    // in ResultValue.
-                    if (1 == rlt.ResultCode)
+                    // Files are uploaded only for new requests whose save reports code 1, under
+                    // the request id in ResultValue.
+                    if (1 == rlt.ResultCode && 0 >= m_load_object_key)
                     {
                         fileUpload(rlt.ResultValue);
                     }
@@ -399,9 +399,10 @@ namespace BelleNor.CompanyUserPc.FormDialog
                 DialogResult = DialogResult.OK;
                 Close();
             } 
-            catch(Exception)
+            catch(Exception ex)
             {
-
+                // A failed file upload ends the save here; its error is shown.
+                KnDevexpressFunc.showMessage(ex.Message, MessageBoxIcon.Error);
             }
             finally { this.Cursor = Cursors.Default; }
         }
