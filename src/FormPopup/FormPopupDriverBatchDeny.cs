@@ -590,6 +590,8 @@ namespace BelleNor.CompanyUserPc.FormPopup
 
         private void SetDriver(ObjDriver objDriver)
         {
+            getGridViewDataSource().Clear();
+
             if(objDriver == null)
             {
                 //검색된 기사가 없을 때
