@@ -276,10 +276,22 @@ namespace BelleNor.CompanyUserPc.FormPopup
             }
 
             // Each entry is saved with its own call and connection. The dialog closes with OK
-            // after the loop, whatever each call returns.
+            // only after every call succeeds; on a failure it stays open.
             foreach (var item in m_selected_drivers)
             {
-                onSaveObj(item.Key, item.Value);
+                var result = onSaveObj(item.Key, item.Value);
+                if (result.ResultCode != 1)
+                {
+                    if (string.IsNullOrEmpty(result.ResultMessage) == false)
+                    {
+                        KnDevexpressFunc.showMessage(result.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                    else
+                    {
+                        KnDevexpressFunc.showMessage("저장에 실패했습니다.", MessageBoxIcon.Error);
+                    }
+                    return;
+                }
             }
 
             DialogResult = DialogResult.OK;
@@ -425,8 +437,14 @@ namespace BelleNor.CompanyUserPc.FormPopup
 
                 // The previous table is emptied before the filtered one replaces it.
                 getGridViewDataSource().Clear();
-                // Every non-representative row becomes the grid source.
-                var driver_list = list.AsEnumerable().Where(w => !w["work_type_cd"].Equals(2)).AsDataView().ToTable();
+                // Rows not currently chosen become the grid source; the selection made in this
+                // popup takes precedence over the loaded representative flag.
+                var driver_list = list.AsEnumerable().Where(w =>
+                {
+                    bool selected;
+                    int id = KnUtil.parseInt32(w["driver_id"].ToString());
+                    return m_selected_drivers.TryGetValue(id, out selected) ? !selected : !w["work_type_cd"].Equals(2);
+                }).AsDataView().ToTable();
                 setGridViewDataSource(driver_list);
                 
                 // Rebinding drops the old filter, so it is applied again to the new table.
