@@ -244,12 +244,13 @@ namespace BelleNor.CompanyUserPc.FormSub
         private void ctr_cbx_locate_lev0_SelectedIndexChanged(object sender, EventArgs e)
         {
             int nLocateLev0Code = KnUtil.parseInt32(KnDevexpressFunc.ComboBoxGetSelectedItemKey(this.ctr_cbx_locate_lev0));
-            // A key of 0 or below, such as the "-1" placeholder, only clears the level-1
-            // selection. The level-1 items and the left list stay as they were.
+            // A key of 0 or below, such as the "-1" placeholder, clears the level-1
+            // selection. The level-1 items stay as they were and the left list is emptied.
             if (0 >= nLocateLev0Code)
             {
                 this.ctr_cbx_locate_lev1.Text = "";
                 this.ctr_cbx_locate_lev1.SelectedItem = null;
+                this.setGridViewLeftLocateList(null);
                 return;
             }
 
@@ -287,12 +288,13 @@ namespace BelleNor.CompanyUserPc.FormSub
         private void ctr_cbx_locate_lev1_SelectedIndexChanged(object sender, EventArgs e)
         {
             int nLocateLev1Code = KnUtil.parseInt32(KnDevexpressFunc.ComboBoxGetSelectedItemKey(this.ctr_cbx_locate_lev1));
-            // The placeholder clears only the level-2 selection. The left grid keeps the list it
-            // last showed.
+            // The placeholder clears the level-2 selection. The left grid lists the level-1
+            // districts of the chosen level 0 again, as when level 0 was picked.
             if (0 >= nLocateLev1Code)
             {
                 this.ctr_cbx_locate_lev2.Text = "";
                 this.ctr_cbx_locate_lev2.SelectedItem = null;
+                this.setGridViewLeftLocateList(AppCore.Instance.LocateManager.getLocateLev1(KnUtil.parseInt32(KnDevexpressFunc.ComboBoxGetSelectedItemKey(this.ctr_cbx_locate_lev0))));
                 return;
             }
 
@@ -323,8 +325,12 @@ namespace BelleNor.CompanyUserPc.FormSub
         private void ctr_cbx_locate_lev2_SelectedIndexChanged(object sender, EventArgs e)
         {
             int nLocateLev2Code = KnUtil.parseInt32(KnDevexpressFunc.ComboBoxGetSelectedItemKey(this.ctr_cbx_locate_lev2));
-            // The placeholder leaves the left grid as it is.
-            if (0 >= nLocateLev2Code) return;
+            // The placeholder lists the level-2 districts of the chosen level 1 again.
+            if (0 >= nLocateLev2Code)
+            {
+                this.setGridViewLeftLocateList(AppCore.Instance.LocateManager.getLocateLev2(KnUtil.parseInt32(KnDevexpressFunc.ComboBoxGetSelectedItemKey(this.ctr_cbx_locate_lev1))));
+                return;
+            }
 
             Dictionary<int, ObjLocate> dic_locate_lev3 = AppCore.Instance.LocateManager.getLocateLev3(nLocateLev2Code);
             this.setGridViewLeftLocateList(dic_locate_lev3);
