@@ -49,6 +49,7 @@ namespace BelleNor.CompanyUserPc.FormSub
             // text is read from the category combo.
             initMenuPanel();
             initView();
+            gridView.FocusedRowChanged += gridView_FocusedRowChanged;
         }
 
         /// <summary>
@@ -716,6 +717,20 @@ namespace BelleNor.CompanyUserPc.FormSub
                     setDlgControlData();
                 }
             }
+        }
+
+        private void gridView_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
+        {
+            if (e.FocusedRowHandle < 0)
+                return;
+
+            DataRow _dr = gridView.GetDataRow(e.FocusedRowHandle);
+            if (null == _dr)
+                return;
+
+            // Keyboard focus moves load the newly focused row into the inputs, as a row click does.
+            m_obj_driver_deduct_private_setting.setObj(_dr);
+            setDlgControlData();
         }
 
         private void ctr_btn_export_excel_Click(object sender, EventArgs e)
