@@ -478,8 +478,8 @@ namespace BelleNor.CompanyUserPc.FormSub
 
                 if (AppCore.Instance.LoginCompanyObj.company_type_cd == 1 && AppCore.Instance.LoginUser.m_authority_level_id == 44)
                 {
-                    shop_cost += m_obj_shop_order_delivery_cost.margin_cost;
-                    shop_cost_tax_amount += m_obj_shop_order_delivery_cost.margin_vat;
+                    m_obj_order.margin_cost = m_obj_shop_order_delivery_cost.margin_cost;
+                    m_obj_order.margin_vat = m_obj_shop_order_delivery_cost.margin_vat;
                 }
 
                 m_obj_order.shop_cost = shop_cost;
