@@ -646,7 +646,7 @@ namespace BelleNor.CompanyUserPc.FormView
                 else if(e.Clicks == 2)
                 {
                     gridView.FocusedRowHandle               = e.RowHandle;
-                    if(gridView.GetDataRow(e.RowHandle)["req_id"] != null)
+                    if(gridView.GetDataRow(e.RowHandle) != null && gridView.GetDataRow(e.RowHandle)["req_id"] != null)
                     {
                         Int64 _req_id                       = KnUtil.parseInt32(gridView.GetDataRow(e.RowHandle)["req_id"].ToString());
                         showDlgModifyObj(_req_id);
