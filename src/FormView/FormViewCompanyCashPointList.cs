@@ -209,7 +209,7 @@ namespace BelleNor.CompanyUserPc.FormView
                     field_name = "company_name";
                     break;
                 case "1":
-                    field_name = "company_num";
+                    field_name = "company_id";
                     break;
             }
 
@@ -340,6 +340,7 @@ namespace BelleNor.CompanyUserPc.FormView
                     // The database call runs off the UI thread. The continuation after await comes
                     // back to the form, so the grid table and progress panel are only touched from
                     // the UI thread.
+                    result_dt = null;
                     await Task.Run(() =>                        
                     {
                         using (MyDbConnection conn = ModelDBServer.getConnection())
