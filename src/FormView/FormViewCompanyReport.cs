@@ -1212,7 +1212,7 @@ namespace BelleNor.CompanyUserPc.FormView
 
         private void ExportToExcel()
         {
-            if (!AppCore.Instance.LoginUser.isHaveAuthority(ObjCompanyUserAuthority.TYPE.ORDER_EXCEL_EXPORT))
+            if (!AppCore.Instance.LoginUser.isHaveAuthority(ObjCompanyUserAuthority.TYPE.DRIVER_EXCEL_EXPORT))
             {
                 return;
             }
