@@ -703,7 +703,7 @@ namespace BelleNor.CompanyUserPc.FormView
                         break;
 
                     default:
-                        view.Columns["server_refund_type_cd"].FilterInfo = new ColumnFilterInfo($"server_refund_type = '{searchKey}'");
+                        view.Columns["server_refund_type_cd"].FilterInfo = new ColumnFilterInfo($"server_refund_type_cd = '{searchKey}'");
                         break;
                 }
             }
@@ -726,7 +726,7 @@ namespace BelleNor.CompanyUserPc.FormView
                         break;
 
                     default:
-                        view.Columns["server_refund_result_cd"].FilterInfo = new ColumnFilterInfo($"server_refund_result = '{searchKey}'");
+                        view.Columns["server_refund_result_cd"].FilterInfo = new ColumnFilterInfo($"server_refund_result_cd = '{searchKey}'");
                         break;
                 }
             }
@@ -1037,7 +1037,7 @@ namespace BelleNor.CompanyUserPc.FormView
                     conn.addParameter("search_dt_f", int.Parse(selectedSearchDtF.ToString("yyyyMM")));
                     conn.addParameter("search_dt_t", int.Parse(selectedSearchDtT.ToString("yyyyMM")));
                     conn.addParameter("include_sub_company", ctr_chk_하위대리점포함.Checked ? 1 : 0);
-                    conn.addParameter("is_only_vat_order", 0);
+                    conn.addParameter("is_only_vat_order", ctr_chk_부가세처리주문만.Checked ? 1 : 0);
 
                     // isShort picks both the stored procedure and, further down, the sheet
                     // builder. The two must change together.
@@ -1047,7 +1047,7 @@ namespace BelleNor.CompanyUserPc.FormView
                         $"search_dt_f:{int.Parse(selectedSearchDtF.ToString("yyyyMM"))}, " +
                         $"search_dt_t:{int.Parse(selectedSearchDtT.ToString("yyyyMM"))}, " +
                         $"include_sub_company:{(ctr_chk_하위대리점포함.Checked ? 1 : 0)}, " +
-                        $"is_only_vat_order:{0}, " +
+                        $"is_only_vat_order:{(ctr_chk_부가세처리주문만.Checked ? 1 : 0)}, " +
                         $"selected_type:MontlyReportType, " +
                         $"is_short:{isShort}";
                     if (dtResult != null)
@@ -1290,7 +1290,7 @@ namespace BelleNor.CompanyUserPc.FormView
                     {
                         conn.addParameter("login_key", AppCore.Instance.LoginKey);
                         conn.addParameter("nid", _nid);
-                        conn.addParameter("is_vat_only", 0);
+                        conn.addParameter("is_vat_only", _is_vat_only ? 1 : 0);
 
                         DataTable dtResult = conn.execDatatableProcedure("ccp_ReportCompanyDriverAccidentInsurance_ProcMonthlyRefund");
                         rtnResult.setResult(dtResult);
