@@ -315,6 +315,7 @@ namespace BelleNor.CompanyUserPc.FormView
                 {
                     #region 프로시저
                     // 프로시저 호출                    
+                    result_dt = null;
                     await Task.Run(() =>
                     {
                         using (ModelDBServer.MyDbConnection Conn = ModelDBServer.getConnection())
