@@ -1515,7 +1515,7 @@ namespace BelleNor.CompanyUserPc.FormView
 			//예시 : 대리점ID_시작일_종료일.xlsx
 
 			// 권한체크
-			if (false == AppCore.Instance.LoginUser.isHaveAuthority(ObjCompanyUserAuthority.TYPE.ORDER_EXCEL_EXPORT))
+			if (false == AppCore.Instance.LoginUser.isHaveAuthority(ObjCompanyUserAuthority.TYPE.DRIVER_EXCEL_EXPORT))
 			{
 				return;
 			}
