@@ -521,10 +521,11 @@ namespace BelleNor.CompanyUserPc.FormView
             if (!obj.loadFromDB(_obj_id))
                 return;
 
-            // The highest-level company has no local SQLite cache, so it stops after loading and
-            // does not update the grid here.
+            // The highest-level company has no local SQLite cache, so it updates only the grid
+            // and skips the cache write.
             if (isCompanyHighest)
             {
+                onChangeObj(obj);
                 return;
             }
 
