@@ -332,11 +332,11 @@ namespace BelleNor.CompanyUserPc.FormView
                             break;
 
                         case "elapsed_time":
-                            // A missing state_cd or request time becomes 0. date_2 is read without
-                            // a null check, so a row with no date_2 throws here.
+                            // A missing state_cd or request time becomes 0. A row with no date_2
+                            // uses DateTime.MinValue.
                             int state = KnUtil.parseInt32(this.gridView.GetRowCellValue(args.RowHandle, "state_cd") != null ? this.gridView.GetRowCellValue(args.RowHandle, "state_cd").ToString() : "0");
                             int arv_date = KnUtil.parseInt32(this.gridView.GetRowCellValue(args.RowHandle, "shop_request_time") != null ? this.gridView.GetRowCellValue(args.RowHandle, "shop_request_time").ToString() : "0");
-                            DateTime rout_date = KnUtil.parseDateTime(this.gridView.GetRowCellValue(args.RowHandle, "date_2").ToString());
+                            DateTime rout_date = this.gridView.GetRowCellValue(args.RowHandle, "date_2") != null ? KnUtil.parseDateTime(this.gridView.GetRowCellValue(args.RowHandle, "date_2").ToString()) : DateTime.MinValue;
                             Color color;
                             int m_pastminute;
                             DateTime canceled_date;
