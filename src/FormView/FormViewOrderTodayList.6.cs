@@ -221,6 +221,7 @@ namespace BelleNor.CompanyUserPc.FormView
                                 Rectangle stextBounds = new Rectangle(e.Bounds.X + icon_x, e.Bounds.Y, e.Bounds.Width - icon_x, e.Bounds.Height);
                                 e.Appearance.ForeColor = color;
                                 e.Appearance.DrawString(e.Cache, sElapsedString, stextBounds);
+                                e.Handled = true;
                                 // This break leaves the outer column switch directly, so the blank
                                 // DisplayText further down applies only to states outside 1 to 6.
                                 break;
@@ -236,6 +237,7 @@ namespace BelleNor.CompanyUserPc.FormView
                                 Rectangle stextBounds = new Rectangle(e.Bounds.X + icon_x, e.Bounds.Y, e.Bounds.Width - icon_x, e.Bounds.Height);
                                 e.Appearance.ForeColor = color;
                                 e.Appearance.DrawString(e.Cache, sElapsedString, stextBounds);
+                                e.Handled = true;
                                 break;
                             }
 
