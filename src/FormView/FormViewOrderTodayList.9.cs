@@ -350,6 +350,11 @@ namespace BelleNor.CompanyUserPc.FormView
             }
         }
 
+        private static string escapeFilterText(string _text)
+        {
+            return _text.Replace("'", "''");
+        }
+
         private void setFilterGrid()
         {
             // 필터 설정
@@ -439,7 +444,7 @@ namespace BelleNor.CompanyUserPc.FormView
                 // Each text field filters by substring, and an empty value removes that column's
                 // filter.
                 this.gridView.Columns["order_num"].FilterInfo = new DevExpress.XtraGrid.Columns.ColumnFilterInfo("" +
-                    "([order_num] LIKE '%" + m_parameters["order_num"].ToString() + "%')");
+                    "([order_num] LIKE '%" + escapeFilterText(m_parameters["order_num"].ToString()) + "%')");
             }
             else
             {
@@ -450,7 +455,7 @@ namespace BelleNor.CompanyUserPc.FormView
             if (m_parameters["caller_id"].ToString() != "")
             {
                 this.gridView.Columns["caller_id"].FilterInfo = new DevExpress.XtraGrid.Columns.ColumnFilterInfo("" +
-                    "([caller_id] LIKE '%" + m_parameters["caller_id"].ToString() + "%')");
+                    "([caller_id] LIKE '%" + escapeFilterText(m_parameters["caller_id"].ToString()) + "%')");
             }
             else
             {
@@ -461,7 +466,7 @@ namespace BelleNor.CompanyUserPc.FormView
             if (m_parameters["shop_name"].ToString() != "")
             {
                 this.gridView.Columns["shop_name"].FilterInfo = new DevExpress.XtraGrid.Columns.ColumnFilterInfo("" +
-                    "([shop_name] LIKE '%" + m_parameters["shop_name"].ToString() + "%')");
+                    "([shop_name] LIKE '%" + escapeFilterText(m_parameters["shop_name"].ToString()) + "%')");
             }
             else
             {
@@ -472,7 +477,7 @@ namespace BelleNor.CompanyUserPc.FormView
             if (m_parameters["dpt_locate_name"].ToString() != "")
             {
                 this.gridView.Columns["dpt_locate_name"].FilterInfo = new DevExpress.XtraGrid.Columns.ColumnFilterInfo("" +
-                    "([dpt_locate_name] LIKE '%" + m_parameters["dpt_locate_name"].ToString() + "%')");
+                    "([dpt_locate_name] LIKE '%" + escapeFilterText(m_parameters["dpt_locate_name"].ToString()) + "%')");
             }
             else
             {
@@ -483,7 +488,7 @@ namespace BelleNor.CompanyUserPc.FormView
             if (m_parameters["dpt_locate_address"].ToString() != "")
             {
                 this.gridView.Columns["dpt_locate_address"].FilterInfo = new DevExpress.XtraGrid.Columns.ColumnFilterInfo("" +
-                    "([dpt_locate_address] LIKE '%" + m_parameters["dpt_locate_address"].ToString() + "%')");
+                    "([dpt_locate_address] LIKE '%" + escapeFilterText(m_parameters["dpt_locate_address"].ToString()) + "%')");
             }
             else
             {
@@ -494,7 +499,7 @@ namespace BelleNor.CompanyUserPc.FormView
             if (m_parameters["arv_locate_name"].ToString() != "")
             {
                 this.gridView.Columns["arv_locate_name"].FilterInfo = new DevExpress.XtraGrid.Columns.ColumnFilterInfo("" +
-                    "([arv_locate_name] LIKE '%" + m_parameters["arv_locate_name"].ToString() + "%')");
+                    "([arv_locate_name] LIKE '%" + escapeFilterText(m_parameters["arv_locate_name"].ToString()) + "%')");
             }
             else
             {
@@ -505,7 +510,7 @@ namespace BelleNor.CompanyUserPc.FormView
             if (m_parameters["driver_name"].ToString() != "")
             {
                 this.gridView.Columns["driver_name"].FilterInfo = new DevExpress.XtraGrid.Columns.ColumnFilterInfo("" +
-                    "([driver_name] LIKE '%" + m_parameters["driver_name"].ToString() + "%')");
+                    "([driver_name] LIKE '%" + escapeFilterText(m_parameters["driver_name"].ToString()) + "%')");
             }
             else
             {
@@ -516,7 +521,7 @@ namespace BelleNor.CompanyUserPc.FormView
             if (m_parameters["driver_contact_num"].ToString() != "")
             {
                 this.gridView.Columns["driver_contact_num"].FilterInfo = new DevExpress.XtraGrid.Columns.ColumnFilterInfo("" +
-                    "([driver_contact_num] LIKE '%" + m_parameters["driver_contact_num"].ToString() + "%')");
+                    "([driver_contact_num] LIKE '%" + escapeFilterText(m_parameters["driver_contact_num"].ToString()) + "%')");
             }
             else
             {
@@ -527,7 +532,7 @@ namespace BelleNor.CompanyUserPc.FormView
             if (m_parameters["reg_user_login_id"].ToString() != "")
             {
                 this.gridView.Columns["reg_user_login_id"].FilterInfo = new DevExpress.XtraGrid.Columns.ColumnFilterInfo("" +
-                    "([reg_user_login_id] LIKE '%" + m_parameters["reg_user_login_id"].ToString() + "%')");
+                    "([reg_user_login_id] LIKE '%" + escapeFilterText(m_parameters["reg_user_login_id"].ToString()) + "%')");
             }
             else
             {
@@ -538,7 +543,7 @@ namespace BelleNor.CompanyUserPc.FormView
             if (m_parameters["extern_data_string"].ToString() != "")
             {
                 this.gridView.Columns["extern_data_string"].FilterInfo = new DevExpress.XtraGrid.Columns.ColumnFilterInfo("" +
-                    "([extern_data_string] LIKE '%" + m_parameters["extern_data_string"].ToString() + "%')");
+                    "([extern_data_string] LIKE '%" + escapeFilterText(m_parameters["extern_data_string"].ToString()) + "%')");
             }
             else
             {
@@ -549,7 +554,7 @@ namespace BelleNor.CompanyUserPc.FormView
             if (m_parameters["brand_company_name"].ToString() != "")
             {
                 this.gridView.Columns["brand_company_name"].FilterInfo = new DevExpress.XtraGrid.Columns.ColumnFilterInfo("" +
-                    "([brand_company_name] LIKE '%" + m_parameters["brand_company_name"].ToString() + "%')");
+                    "([brand_company_name] LIKE '%" + escapeFilterText(m_parameters["brand_company_name"].ToString()) + "%')");
             }
             else
             {
