@@ -313,6 +313,7 @@ namespace BelleNor.CompanyUserPc.FormView
                 {
                     // Database work runs on a worker thread. The await resumes on the UI thread,
                     // so the grid table is only changed from the UI thread.
+                    _result_dt = null;
                     await Task.Run(() =>
                     {
                         using (ModelDBServer.MyDbConnection _conn = ModelDBServer.getConnection())
