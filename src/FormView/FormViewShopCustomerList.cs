@@ -118,11 +118,14 @@ namespace BelleNor.CompanyUserPc.FormView
                 switch (keyData)
                 {
                     case Keys.Enter:
+                        if (ctr_tbx_shop_company_select.ContainsFocus || ctr_tbx_shop_select.ContainsFocus)
+                            return false;
                         searchViewData();
                         return true;
 
                     case Keys.F11:
-                        ExportToExcel();
+                        if (AppCore.Instance.LoginUser.isHaveAuthority(ObjCompanyUserAuthority.TYPE.SHOP_CUSTOMER_EXCEL_EXPORT))
+                            ExportToExcel();
                         return true;
 
                     case Keys.F12:
