@@ -428,7 +428,7 @@ namespace BelleNor.CompanyUserPc.FormView
                             // The dialog opens only for a positive shop id and when the authority
                             // check passes; otherwise the click does nothing.
                             if (0 < shop_id && 
-                                AppCore.Instance.LoginUser.isHaveAuthority(ObjCompanyUserAuthority.TYPE.ORDER_MESSAGE_TO_DRIVER))
+                                AppCore.Instance.LoginUser.isHaveAuthority(ObjCompanyUserAuthority.TYPE.ORDER_MESSAGE_TO_SHOP))
                             {
                                 FormDlgTalkMessageToShop dlgShopMessageTo = new FormDlgTalkMessageToShop(this, shop_id);
                                 dlgShopMessageTo.Show();
@@ -446,7 +446,7 @@ namespace BelleNor.CompanyUserPc.FormView
                         {
                             int shop_id /*로그인타입*/ = KnUtil.parseInt32(objNumber.ToString());
                             if (0 < shop_id && 
-                                AppCore.Instance.LoginUser.isHaveAuthority(ObjCompanyUserAuthority.TYPE.ORDER_MESSAGE_FROM_DRIVER))
+                                AppCore.Instance.LoginUser.isHaveAuthority(ObjCompanyUserAuthority.TYPE.ORDER_MESSAGE_FROM_SHOP))
                             {
                                 FormDlgTalkMessageFromShop dlgShopMessageFrom = new FormDlgTalkMessageFromShop(this, shop_id);
                                 dlgShopMessageFrom.Show();
@@ -513,10 +513,12 @@ namespace BelleNor.CompanyUserPc.FormView
                         DataTable dt;
 
                         // Each driver is saved in the picker's order, by its own procedure call on
-                        // its own connection. objProcedureResult keeps only the last call's
-                        // result, and the message after the loop is shown in every case.
+                        // its own connection. Each call's result is checked, and any failures
+                        // are reported after the loop instead of the success message.
+                        int failCount = 0;
                         foreach (ObjDriver objDriver in dlgSelectDriver.SelectedDrivers)
                         {
+                            objProcedureResult = new ObjProcedureResult();
                             using (ModelDBServer.MyDbConnection conn = ModelDBServer.getConnection())
                             {
                                 if (conn.openDB())
@@ -529,6 +531,16 @@ namespace BelleNor.CompanyUserPc.FormView
                                     objProcedureResult.setResult(dt);
                                 }
                             }
+                            if (ObjBase.EXECUTE_RESULT.OK != objProcedureResult.ResultCode)
+                            {
+                                failCount++;
+                            }
+                        }
+
+                        if (0 < failCount)
+                        {
+                            KnDevexpressFunc.showMessage(string.Format("{0}명의 기사 배차제한 등록에 실패 하였습니다.", failCount), MessageBoxIcon.Error);
+                            break;
                         }
 
                         KnDevexpressFunc.showMessage("정상적으로 등록 하였습니다.", MessageBoxIcon.Information);
@@ -1853,6 +1865,11 @@ namespace BelleNor.CompanyUserPc.FormView
                 // Without checked rows, only the focused row's number is copied, with no line
                 // break.
                 shopListData = this.gridView.GetFocusedRowCellValue(nameof(Columns.tel_num)).ToString();
+            }
+
+            if (string.IsNullOrEmpty(shopListData))
+            {
+                return;
             }
 
             Clipboard.SetText(shopListData);
