@@ -103,6 +103,8 @@ namespace BelleNor.CompanyUserPc.FormView
                     }
 
                     ObjShopPaymentVanRequest.setProcState(req_id, (int)proc_state);
+
+                    searchViewData();
                 }
 
             }
