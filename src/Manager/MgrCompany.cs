@@ -297,6 +297,10 @@ namespace BelleNor.CompanyUserPc.Manager
                     }
                     else
                     {
+                        foreach (DataRow _row in sub_dt_row)
+                        {
+                            m_dt_company_sub.Rows.Remove(_row);
+                        }
                         m_dic_company_sub.Remove(_company_id);
                     }
                 }
@@ -363,6 +367,10 @@ namespace BelleNor.CompanyUserPc.Manager
                     }
                     else
                     {
+                        foreach (DataRow _row in parnet_dt_row)
+                        {
+                            m_dt_company_parent.Rows.Remove(_row);
+                        }
                         m_dic_company_parent.Remove(_company_id);
                     }
                 }
