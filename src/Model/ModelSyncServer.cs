@@ -115,8 +115,8 @@ namespace BelleNor.CompanyUserPc.Model
 
                 try 
                 {
-                    // The socket is InterNetwork, so this must be a literal IPv4 address. Only a
-                    // SocketException is caught here.
+                    // The socket is InterNetwork, so this must be a literal IPv4 address. A
+                    // SocketException or a FormatException is caught here.
                     IPEndPoint _end_point = new IPEndPoint(IPAddress.Parse(m_sync_server_ip), m_sync_server_port);
                     m_conn_socket.Connect(_end_point);
                 }
@@ -125,6 +125,11 @@ namespace BelleNor.CompanyUserPc.Model
                     // On connect failure the error is kept for callers and m_is_running stays
                     // false.
                     LastSocketError = _e.SocketErrorCode;
+                    m_conn_socket = null;
+                    return;
+                }
+                catch (System.FormatException)
+                {
                     m_conn_socket = null;
                     return;
                 }
@@ -178,7 +183,7 @@ namespace BelleNor.CompanyUserPc.Model
                         }
                         _recv_length = receiveUntil(m_conn_socket, m_recv_body_buffer, m_recv_body_length, m_recv_head_packet.data_len - m_recv_body_length, out _error);
                         LastSocketError = _error;
-                        if (0 >= _recv_length)
+                        if (0 >= _recv_length && 0 < m_recv_head_packet.data_len - m_recv_body_length)
                             break;
 
                         m_recv_body_length += _recv_length;
