@@ -56,6 +56,7 @@ namespace BelleNor.CompanyUserPc.Model
             name = _obj.name;
             address = _obj.address;
             road_address = _obj.road_address;
+            address_detail = _obj.address_detail;
             x = _obj.x;
             y = _obj.y;
         }
