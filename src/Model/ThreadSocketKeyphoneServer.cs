@@ -167,10 +167,10 @@ namespace BelleNor.CompanyUserPc.Model
                             //wrong packet
                             mRecvHeadPacket.data_len = (UInt16)mRecvBodyBuffer.Length;
                         }
-                        // A data_len of 0 makes receiveUntil return 0, which ends the loop the
-                        // same way a closed link does.
+                        // A data_len of 0 makes receiveUntil return 0, and the empty frame is
+                        // still dispatched.
                         recv_len = this.receiveUntil(mConnSocket, mRecvBodyBuffer, mRecvBodyLength, mRecvHeadPacket.data_len - mRecvBodyLength);
-                        if (0 >= recv_len)
+                        if (0 > recv_len)
                         {
                             break;
                         }
