@@ -542,11 +542,7 @@ namespace BelleNor.CompanyUserPc.Object
 
 		/// <summary>
 		/// Adds the columns needed to hold a company row to the given table; insureTableColumn is
-		/// called per column so an existing table can be extended in place. Several names here
-		/// differ from those written by setTableData (driver_reorder_penalty_count against
-		/// driver_reorder_state3_penalty_count, the state_4 names against state4), and the level-4
-		/// driver/shop order fee and daily/monthly fee columns are not added, so setTableData
-		/// writes those names into columns this method does not create.
+		/// called per column so an existing table can be extended in place.
 		/// </summary>
 		public static void makeTableSchema(ref DataTable _des_table)
 		{
@@ -603,12 +599,12 @@ namespace BelleNor.CompanyUserPc.Object
 			KnUtil.insureTableColumn(ref _des_table, "driver_tax_management_type_cd", typeof(int));
 			KnUtil.insureTableColumn(ref _des_table, "order_list_open_time", typeof(int));
 			KnUtil.insureTableColumn(ref _des_table, "driver_reorder_penalty_type_cd", typeof(int));
-			KnUtil.insureTableColumn(ref _des_table, "driver_reorder_penalty_count", typeof(int));
-			KnUtil.insureTableColumn(ref _des_table, "driver_reorder_penalty_lock_sec", typeof(int));
-			KnUtil.insureTableColumn(ref _des_table, "driver_reorder_penalty_point", typeof(int));
-			KnUtil.insureTableColumn(ref _des_table, "driver_reorder_state_4_penalty_count", typeof(int));
-			KnUtil.insureTableColumn(ref _des_table, "driver_reorder_state_4_penalty_lock_sec", typeof(int));
-			KnUtil.insureTableColumn(ref _des_table, "driver_reorder_state_4_penalty_point", typeof(int));
+			KnUtil.insureTableColumn(ref _des_table, "driver_reorder_state3_penalty_count", typeof(int));
+			KnUtil.insureTableColumn(ref _des_table, "driver_reorder_state3_penalty_lock_sec", typeof(int));
+			KnUtil.insureTableColumn(ref _des_table, "driver_reorder_state3_penalty_cash_point", typeof(int));
+			KnUtil.insureTableColumn(ref _des_table, "driver_reorder_state4_penalty_count", typeof(int));
+			KnUtil.insureTableColumn(ref _des_table, "driver_reorder_state4_penalty_lock_sec", typeof(int));
+			KnUtil.insureTableColumn(ref _des_table, "driver_reorder_state4_penalty_cash_point", typeof(int));
 			KnUtil.insureTableColumn(ref _des_table, "driver_config_flag", typeof(int));
 			KnUtil.insureTableColumn(ref _des_table, "driver_app_config_flag", typeof(int));
 			KnUtil.insureTableColumn(ref _des_table, "driver_order_listup_delay_sec", typeof(int));
@@ -640,24 +636,32 @@ namespace BelleNor.CompanyUserPc.Object
 			KnUtil.insureTableColumn(ref _des_table, "driver_order_fee_to_level_2_measure", typeof(int));
 			KnUtil.insureTableColumn(ref _des_table, "driver_order_fee_to_level_3", typeof(int));
 			KnUtil.insureTableColumn(ref _des_table, "driver_order_fee_to_level_3_measure", typeof(int));
+			KnUtil.insureTableColumn(ref _des_table, "driver_order_fee_to_level_4", typeof(int));
+			KnUtil.insureTableColumn(ref _des_table, "driver_order_fee_to_level_4_measure", typeof(int));
 			KnUtil.insureTableColumn(ref _des_table, "shop_order_fee_to_level_1", typeof(int));
 			KnUtil.insureTableColumn(ref _des_table, "shop_order_fee_to_level_1_measure", typeof(int));
 			KnUtil.insureTableColumn(ref _des_table, "shop_order_fee_to_level_2", typeof(int));
 			KnUtil.insureTableColumn(ref _des_table, "shop_order_fee_to_level_2_measure", typeof(int));
 			KnUtil.insureTableColumn(ref _des_table, "shop_order_fee_to_level_3", typeof(int));
 			KnUtil.insureTableColumn(ref _des_table, "shop_order_fee_to_level_3_measure", typeof(int));
+			KnUtil.insureTableColumn(ref _des_table, "shop_order_fee_to_level_4", typeof(int));
+			KnUtil.insureTableColumn(ref _des_table, "shop_order_fee_to_level_4_measure", typeof(int));
 			KnUtil.insureTableColumn(ref _des_table, "shop_daily_fee_to_level_1", typeof(int));
 			KnUtil.insureTableColumn(ref _des_table, "shop_daily_fee_to_level_1_measure", typeof(int));
 			KnUtil.insureTableColumn(ref _des_table, "shop_daily_fee_to_level_2", typeof(int));
 			KnUtil.insureTableColumn(ref _des_table, "shop_daily_fee_to_level_2_measure", typeof(int));
 			KnUtil.insureTableColumn(ref _des_table, "shop_daily_fee_to_level_3", typeof(int));
 			KnUtil.insureTableColumn(ref _des_table, "shop_daily_fee_to_level_3_measure", typeof(int));
+			KnUtil.insureTableColumn(ref _des_table, "shop_daily_fee_to_level_4", typeof(int));
+			KnUtil.insureTableColumn(ref _des_table, "shop_daily_fee_to_level_4_measure", typeof(int));
 			KnUtil.insureTableColumn(ref _des_table, "shop_monthly_fee_to_level_1", typeof(int));
 			KnUtil.insureTableColumn(ref _des_table, "shop_monthly_fee_to_level_1_measure", typeof(int));
 			KnUtil.insureTableColumn(ref _des_table, "shop_monthly_fee_to_level_2", typeof(int));
 			KnUtil.insureTableColumn(ref _des_table, "shop_monthly_fee_to_level_2_measure", typeof(int));
 			KnUtil.insureTableColumn(ref _des_table, "shop_monthly_fee_to_level_3", typeof(int));
 			KnUtil.insureTableColumn(ref _des_table, "shop_monthly_fee_to_level_3_measure", typeof(int));
+			KnUtil.insureTableColumn(ref _des_table, "shop_monthly_fee_to_level_4", typeof(int));
+			KnUtil.insureTableColumn(ref _des_table, "shop_monthly_fee_to_level_4_measure", typeof(int));
 			KnUtil.insureTableColumn(ref _des_table, "company_cash_amount", typeof(long));
 			KnUtil.insureTableColumn(ref _des_table, "driver_cash_amount", typeof(long));
 			KnUtil.insureTableColumn(ref _des_table, "shop_cash_amount", typeof(long));
@@ -683,8 +687,7 @@ namespace BelleNor.CompanyUserPc.Object
 		/// <summary>
 		/// Writes every field of _src_obj into the row. BeginEdit/EndEdit batch the changes so
 		/// column-changed events and validation run once for the whole row rather than per field.
-		/// The row must already have the columns; see makeTableSchema for where the two lists
-		/// differ.
+		/// The row must already have the columns, as created by makeTableSchema.
 		/// </summary>
 		public static void setTableData(ref DataRow _des_row, ObjCompany _src_obj)
 		{
@@ -829,9 +832,7 @@ namespace BelleNor.CompanyUserPc.Object
 		}
 
 		/// <summary>
-		/// Copies every field from another instance, but the driver_order_fee_to_level_* and
-		/// shop_*_fee_to_level_* values and their measures are not copied, so after this call those
-		/// fields keep this object's previous values. Strings are shared references, which is
+		/// Copies every field from another instance. Strings are shared references, which is
 		/// harmless because strings are immutable.
 		/// </summary>
 		public void setObj(ObjCompany _obj)
@@ -920,6 +921,38 @@ namespace BelleNor.CompanyUserPc.Object
 			biz_email = _obj.biz_email;
 			biz_open_num = _obj.biz_open_num;
 			biz_file_name = _obj.biz_file_name;
+			driver_order_fee_to_level_1 = _obj.driver_order_fee_to_level_1;
+			driver_order_fee_to_level_1_measure = _obj.driver_order_fee_to_level_1_measure;
+			driver_order_fee_to_level_2 = _obj.driver_order_fee_to_level_2;
+			driver_order_fee_to_level_2_measure = _obj.driver_order_fee_to_level_2_measure;
+			driver_order_fee_to_level_3 = _obj.driver_order_fee_to_level_3;
+			driver_order_fee_to_level_3_measure = _obj.driver_order_fee_to_level_3_measure;
+			driver_order_fee_to_level_4 = _obj.driver_order_fee_to_level_4;
+			driver_order_fee_to_level_4_measure = _obj.driver_order_fee_to_level_4_measure;
+			shop_order_fee_to_level_1 = _obj.shop_order_fee_to_level_1;
+			shop_order_fee_to_level_1_measure = _obj.shop_order_fee_to_level_1_measure;
+			shop_order_fee_to_level_2 = _obj.shop_order_fee_to_level_2;
+			shop_order_fee_to_level_2_measure = _obj.shop_order_fee_to_level_2_measure;
+			shop_order_fee_to_level_3 = _obj.shop_order_fee_to_level_3;
+			shop_order_fee_to_level_3_measure = _obj.shop_order_fee_to_level_3_measure;
+			shop_order_fee_to_level_4 = _obj.shop_order_fee_to_level_4;
+			shop_order_fee_to_level_4_measure = _obj.shop_order_fee_to_level_4_measure;
+			shop_daily_fee_to_level_1 = _obj.shop_daily_fee_to_level_1;
+			shop_daily_fee_to_level_1_measure = _obj.shop_daily_fee_to_level_1_measure;
+			shop_daily_fee_to_level_2 = _obj.shop_daily_fee_to_level_2;
+			shop_daily_fee_to_level_2_measure = _obj.shop_daily_fee_to_level_2_measure;
+			shop_daily_fee_to_level_3 = _obj.shop_daily_fee_to_level_3;
+			shop_daily_fee_to_level_3_measure = _obj.shop_daily_fee_to_level_3_measure;
+			shop_daily_fee_to_level_4 = _obj.shop_daily_fee_to_level_4;
+			shop_daily_fee_to_level_4_measure = _obj.shop_daily_fee_to_level_4_measure;
+			shop_monthly_fee_to_level_1 = _obj.shop_monthly_fee_to_level_1;
+			shop_monthly_fee_to_level_1_measure = _obj.shop_monthly_fee_to_level_1_measure;
+			shop_monthly_fee_to_level_2 = _obj.shop_monthly_fee_to_level_2;
+			shop_monthly_fee_to_level_2_measure = _obj.shop_monthly_fee_to_level_2_measure;
+			shop_monthly_fee_to_level_3 = _obj.shop_monthly_fee_to_level_3;
+			shop_monthly_fee_to_level_3_measure = _obj.shop_monthly_fee_to_level_3_measure;
+			shop_monthly_fee_to_level_4 = _obj.shop_monthly_fee_to_level_4;
+			shop_monthly_fee_to_level_4_measure = _obj.shop_monthly_fee_to_level_4_measure;
 			company_cash_amount = _obj.company_cash_amount;
 			driver_cash_amount = _obj.driver_cash_amount;
 			shop_cash_amount = _obj.shop_cash_amount;
