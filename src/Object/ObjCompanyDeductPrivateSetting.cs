@@ -147,7 +147,7 @@ namespace BelleNor.CompanyUserPc.Object
             end_date = KnUtil.getDataRowInt32(_dr, "end_date");
             reg_datetime = KnUtil.getDataRowDateTime(_dr, "reg_datetime");
             reg_user_login_id = KnUtil.getDataRowString(_dr, "reg_user_login_id");
-            upd_datetime = KnUtil.getDataRowDateTime(_dr, "reg_datetime");
+            upd_datetime = KnUtil.getDataRowDateTime(_dr, "upd_datetime");
             upd_user_login_id = KnUtil.getDataRowString(_dr, "upd_user_login_id");
             lease_category = KnUtil.getDataRowInt32(_dr, "lease_category");
             lease_company = KnUtil.getDataRowInt32(_dr, "lease_company");
