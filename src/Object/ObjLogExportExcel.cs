@@ -78,7 +78,7 @@ namespace BelleNor.CompanyUserPc.Object
                         cn.addParameter("title", title);
                         cn.addParameter("memo", memo);
                         cn.addParameter("row_count", row_count);
-                        cn.addParameter("extra_info_int64", 0);
+                        cn.addParameter("extra_info_int64", extra_info_int64);
                         cn.addParameter("extra_info_string", extra_info_string);
 
                         cn.execDatatableProcedure("ccp_LogExportExcel_Save");
