@@ -67,10 +67,10 @@ namespace BelleNor.CompanyUserPc.Object
                 if (_dt.Columns.Contains(RETURN_CODE))
                     m_ret_cd = Lanlabex.Utility.KnUtil.parseInt32(_dt.Rows[0][RETURN_CODE].ToString());
 
-                // The value is parsed as Int32 before it is widened to long, so a return value
-                // outside the Int32 range cannot come through whole.
+                // The value is parsed as Int64, so a return value outside the Int32 range comes
+                // through whole.
                 if (_dt.Columns.Contains(RETURN_VALUE))
-                    m_ret_val = Lanlabex.Utility.KnUtil.parseInt32(_dt.Rows[0][RETURN_VALUE].ToString());
+                    m_ret_val = Lanlabex.Utility.KnUtil.parseInt64(_dt.Rows[0][RETURN_VALUE].ToString());
 
                 // Format turns a DBNull or null message into an empty string rather than throwing.
                 if (_dt.Columns.Contains(RETURN_MESSGAE))
