@@ -122,7 +122,7 @@ namespace BelleNor.CompanyUserPc.Object
         /// <summary>
         /// The web server checks the login key sent in the __lk header. If the local file is
         /// missing, the request goes out with ContentLength 0 and no body. Any exception is
-        /// swallowed, so the caller gets no sign of failure.
+        /// passed on to the caller.
         /// </summary>
         public void saveToWeb()
         {
@@ -183,6 +183,7 @@ namespace BelleNor.CompanyUserPc.Object
             }
             catch (Exception)
             {
+                throw;
             }
 
         }
