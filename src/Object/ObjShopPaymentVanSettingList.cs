@@ -104,7 +104,7 @@ namespace BelleNor.CompanyUserPc.Object
         {
             KnUtil.insureTableColumn(ref _des_table, "shop_id", typeof(int)); // 지점 ID
             KnUtil.insureTableColumn(ref _des_table, "van_company_id", typeof(int)); // 밴사 ID
-            KnUtil.insureTableColumn(ref _des_table, "req_van_company_name", typeof(string)); // 밴사 명
+            KnUtil.insureTableColumn(ref _des_table, "van_company_name", typeof(string)); // 밴사 명
             KnUtil.insureTableColumn(ref _des_table, "login_id", typeof(string)); // 밴사 접속 ID
             KnUtil.insureTableColumn(ref _des_table, "login_pw", typeof(string)); // 밴사 접속 PassWord
             KnUtil.insureTableColumn(ref _des_table, "memo", typeof(string)); // 메모
