@@ -142,6 +142,9 @@ namespace BelleNor.CompanyUserPc.UserControl
             ctr_lbl_driver_state.ImageOptions.Image = ObjDriver.getStateImage(m_object_driver.state_cd);
 
             this.loadReportControlData();
+
+            this.setViewFilter();
+            ctr_lbl_count.Text = string.Format("{0:#,##0}건", gridView.RowCount);
         }
 
         public void SetDriver(ObjDriver _driver_object)
