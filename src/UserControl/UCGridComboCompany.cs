@@ -631,9 +631,13 @@ namespace BelleNor.CompanyUserPc.UserControl
                 {
                     title = this.EmptyString;
                 }
-                else if (gridView.RowCount <= this.uCSelectedObjectList.Count() || this.uCSelectedObjectList.Count() == 1)
+                else if (this.uCSelectedObjectList.Count() == 1)
                 {
                     title = this.uCSelectedObjectList[0].company_name;
+                }
+                else if (gridView.RowCount <= this.uCSelectedObjectList.Count())
+                {
+                    title = CONST_ALL_SELECTED;
                 }
                 else
                 {
