@@ -233,7 +233,7 @@ namespace BelleNor.CompanyUserPc.Model
                     // m_recv_body_length is 0 here after clearRecvData, so the whole body is read
                     // in one call.
                     recv_len = receiveUntil(m_ssl_stream, m_recv_body_buffer, m_recv_body_length, m_recv_head_packet.data_len - m_recv_body_length);
-                    if (0 >= recv_len)
+                    if (0 >= recv_len && 0 < m_recv_head_packet.data_len - m_recv_body_length)
                     {
                         break;
                     }
