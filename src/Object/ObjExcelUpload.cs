@@ -533,9 +533,7 @@ namespace BelleNor.CompanyUserPc.Object
             this.end_datetime = KnUtil.getDataRowDateTime(_dr, "end_datetime");
             this.reg_datetime = KnUtil.getDataRowDateTime(_dr, "reg_datetime");
             this.reg_user_login_id = KnUtil.getDataRowString(_dr, "reg_user_login_id");
-            // upd_datetime is filled from the reg_datetime column, so both fields hold the same
-            // value after loading.
-            this.upd_datetime = KnUtil.getDataRowDateTime(_dr, "reg_datetime");
+            this.upd_datetime = KnUtil.getDataRowDateTime(_dr, "upd_datetime");
             this.upd_user_login_id = KnUtil.getDataRowString(_dr, "upd_user_login_id");
             this.is_deducted = KnUtil.getDataRowInt32(_dr, "is_deducted");
         }
