@@ -337,6 +337,7 @@ namespace BelleNor.CompanyUserPc.Object
             KnUtil.insureTableColumn(ref _des_table, "account_person_name", typeof(string));
             KnUtil.insureTableColumn(ref _des_table, "driver_withdraw_min_remain", typeof(int));
             KnUtil.insureTableColumn(ref _des_table, "driver_withdraw_flag", typeof(int));
+            KnUtil.insureTableColumn(ref _des_table, "license_type_cd", typeof(int));
             KnUtil.insureTableColumn(ref _des_table, "license_num", typeof(string));
             KnUtil.insureTableColumn(ref _des_table, "car_num", typeof(string));
             KnUtil.insureTableColumn(ref _des_table, "bohum_type_cd", typeof(int));
@@ -348,7 +349,8 @@ namespace BelleNor.CompanyUserPc.Object
             KnUtil.insureTableColumn(ref _des_table, "driver_order_fee_group_name", typeof(string));
             KnUtil.insureTableColumn(ref _des_table, "driver_order_fee", typeof(double));
             KnUtil.insureTableColumn(ref _des_table, "driver_order_fee_measure", typeof(int));
-            KnUtil.insureTableColumn(ref _des_table, "driver_reorder_penalty_point", typeof(int));
+            KnUtil.insureTableColumn(ref _des_table, "driver_reorder_state3_penalty_cash_point", typeof(int));
+            KnUtil.insureTableColumn(ref _des_table, "driver_reorder_state4_penalty_cash_point", typeof(int));
             KnUtil.insureTableColumn(ref _des_table, "order_max_running_count", typeof(int));
             KnUtil.insureTableColumn(ref _des_table, "order_obtain_delay_sec", typeof(int));
             KnUtil.insureTableColumn(ref _des_table, "driver_order_fee_group_id", typeof(int));
