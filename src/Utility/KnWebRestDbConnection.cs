@@ -89,9 +89,7 @@ namespace BelleNor.CompanyUserPc.Utility
 
                 if (_dt.Columns.Contains(RETURN_VALUE))
                 {
-                    // Parsed as a 32-bit int even though the property is long, so values beyond
-                    // the int range don't come through intact.
-                    ReturnValue = KnUtil.parseInt32(string.Format("{0}", _dt.Rows[0][RETURN_VALUE]));
+                    ReturnValue = KnUtil.parseInt64(string.Format("{0}", _dt.Rows[0][RETURN_VALUE]));
                 }
 
                 if (_dt.Columns.Contains(RETURN_MESSGAE))
