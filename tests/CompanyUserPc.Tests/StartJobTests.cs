@@ -1,5 +1,7 @@
+using System.Collections.Specialized;
 using System.Windows.Forms;
 using BelleNor.CompanyUserPc;
+using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.FormDialog;
 using Xunit;
 
@@ -46,6 +48,20 @@ namespace CompanyUserPc.Tests
                     Assert.Null(Job.Find<FormDlgLogin>());
                 }, newer);
             }
+        }
+
+        [Fact]
+        public void UnreachableTenantServersEndTheStart()
+        {
+            Job.Run(() =>
+            {
+                NameValueCollection settings = Job.Field<NameValueCollection>(AppCore.Instance, "_appSettings");
+                settings["apiTenantUrl"] = settings["apiTenantUrlSub"] = "http://127.0.0.1:1";
+                settings["apiSslUrl"] = StandIn.Main.Url;
+                Assert.Null(AppCore.Instance.InitializeInstance());
+                Assert.Null(Job.Find<FormDlgLogin>());
+                Assert.Equal(new[] { "테넌트 정보를 불러오는데 실패했습니다." }, Job.Messages);
+            });
         }
 
         [Fact]
