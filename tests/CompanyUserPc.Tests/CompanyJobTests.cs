@@ -43,6 +43,17 @@ namespace CompanyUserPc.Tests
                 Assert.Equal(new[] { "저장 하였습니다.", "저장 하였습니다.", "로그인ID를 입력해 주세요!", "입력하신 ID는 이미 사용 중입니다." }, Job.Messages);
             });
             Job.Run(() => Assert.NotNull(Job.Login("lee02", "pw1234")));
+            Job.Run(() =>
+            {
+                // hq's 본사 is a franchise head office, whose users are fixed to 프랜차이즈관리; 본사 배송센터 is not.
+                FormDlgCompanyUser add = open<FormDlgCompanyUser>(Job.Login("hq", "hq1234"), "사용자 등록");
+                Job.WhenShown<FormPopupCompanySelect>(popup => doubleClickNode(Job.Field<TreeList>(popup, "treelist_company"), "company_name", "본사 배송센터"));
+                ButtonEdit company = Job.Field<ButtonEdit>(add, "ctr_tbx_company_select");
+                company.PerformClick(company.Properties.Buttons.Cast<EditorButton>().First(b => b.Kind == ButtonPredefines.Redo));
+                ComboBoxEdit level = Job.Field<ComboBoxEdit>(add, "ctr_cbx_authority_level");
+                Assert.False(level.ReadOnly);
+                Assert.Equal("접수상담", level.Text);
+            });
         }
 
         /// <summary>사용자 등록: a user of the login company with this id and the password pw1234.</summary>
@@ -168,12 +179,15 @@ namespace CompanyUserPc.Tests
                 text(add, "ctr_tbx_company_num", "C0092");
                 click(add, "ctr_btn_company_num");
                 text(add, "ctr_tbx_company_num", "C0094");
+                text(add, "ctr_shop_remain_edit", "7000");
                 click(add, "ctr_btn_save");
                 Assert.Equal(new[] { "입력하신 대리점번호는 이미 사용 중입니다.", "저장 하였습니다." }, Job.Messages);
 
                 FormViewCompanyList list = open<FormViewCompanyList>(main, "대리점 관리");
                 click(list, "ctr_btn_search");
                 Assert.Equal("본사", nodeOf(Job.Field<TreeList>(list, "treelist_company"), "company_name", "동부지사").ParentNode.GetValue("company_name"));
+                doubleClickNode(Job.Field<TreeList>(list, "treelist_company"), "company_name", "동부지사");
+                Assert.Equal(7000m, Job.Field<SpinEdit>(Job.Find<FormDlgCompany>(), "ctr_shop_remain_edit").Value);
             });
         }
 
