@@ -1153,6 +1153,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
 
 							e.Appearance.ForeColor = color_str;
 							e.Appearance.DrawString(e.Cache, str_elapsed, e.Bounds);
+							e.Handled = true;
 						}
 						else
 						{
