@@ -208,6 +208,7 @@ namespace CompanyUserPc.Tests
                 Job.Field<CheckEdit>(dlg, "CtrlChk_additional_cost_by_extra").Checked = true;
                 text(dlg, "CtrlTbx_additional_cost", "1500");
                 text(dlg, "CtrlTbx_additional_cost_memo", "snow");
+                Job.Pick(Job.Field<ComboBoxEdit>(dlg, "CtrlCbx_additional_cost_measure"), "%");
                 click(dlg, "CtrlBtn_Save");
                 Assert.Equal(new[] { "저장되었습니다." }, Job.Messages);
 
@@ -218,6 +219,12 @@ namespace CompanyUserPc.Tests
                 Assert.False(Job.Field<CheckEdit>(reopened, "CtrlChk_additional_cost_by_day").Checked);
                 Assert.Equal("1500", KnUtil.parseNormalString(Job.Field<Control>(reopened, "CtrlTbx_additional_cost").Text).Replace(",", ""));
                 Assert.Equal("snow", Job.Field<Control>(reopened, "CtrlTbx_additional_cost_memo").Text);
+
+                // Opened for the shop from the shop list, the dialog shows the stored unit.
+                FormViewShopList list = openShopList(main, "한강치킨");
+                Job.Field<GridView>(list, "gridView").FocusedRowHandle = 0;
+                Job.Menu(Job.Field<DevExpress.XtraBars.PopupMenu>(list, "popupMenu"), "가맹점 할증설정");
+                Assert.Equal("%", Job.Field<Control>(Job.Find<FormDlgShopOrderSetup>(), "CtrlCbx_additional_cost_measure").Text);
             });
         }
 
