@@ -231,6 +231,7 @@ namespace CompanyUserPc.Tests
 
                 Job.Ribbon(main, "배차제한");
                 FormDlgDriverShopDeny list = Job.Find<FormDlgDriverShopDeny>();
+                Assert.Equal(new[] { "박기사 남산분식" }, rows(Job.Field<GridView>(list, "gridView"), "driver_name", "shop_name"));
                 Job.Field<SimpleButton>(list, "ctr_btn_search").PerformClick();
                 Assert.Equal(new[] { "박기사 남산분식 관리자(관리자) 일괄등록" }, rows(Job.Field<GridView>(list, "gridView"), "driver_name", "shop_name", "deny_memo"));
             });
