@@ -30,8 +30,11 @@ namespace BelleNor.CompanyUserPc.FormSub
                     {
                         if (KnDevexpressFunc.showMessage("도착지 좌표가 없습니다.\n그래도 진행 하시겠습니까?", "도착지 좌표 확인", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) { return false; }
                         // After the user agrees to go on without coordinates, the fee is
-                        // recalculated before the comparison below.
+                        // recalculated before the comparison below, and the shown fee is read
+                        // back so that it includes the margin that orderSave takes out.
                         calculateOrderDeliveryCost();
+                        m_obj_order.shop_cost = KnUtil.formatInt32FromMoneyFormat(ctr_tbx_shop_cost.EditValue.ToString());
+                        m_obj_order.shop_cost_tax_amount = KnUtil.formatInt32FromMoneyFormat(ctr_lbl_shop_cost_tax_amount.Text.ToString());
                     }
 
                     // 팝업 배달 요금 알람
@@ -133,6 +136,10 @@ namespace BelleNor.CompanyUserPc.FormSub
                 if (m_obj_order.order_id > 0 && _old_customer_cost != m_obj_order.customer_cost)
                 {
                     calculateOrderDeliveryCost();
+                    // As above, the shown fee with its margin is read back before the margin is
+                    // taken out below.
+                    m_obj_order.shop_cost = KnUtil.formatInt32FromMoneyFormat(ctr_tbx_shop_cost.EditValue.ToString());
+                    m_obj_order.shop_cost_tax_amount = KnUtil.formatInt32FromMoneyFormat(ctr_lbl_shop_cost_tax_amount.Text.ToString());
                 }
 
                 // 주문 복사 일때
@@ -717,6 +724,12 @@ namespace BelleNor.CompanyUserPc.FormSub
         {
             // Leaving the box without a change keeps the current tax amount.
             int new_val = KnUtil.formatInt32FromMoneyFormat(ctr_tbx_shop_cost.EditValue.ToString());
+            // The box shows the margin that setDlgControlDataDeliveryCost adds; the order keeps
+            // the fee without it.
+            if (AppCore.Instance.LoginCompanyObj.company_type_cd == 1 && AppCore.Instance.LoginUser.m_authority_level_id == 44)
+            {
+                new_val -= m_obj_order.margin_cost;
+            }
             if (new_val == m_obj_order.shop_cost)
             {
                 return;
