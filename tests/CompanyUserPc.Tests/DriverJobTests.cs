@@ -218,7 +218,17 @@ namespace CompanyUserPc.Tests
                 FormMain main = Job.Login();
                 Job.Ribbon(main, "배차제한\r\n일괄등록");
                 FormPopupDriverBatchDeny batch = Job.Find<FormPopupDriverBatchDeny>();
+                // A shop marked for another driver is not saved for the driver picked next.
+                pickDriver(Job.Field<ButtonEdit>(batch, "CtrlTbx_DriverSelecter"), "이기사");
+                Job.WhenShown<FormPopupCompanySelect>(popup => pickCompany(popup, "본사 배송센터"));
+                clickButton(Job.Field<ButtonEdit>(batch, "CtrlTbx_ShopCompanySelecter"));
+                GridView marked = Job.Field<GridView>(batch, "gridView");
+                marked.SetRowCellValue(Array.IndexOf(rows(marked, "shop_name"), "남산분식"), "is_denying", true);
+                Job.Field<ButtonEdit>(batch, "CtrlTbx_DriverSelecter").Text = "";
                 pickDriver(Job.Field<ButtonEdit>(batch, "CtrlTbx_DriverSelecter"), "박기사");
+                Job.Field<SimpleButton>(batch, "CtrlBtn_Save").PerformClick();
+                Assert.Equal(new[] { "변경할 내용이 없습니다." }, Job.Messages);
+                Job.Messages.Clear();
                 Assert.Equal("박기사", Job.Field<TextEdit>(batch, "CtrTbx_SelectedDriverName").Text);
                 Job.WhenShown<FormPopupCompanySelect>(popup => pickCompany(popup, "본사 배송센터"));
                 clickButton(Job.Field<ButtonEdit>(batch, "CtrlTbx_ShopCompanySelecter"));
