@@ -207,6 +207,23 @@ namespace CompanyUserPc.Tests
                 Assert.Equal("내용 추가 하시겠습니까?", Job.Messages.Last());
                 Assert.Equal(new[] { "매일 적립 5,000 본사 배송센터 장려금" },
                     rows(Job.Field<GridView>(setting, "gridView"), "deduct_day", "deduct_type", "deduct_amount", "target_company_name", "memo"));
+
+                // A row reached with the keyboard after a click on another is updated with its own values.
+                Job.Field<TextEdit>(setting, "ctr_tbx_deduct_amount").Text = "7,000";
+                pickCompany(Job.Field<UCGridComboCompany>(setting, "ctr_cbx_target_company_select"), "본사 배송센터");
+                Job.Field<TextEdit>(setting, "ctr_tbx_memo").Text = "보험료";
+                Job.Answer(DialogResult.Yes);
+                Job.Field<SimpleButton>(setting, "ctr_btn_setting_insert").PerformClick();
+                GridView settings = Job.Field<GridView>(setting, "gridView");
+                string[] listed = rows(settings, "deduct_day", "deduct_type", "deduct_amount", "target_company_name", "memo");
+                Assert.Equal(2, listed.Length);
+                typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(cells(settings), new object[] { new DataGridViewCellMouseEventArgs(1, 0, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
+                selectRow(settings, 1);
+                Job.Answer(DialogResult.Yes);
+                Job.Field<SimpleButton>(setting, "ctr_btn_setting_update").PerformClick();
+                Assert.Equal("내용 수정 하시겠습니까?", Job.Messages.Last());
+                Assert.Equal(listed, rows(settings, "deduct_day", "deduct_type", "deduct_amount", "target_company_name", "memo"));
             });
         }
 
