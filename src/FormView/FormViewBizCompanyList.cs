@@ -591,7 +591,7 @@ namespace BelleNor.CompanyUserPc.FormView
             {
                 // Only a left double-click opens the dialog. It opens with that row's registration
                 // number and company id.
-                if (gridView.GetDataRow(e.RowHandle)["registration_num"] != null)
+                if (gridView.GetDataRow(e.RowHandle) != null && gridView.GetDataRow(e.RowHandle)["registration_num"] != null)
                 {
                     int company_level_1_id = KnUtil.parseInt32(gridView.GetDataRow(e.RowHandle)["company_level_1_id"].ToString());
                     string biz_registration_num = gridView.GetDataRow(e.RowHandle)["registration_num"].ToString();
