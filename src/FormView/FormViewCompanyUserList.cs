@@ -280,7 +280,7 @@ namespace BelleNor.CompanyUserPc.FormView
                 else if (2 == e.Clicks)
                 {
                     gridView.FocusedRowHandle = e.RowHandle;
-                    if (gridView.GetDataRow(e.RowHandle)["company_user_id"] != null)
+                    if (gridView.GetDataRow(e.RowHandle) != null && gridView.GetDataRow(e.RowHandle)["company_user_id"] != null)
                     {
                         Int32 _companyuser_id = KnUtil.parseInt32(gridView.GetDataRow(e.RowHandle)["company_user_id"].ToString());
                         showDlgModifyObj(_companyuser_id);
