@@ -287,7 +287,7 @@ namespace BelleNor.CompanyUserPc.FormView
             {
                 gridView.FocusedRowHandle = e.RowHandle;
                 // The driver_id column must exist in the bound table, or this indexer throws.
-                if (gridView.GetDataRow(e.RowHandle)["driver_id"] != null)
+                if (gridView.GetDataRow(e.RowHandle) != null && gridView.GetDataRow(e.RowHandle)["driver_id"] != null)
                 {
                     int driver_id = KnUtil.parseInt32(gridView.GetDataRow(e.RowHandle)["driver_id"].ToString());
 
