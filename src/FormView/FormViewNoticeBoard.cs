@@ -482,7 +482,7 @@ namespace BelleNor.CompanyUserPc.FormView
             }
 
             // 더블클릭 선택
-            if (2 == e.Clicks && MouseButtons.Left == e.Button)
+            if (2 == e.Clicks && MouseButtons.Left == e.Button && gridView.GetDataRow(e.RowHandle) != null)
             {
                 long nid = KnUtil.parseInt64(gridView.GetDataRow(e.RowHandle)["nid"].ToString());
 
