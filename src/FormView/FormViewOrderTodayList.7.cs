@@ -71,7 +71,7 @@ namespace BelleNor.CompanyUserPc.FormView
                             // The order id is parsed from its string form; if parsing yields 0 or
                             // less, showDlgModifyObj shows the "no order selected" message instead
                             // of opening the dialog.
-                            if (this.gridView.GetDataRow(e.RowHandle)["order_id"] != null)
+                            if (this.gridView.GetDataRow(e.RowHandle) != null && this.gridView.GetDataRow(e.RowHandle)["order_id"] != null)
                             {
                                 long order_id = Lanlabex.Utility.KnUtil.parseInt64(this.gridView.GetDataRow(e.RowHandle)["order_id"].ToString());
                                 showDlgModifyObj(order_id, false);
