@@ -478,7 +478,7 @@ namespace BelleNor.CompanyUserPc.FormView
                             // Focus is moved to the clicked row first, so the popup menu and later
                             // actions refer to the same driver.
                             gridView.FocusedRowHandle = e.RowHandle;
-                            if (gridView.GetDataRow(e.RowHandle)["driver_id"] != null)
+                            if (gridView.GetDataRow(e.RowHandle) != null && gridView.GetDataRow(e.RowHandle)["driver_id"] != null)
                             {
                                 int driver_id = KnUtil.parseInt32(gridView.GetDataRow(e.RowHandle)["driver_id"].ToString());
                                 showDlgModifyObj(driver_id);
@@ -515,6 +515,9 @@ namespace BelleNor.CompanyUserPc.FormView
         #region [Contextmenu Events]
         private void ExportToExcel()
         {
+            if (!AppCore.Instance.LoginUser.isHaveAuthority(ObjCompanyUserAuthority.TYPE.DRIVER_EXCEL_EXPORT))
+                return;
+
             saveFileDialog.Title = "엑셀 저장";
             saveFileDialog.DefaultExt = "xlsx";
             saveFileDialog.Filter = "Excel files (*.xlsx)|*.xlsx";
@@ -768,7 +771,7 @@ namespace BelleNor.CompanyUserPc.FormView
             this.initPopupMenu();
             this.InitGridView();
 
-            // Without export authority only the button is hidden.
+            // Without export authority the button is hidden, and ExportToExcel refuses F11 too.
             if (!AppCore.Instance.LoginUser.isHaveAuthority(ObjCompanyUserAuthority.TYPE.DRIVER_EXCEL_EXPORT))
                 this.ctr_btn_export_excel.Visible = false;
         }
