@@ -1540,9 +1540,9 @@ namespace BelleNor.CompanyUserPc.FormView
 
         private void ExportToExcel()
         {
-            // Without ORDER_EXCEL_EXPORT authority the export stops silently, both from the button
+            // Without DRIVER_EXCEL_EXPORT authority the export stops silently, both from the button
             // and from F11.
-            if (AppCore.Instance.LoginUser.isHaveAuthority(ObjCompanyUserAuthority.TYPE.ORDER_EXCEL_EXPORT) == false)
+            if (AppCore.Instance.LoginUser.isHaveAuthority(ObjCompanyUserAuthority.TYPE.DRIVER_EXCEL_EXPORT) == false)
             {
                 return;
             }
