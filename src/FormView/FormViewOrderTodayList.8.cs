@@ -371,9 +371,9 @@ namespace BelleNor.CompanyUserPc.FormView
             shop_id = Lanlabex.Utility.KnUtil.parseInt32(gridView.GetRowCellValue(gridView.FocusedRowHandle, "shop_id").ToString());
             if (0 < shop_id)
             {
-              // Sending to a shop is gated by the to-driver message authority, so a user who can
-              // message drivers can also message shops.
-              if (BelleNor.CompanyUserPc.AppMain.AppCore.Instance.LoginUser.isHaveAuthority(BelleNor.CompanyUserPc.Object.ObjCompanyUserAuthority.TYPE.ORDER_MESSAGE_TO_DRIVER))
+              // Sending to a shop is gated by the to-shop message authority, the same one that
+              // shows the menu item.
+              if (BelleNor.CompanyUserPc.AppMain.AppCore.Instance.LoginUser.isHaveAuthority(BelleNor.CompanyUserPc.Object.ObjCompanyUserAuthority.TYPE.ORDER_MESSAGE_TO_SHOP))
               {
                 BelleNor.CompanyUserPc.FormDialog.FormDlgTalkMessageToShop dialog = new BelleNor.CompanyUserPc.FormDialog.FormDlgTalkMessageToShop(this, shop_id);
                 dialog.Show();
@@ -389,8 +389,8 @@ namespace BelleNor.CompanyUserPc.FormView
             shop_id = Lanlabex.Utility.KnUtil.parseInt32(gridView.GetRowCellValue(gridView.FocusedRowHandle, "shop_id").ToString());
             if (0 < shop_id)
             {
-              // Receiving shop messages likewise reuses the from-driver message authority.
-              if (BelleNor.CompanyUserPc.AppMain.AppCore.Instance.LoginUser.isHaveAuthority(BelleNor.CompanyUserPc.Object.ObjCompanyUserAuthority.TYPE.ORDER_MESSAGE_FROM_DRIVER))
+              // Receiving shop messages likewise uses the from-shop message authority.
+              if (BelleNor.CompanyUserPc.AppMain.AppCore.Instance.LoginUser.isHaveAuthority(BelleNor.CompanyUserPc.Object.ObjCompanyUserAuthority.TYPE.ORDER_MESSAGE_FROM_SHOP))
               {
                 BelleNor.CompanyUserPc.FormDialog.FormDlgTalkMessageFromShop dialog = new BelleNor.CompanyUserPc.FormDialog.FormDlgTalkMessageFromShop(this, shop_id);
                 dialog.Show();
