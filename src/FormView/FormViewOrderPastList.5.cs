@@ -326,9 +326,8 @@ namespace BelleNor.CompanyUserPc.FormView
                         {
                             return;
                         }
-                        // Sending a message to a shop is gated by the same authority as sending to
-                        // a driver.
-                        if (!AppMain.AppCore.Instance.LoginUser.isHaveAuthority(Object.ObjCompanyUserAuthority.TYPE.ORDER_MESSAGE_TO_DRIVER)) return;
+                        // Sending a message to a shop is gated by the to-shop message authority.
+                        if (!AppMain.AppCore.Instance.LoginUser.isHaveAuthority(Object.ObjCompanyUserAuthority.TYPE.ORDER_MESSAGE_TO_SHOP)) return;
 
                         FormDialog.FormDlgTalkMessageToShop frmDlgTalkMessageShopTo = new FormDialog.FormDlgTalkMessageToShop(this, shop_id11);
                         frmDlgTalkMessageShopTo.Show();
@@ -347,8 +346,8 @@ namespace BelleNor.CompanyUserPc.FormView
                         {
                             return;
                         }
-                        // Viewing shop messages is gated by the driver-message receive authority.
-                        if (!AppMain.AppCore.Instance.LoginUser.isHaveAuthority(Object.ObjCompanyUserAuthority.TYPE.ORDER_MESSAGE_FROM_DRIVER)) return;
+                        // Viewing shop messages is gated by the shop-message receive authority.
+                        if (!AppMain.AppCore.Instance.LoginUser.isHaveAuthority(Object.ObjCompanyUserAuthority.TYPE.ORDER_MESSAGE_FROM_SHOP)) return;
 
                         FormDialog.FormDlgTalkMessageFromShop frmDlgTalkMessageShopFrom = new FormDialog.FormDlgTalkMessageFromShop(this, shop_id13);
                         frmDlgTalkMessageShopFrom.Show();
