@@ -360,6 +360,7 @@ namespace CompanyUserPc.Tests
                 GridView view = Job.Field<GridView>(list, "gridView");
                 view.FocusedRowHandle = cells(list, "shop_name").IndexOf("한강치킨");
                 Job.Menu(Job.Field<DevExpress.XtraBars.PopupMenu>(list, "popupmenu_state"), "등록완료");
+                Assert.Equal(1, Convert.ToInt32(view.GetRowCellValue(cells(list, "shop_name").IndexOf("한강치킨"), "proc_state"))); // the list shows the new state at once
                 click(list, "ctr_btn_search");
                 Assert.Equal(new[] { 1, 0 }, new[] { "한강치킨", "남산분식" }.Select(n => Convert.ToInt32(view.GetRowCellValue(cells(list, "shop_name").IndexOf(n), "proc_state"))));
                 int changed = cells(list, "shop_name").IndexOf("한강치킨");
