@@ -207,6 +207,23 @@ namespace CompanyUserPc.Tests
                 Assert.Equal("내용 추가 하시겠습니까?", Job.Messages.Last());
                 Assert.Equal(new[] { "매일 적립 5,000 본사 배송센터 장려금" },
                     rows(Job.Field<GridView>(setting, "gridView"), "deduct_day", "deduct_type", "deduct_amount", "target_company_name", "memo"));
+
+                // A row reached with the keyboard after a click on another is updated with its own values.
+                Job.Field<TextEdit>(setting, "ctr_tbx_deduct_amount").Text = "7,000";
+                pickCompany(Job.Field<UCGridComboCompany>(setting, "ctr_cbx_target_company_select"), "본사 배송센터");
+                Job.Field<TextEdit>(setting, "ctr_tbx_memo").Text = "보험료";
+                Job.Answer(DialogResult.Yes);
+                Job.Field<SimpleButton>(setting, "ctr_btn_setting_insert").PerformClick();
+                GridView settings = Job.Field<GridView>(setting, "gridView");
+                string[] listed = rows(settings, "deduct_day", "deduct_type", "deduct_amount", "target_company_name", "memo");
+                Assert.Equal(2, listed.Length);
+                typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(cells(settings), new object[] { new DataGridViewCellMouseEventArgs(1, 0, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
+                selectRow(settings, 1);
+                Job.Answer(DialogResult.Yes);
+                Job.Field<SimpleButton>(setting, "ctr_btn_setting_update").PerformClick();
+                Assert.Equal("내용 수정 하시겠습니까?", Job.Messages.Last());
+                Assert.Equal(listed, rows(settings, "deduct_day", "deduct_type", "deduct_amount", "target_company_name", "memo"));
             });
         }
 
@@ -218,7 +235,17 @@ namespace CompanyUserPc.Tests
                 FormMain main = Job.Login();
                 Job.Ribbon(main, "배차제한\r\n일괄등록");
                 FormPopupDriverBatchDeny batch = Job.Find<FormPopupDriverBatchDeny>();
+                // A shop marked for another driver is not saved for the driver picked next.
+                pickDriver(Job.Field<ButtonEdit>(batch, "CtrlTbx_DriverSelecter"), "이기사");
+                Job.WhenShown<FormPopupCompanySelect>(popup => pickCompany(popup, "본사 배송센터"));
+                clickButton(Job.Field<ButtonEdit>(batch, "CtrlTbx_ShopCompanySelecter"));
+                GridView marked = Job.Field<GridView>(batch, "gridView");
+                marked.SetRowCellValue(Array.IndexOf(rows(marked, "shop_name"), "남산분식"), "is_denying", true);
+                Job.Field<ButtonEdit>(batch, "CtrlTbx_DriverSelecter").Text = "";
                 pickDriver(Job.Field<ButtonEdit>(batch, "CtrlTbx_DriverSelecter"), "박기사");
+                Job.Field<SimpleButton>(batch, "CtrlBtn_Save").PerformClick();
+                Assert.Equal(new[] { "변경할 내용이 없습니다." }, Job.Messages);
+                Job.Messages.Clear();
                 Assert.Equal("박기사", Job.Field<TextEdit>(batch, "CtrTbx_SelectedDriverName").Text);
                 Job.WhenShown<FormPopupCompanySelect>(popup => pickCompany(popup, "본사 배송센터"));
                 clickButton(Job.Field<ButtonEdit>(batch, "CtrlTbx_ShopCompanySelecter"));
@@ -231,6 +258,7 @@ namespace CompanyUserPc.Tests
 
                 Job.Ribbon(main, "배차제한");
                 FormDlgDriverShopDeny list = Job.Find<FormDlgDriverShopDeny>();
+                Assert.Equal(new[] { "박기사 남산분식" }, rows(Job.Field<GridView>(list, "gridView"), "driver_name", "shop_name"));
                 Job.Field<SimpleButton>(list, "ctr_btn_search").PerformClick();
                 Assert.Equal(new[] { "박기사 남산분식 관리자(관리자) 일괄등록" }, rows(Job.Field<GridView>(list, "gridView"), "driver_name", "shop_name", "deny_memo"));
             });

@@ -208,6 +208,7 @@ namespace CompanyUserPc.Tests
                 Job.Field<CheckEdit>(dlg, "CtrlChk_additional_cost_by_extra").Checked = true;
                 text(dlg, "CtrlTbx_additional_cost", "1500");
                 text(dlg, "CtrlTbx_additional_cost_memo", "snow");
+                Job.Pick(Job.Field<ComboBoxEdit>(dlg, "CtrlCbx_additional_cost_measure"), "%");
                 click(dlg, "CtrlBtn_Save");
                 Assert.Equal(new[] { "저장되었습니다." }, Job.Messages);
 
@@ -218,6 +219,12 @@ namespace CompanyUserPc.Tests
                 Assert.False(Job.Field<CheckEdit>(reopened, "CtrlChk_additional_cost_by_day").Checked);
                 Assert.Equal("1500", KnUtil.parseNormalString(Job.Field<Control>(reopened, "CtrlTbx_additional_cost").Text).Replace(",", ""));
                 Assert.Equal("snow", Job.Field<Control>(reopened, "CtrlTbx_additional_cost_memo").Text);
+
+                // Opened for the shop from the shop list, the dialog shows the stored unit.
+                FormViewShopList list = openShopList(main, "한강치킨");
+                Job.Field<GridView>(list, "gridView").FocusedRowHandle = 0;
+                Job.Menu(Job.Field<DevExpress.XtraBars.PopupMenu>(list, "popupMenu"), "가맹점 할증설정");
+                Assert.Equal("%", Job.Field<Control>(Job.Find<FormDlgShopOrderSetup>(), "CtrlCbx_additional_cost_measure").Text);
             });
         }
 
@@ -353,6 +360,7 @@ namespace CompanyUserPc.Tests
                 GridView view = Job.Field<GridView>(list, "gridView");
                 view.FocusedRowHandle = cells(list, "shop_name").IndexOf("한강치킨");
                 Job.Menu(Job.Field<DevExpress.XtraBars.PopupMenu>(list, "popupmenu_state"), "등록완료");
+                Assert.Equal(1, Convert.ToInt32(view.GetRowCellValue(cells(list, "shop_name").IndexOf("한강치킨"), "proc_state"))); // the list shows the new state at once
                 click(list, "ctr_btn_search");
                 Assert.Equal(new[] { 1, 0 }, new[] { "한강치킨", "남산분식" }.Select(n => Convert.ToInt32(view.GetRowCellValue(cells(list, "shop_name").IndexOf(n), "proc_state"))));
                 int changed = cells(list, "shop_name").IndexOf("한강치킨");
