@@ -175,7 +175,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
             this.MaximizeBox = true;
             this.Name = "FormDlgCashMisuList";
             this.Text = "적립금미수 내역";
-            this.Load += new System.EventHandler(this.FormDlgCashPointList_Load);
+            this.Load += new System.EventHandler(this.FormDlgCashMisuList_Load);
             ((System.ComponentModel.ISupportInitialize)(this.panel_top)).EndInit();
             this.panel_top.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.ctr_cbx_charge_type.Properties)).EndInit();

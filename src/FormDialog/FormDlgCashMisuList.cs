@@ -334,7 +334,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
             }
         }
 
-        private void FormDlgCashPointList_Load(object sender, EventArgs e)
+        private void FormDlgCashMisuList_Load(object sender, EventArgs e)
         {
             this.loadViewData();
         }

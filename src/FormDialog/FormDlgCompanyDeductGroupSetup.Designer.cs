@@ -511,7 +511,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
             this.Controls.Add(this.ctr_btn_close);
             this.Name = "FormDlgCompanyDeductGroupSetup";
             this.Text = "대리점 차감설정";
-            this.Load += new System.EventHandler(this.FormDlgDriverDeductGroup_Load);
+            this.Load += new System.EventHandler(this.FormDlgCompanyDeductGroupSetup_Load);
             ((System.ComponentModel.ISupportInitialize)(this.ctr_group_deduct_setting)).EndInit();
             this.ctr_group_deduct_setting.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.ctr_check_end_datetime.Properties)).EndInit();

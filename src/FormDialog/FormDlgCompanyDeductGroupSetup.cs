@@ -88,7 +88,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
 
     #region 화면 컨트롤 이벤트
 
-        private void FormDlgDriverDeductGroup_Load(object sender, EventArgs e)
+        private void FormDlgCompanyDeductGroupSetup_Load(object sender, EventArgs e)
         {
             // The dialog opens on the login user's own branch.
             selectCompany(AppCore.Instance.LoginUserCompanyID);

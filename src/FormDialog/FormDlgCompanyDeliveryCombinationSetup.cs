@@ -571,7 +571,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                     // order would re-enable forms that must stay disabled. loadSelectedSettingData
                     // comes last, since the selection change disables the setting tab and only the
                     // load turns it back on.
-                    this.m_dic_order_sub_form_EnabledChanged(true);
+                    this.setSubFormsEnabled(true);
                     this.onSelectedCompanyChange();
                     this.loadSelectedSettingData();
                 }
@@ -591,7 +591,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
             {
                 if (e.Clicks == 2)
                 {
-                    m_dic_order_sub_form_EnabledChanged(true);
+                    setSubFormsEnabled(true);
                     this.onSelectedShopManagementGroupChange();
                     this.loadSelectedSettingData();
                 }
@@ -611,7 +611,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
             {
                 if (e.Clicks == 2)
                 {
-                    m_dic_order_sub_form_EnabledChanged(true);
+                    setSubFormsEnabled(true);
                     this.onSelectedShopChange();
                     this.loadSelectedSettingData();
                 }
@@ -692,7 +692,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
             // method, so this check has the last word.
             if (this.m_selected_obj_shop.brand_company_id > 0 && AppCore.Instance.LoginCompanyObj.company_level_cd > 1)
             {
-                this.m_dic_order_sub_form_EnabledChanged(false);
+                this.setSubFormsEnabled(false);
             }
         }
 
@@ -752,7 +752,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
             // the forms are disabled when the login company's level code is above 1.
             if (this.m_selected_obj_shop.brand_company_id > 0 && AppCore.Instance.LoginCompanyObj.company_level_cd > 1)
             {
-                this.m_dic_order_sub_form_EnabledChanged(false);
+                this.setSubFormsEnabled(false);
             }
         }
 
@@ -1194,7 +1194,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
             // Enter on a focused data row does the same as a double-click.
             if (Keys.Return == e.KeyCode && 0 <= this.gridViewCompanyList.FocusedRowHandle && sender.GetType() == typeof(GridView))
             {
-                this.m_dic_order_sub_form_EnabledChanged(true);
+                this.setSubFormsEnabled(true);
 
                 this.onSelectedCompanyChange();
                 this.loadSelectedSettingData();
@@ -1205,7 +1205,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
         {
             if (Keys.Return == e.KeyCode && 0 <= this.gridViewShopManagementGroupList.FocusedRowHandle && sender.GetType() == typeof(GridView))
             {
-                this.m_dic_order_sub_form_EnabledChanged(true);
+                this.setSubFormsEnabled(true);
 
                 this.onSelectedShopManagementGroupChange();
                 this.loadSelectedSettingData();
@@ -1216,7 +1216,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
         {
             if (Keys.Return == e.KeyCode && 0 <= this.gridViewShopList.FocusedRowHandle && sender.GetType() == typeof(GridView))
             {
-                this.m_dic_order_sub_form_EnabledChanged(true);
+                this.setSubFormsEnabled(true);
 
                 this.onSelectedShopChange();
                 this.loadSelectedSettingData();
@@ -1250,10 +1250,10 @@ namespace BelleNor.CompanyUserPc.FormDialog
                 || (this.tabControlSearch.SelectedTabPageIndex == 2 && this.m_selected_obj_shop.shop_id > 0))
                 return;
 
-            m_dic_order_sub_form_EnabledChanged(false);
+            setSubFormsEnabled(false);
         }
 
-        private void m_dic_order_sub_form_EnabledChanged(bool _bool = false)
+        private void setSubFormsEnabled(bool _bool = false)
         {
             // Applies to every cached sub form, including those on tabs not shown.
             foreach (FormSubCompanyDeliverySetupBase tab in m_dic_order_sub_form.Values)

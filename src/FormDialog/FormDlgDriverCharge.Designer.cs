@@ -659,7 +659,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
             this.Controls.Add(this.ctr_tbx_driver_select);
             this.Name = "FormDlgDriverCharge";
             this.Text = "적립금이동 (대리점↔기사)";
-            this.Load += new System.EventHandler(this.FormDlgDriverRecharge_Load);
+            this.Load += new System.EventHandler(this.FormDlgDriverCharge_Load);
             ((System.ComponentModel.ISupportInitialize)(this.ctr_check_running_driver_only.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.groupControl2)).EndInit();
             this.groupControl2.ResumeLayout(false);

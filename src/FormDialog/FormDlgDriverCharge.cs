@@ -74,7 +74,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
         /// </summary>
         /// <param name="sender">sender</param>
         /// <param name="e">EventArgs</param>
-        private void FormDlgDriverRecharge_Load(object sender, EventArgs e)
+        private void FormDlgDriverCharge_Load(object sender, EventArgs e)
         {
 
             KnDevexpressFunc.ComboBoxAddItem(ctr_cbx_deposit_amount_type, "0", "적립금충전");

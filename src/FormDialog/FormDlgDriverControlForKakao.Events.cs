@@ -918,7 +918,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
 		/// </summary>
 		/// <param name="sender"></param>
 		/// <param name="e"></param>
-		private void FormDlgDriverControlV2_FormClosing(object sender, FormClosingEventArgs e)
+		private void FormDlgDriverControlForKakao_FormClosing(object sender, FormClosingEventArgs e)
         {
         }
 

@@ -26,7 +26,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
 			InitializeComponent();
 			m_main = _main;
 		}
-		private void FormDlgChangePwd_Load(object sender, EventArgs e)
+		private void FormDlgMakeCall_Load(object sender, EventArgs e)
 		{
 			initDlgControl();
 			setDlgControlData();
@@ -141,7 +141,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
 			this.Name = "FormDlgMakeCall";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "전화걸기";
-			this.Load += new System.EventHandler(this.FormDlgChangePwd_Load);
+			this.Load += new System.EventHandler(this.FormDlgMakeCall_Load);
 			((System.ComponentModel.ISupportInitialize)(this.ctr_tbx_called_no.Properties)).EndInit();
 			this.ResumeLayout(false);
 		}

@@ -126,8 +126,8 @@ namespace BelleNor.CompanyUserPc.FormDialog
             this.MinimumSize = new System.Drawing.Size(400, 500);
             this.Name = "FormDlgMapSearch";
             this.Text = "지도";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormDlgOrderMap_FormClosing);
-            this.Move += new System.EventHandler(this.FormDlgOrderMap_Move);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormDlgMapSearch_FormClosing);
+            this.Move += new System.EventHandler(this.FormDlgMapSearch_Move);
             ((System.ComponentModel.ISupportInitialize)(this.panel_search)).EndInit();
             this.panel_search.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.ctr_rdo_searchType.Properties)).EndInit();

@@ -232,7 +232,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
         /// A user close is cancelled and the form is only hidden, so the instance and its state are
         /// reused next time. Any other close reason resets the view instead.
         /// </summary>
-        private void FormDlgOrderMap_FormClosing(object sender, FormClosingEventArgs e)
+        private void FormDlgMapSearch_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (e.CloseReason == CloseReason.UserClosing)
             {
@@ -245,7 +245,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                 }
                 catch (Exception ex)
                 {
-                    KnLog.writeLog(string.IsNullOrEmpty(ex.Message) ? "FormDlgOrderMap_FormClosing - error" : ex.Message);
+                    KnLog.writeLog(string.IsNullOrEmpty(ex.Message) ? "FormDlgMapSearch_FormClosing - error" : ex.Message);
                 }
             }
             else
@@ -515,7 +515,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
             }
         }
 
-        private void FormDlgOrderMap_Move(object sender, System.EventArgs e)
+        private void FormDlgMapSearch_Move(object sender, System.EventArgs e)
         {
             //  왼쪽으로 옴길때 메인폼 있으면 메인폼도 옴기자.
             if (Owner != null && Owner.IsHandleCreated &&

@@ -1542,7 +1542,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
             this.Controls.Add(this.pnl_ShopOrderRegistartionSetup);
             this.Name = "FormDlgShopOrderRegistartionSetup";
             this.Text = "가맹점 콜등록 설정";
-            this.Load += new EventHandler(this.FormDlgShopCallSetup_Load);
+            this.Load += new EventHandler(this.FormDlgShopOrderRegistartionSetup_Load);
             ((System.ComponentModel.ISupportInitialize)(pnl_ShopOrderRegistartionSetup)).EndInit();
             this.pnl_ShopOrderRegistartionSetup.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.groupControl6)).EndInit();

@@ -211,7 +211,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
             KnDevexpressFunc.ComboBoxSetSelectByKey(this.ctr_cbx_profit_share_biz_person_type_cd, "COM", true);
         }
 
-        private void FormDlgShopCallSetup_Load(object sender, EventArgs e)
+        private void FormDlgShopOrderRegistartionSetup_Load(object sender, EventArgs e)
         {
             using (new KnFormWaitCursors(this))
             {

@@ -44,7 +44,7 @@ namespace BelleNor.CompanyUserPc.FormPopup
             KnUtil.setDlgLocationParentCenter(_parent, this);
         }
 
-        private void FormPopupLoading_FormClosing(object sender, FormClosingEventArgs e)
+        private void FormDlgOptimization_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Also blocks Alt+F4 and Close() calls made before setClose.
             if (!m_is_close)
@@ -136,7 +136,7 @@ namespace BelleNor.CompanyUserPc.FormPopup
 			this.Name = "FormDlgOptimization";
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
-			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormPopupLoading_FormClosing);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormDlgOptimization_FormClosing);
 			this.ResumeLayout(false);
 
 		}

@@ -129,7 +129,7 @@ namespace BelleNor.CompanyUserPc.FormPopup
             this.Name = "FormPopupCompanySelect";
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "대리점";
-            this.Load += new System.EventHandler(this.FormPopupShopSelect_Load);
+            this.Load += new System.EventHandler(this.FormPopupCompanySelect_Load);
             ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).EndInit();
             this.panelControl1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.treelist_company)).EndInit();

@@ -74,7 +74,7 @@ namespace BelleNor.CompanyUserPc.FormPopup
             m_state_cd = _state_cd;
         }
 
-        private void FormPopupShopSelect_Load(
+        private void FormPopupCompanySelect_Load(
             object sender
             , EventArgs e
         )

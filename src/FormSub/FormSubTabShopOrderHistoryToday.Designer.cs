@@ -53,7 +53,7 @@ namespace BelleNor.CompanyUserPc.FormSub
             this.MinimizeBox = false;
             this.Name = "FormSubTabShopOrderHistoryToday";
             this.Text = "FormTabOrderDlgShopOrderTodayHistory";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormSubOrderTabCustomerHistory_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormSubTabShopOrderHistoryToday_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.gridControl)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView)).EndInit();
             this.ResumeLayout(false);

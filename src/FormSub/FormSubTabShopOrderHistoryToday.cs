@@ -40,7 +40,7 @@ namespace BelleNor.CompanyUserPc.FormSub
             m_my_callback = _callback;
         }
 
-        private void FormSubOrderTabCustomerHistory_FormClosing(object sender, FormClosingEventArgs e)
+        private void FormSubTabShopOrderHistoryToday_FormClosing(object sender, FormClosingEventArgs e)
         {
             // A user close is cancelled while the window handle exists, so the panel survives and
             // can be shown again. Closes for any other reason, such as application exit or the
