@@ -489,7 +489,7 @@ namespace BelleNor.CompanyUserPc
                     // An error is shown only when the result code is not 1 and a message is
                     // present. Every other case opens the notice dialog with the whole result
                     // table.
-                    if (objProcedureResult.ResultCode != 1 && !String.IsNullOrEmpty(objProcedureResult.ResultMessage))
+                    if (objProcedureResult.ResultCode != ObjProcedureResult.RESULT_OK && !String.IsNullOrEmpty(objProcedureResult.ResultMessage))
                     {
                         KnDevexpressFunc.showMessage(objProcedureResult.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }

@@ -369,7 +369,7 @@ namespace BelleNor.CompanyUserPc
                 {
                     ObjProcedureResult _result = new ObjProcedureResult(0, 0, "");
                     _result.setResult(_result_dt);
-                    if (_result.ResultCode != 1 && !string.IsNullOrEmpty(_result.ResultMessage))
+                    if (_result.ResultCode != ObjProcedureResult.RESULT_OK && !string.IsNullOrEmpty(_result.ResultMessage))
                     {
                         KnDevexpressFunc.showMessage(_result.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }

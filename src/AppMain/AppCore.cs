@@ -395,7 +395,7 @@ namespace BelleNor.CompanyUserPc.AppMain
                     objProcedureResult.setResult(table);
                     // A result code other than 1 stops the load only when a message comes with it.
                     // With an empty message the rows are still read.
-                    if (objProcedureResult.ResultCode != 1 && !string.IsNullOrEmpty(objProcedureResult.ResultMessage))
+                    if (objProcedureResult.ResultCode != ObjProcedureResult.RESULT_OK && !string.IsNullOrEmpty(objProcedureResult.ResultMessage))
                     {
                         KnDevexpressFunc.showMessage(objProcedureResult.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }

@@ -144,7 +144,7 @@ namespace BelleNor.CompanyUserPc.Controller
         private ObjProcedureResult saveCompanyDeliveryCostByArea(int _company_id, ObjDeliveryCostByArea _new_obj)
         {
             ObjProcedureResult obj_ret_result = _new_obj.addCompanyDeliveryCostByAreaToDB(_company_id);
-            if (1 == obj_ret_result.ResultCode)
+            if (ObjProcedureResult.RESULT_OK == obj_ret_result.ResultCode)
             {
                 _new_obj.nid = obj_ret_result.ResultValue;
                 m_list_area.addObj(_new_obj);
@@ -159,7 +159,7 @@ namespace BelleNor.CompanyUserPc.Controller
         private void deleteCompanyDeliveryCostByArea(int _company_id, ObjDeliveryCostByArea _del_obj)
         {
             ObjProcedureResult obj_ret_result = _del_obj.delCompanyDeliveryCostByAreaFromDB(_company_id);
-            if (1 == obj_ret_result.ResultCode)
+            if (ObjProcedureResult.RESULT_OK == obj_ret_result.ResultCode)
                 m_list_area.delObj(_del_obj.nid);
         }
 
@@ -201,7 +201,7 @@ namespace BelleNor.CompanyUserPc.Controller
         private ObjProcedureResult saveShopManagementGroupDeliveryCostByArea(int _group_id, ObjDeliveryCostByArea _new_obj)
         {
             ObjProcedureResult obj_ret_result = _new_obj.addShopManagementGroupDeliveryCostByAreaToDB(_group_id);
-            if (1 == obj_ret_result.ResultCode)
+            if (ObjProcedureResult.RESULT_OK == obj_ret_result.ResultCode)
             {
                 _new_obj.nid = obj_ret_result.ResultValue;
                 m_list_area.addObj(_new_obj);
@@ -213,7 +213,7 @@ namespace BelleNor.CompanyUserPc.Controller
         private void deleteShopManagementGroupDeliveryCostByArea(int _group_id, ObjDeliveryCostByArea _del_obj)
         {
             ObjProcedureResult obj_ret_result = _del_obj.delShopManagementGroupDeliveryCostByAreaFromDB(_group_id);
-            if (1 == obj_ret_result.ResultCode)
+            if (ObjProcedureResult.RESULT_OK == obj_ret_result.ResultCode)
                 m_list_area.delObj(_del_obj.nid);
         }
 
@@ -287,7 +287,7 @@ namespace BelleNor.CompanyUserPc.Controller
         private ObjProcedureResult saveShopDeliveryCostByArea(int _company_id, int _shop_id, ObjDeliveryCostByArea _new_obj)
         {
             ObjProcedureResult obj_ret_result = _new_obj.addShopDeliveryCostByAreaToDB(_shop_id);
-            if (1 == obj_ret_result.ResultCode)
+            if (ObjProcedureResult.RESULT_OK == obj_ret_result.ResultCode)
             {
                 _new_obj.nid = obj_ret_result.ResultValue;
                 m_list_area.addObj(_new_obj);
@@ -299,7 +299,7 @@ namespace BelleNor.CompanyUserPc.Controller
         private void deleteShopDeliveryCostByArea(int _company_id, int _shop_id, ObjDeliveryCostByArea _del_obj)
         {
             ObjProcedureResult obj_ret_result = _del_obj.delShopDeliveryCostByAreaFromDB(_shop_id);
-            if (1 == obj_ret_result.ResultCode)
+            if (ObjProcedureResult.RESULT_OK == obj_ret_result.ResultCode)
                 m_list_area.delObj(_del_obj.nid);
         }
 

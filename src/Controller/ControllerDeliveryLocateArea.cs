@@ -167,7 +167,7 @@ namespace BelleNor.CompanyUserPc.Controller
             ObjProcedureResult obj_result = _new_obj.addCompanyDeliveryLocateAreaToDB(_company_id);
 
             //처리에 성공한 경우는, 리스트에 추가한다.
-            if(1 == obj_result.ResultCode)
+            if(ObjProcedureResult.RESULT_OK == obj_result.ResultCode)
             {
                 _new_obj.nid = obj_result.ResultValue;
                 m_list_area.addObj(_new_obj);
@@ -188,7 +188,7 @@ namespace BelleNor.CompanyUserPc.Controller
             ObjProcedureResult obj_result = _del_obj.delCompanyDeliveryLocateAreaFromDB(_company_id);
 
             //처리에 성공한 경우는 리스트에서 삭제한다.
-            if (1 == obj_result.ResultCode)
+            if (ObjProcedureResult.RESULT_OK == obj_result.ResultCode)
             {
                 // The item is removed from the list by nid, so an item whose nid was never set
                 // from a successful add will not match.
@@ -259,7 +259,7 @@ namespace BelleNor.CompanyUserPc.Controller
             ObjProcedureResult obj_result = _new_obj.addShopManagementGroupDeliveryLocateAreaToDB(_group_id);
 
             //처리에 성공한 경우는, 리스트에 추가한다.
-            if (1 == obj_result.ResultCode)
+            if (ObjProcedureResult.RESULT_OK == obj_result.ResultCode)
             {
                 _new_obj.nid = obj_result.ResultValue;
                 m_list_area.addObj(_new_obj);
@@ -278,7 +278,7 @@ namespace BelleNor.CompanyUserPc.Controller
             ObjProcedureResult obj_result = _del_obj.delShopManagementGroupDeliveryLocateAreaFromDB(_group_id);
 
             //처리에 성공한 경우는 리스트에서 삭제한다.
-            if (1 == obj_result.ResultCode)
+            if (ObjProcedureResult.RESULT_OK == obj_result.ResultCode)
             {
                 m_list_area.delObj(_del_obj.nid);
             }
@@ -374,7 +374,7 @@ namespace BelleNor.CompanyUserPc.Controller
             ObjProcedureResult obj_result = _new_obj.addShopDeliveryLocateAreaToDB(_shop_id);
 
             //처리에 성공한 경우는, 결과 값을 삽입하고, 리스트에 추가한다.
-            if (1 == obj_result.ResultCode)
+            if (ObjProcedureResult.RESULT_OK == obj_result.ResultCode)
             {
                 _new_obj.nid = obj_result.ResultValue;
                 m_list_area.addObj(_new_obj);
@@ -396,7 +396,7 @@ namespace BelleNor.CompanyUserPc.Controller
             ObjProcedureResult obj_result = _del_obj.delShopDeliveryLocateAreaFromDB(_shop_id);
 
             //처리에 성공한 경우는 리스트에서 삭제한다.
-            if (1 == obj_result.ResultCode)
+            if (ObjProcedureResult.RESULT_OK == obj_result.ResultCode)
             {
                 m_list_area.delObj(_del_obj.nid);
             }

@@ -185,7 +185,7 @@ namespace BelleNor.CompanyUserPc.Controller
                             // Result code 1 means success. Any other code stops the load only when
                             // it comes with a message. A failure with no message still falls
                             // through and reads the rows.
-                            if (objResult.ResultCode != 1)
+                            if (objResult.ResultCode != ObjProcedureResult.RESULT_OK)
                             {
                                 if (!string.IsNullOrEmpty(objResult.ResultMessage))
                                 {
@@ -329,7 +329,7 @@ namespace BelleNor.CompanyUserPc.Controller
                             ObjProcedureResult objResult = new ObjProcedureResult(0, 0L, "");
                             objResult.setResult(dtTemp);
 
-                            if (objResult.ResultCode != 1)
+                            if (objResult.ResultCode != ObjProcedureResult.RESULT_OK)
                             {
                                 if (!string.IsNullOrEmpty(objResult.ResultMessage))
                                 {
@@ -467,7 +467,7 @@ namespace BelleNor.CompanyUserPc.Controller
                             ObjProcedureResult objResult = new ObjProcedureResult(0, 0L, "");
                             objResult.setResult(dtTemp);
 
-                            if (objResult.ResultCode != 1)
+                            if (objResult.ResultCode != ObjProcedureResult.RESULT_OK)
                             {
                                 if (!string.IsNullOrEmpty(objResult.ResultMessage))
                                 {

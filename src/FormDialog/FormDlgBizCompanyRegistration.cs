@@ -315,7 +315,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                 }
             } //end using
 
-            KnDevexpressFunc.showMessage(result.ResultMessage, result.ResultCode == 1 ? MessageBoxIcon.Information : MessageBoxIcon.Exclamation);
+            KnDevexpressFunc.showMessage(result.ResultMessage, result.ResultCode == ObjProcedureResult.RESULT_OK ? MessageBoxIcon.Information : MessageBoxIcon.Exclamation);
         }
 
         private async void ctr_btn_authenticity_check_Click(object sender, EventArgs e)

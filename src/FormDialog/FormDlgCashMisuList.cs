@@ -287,7 +287,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                         result.setResult(resultTable);
                         // Only a result code other than 1 that also carries a message counts as an
                         // error. A non-1 code with an empty message still binds the table.
-                        if (result.ResultCode != 1 && !string.IsNullOrEmpty(result.ResultMessage))
+                        if (result.ResultCode != ObjProcedureResult.RESULT_OK && !string.IsNullOrEmpty(result.ResultMessage))
                         {
                             this.Cursor = Cursors.Default;
                             KnDevexpressFunc.showMessage(result.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -521,20 +521,20 @@ namespace BelleNor.CompanyUserPc.FormDialog
                 }
             }
 
-            if ( resultMap.All(i => i.Value.ResultCode == 1))
+            if ( resultMap.All(i => i.Value.ResultCode == ObjProcedureResult.RESULT_OK))
             {
                 KnDevexpressFunc.showMessage("해당 미수 항목을 삭제 하였습니다.", MessageBoxIcon.Information);
             }
             else
             {
-                int errorCount = resultMap.Where(i => i.Value.ResultCode != 1).Count();
+                int errorCount = resultMap.Where(i => i.Value.ResultCode != ObjProcedureResult.RESULT_OK).Count();
                 StringBuilder sb = new StringBuilder();
                 sb.AppendLine("일부 미수내역을 삭제할 수 없습니다.");
                 sb.AppendLine(string.Format("삭제 실패: [{0}]건", errorCount));
                 sb.AppendLine("사유:");
                 // The same reason shared by several failed rows is listed once. A null message
                 // becomes an empty line.
-                foreach ( string errorMessage in resultMap.Where(i => i.Value.ResultCode != 1).Select(i => i.Value.ResultMessage).Distinct())
+                foreach ( string errorMessage in resultMap.Where(i => i.Value.ResultCode != ObjProcedureResult.RESULT_OK).Select(i => i.Value.ResultMessage).Distinct())
                 {
                     sb.AppendLine(errorMessage ?? "");
                 }

@@ -356,7 +356,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                         // A result counts as an error only when ResultCode is not 1 and a message
                         // is present. Any other rows, including a code other than 1 with no
                         // message, are merged as data.
-                        if (1 != result_info.ResultCode && !string.IsNullOrEmpty(result_info.ResultMessage))
+                        if (ObjProcedureResult.RESULT_OK != result_info.ResultCode && !string.IsNullOrEmpty(result_info.ResultMessage))
                         {
                             this.return_flag = true;
 

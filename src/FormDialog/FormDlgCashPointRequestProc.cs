@@ -71,7 +71,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
             }
 
             ObjProcedureResult objResult = m_obj_request.setProcState(proc_state, AppCore.Instance.LoginUserCompanyID, AppCore.Instance.LoginUser.m_company_user_id, ctr_tbx_proc_memo.Text);
-            if (1 == objResult.ResultCode)
+            if (ObjProcedureResult.RESULT_OK == objResult.ResultCode)
             {
                 if (0 < objResult.ResultMessage.Length)
                 {

@@ -75,7 +75,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
             }
 
             //결과 처리
-            if (objResult.ResultCode == 1)
+            if (objResult.ResultCode == ObjProcedureResult.RESULT_OK)
             {
                 if (0 < objResult.ResultMessage.Length)
                 {

@@ -301,7 +301,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
 
                         // A code other than 1 stops here only when it carries a message. A non-1
                         // code with an empty message still goes on to list the rows.
-                        if (objProcResult.ResultCode != 1 && !string.IsNullOrEmpty(objProcResult.ResultMessage))
+                        if (objProcResult.ResultCode != ObjProcedureResult.RESULT_OK && !string.IsNullOrEmpty(objProcResult.ResultMessage))
                         {
                             KnDevexpressFunc.showMessage(objProcResult.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Stop);
                             return;

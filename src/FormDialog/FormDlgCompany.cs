@@ -81,7 +81,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                             m_procResult.setResult( table );
                             // A result code other than 1 with an empty message is not treated as
                             // an error, and the rows are still read as banks.
-                            if (m_procResult.ResultCode != 1 &&
+                            if (m_procResult.ResultCode != ObjProcedureResult.RESULT_OK &&
                                 string.IsNullOrEmpty(m_procResult.ResultMessage) == false)
                             {
                                 //결과 메시지를 보여준다.

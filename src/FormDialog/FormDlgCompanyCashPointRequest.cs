@@ -91,7 +91,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
             }
 
             ObjProcedureResult objResult = obj_req.saveToDB();
-            if (1 == objResult.ResultCode)
+            if (ObjProcedureResult.RESULT_OK == objResult.ResultCode)
             {
                 if (0 < objResult.ResultMessage.Length)
                 {

@@ -154,7 +154,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
 
                         // A failure needs both a code other than 1 and a message. A non-1 code
                         // with an empty message falls through, and the table is bound as the list.
-                        if (1 != _procResult.ResultCode && string.IsNullOrEmpty(_procResult.ResultMessage) == false)
+                        if (ObjProcedureResult.RESULT_OK != _procResult.ResultCode && string.IsNullOrEmpty(_procResult.ResultMessage) == false)
                         {
                             KnDevexpressFunc.showMessage(_procResult.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;
@@ -245,7 +245,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                         ObjProcedureResult _procResult = new ObjProcedureResult(0, 0L, "");
                         _procResult.setResult(dt);
 
-                        if (1 != _procResult.ResultCode && string.IsNullOrEmpty(_procResult.ResultMessage) == false)
+                        if (ObjProcedureResult.RESULT_OK != _procResult.ResultCode && string.IsNullOrEmpty(_procResult.ResultMessage) == false)
                         {
                             KnDevexpressFunc.showMessage(_procResult.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;

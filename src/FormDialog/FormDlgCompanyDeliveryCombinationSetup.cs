@@ -789,7 +789,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                                 // message comes with it; with an empty message the rows are
                                 // imported as usual. Returning here also skips the filter step
                                 // below.
-                                if (proc_ret.ResultCode != 1 && string.IsNullOrEmpty(proc_ret.ResultMessage) == false)
+                                if (proc_ret.ResultCode != ObjProcedureResult.RESULT_OK && string.IsNullOrEmpty(proc_ret.ResultMessage) == false)
                                 {
                                     KnDevexpressFunc.showMessage(proc_ret.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     return;
@@ -852,7 +852,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                                 ObjProcedureResult proc_ret = new ObjProcedureResult();
                                 proc_ret.setResult(dt);
 
-                                if (proc_ret.ResultCode != 1 && string.IsNullOrEmpty(proc_ret.ResultMessage) == false)
+                                if (proc_ret.ResultCode != ObjProcedureResult.RESULT_OK && string.IsNullOrEmpty(proc_ret.ResultMessage) == false)
                                 {
                                     KnDevexpressFunc.showMessage(proc_ret.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     return;
@@ -939,7 +939,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                                 ObjProcedureResult proc_ret = new ObjProcedureResult();
                                 proc_ret.setResult(dt);
 
-                                if (proc_ret.ResultCode != 1 && string.IsNullOrEmpty(proc_ret.ResultMessage) == false)
+                                if (proc_ret.ResultCode != ObjProcedureResult.RESULT_OK && string.IsNullOrEmpty(proc_ret.ResultMessage) == false)
                                 {
                                     KnDevexpressFunc.showMessage(proc_ret.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     return;

@@ -118,7 +118,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                             result.setResult(dtCompany);
                             // A result code other than 1 that comes with a message aborts the
                             // load. The table was already cleared, so the grid stays empty.
-                            if (result.ResultCode != 1 && string.IsNullOrEmpty(result.ResultMessage) == false)
+                            if (result.ResultCode != ObjProcedureResult.RESULT_OK && string.IsNullOrEmpty(result.ResultMessage) == false)
                             {
                                 // The early return skips the cursor reset at the end of the
                                 // method, so it is reset here, before the modal message.

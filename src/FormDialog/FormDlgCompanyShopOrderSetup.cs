@@ -117,7 +117,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
             ObjProcedureResult obj_proc_result = m_obj_company_shop_order_setup.saveToDB(this.ctr_chk_is_shop_cost_setup_clear.Checked);
             // Only result code 1 counts as success; any other code shows an error and leaves the
             // dialog open for another try.
-            if (1 == obj_proc_result.ResultCode)
+            if (ObjProcedureResult.RESULT_OK == obj_proc_result.ResultCode)
             {
                 // A message returned by the save takes precedence over the default text.
                 KnDevexpressFunc.showMessage(true == string.IsNullOrEmpty(obj_proc_result.ResultMessage) ? "저장되었습니다." : obj_proc_result.ResultMessage, "알림", MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -135,7 +135,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                             objResult.setResult(dtSQL);
 
                             //조회 수행 이후 검색 오류 상황 확인
-                            if (1 != objResult.ResultCode && string.IsNullOrEmpty(objResult.ResultMessage) == false)
+                            if (ObjProcedureResult.RESULT_OK != objResult.ResultCode && string.IsNullOrEmpty(objResult.ResultMessage) == false)
                             {
                                 // The cursor is reset before the message box, so it is not shown
                                 // as busy while the message waits.

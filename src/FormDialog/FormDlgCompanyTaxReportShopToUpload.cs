@@ -208,7 +208,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
 
                     // An error is shown only when the code is not 1 and a message is present; a
                     // non-1 code with an empty message still binds the table.
-                    if (procResult.ResultCode != 1 && !string.IsNullOrEmpty(procResult.ResultMessage))
+                    if (procResult.ResultCode != ObjProcedureResult.RESULT_OK && !string.IsNullOrEmpty(procResult.ResultMessage))
                     {
                         // The cursor is reset here because this return skips the reset at the end.
                         this.Cursor = System.Windows.Forms.Cursors.Default;

@@ -111,7 +111,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
           procedureResult.setResult(dataTable);
           // The procedure result is read from the same table as the bank rows. A result code other
           // than 1 that carries a message is shown as an error, and no rows are added.
-          if (procedureResult.ResultCode != 1 && !string.IsNullOrEmpty(procedureResult.ResultMessage))
+          if (procedureResult.ResultCode != ObjProcedureResult.RESULT_OK && !string.IsNullOrEmpty(procedureResult.ResultMessage))
           {
             KnDevexpressFunc.showMessage(procedureResult.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Hand);
           }
@@ -162,7 +162,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
           {
             ObjProcedureResult procedureResult = new ObjProcedureResult(0, 0L, "");
             procedureResult.setResult(dataTable);
-            if (procedureResult.ResultCode != 1 && !string.IsNullOrEmpty(procedureResult.ResultMessage))
+            if (procedureResult.ResultCode != ObjProcedureResult.RESULT_OK && !string.IsNullOrEmpty(procedureResult.ResultMessage))
             {
               KnDevexpressFunc.showMessage(procedureResult.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }

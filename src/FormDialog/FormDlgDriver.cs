@@ -319,7 +319,7 @@ namespace BelleNor.CompanyUserPc.FormDialog {
                             // An error is shown only when ResultCode is not 1 and a message
                             // exists. A non-1 code with an empty message falls through, and the
                             // rows are read as list data.
-                            if (proc_result.ResultCode != 1 && !string.IsNullOrEmpty(proc_result.ResultMessage)) {
+                            if (proc_result.ResultCode != ObjProcedureResult.RESULT_OK && !string.IsNullOrEmpty(proc_result.ResultMessage)) {
                                 KnDevexpressFunc.showMessage(proc_result.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 return;
                             } else {
@@ -372,7 +372,7 @@ namespace BelleNor.CompanyUserPc.FormDialog {
                             ObjProcedureResult proc_result = new ObjProcedureResult();
                             proc_result.setResult(dt);
 
-                            if (proc_result.ResultCode != 1 && !string.IsNullOrEmpty(proc_result.ResultMessage)) {
+                            if (proc_result.ResultCode != ObjProcedureResult.RESULT_OK && !string.IsNullOrEmpty(proc_result.ResultMessage)) {
                                 KnDevexpressFunc.showMessage(proc_result.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 return;
                             } else {
@@ -422,7 +422,7 @@ namespace BelleNor.CompanyUserPc.FormDialog {
                             ObjProcedureResult proc_result = new ObjProcedureResult();
                             proc_result.setResult(dt);
 
-                            if (proc_result.ResultCode != 1 && !string.IsNullOrEmpty(proc_result.ResultMessage)) {
+                            if (proc_result.ResultCode != ObjProcedureResult.RESULT_OK && !string.IsNullOrEmpty(proc_result.ResultMessage)) {
                                 KnDevexpressFunc.showMessage(proc_result.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 // This return also skips the "000" selection at line 391, so the
                                 // combo is left with nothing selected.
@@ -473,7 +473,7 @@ namespace BelleNor.CompanyUserPc.FormDialog {
                         ObjProcedureResult proc_result = new ObjProcedureResult();
                         proc_result.setResult(dt);
 
-                        if (proc_result.ResultCode != 1 && !string.IsNullOrEmpty(proc_result.ResultMessage)) {
+                        if (proc_result.ResultCode != ObjProcedureResult.RESULT_OK && !string.IsNullOrEmpty(proc_result.ResultMessage)) {
                             KnDevexpressFunc.showMessage(proc_result.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;
                         } else {
@@ -740,7 +740,7 @@ namespace BelleNor.CompanyUserPc.FormDialog {
             if (0 < obj_rtn.ResultValue) m_obj_driver.driver_id = (int)obj_rtn.ResultValue;
 
             obj_rtn = m_obj_driver_employment_insurance_info.saveToDB(m_obj_driver.driver_id);
-            if (1 != obj_rtn.ResultCode && !string.IsNullOrEmpty(obj_rtn.ResultMessage)) {
+            if (ObjProcedureResult.RESULT_OK != obj_rtn.ResultCode && !string.IsNullOrEmpty(obj_rtn.ResultMessage)) {
                 KnDevexpressFunc.showMessage(obj_rtn.ResultMessage, "실패", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
@@ -978,10 +978,10 @@ namespace BelleNor.CompanyUserPc.FormDialog {
             ObjProcedureResult obj_rtn = m_obj_deliverymutual_driver_info.registerCi(m_obj_driver.driver_id);
             if (!string.IsNullOrEmpty(obj_rtn.ResultMessage)) {
                 KnDevexpressFunc.showMessage(obj_rtn.ResultMessage, MessageBoxIcon.Information);
-            } else if (1 != obj_rtn.ResultCode) {
+            } else if (ObjProcedureResult.RESULT_OK != obj_rtn.ResultCode) {
                 KnDevexpressFunc.showMessage("공제조합용 CI 발급에 실패 하였습니다.", MessageBoxIcon.Hand);
             }
-            if (1 == obj_rtn.ResultCode) {
+            if (ObjProcedureResult.RESULT_OK == obj_rtn.ResultCode) {
                 m_obj_deliverymutual_driver_info.loadFromDB(m_obj_driver.driver_id);
                 ctr_tbx_deliverymutual_driver_info_ci.EditValue = m_obj_deliverymutual_driver_info.deliverymutual_ci;
                 ctr_tbx_deliverymutual_ci_register_state.EditValue = m_obj_deliverymutual_driver_info.deliverymutual_ci_reister_state;
@@ -1071,7 +1071,7 @@ namespace BelleNor.CompanyUserPc.FormDialog {
                     if (null != dt) {
                         ObjProcedureResult proc_result = new ObjProcedureResult();
                         proc_result.setResult(dt);
-                        if (proc_result.ResultCode != 1 && !string.IsNullOrEmpty(proc_result.ResultMessage)) {
+                        if (proc_result.ResultCode != ObjProcedureResult.RESULT_OK && !string.IsNullOrEmpty(proc_result.ResultMessage)) {
                             KnDevexpressFunc.showMessage(proc_result.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;
                         }
@@ -1155,7 +1155,7 @@ namespace BelleNor.CompanyUserPc.FormDialog {
             ObjProcedureResult result_obj = changeDriverCompany(m_obj_driver.driver_id, form_popup.SelectedCompany.company_id);
             if (0 < result_obj.ResultMessage.Length) KnDevexpressFunc.showMessage(result_obj.ResultMessage);
             // 소속이 바뀐 기사는 다시 열어야 하므로 대화상자를 닫습니다.
-            if (1 == result_obj.ResultCode) {
+            if (ObjProcedureResult.RESULT_OK == result_obj.ResultCode) {
                 _onChangeObjectDelegate?.Invoke(m_obj_driver.driver_id);
                 DialogResult = DialogResult.OK;
                 Close();

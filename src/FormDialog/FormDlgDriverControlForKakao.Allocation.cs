@@ -421,7 +421,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
             // Only codes 1 and 0 are counted, so a row with any other result code is in neither
             // count. With 3 rows, 2 successes and 1 failure, the message reads "3건 중 2건 … / 1건은
             // …".
-            int succes_count = results.Where(w => w.ResultCode == 1).Count();               // 성공건수
+            int succes_count = results.Where(w => w.ResultCode == ObjProcedureResult.RESULT_OK).Count();               // 성공건수
             int failure_count = results.Where(w => w.ResultCode == 0).Count();           // 실패건수
 
             StringBuilder message = new StringBuilder();
@@ -498,7 +498,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                 var procedure_result = _conn.execDatatableProcedure("ccp_Driver_StateChange");
                 r1.setResult(procedure_result);
 
-                if (r1.ResultCode != 1)
+                if (r1.ResultCode != ObjProcedureResult.RESULT_OK)
                 {
                     // A failed state change with an empty ResultMessage ends silently with no
                     // notice to staff.

@@ -104,7 +104,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
 
             // A failure is shown only when the server returned a message. A failure without one
             // stays silent.
-            if ((objResult.ResultCode != 1) && (!string.IsNullOrEmpty(objResult.ResultMessage)))
+            if ((objResult.ResultCode != ObjProcedureResult.RESULT_OK) && (!string.IsNullOrEmpty(objResult.ResultMessage)))
             {
                 KnDevexpressFunc.showMessage(objResult.ResultMessage, MessageBoxIcon.Warning);
             }
@@ -178,7 +178,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                             ObjProcedureResult objResult = new ObjProcedureResult();
                             objResult.setResult(dt);
 
-                            if ((objResult.ResultCode != 1) && (!string.IsNullOrEmpty(objResult.ResultMessage)))
+                            if ((objResult.ResultCode != ObjProcedureResult.RESULT_OK) && (!string.IsNullOrEmpty(objResult.ResultMessage)))
                             {
                                 KnDevexpressFunc.showMessage(objResult.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 return;
@@ -271,7 +271,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                     ObjProcedureResult objResult = new ObjProcedureResult();
                     objResult.setResult(dt_driver_order_list);
 
-                    if (objResult.ResultCode != 1 && !string.IsNullOrEmpty(objResult.ResultMessage)) {
+                    if (objResult.ResultCode != ObjProcedureResult.RESULT_OK && !string.IsNullOrEmpty(objResult.ResultMessage)) {
                         KnDevexpressFunc.showMessage(objResult.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
@@ -417,7 +417,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                     ObjProcedureResult objResult = new ObjProcedureResult();
                     objResult.setResult(dt_driver_received_order_list);
 
-                    if (objResult.ResultCode != 1 && !string.IsNullOrEmpty(objResult.ResultMessage)) {
+                    if (objResult.ResultCode != ObjProcedureResult.RESULT_OK && !string.IsNullOrEmpty(objResult.ResultMessage)) {
                         KnDevexpressFunc.showMessage(objResult.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }

@@ -401,7 +401,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                     procResult.setResult(dt);
                     // The error is shown only when the result code is not 1 and a message exists.
                     // Returning here also skips the filter and count refresh below.
-                    if (1 != procResult.ResultCode && false == string.IsNullOrEmpty(procResult.ResultMessage))
+                    if (ObjProcedureResult.RESULT_OK != procResult.ResultCode && false == string.IsNullOrEmpty(procResult.ResultMessage))
                     {
                         KnDevexpressFunc.showMessage(procResult.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return;
@@ -813,7 +813,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                 {
                     ObjProcedureResult procResult = new ObjProcedureResult();
                     procResult.setResult(dt);
-                    if (1 != procResult.ResultCode && false == string.IsNullOrEmpty(procResult.ResultMessage))
+                    if (ObjProcedureResult.RESULT_OK != procResult.ResultCode && false == string.IsNullOrEmpty(procResult.ResultMessage))
                     {
                         KnDevexpressFunc.showMessage(procResult.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return;

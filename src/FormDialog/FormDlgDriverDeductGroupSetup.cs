@@ -139,7 +139,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                         // This counts as an error only when the code is not 1 and a message came
                         // back. A non-1 code with an empty message falls through, and the table is
                         // bound as data.
-                        if (procReuslt.ResultCode != 1
+                        if (procReuslt.ResultCode != ObjProcedureResult.RESULT_OK
                          && false == string.IsNullOrEmpty(procReuslt.ResultMessage))
                         {
                             KnDevexpressFunc.showMessage(procReuslt.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -238,7 +238,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                     {
                         ObjProcedureResult procReuslt = new ObjProcedureResult();
                         procReuslt.setResult(refTable);
-                        if (procReuslt.ResultCode != 1
+                        if (procReuslt.ResultCode != ObjProcedureResult.RESULT_OK
                          && false == string.IsNullOrEmpty(procReuslt.ResultMessage))
                         {
                             KnDevexpressFunc.showMessage(procReuslt.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);

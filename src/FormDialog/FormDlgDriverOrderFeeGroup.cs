@@ -138,7 +138,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                         // The error path runs only when the code is not 1 and a message is
                         // present. A non-1 code with an empty message falls through, and the
                         // returned table is bound as data.
-                        if (1 != result.ResultCode && false == string.IsNullOrEmpty(result.ResultMessage))
+                        if (ObjProcedureResult.RESULT_OK != result.ResultCode && false == string.IsNullOrEmpty(result.ResultMessage))
                         {
                             KnDevexpressFunc.showMessage(result.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;
@@ -217,7 +217,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                     {
                         ObjProcedureResult result = new ObjProcedureResult();
                         result.setResult(dt);
-                        if (1 != result.ResultCode && false == string.IsNullOrEmpty(result.ResultMessage))
+                        if (ObjProcedureResult.RESULT_OK != result.ResultCode && false == string.IsNullOrEmpty(result.ResultMessage))
                         {
                             KnDevexpressFunc.showMessage(result.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;

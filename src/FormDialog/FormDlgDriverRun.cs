@@ -629,7 +629,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
 			}
 
 			// Only result code 1 reloads the order from the database and merges it into the grid.
-			if (1 == op_res.ResultCode)
+			if (ObjProcedureResult.RESULT_OK == op_res.ResultCode)
 			{
 				onObjChange(order_id);
 			}
@@ -638,7 +638,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
 			{
 				// The icon follows the result: Information for code 1 and Error for any other
 				// code.
-				KnDevexpressFunc.showMessage(op_res.ResultMessage, (MessageBoxIcon)(1 == op_res.ResultCode ? MessageBoxIcon.Information : MessageBoxIcon.Error));
+				KnDevexpressFunc.showMessage(op_res.ResultMessage, (MessageBoxIcon)(ObjProcedureResult.RESULT_OK == op_res.ResultCode ? MessageBoxIcon.Information : MessageBoxIcon.Error));
 			}
 
 			// The reselect is forced so the bar buttons and the log reflect the new state even
@@ -985,7 +985,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
 
 					// An error is shown only when the code is not 1 and a message is present. A
 					// non-1 result with an empty message is still bound to the grid.
-					if (1 != op_res.ResultCode && false == string.IsNullOrEmpty(op_res.ResultMessage))
+					if (ObjProcedureResult.RESULT_OK != op_res.ResultCode && false == string.IsNullOrEmpty(op_res.ResultMessage))
 					{
 						KnDevexpressFunc.showMessage(op_res.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
 						return;
@@ -1422,7 +1422,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
 
 					ObjProcedureResult op_res = new ObjProcedureResult();
 					op_res.setResult(dt_res);
-					if (1 != op_res.ResultCode && false == string.IsNullOrEmpty(op_res.ResultMessage))
+					if (ObjProcedureResult.RESULT_OK != op_res.ResultCode && false == string.IsNullOrEmpty(op_res.ResultMessage))
 					{
 						KnDevexpressFunc.showMessage(op_res.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
 						return;

@@ -150,7 +150,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                             procedureResult.setResult(dt);
                             // An error is shown only when the code is not 1 and a message came
                             // back; a non-1 code with no message still binds the table.
-                            if (procedureResult.ResultCode != 1 && string.IsNullOrEmpty(procedureResult.ResultMessage) == false)
+                            if (procedureResult.ResultCode != ObjProcedureResult.RESULT_OK && string.IsNullOrEmpty(procedureResult.ResultMessage) == false)
                             {
                                 // This return skips the cursor reset at the end, so it is reset
                                 // here.

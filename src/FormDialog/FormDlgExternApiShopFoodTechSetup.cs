@@ -259,7 +259,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                         // ResultCode of 1 from the database means saved, and then the link state
                         // is reloaded and redrawn.
                         ObjProcedureResult result_db = o.saveToDB(m_obj_shop.shop_id);
-                        if (1 == result_db.ResultCode)
+                        if (ObjProcedureResult.RESULT_OK == result_db.ResultCode)
                         {
                             m_obj_foodtech_mapping.loadFromDB(m_obj_shop.shop_id);
                             setDlgControlDataFoodTechUseInfo();
@@ -309,7 +309,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                 if (res_search.result_code.Equals("0000") || res_search.result_code.Equals("0115"))
                 {
                     ObjProcedureResult result_db = obj_cancel.saveToDB(m_obj_shop.shop_id);
-                    if (1 == result_db.ResultCode)
+                    if (ObjProcedureResult.RESULT_OK == result_db.ResultCode)
                     {
                         m_obj_foodtech_mapping.loadFromDB(m_obj_shop.shop_id);
                         setDlgControlDataFoodTechUseInfo();
@@ -344,7 +344,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
             // Force delete saves the current mapping to the local database only, with no platform
             // request. It is reached only after a rejected cancel has set SHOP_YN to "N".
             ObjProcedureResult result_db = m_obj_foodtech_mapping.saveToDB(m_obj_shop.shop_id);
-            if (1 == result_db.ResultCode)
+            if (ObjProcedureResult.RESULT_OK == result_db.ResultCode)
             {
                 m_obj_foodtech_mapping.loadFromDB(m_obj_shop.shop_id);
                 setDlgControlDataFoodTechUseInfo();

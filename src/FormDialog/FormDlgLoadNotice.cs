@@ -80,7 +80,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                 return;
 
             ObjProcedureResult result = notice.setReadToDB();
-            if (1 != result.ResultCode)
+            if (ObjProcedureResult.RESULT_OK != result.ResultCode)
             {
                 if (0 < result.ResultMessage.Length)
                 {

@@ -426,7 +426,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                         pr.setResult(dt);
                         // ResultCode 1 is treated as success. A different code with an empty
                         // message is not reported, and the table is bound as usual.
-                        if (pr.ResultCode != 1 && string.IsNullOrEmpty(pr.ResultMessage) == false)
+                        if (pr.ResultCode != ObjProcedureResult.RESULT_OK && string.IsNullOrEmpty(pr.ResultMessage) == false)
                         {
                             KnDevexpressFunc.showMessage(pr.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;
@@ -1217,13 +1217,13 @@ namespace BelleNor.CompanyUserPc.FormDialog
                 AppCore.detectException(ex.Message);
             }
 
-            if (1 == pr.ResultCode)
+            if (ObjProcedureResult.RESULT_OK == pr.ResultCode)
             {
                 searchViewData();
             }
             if (0 < pr.ResultMessage.Length)
             {
-                KnDevexpressFunc.showMessage(pr.ResultMessage, (1 == pr.ResultCode ? MessageBoxIcon.Information : MessageBoxIcon.Error));
+                KnDevexpressFunc.showMessage(pr.ResultMessage, (ObjProcedureResult.RESULT_OK == pr.ResultCode ? MessageBoxIcon.Information : MessageBoxIcon.Error));
             }
         }
 
@@ -1262,13 +1262,13 @@ namespace BelleNor.CompanyUserPc.FormDialog
                 AppCore.detectException(ex.Message);
             }
 
-            if (1 == pr.ResultCode)
+            if (ObjProcedureResult.RESULT_OK == pr.ResultCode)
             {
                 searchViewData();
             }
             if (0 < pr.ResultMessage.Length)
             {
-                KnDevexpressFunc.showMessage(pr.ResultMessage, (1 == pr.ResultCode ? MessageBoxIcon.Information : MessageBoxIcon.Error));
+                KnDevexpressFunc.showMessage(pr.ResultMessage, (ObjProcedureResult.RESULT_OK == pr.ResultCode ? MessageBoxIcon.Information : MessageBoxIcon.Error));
             }
         }
         #endregion

@@ -75,7 +75,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
             }
 
             //결과 처리
-            if (objResult.ResultCode != 1 || dtResult == null || dtResult.Rows.Count <= 0)
+            if (objResult.ResultCode != ObjProcedureResult.RESULT_OK || dtResult == null || dtResult.Rows.Count <= 0)
             {
                 if (0 < objResult.ResultMessage.Length)
                     KnDevexpressFunc.showMessage(objResult.ResultMessage, MessageBoxIcon.Error);

@@ -82,7 +82,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                 {
                     ObjProcedureResult result = new ObjProcedureResult(0, 0L, "");
                     result.setResult(resultTable);
-                    if (1 != result.ResultCode && !string.IsNullOrEmpty(result.ResultMessage))
+                    if (ObjProcedureResult.RESULT_OK != result.ResultCode && !string.IsNullOrEmpty(result.ResultMessage))
                     {
                         KnDevexpressFunc.showMessage(result.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         resultTable = null;
@@ -170,7 +170,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                 AppCore.detectException(ex.Message, false, false);
             }
 
-            if (1 == result.ResultCode)
+            if (ObjProcedureResult.RESULT_OK == result.ResultCode)
             {
                 KnDevexpressFunc.showMessage(0 < result.ResultMessage.Length ? result.ResultMessage : "운영할증을 연결 하였습니다.", MessageBoxIcon.Information);
                 Close();

@@ -94,7 +94,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                         _procedureResult.setResult(_dt);
                         // An error is shown only when the code is not 1 and a message came back. A
                         // non-1 code with an empty message still lists the rows.
-                        if (_procedureResult.ResultCode != 1 && !string.IsNullOrEmpty(_procedureResult.ResultMessage))
+                        if (_procedureResult.ResultCode != ObjProcedureResult.RESULT_OK && !string.IsNullOrEmpty(_procedureResult.ResultMessage))
                         {
                             // The early return skips the cursor reset at the end of the method, so
                             // it is reset here.

@@ -124,7 +124,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                 {
                     ObjProcedureResult result = new ObjProcedureResult(0, 0L, "");
                     result.setResult(resultTable);
-                    if (1 != result.ResultCode && !string.IsNullOrEmpty(result.ResultMessage))
+                    if (ObjProcedureResult.RESULT_OK != result.ResultCode && !string.IsNullOrEmpty(result.ResultMessage))
                     {
                         this.Cursor = Cursors.Default;
                         KnDevexpressFunc.showMessage(result.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -119,7 +119,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
 
                         var resultMsg = !string.IsNullOrEmpty(procedureResult.ResultMessage) ? procedureResult.ResultMessage : "세션 타임아웃 설정을 불러오는데 실패하였습니다.";
                         // Result code 1 is shown as information, and any other code as a warning.
-                        var resultIcon = procedureResult.ResultCode == 1 ? MessageBoxIcon.Information : MessageBoxIcon.Warning;
+                        var resultIcon = procedureResult.ResultCode == ObjProcedureResult.RESULT_OK ? MessageBoxIcon.Information : MessageBoxIcon.Warning;
                         KnDevexpressFunc.showMessage(resultMsg, "알림", MessageBoxButtons.OK, resultIcon);
 
                         return false;

@@ -253,7 +253,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
 
             // Any code other than 1 counts as rejected, and the ID is selected so the user can
             // retype it at once.
-            if (1 != result_obj.ResultCode)
+            if (ObjProcedureResult.RESULT_OK != result_obj.ResultCode)
             {
                 ctr_tbx_login_id.Focus();
                 ctr_tbx_login_id.SelectAll();
@@ -508,7 +508,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
             }
             // A result code of 1 closes this dialog with OK, since the shop now belongs to another
             // office.
-            if (1 == result_obj.ResultCode)
+            if (ObjProcedureResult.RESULT_OK == result_obj.ResultCode)
             {
                 this.DialogResult = DialogResult.OK;
                 this.Close();
@@ -602,7 +602,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                     result_obj.setResult(result_table);
                     // The error is shown only when the code is not 1 and a message exists; a non-1
                     // code with no message still binds the table.
-                    if (1 != result_obj.ResultCode && !string.IsNullOrEmpty(result_obj.ResultMessage))
+                    if (ObjProcedureResult.RESULT_OK != result_obj.ResultCode && !string.IsNullOrEmpty(result_obj.ResultMessage))
                     {
                         KnDevexpressFunc.showMessage(result_obj.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;

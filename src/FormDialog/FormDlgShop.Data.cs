@@ -409,7 +409,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
 
                             // A result code other than 1 counts as a failure only when it carries
                             // a message. A non-1 code with an empty message leaves isOk true.
-                            if (tempObj_rtn.ResultCode != 1 && 0 < tempObj_rtn.ResultMessage.Length) // 실패 메시지가 있다면 출력.
+                            if (tempObj_rtn.ResultCode != ObjProcedureResult.RESULT_OK && 0 < tempObj_rtn.ResultMessage.Length) // 실패 메시지가 있다면 출력.
                             {
                                 // The loop keeps going after a failed phone save, so every failing
                                 // number shows its own message before the dialog decides whether
@@ -426,7 +426,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
 
                     obj_rtn = m_obj_shop_order_registration_setting.saveToDB_ShopObj();
 
-                    if (obj_rtn.ResultCode != 1 && 0 < obj_rtn.ResultMessage.Length) // 실패 메시지가 있다면 출력.
+                    if (obj_rtn.ResultCode != ObjProcedureResult.RESULT_OK && 0 < obj_rtn.ResultMessage.Length) // 실패 메시지가 있다면 출력.
                     {
                         isOk = false;
                         KnDevexpressFunc.showMessage(obj_rtn.ResultMessage, "실패", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -439,7 +439,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
 
                     obj_rtn = m_obj_shop_payment_pg_setting.saveToDB();
 
-                    if (1 != obj_rtn.ResultCode && 0 < obj_rtn.ResultMessage.Length) // 실패 메시지가 있다면 출력.
+                    if (ObjProcedureResult.RESULT_OK != obj_rtn.ResultCode && 0 < obj_rtn.ResultMessage.Length) // 실패 메시지가 있다면 출력.
                     {
                         isOk = false;
                         KnDevexpressFunc.showMessage(obj_rtn.ResultMessage, "실패", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

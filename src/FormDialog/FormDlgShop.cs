@@ -415,7 +415,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                     result.setResult(dt_result);
                     // The error is shown only if a message exists. A failure code with an empty
                     // message falls through and the returned rows are still listed.
-                    if (result.ResultCode != 1 && string.IsNullOrEmpty(result.ResultMessage) == false)
+                    if (result.ResultCode != ObjProcedureResult.RESULT_OK && string.IsNullOrEmpty(result.ResultMessage) == false)
                     {
                         KnDevexpressFunc.showMessage(result.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;

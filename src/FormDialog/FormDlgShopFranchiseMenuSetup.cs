@@ -79,7 +79,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
 
             DataTable dt;
             ObjProcedureResult result = execProcedure("ccp_ShopFranchiseMenu_List", conn => conn.addParameter("company_id", m_obj_selected_brand.company_id), out dt);
-            if (1 != result.ResultCode && !string.IsNullOrEmpty(result.ResultMessage))
+            if (ObjProcedureResult.RESULT_OK != result.ResultCode && !string.IsNullOrEmpty(result.ResultMessage))
             {
                 KnDevexpressFunc.showMessage(result.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;

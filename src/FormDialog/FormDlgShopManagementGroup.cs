@@ -113,7 +113,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                         objResult.setResult(dt);
                         // A result code of 1 counts as success. A non-1 code with an empty message
                         // does not stop the table from being bound.
-                        if (1 != objResult.ResultCode && false == string.IsNullOrEmpty(objResult.ResultMessage))
+                        if (ObjProcedureResult.RESULT_OK != objResult.ResultCode && false == string.IsNullOrEmpty(objResult.ResultMessage))
                         {
                             KnDevexpressFunc.showMessage(objResult.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;

@@ -274,7 +274,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
             // The three saves run independently. A failure here does not stop the later saves, and
             // nothing shown rolls back the ones that succeeded. Each failure adds one bulleted
             // line to the message.
-            if (order_registration_setting_result == null || order_registration_setting_result.ResultCode != 1)
+            if (order_registration_setting_result == null || order_registration_setting_result.ResultCode != ObjProcedureResult.RESULT_OK)
             {
                 // When the result is null or has an empty message, a fixed text for this section
                 // is used instead.
@@ -284,7 +284,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
 
             // 상점 관리비 설정 저장
             BelleNor.CompanyUserPc.Object.ObjProcedureResult shop_management_fee_setting_result = m_shop_management_fee_setting.saveToDB();
-            if (shop_management_fee_setting_result == null || shop_management_fee_setting_result.ResultCode != 1)
+            if (shop_management_fee_setting_result == null || shop_management_fee_setting_result.ResultCode != ObjProcedureResult.RESULT_OK)
             {
                 string message = string.IsNullOrEmpty(shop_management_fee_setting_result?.ResultMessage ?? string.Empty) ? "·가맹점 관리비 설정 저장에 실패하였습니다." : "·" + shop_management_fee_setting_result.ResultMessage;
                 sb_message.AppendLine(message);
@@ -292,7 +292,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
 
             // 상점 수익배분 정보 저장
             BelleNor.CompanyUserPc.Object.ObjProcedureResult company_shop_profit_share_biz_person_result = m_company_shop_profit_share_biz_person.saveToDB(m_shop_id);
-            if (company_shop_profit_share_biz_person_result == null || company_shop_profit_share_biz_person_result.ResultCode != 1)
+            if (company_shop_profit_share_biz_person_result == null || company_shop_profit_share_biz_person_result.ResultCode != ObjProcedureResult.RESULT_OK)
             {
                 string message = string.IsNullOrEmpty(company_shop_profit_share_biz_person_result?.ResultMessage ?? string.Empty) ? "·가맹점 수익배분 설정 저장에 실패하였습니다." : "·" + company_shop_profit_share_biz_person_result.ResultMessage;
                 sb_message.AppendLine(message);
@@ -300,9 +300,9 @@ namespace BelleNor.CompanyUserPc.FormDialog
             
             // The same three conditions are checked again. If any save failed, the collected lines
             // are shown and the dialog stays open for another try.
-            if (order_registration_setting_result == null || order_registration_setting_result.ResultCode != 1
-                || shop_management_fee_setting_result == null || shop_management_fee_setting_result.ResultCode != 1
-                || company_shop_profit_share_biz_person_result == null || company_shop_profit_share_biz_person_result.ResultCode != 1)
+            if (order_registration_setting_result == null || order_registration_setting_result.ResultCode != ObjProcedureResult.RESULT_OK
+                || shop_management_fee_setting_result == null || shop_management_fee_setting_result.ResultCode != ObjProcedureResult.RESULT_OK
+                || company_shop_profit_share_biz_person_result == null || company_shop_profit_share_biz_person_result.ResultCode != ObjProcedureResult.RESULT_OK)
             {
                 KnDevexpressFunc.showMessage(sb_message.ToString(),"알림", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;

@@ -307,7 +307,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                         // The procedure reports its status inside the returned table. On an error
                         // with a message, the grid is left cleared and nothing is bound. A
                         // non-success code without a message still binds the result.
-                        if (_pres.ResultCode != 1 && !string.IsNullOrEmpty(_pres.ResultMessage))
+                        if (_pres.ResultCode != ObjProcedureResult.RESULT_OK && !string.IsNullOrEmpty(_pres.ResultMessage))
                         {
                             KnDevexpressFunc.showMessage(_pres.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;
@@ -477,7 +477,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
 
             // On a failed save the grid is not reloaded, so the typed values stay in the editors
             // for correction.
-            if (_pres.ResultCode != 1)
+            if (_pres.ResultCode != ObjProcedureResult.RESULT_OK)
             {
                 return;
             }
@@ -509,7 +509,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
 
             var _pres = _obj.deleteToDB();
 
-            if (_pres.ResultCode != 1)
+            if (_pres.ResultCode != ObjProcedureResult.RESULT_OK)
             {
                 return;
             }

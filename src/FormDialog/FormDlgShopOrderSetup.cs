@@ -377,7 +377,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
             ObjProcedureResult _procedureResult = this._objShopOrderSetup.saveToDB();
 
             // 저장 실패 시 메세지 출력 및 함수 종료
-            if (_procedureResult.ResultCode != 1)
+            if (_procedureResult.ResultCode != ObjProcedureResult.RESULT_OK)
             {
                 // ResultCode 1 is the only success; for any other code the server's message is
                 // preferred and the fixed text is shown only when it is empty, and the dialog

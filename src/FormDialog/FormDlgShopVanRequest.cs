@@ -355,7 +355,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
 
                     // Files are uploaded only for new requests whose save reports code 1, under
                     // the request id in ResultValue.
-                    if (1 == rlt.ResultCode && 0 >= m_load_object_key)
+                    if (ObjProcedureResult.RESULT_OK == rlt.ResultCode && 0 >= m_load_object_key)
                     {
                         fileUpload(rlt.ResultValue);
                     }
@@ -364,7 +364,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
 
                 foreach(var item in rlt_dic)
                 {
-                    bool suc_flat = (item.Value.ResultCode == 1);
+                    bool suc_flat = (item.Value.ResultCode == ObjProcedureResult.RESULT_OK);
                     // The server's message takes priority. The stock texts are used only when it
                     // is empty.
                     string rlt_text = (!string.IsNullOrEmpty(item.Value.ResultMessage))
@@ -376,8 +376,8 @@ namespace BelleNor.CompanyUserPc.FormDialog
 
                 // Validation guarantees at least one checked provider, so All never runs over an
                 // empty set here.
-                var all_result_flag = rlt_dic.Values.All(i => i.ResultCode == 1);
-                var any_result_flag = rlt_dic.Values.Any(i => i.ResultCode == 1);
+                var all_result_flag = rlt_dic.Values.All(i => i.ResultCode == ObjProcedureResult.RESULT_OK);
+                var any_result_flag = rlt_dic.Values.Any(i => i.ResultCode == ObjProcedureResult.RESULT_OK);
                 // Example: 2 of 3 providers saved gives the warning icon and the header "요청 부분
                 // 완료".
                 var box_icon = (all_result_flag) ? MessageBoxIcon.Information
@@ -531,7 +531,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
 
                     // An error is shown only when the code is not 1 and a message exists. A non-1
                     // code with no message still binds the table.
-                    if (1 != rlt.ResultCode && !string.IsNullOrEmpty(rlt.ResultMessage)) {
+                    if (ObjProcedureResult.RESULT_OK != rlt.ResultCode && !string.IsNullOrEmpty(rlt.ResultMessage)) {
                         KnDevexpressFunc.showMessage(rlt.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
@@ -753,7 +753,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                     var rlt_db = obj_nice_reg.saveResultToDB(req_shop_id, req_van_id, obj_nice_reg.getLastErrorCode());
                     if (null != rlt_db)
                     {
-                        if (rlt_db.ResultCode == 1){
+                        if (rlt_db.ResultCode == ObjProcedureResult.RESULT_OK){
                             // On success, the text shown is the call's last message.
                             KnDevexpressFunc.showMessage(obj_nice_reg.getLastErrorMessage(), "성공", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }

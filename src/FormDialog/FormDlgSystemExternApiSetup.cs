@@ -62,7 +62,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                         {
                             ObjProcedureResult result = new ObjProcedureResult(0, 0L, "");
                             result.setResult(dt);
-                            if (1 != result.ResultCode && !string.IsNullOrEmpty(result.ResultMessage))
+                            if (ObjProcedureResult.RESULT_OK != result.ResultCode && !string.IsNullOrEmpty(result.ResultMessage))
                             {
                                 KnDevexpressFunc.showMessage(result.ResultMessage, MessageBoxIcon.Error);
                                 return;
@@ -138,7 +138,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
             }
 
             ObjProcedureResult objResult = m_obj_extern_api.saveToDB();
-            if (1 == objResult.ResultCode)
+            if (ObjProcedureResult.RESULT_OK == objResult.ResultCode)
             {
                 if (0 < objResult.ResultMessage.Length)
                 {

@@ -60,7 +60,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
             setDlgObjectData();
 
             ObjProcedureResult objResult = m_obj_operating_state.saveToDB();
-            if (1 == objResult.ResultCode)
+            if (ObjProcedureResult.RESULT_OK == objResult.ResultCode)
             {
                 // 메인 화면이 읽는 운영상태도 저장 된 값으로 맞춘다.
                 AppCore.Instance.LoginCompanyOperatingState.setObj(m_obj_operating_state);

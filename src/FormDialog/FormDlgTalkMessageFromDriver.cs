@@ -149,7 +149,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
 
                             // An error is reported only when the code is not 1 and a message came
                             // back. Any other result is bound to the grid as message rows.
-                            if (1 != objProcedureResult.ResultCode&& !String.IsNullOrEmpty(objProcedureResult.ResultMessage))
+                            if (ObjProcedureResult.RESULT_OK != objProcedureResult.ResultCode&& !String.IsNullOrEmpty(objProcedureResult.ResultMessage))
                             {
                                 // The return below skips the cursor reset at the end of the
                                 // method, so the cursor is reset here first.

@@ -102,7 +102,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                             ObjProcedureResult objProcedureResult = new ObjProcedureResult(0, 0L, "");
                             objProcedureResult.setResult(dataTable);
 
-                            if (1 != objProcedureResult.ResultCode && !String.IsNullOrEmpty(objProcedureResult.ResultMessage))
+                            if (ObjProcedureResult.RESULT_OK != objProcedureResult.ResultCode && !String.IsNullOrEmpty(objProcedureResult.ResultMessage))
                             {
                                 this.Cursor = Cursors.Default;
                                 KnDevexpressFunc.showMessage(objProcedureResult.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -131,7 +131,7 @@ namespace BelleNor.CompanyUserPc.FormPopup
             var res = SaveToDb(this._selectedCompany.company_id, vanCompanyFlag);
             // Only result code 1 counts as success. Any other code shows the server message as an
             // error and keeps the form open.
-            bool isSuccess = 1 == res.ResultCode;
+            bool isSuccess = ObjProcedureResult.RESULT_OK == res.ResultCode;
 
             var msgIcon = isSuccess ? MessageBoxIcon.Information : MessageBoxIcon.Error;
             KnDevexpressFunc.showMessage(res.ResultMessage, MessageBoxButtons.OK, msgIcon);

@@ -228,7 +228,7 @@ namespace BelleNor.CompanyUserPc.FormPopup
                             result.setResult(dt);
                             // The message box appears only for a code other than 1 that also has a
                             // message. In every other case the table is bound.
-                            if (result.ResultCode != 1 && !String.IsNullOrEmpty(result.ResultMessage))
+                            if (result.ResultCode != ObjProcedureResult.RESULT_OK && !String.IsNullOrEmpty(result.ResultMessage))
                             {
                                 // The return skips the cursor reset after the try block, so the
                                 // cursor is reset here first.

@@ -690,7 +690,7 @@ namespace BelleNor.CompanyUserPc.FormPopup
 #endif
 
                     result.setResult(procResult);
-                    if (result.ResultCode != 1)
+                    if (result.ResultCode != ObjProcedureResult.RESULT_OK)
                     {
                         var message = string.IsNullOrEmpty(result.ResultMessage)?
                         "저장에 실패했습니다.":result.ResultMessage;

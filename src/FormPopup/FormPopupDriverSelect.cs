@@ -247,7 +247,7 @@ namespace BelleNor.CompanyUserPc.FormPopup
                         procedure_result.setResult(dt_ret);
                         // Result code 1 is success. A different code with an empty message is not
                         // treated as an error, and the returned table is still bound.
-                        if (1 != procedure_result.ResultCode && !string.IsNullOrEmpty(procedure_result.ResultMessage))
+                        if (ObjProcedureResult.RESULT_OK != procedure_result.ResultCode && !string.IsNullOrEmpty(procedure_result.ResultMessage))
                         {
                             KnDevexpressFunc.showMessage(procedure_result.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             // On an error the method returns here, so the find filter, the

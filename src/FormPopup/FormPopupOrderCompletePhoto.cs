@@ -60,7 +60,7 @@ namespace BelleNor.CompanyUserPc.FormPopup
                 {
                     ObjProcedureResult objProcedureResult = new ObjProcedureResult(0, 0L, "");
                     objProcedureResult.setResult(dataTable);
-                    if (1 != objProcedureResult.ResultCode && !String.IsNullOrEmpty(objProcedureResult.ResultMessage))
+                    if (ObjProcedureResult.RESULT_OK != objProcedureResult.ResultCode && !String.IsNullOrEmpty(objProcedureResult.ResultMessage))
                     {
                         KnDevexpressFunc.showMessage(objProcedureResult.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         dataTable = null;

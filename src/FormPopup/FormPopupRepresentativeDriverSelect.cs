@@ -195,7 +195,7 @@ namespace BelleNor.CompanyUserPc.FormPopup
                             // Only ResultCode 1 counts as success. A failure with a message shows
                             // it and returns null. A failure with an empty message still returns
                             // the rows.
-                            if (result_object.ResultCode != 1)
+                            if (result_object.ResultCode != ObjProcedureResult.RESULT_OK)
                             {
                                 /// 결과가 정상이 아니면서 메세지가 있다면 메세지 창을 띄운다.
                                 if (string.IsNullOrEmpty(result_object.ResultMessage) == false)
@@ -280,7 +280,7 @@ namespace BelleNor.CompanyUserPc.FormPopup
             foreach (var item in m_selected_drivers)
             {
                 var result = onSaveObj(item.Key, item.Value);
-                if (result.ResultCode != 1)
+                if (result.ResultCode != ObjProcedureResult.RESULT_OK)
                 {
                     if (string.IsNullOrEmpty(result.ResultMessage) == false)
                     {

@@ -131,7 +131,7 @@ namespace BelleNor.CompanyUserPc.FormPopup
                         {
                             ObjProcedureResult result = new ObjProcedureResult(0, 0L, "");
                             result.setResult(dt);
-                            if (1 != result.ResultCode && !string.IsNullOrEmpty(result.ResultMessage))
+                            if (ObjProcedureResult.RESULT_OK != result.ResultCode && !string.IsNullOrEmpty(result.ResultMessage))
                             {
                                 KnDevexpressFunc.showMessage(result.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 return;

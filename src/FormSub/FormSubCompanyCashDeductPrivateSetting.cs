@@ -238,7 +238,7 @@ namespace BelleNor.CompanyUserPc.FormSub
                         Result.setResult(dt);
                         // A non-success result with a message aborts. It leaves the grid empty and
                         // the editors untouched. Without a message the table is still bound.
-                        if (Result.ResultCode != 1)
+                        if (Result.ResultCode != ObjProcedureResult.RESULT_OK)
                         {
                             if (!string.IsNullOrEmpty(Result.ResultMessage))
                             {

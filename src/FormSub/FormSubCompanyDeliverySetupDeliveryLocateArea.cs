@@ -310,7 +310,7 @@ namespace BelleNor.CompanyUserPc.FormSub
 
                         if (result != null)
                         {
-                            if (1 == result.ResultCode)
+                            if (ObjProcedureResult.RESULT_OK == result.ResultCode)
                             {
                                 // Grid List add
                                 addGridViewDataRow(obj);
@@ -960,7 +960,7 @@ namespace BelleNor.CompanyUserPc.FormSub
                             case ControllerDeliverySetupBase.SETTING_TYPE.COMPANY:
                                 ObjProcedureResult copy_result_company = obj_del.copyCompanyDeliveryLocateAreaToOtherFromDB(company.company_id, _des_object_type, _des_object_id);
 
-                                if (copy_result_company != null && 1 == copy_result_company.ResultCode)
+                                if (copy_result_company != null && ObjProcedureResult.RESULT_OK == copy_result_company.ResultCode)
                                 {
                                     nCopiedCount++;
                                 }
@@ -976,7 +976,7 @@ namespace BelleNor.CompanyUserPc.FormSub
 
                                 ObjProcedureResult copy_result_shop_management = obj_del.copyShopManagementGroupDeliveryLocateAreaToOtherFromDB(management.group_id, _des_object_type, _des_object_id);
 
-                                if (copy_result_shop_management != null && 1 == copy_result_shop_management.ResultCode)
+                                if (copy_result_shop_management != null && ObjProcedureResult.RESULT_OK == copy_result_shop_management.ResultCode)
                                 {
                                     nCopiedCount++;
                                 }
@@ -992,7 +992,7 @@ namespace BelleNor.CompanyUserPc.FormSub
 
                                 ObjProcedureResult copy_result_shop = obj_del.copyShopDeliveryLocateAreaToOtherFromDB(shop.shop_id, _des_object_type, _des_object_id);
 
-                                if (copy_result_shop != null && 1 == copy_result_shop.ResultCode)
+                                if (copy_result_shop != null && ObjProcedureResult.RESULT_OK == copy_result_shop.ResultCode)
                                 {
                                     nCopiedCount++;
                                 }
@@ -1102,7 +1102,7 @@ namespace BelleNor.CompanyUserPc.FormSub
                             ObjProcedureResult resultObj = m_controller_delivery_locate_area.saveObj(objDeliveryLocateArea);
                             if (resultObj != null)
                             {
-                                if (1 == resultObj.ResultCode)
+                                if (ObjProcedureResult.RESULT_OK == resultObj.ResultCode)
                                 {
                                     addGridViewDataRow(objDeliveryLocateArea);
                                 }

@@ -250,7 +250,7 @@ namespace BelleNor.CompanyUserPc.FormSub
 
             if (0 < _result.ResultMessage.Length)
             {
-                KnDevexpressFunc.showMessage(_result.ResultMessage, 1 == _result.ResultCode ? MessageBoxIcon.Information : MessageBoxIcon.Error);
+                KnDevexpressFunc.showMessage(_result.ResultMessage, ObjProcedureResult.RESULT_OK == _result.ResultCode ? MessageBoxIcon.Information : MessageBoxIcon.Error);
             }
 
             // 복사 된 값은 서버에 있으니 다시 읽는다.

@@ -283,7 +283,7 @@ namespace BelleNor.CompanyUserPc.FormSub
                     ObjProcedureResult _result = m_controller_delivery_cost_by_area_setup.saveObj(_sel_obj);
                     if (_result != null)
                     {
-                        if (1 == _result.ResultCode)
+                        if (ObjProcedureResult.RESULT_OK == _result.ResultCode)
                         {
                             // Only a result code of 1 puts the zone into the grid. Other codes
                             // leave the grid as it was.
@@ -831,7 +831,7 @@ namespace BelleNor.CompanyUserPc.FormSub
                         {
                             case ControllerDeliverySetupBase.SETTING_TYPE.COMPANY:
                                 ObjProcedureResult src_result_company = _delivery_cost_by_area.copyCompanyDeliveryCostByAreaToOtherFromDB(_sel_company.company_id, _des_object_type, _des_object_id);                                
-                                if (src_result_company != null && src_result_company.ResultCode == 1) _copy_count++;
+                                if (src_result_company != null && src_result_company.ResultCode == ObjProcedureResult.RESULT_OK) _copy_count++;
                                 break;
 
                             case ControllerDeliverySetupBase.SETTING_TYPE.SHOP_MANAGEMENT_GROUP:
@@ -842,7 +842,7 @@ namespace BelleNor.CompanyUserPc.FormSub
                                 }
 
                                 ObjProcedureResult src_result_SG = _delivery_cost_by_area.copyShopManagementGroupDeliveryCostByAreaToOtherFromDB(_sel_SG.group_id, _des_object_type, _des_object_id);
-                                if (src_result_SG != null && src_result_SG.ResultCode == 1) _copy_count++;
+                                if (src_result_SG != null && src_result_SG.ResultCode == ObjProcedureResult.RESULT_OK) _copy_count++;
 
                                 break;
 
@@ -854,7 +854,7 @@ namespace BelleNor.CompanyUserPc.FormSub
                                 }
 
                                 ObjProcedureResult src_result_shop = _delivery_cost_by_area.copyShopDeliveryCostByAreaToOtherFromDB(_sel_shop.shop_id, _des_object_type, _des_object_id);
-                                if (src_result_shop != null && src_result_shop.ResultCode == 1) _copy_count++;
+                                if (src_result_shop != null && src_result_shop.ResultCode == ObjProcedureResult.RESULT_OK) _copy_count++;
 
                                 break;
                         }

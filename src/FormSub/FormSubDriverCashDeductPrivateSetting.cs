@@ -221,7 +221,7 @@ namespace BelleNor.CompanyUserPc.FormSub
                         // A result code other than 1 that carries a message stops here: the old
                         // grid is already cleared and the inputs are not reset. With an empty
                         // message, the returned table is still bound.
-                        if (_result.ResultCode != 1)
+                        if (_result.ResultCode != ObjProcedureResult.RESULT_OK)
                         {
                             if (string.IsNullOrEmpty(_result.ResultMessage) == false)
                             {
@@ -664,7 +664,7 @@ namespace BelleNor.CompanyUserPc.FormSub
             ObjProcedureResult _result = m_obj_driver_deduct_private_setting.saveToDB();
             // The list is reloaded only when the result code is exactly 1. The reload uses the
             // driver id stored in the setting object.
-            if (1 == _result.ResultCode)
+            if (ObjProcedureResult.RESULT_OK == _result.ResultCode)
             {
                 searchSettingData(m_obj_driver_deduct_private_setting.driver_id);
             }

@@ -196,7 +196,7 @@ namespace BelleNor.CompanyUserPc.FormSub
                     case ObjOrder.ORDER_TYPE.DELIVERY:
                     case ObjOrder.ORDER_TYPE.DELIVERY_SELF:
                         ObjProcedureResult _result = m_obj_order.saveToDB(m_order_count_idx, m_order_total_count);
-                        if (_result.ResultCode == 1)
+                        if (_result.ResultCode == ObjProcedureResult.RESULT_OK)
                         {
                             // A new order gets its id from ResultValue, while an existing order
                             // keeps its own id.

@@ -201,7 +201,7 @@ namespace BelleNor.CompanyUserPc.FormSub
 					// The message box and early return happen only when the result code is not 1
 					// and a message exists. A non-1 code with an empty message still lists the
 					// rows.
-					if (proc_rt.ResultCode != 1 && false == string.IsNullOrEmpty(proc_rt.ResultMessage))
+					if (proc_rt.ResultCode != ObjProcedureResult.RESULT_OK && false == string.IsNullOrEmpty(proc_rt.ResultMessage))
 					{
 						KnDevexpressFunc.showMessage(proc_rt.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Stop);
 						return;

@@ -119,7 +119,7 @@ namespace BelleNor.CompanyUserPc.FormSub
                         result.setResult(rtnTable);
                         // Only a non-1 code that carries a message aborts the load. The cursor is
                         // reset here because this return skips the reset at the end.
-                        if (1 != result.ResultCode && !string.IsNullOrEmpty(result.ResultMessage))
+                        if (ObjProcedureResult.RESULT_OK != result.ResultCode && !string.IsNullOrEmpty(result.ResultMessage))
                         {
                             this.Cursor = Cursors.Default;
                             KnDevexpressFunc.showMessage(result.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -220,7 +220,7 @@ namespace BelleNor.CompanyUserPc.FormSub
                         // The load stops only for a code other than 1 that carries a non-empty
                         // message. On this path m_load_shop_id is left unchanged, so a later call
                         // for the same shop tries again.
-                        if (1 != objResult.ResultCode && null != objResult.ResultMessage && 0 < objResult.ResultMessage.Length)
+                        if (ObjProcedureResult.RESULT_OK != objResult.ResultCode && null != objResult.ResultMessage && 0 < objResult.ResultMessage.Length)
                         {
                             // The cursor must be restored before the modal message box, because
                             // this path returns before the reset at the end of the method.

@@ -504,7 +504,7 @@ namespace BelleNor.CompanyUserPc.FormView
                                 // was already cleared at the start of the search, so it stays
                                 // empty. The cursor is reset by hand because the reset below is
                                 // not in a finally block.
-                                if (result.ResultCode != 1 && !string.IsNullOrEmpty(result.ResultMessage))
+                                if (result.ResultCode != ObjProcedureResult.RESULT_OK && !string.IsNullOrEmpty(result.ResultMessage))
                                 {
                                     Cursor = Cursors.Default;
                                     KnDevexpressFunc.showMessage(result.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);

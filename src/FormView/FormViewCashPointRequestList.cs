@@ -710,7 +710,7 @@ namespace BelleNor.CompanyUserPc.FormView
                         
                         // An error is shown only when the code is not 1 and a message exists. A
                         // code other than 1 with an empty message still binds the returned table.
-                        if(_resultMsg.ResultCode != 1 && !string.IsNullOrEmpty(_resultMsg.ResultMessage))
+                        if(_resultMsg.ResultCode != ObjProcedureResult.RESULT_OK && !string.IsNullOrEmpty(_resultMsg.ResultMessage))
                         {
                             this.Cursor = Cursors.Default;
 

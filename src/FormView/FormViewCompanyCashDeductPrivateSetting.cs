@@ -270,7 +270,7 @@ namespace BelleNor.CompanyUserPc.FormView
                     // The message box appears only when the code is not 1 and a message exists. A
                     // non-1 code with an empty message falls through, and the table is still
                     // bound.
-                    if (1 != l_result.ResultCode && false == String.IsNullOrEmpty(l_result.ResultMessage))
+                    if (ObjProcedureResult.RESULT_OK != l_result.ResultCode && false == String.IsNullOrEmpty(l_result.ResultMessage))
                     {
                         // The cursor is reset here because the return below skips the reset at the
                         // end. That return also skips setViewFilter.

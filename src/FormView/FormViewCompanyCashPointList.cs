@@ -368,7 +368,7 @@ namespace BelleNor.CompanyUserPc.FormView
                         rs.setResult(result_dt);
                         // Only a result code other than 1 that also carries a message counts as a
                         // failure. Rows already merged from earlier pages stay in the grid.
-                        if ((1 != rs.ResultCode) && (!String.IsNullOrEmpty(rs.ResultMessage)))
+                        if ((ObjProcedureResult.RESULT_OK != rs.ResultCode) && (!String.IsNullOrEmpty(rs.ResultMessage)))
                         {
                             return_flag = true;
                             //Load 진행률 표시를 중지함

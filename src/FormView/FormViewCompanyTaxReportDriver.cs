@@ -568,7 +568,7 @@ namespace BelleNor.CompanyUserPc.FormView
                     // This is treated as an error only when the code is not 1 and a message is
                     // present. A non-1 code with an empty message falls through and the returned
                     // table is bound.
-                    if (ret_proc.ResultCode != 1 && !String.IsNullOrEmpty(ret_proc.ResultMessage))
+                    if (ret_proc.ResultCode != ObjProcedureResult.RESULT_OK && !String.IsNullOrEmpty(ret_proc.ResultMessage))
                     {
                         this.Cursor = Cursors.Default;
                         KnDevexpressFunc.showMessage(ret_proc.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -705,7 +705,7 @@ namespace BelleNor.CompanyUserPc.FormView
                     ret_proc.setResult(dt);
                     // This is the same rule as the driver list. A non-1 code with an empty message
                     // still binds the table.
-                    if (ret_proc.ResultCode != 1 && !String.IsNullOrEmpty(ret_proc.ResultMessage))
+                    if (ret_proc.ResultCode != ObjProcedureResult.RESULT_OK && !String.IsNullOrEmpty(ret_proc.ResultMessage))
                     {
                         this.Cursor = Cursors.Default;
                         KnDevexpressFunc.showMessage(ret_proc.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);

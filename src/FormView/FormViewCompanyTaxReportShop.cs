@@ -341,7 +341,7 @@ namespace BelleNor.CompanyUserPc.FormView
                             // A message is shown only when the code is not 1 and a message exists.
                             // A non-1 code with an empty message falls through and the table is
                             // bound as data.
-                            if (obj.ResultCode != 1 && !String.IsNullOrEmpty(obj.ResultMessage))
+                            if (obj.ResultCode != ObjProcedureResult.RESULT_OK && !String.IsNullOrEmpty(obj.ResultMessage))
                             {
                                 // The cursor is reset before the message box so the dialog is not
                                 // shown under the wait cursor. The finally block resets it again.
@@ -467,7 +467,7 @@ namespace BelleNor.CompanyUserPc.FormView
                 {
                     ObjProcedureResult obj = new ObjProcedureResult(0, 0L, "");
                     obj.setResult(dt);
-                    if (obj.ResultCode != 1 && !String.IsNullOrEmpty(obj.ResultMessage))
+                    if (obj.ResultCode != ObjProcedureResult.RESULT_OK && !String.IsNullOrEmpty(obj.ResultMessage))
                     {
                         this.Cursor = Cursors.Default;
                         KnDevexpressFunc.showMessage(obj.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);

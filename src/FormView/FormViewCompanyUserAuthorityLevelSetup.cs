@@ -147,7 +147,7 @@ namespace BelleNor.CompanyUserPc.FormView
                         // Only a non-1 code that carries a message stops the load. Because the
                         // table was already cleared, the grid is then left empty. A non-1 code
                         // with an empty message still imports the rows.
-                        if (1 != reuslt.ResultCode && false == String.IsNullOrEmpty(reuslt.ResultMessage))
+                        if (ObjProcedureResult.RESULT_OK != reuslt.ResultCode && false == String.IsNullOrEmpty(reuslt.ResultMessage))
                         {
                             // 메시지 출력.
                             KnDevexpressFunc.showMessage(reuslt.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -182,7 +182,7 @@ namespace BelleNor.CompanyUserPc.FormView
 
                         // Same rule as the level list: an error with a message leaves the
                         // permission grid empty.
-                        if (1 != reuslt.ResultCode && false == String.IsNullOrEmpty(reuslt.ResultMessage))
+                        if (ObjProcedureResult.RESULT_OK != reuslt.ResultCode && false == String.IsNullOrEmpty(reuslt.ResultMessage))
                         {
                             // 메시지 출력.
                             KnDevexpressFunc.showMessage(reuslt.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -329,7 +329,7 @@ namespace BelleNor.CompanyUserPc.FormView
 
             ObjProcedureResult reuslt = m_obj_authority_level.saveAuthorityDataToDB(m_obj_authority_data.getAuthorityData(), m_obj_authority_default.getAuthorityData());
             // ResultCode 1 is success. Its message is shown only when the procedure returned one.
-            if (1 == reuslt.ResultCode)
+            if (ObjProcedureResult.RESULT_OK == reuslt.ResultCode)
             {
                 if (0 < reuslt.ResultMessage.Length)
                 {

@@ -201,7 +201,7 @@ namespace BelleNor.CompanyUserPc.FormView
 
                     // Only a code other than 1 that carries a message counts as an error. A non-1
                     // code with an empty message falls through, and its rows are imported.
-                    if ((result.ResultCode != 1) && (string.IsNullOrEmpty(result.ResultMessage) == false))
+                    if ((result.ResultCode != ObjProcedureResult.RESULT_OK) && (string.IsNullOrEmpty(result.ResultMessage) == false))
                     {
                         KnDevexpressFunc.showMessage(result.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
@@ -244,7 +244,7 @@ namespace BelleNor.CompanyUserPc.FormView
 
                 // Same rule as the user list: a failing code with no message still replaces the
                 // element table.
-                if ((result.ResultCode != 1) && (string.IsNullOrEmpty(result.ResultMessage) == false))
+                if ((result.ResultCode != ObjProcedureResult.RESULT_OK) && (string.IsNullOrEmpty(result.ResultMessage) == false))
                 {
                     KnDevexpressFunc.showMessage(result.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
@@ -593,7 +593,7 @@ namespace BelleNor.CompanyUserPc.FormView
 
             // A code of 1 is success, and its message is shown only if there is one. On failure
             // with an empty message, the generic network message is shown instead.
-            if (1 == _result.ResultCode)
+            if (ObjProcedureResult.RESULT_OK == _result.ResultCode)
             {
                 if (0 < _result.ResultMessage.Length)
                 {

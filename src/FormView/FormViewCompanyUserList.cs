@@ -412,7 +412,7 @@ namespace BelleNor.CompanyUserPc.FormView
                     // An error is shown only when the code is not 1 and there is a message. A
                     // non-1 code with an empty message falls through, and its table is bound as
                     // the result.
-                    if (_result.ResultCode != 1 && false == string.IsNullOrEmpty(_result.ResultMessage))
+                    if (_result.ResultCode != ObjProcedureResult.RESULT_OK && false == string.IsNullOrEmpty(_result.ResultMessage))
                     {
                         this.isProcessing = false;
                         KnDevexpressFunc.showMessage(_result.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -240,7 +240,7 @@ namespace BelleNor.CompanyUserPc.FormView {
 					ObjProcedureResult op_res = new ObjProcedureResult();
 					op_res.setResult(dt_res);
 
-					if (1 != op_res.ResultCode && false == string.IsNullOrEmpty(op_res.ResultMessage)) {
+					if (ObjProcedureResult.RESULT_OK != op_res.ResultCode && false == string.IsNullOrEmpty(op_res.ResultMessage)) {
 						KnLog.writeLog("FormViewCti - " + op_res.ResultMessage);
 						return;
 					}

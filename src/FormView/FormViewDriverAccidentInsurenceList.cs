@@ -644,7 +644,7 @@ namespace BelleNor.CompanyUserPc.FormView
                         // The result counts as an error only when the code is not 1 and a message
                         // is present. A code other than 1 with an empty message still binds the
                         // table.
-                        if (rtnResult.ResultCode != 1 && string.IsNullOrEmpty(rtnResult.ResultMessage) == false)
+                        if (rtnResult.ResultCode != ObjProcedureResult.RESULT_OK && string.IsNullOrEmpty(rtnResult.ResultMessage) == false)
                         {
                             // The wait cursor is reset before the message box so the dialog does
                             // not appear under it. On every other path, finally resets it.
@@ -1227,7 +1227,7 @@ namespace BelleNor.CompanyUserPc.FormView
                     // exception in that call comes back as a non-1 result, and the loop goes on
                     // with the next nid.
                     var rtnResult = requestRefund(nid, ctr_chk_부가세처리주문만.Checked);
-                    if (rtnResult.ResultCode == 1)
+                    if (rtnResult.ResultCode == ObjProcedureResult.RESULT_OK)
                     {
                         cntRequestSuccess++;
                     }

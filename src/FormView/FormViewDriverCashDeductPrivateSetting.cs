@@ -459,7 +459,7 @@ namespace BelleNor.CompanyUserPc.FormView
                             procedure_result.setResult(dt);
                             // A non-1 result with a message stops before binding. A non-1 result
                             // without a message still binds the table.
-                            if (procedure_result.ResultCode != 1)
+                            if (procedure_result.ResultCode != ObjProcedureResult.RESULT_OK)
                             {
                                 if (string.IsNullOrEmpty(procedure_result.ResultMessage) == false)
                                 {

@@ -347,7 +347,7 @@ namespace BelleNor.CompanyUserPc.FormView
 
                         // A result counts as an error only when ResultCode is not 1 and a message
                         // is present. Any other non-empty result is merged as data.
-                        if (result.ResultCode != 1 && !string.IsNullOrEmpty(result.ResultMessage))
+                        if (result.ResultCode != ObjProcedureResult.RESULT_OK && !string.IsNullOrEmpty(result.ResultMessage))
                         {
                             // Setting the flag ends the loop after the error message, and the rows
                             // merged so far stay in the grid.

@@ -1160,7 +1160,7 @@ namespace BelleNor.CompanyUserPc.FormView
                         procedure_result.setResult(result);
                         // An error is shown only when the code is not 1 and a message is present.
                         // A result with another code but no message is still bound to the grid.
-                        if (procedure_result.ResultCode != 1 && !string.IsNullOrEmpty(procedure_result.ResultMessage))
+                        if (procedure_result.ResultCode != ObjProcedureResult.RESULT_OK && !string.IsNullOrEmpty(procedure_result.ResultMessage))
                         {
                             // The cursor and the flag are reset before the modal message so the
                             // box doesn't appear under a wait cursor. The finally block resets

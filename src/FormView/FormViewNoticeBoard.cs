@@ -580,7 +580,7 @@ namespace BelleNor.CompanyUserPc.FormView
                     // A server error is shown only when the code is not 1 and a message is
                     // present. A non-1 code with an empty message falls through, and the table is
                     // bound as data.
-                    if (result.ResultCode != 1 &&
+                    if (result.ResultCode != ObjProcedureResult.RESULT_OK &&
                         false == string.IsNullOrEmpty(result.ResultMessage))
                     {
                         this.Cursor = Cursors.Default;

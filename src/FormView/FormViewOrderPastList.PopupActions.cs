@@ -251,7 +251,7 @@ namespace BelleNor.CompanyUserPc.FormView
                         // of 1 shows it as information and any other code as an error.
                         if ("" != procedure_result.ResultMessage)
                         {
-                            KnDevexpressFunc.showMessage(procedure_result.ResultMessage, ((1 == procedure_result.ResultCode)) ? MessageBoxIcon.Information : MessageBoxIcon.Error);
+                            KnDevexpressFunc.showMessage(procedure_result.ResultMessage, ((Object.ObjProcedureResult.RESULT_OK == procedure_result.ResultCode)) ? MessageBoxIcon.Information : MessageBoxIcon.Error);
                         }
                         break;
                     #endregion
@@ -387,7 +387,7 @@ namespace BelleNor.CompanyUserPc.FormView
                             // Only result code 1 counts as saved. On any other code the grid keeps
                             // its old values, so the screen never shows a reason the server did
                             // not store.
-                            if (1 != select_procedure_result.ResultCode)
+                            if (Object.ObjProcedureResult.RESULT_OK != select_procedure_result.ResultCode)
                             {
                                 KnDevexpressFunc.showMessage(select_procedure_result.ResultMessage, MessageBoxIcon.Error);
                                 return;

@@ -76,7 +76,7 @@ namespace BelleNor.CompanyUserPc.FormView
 
                 // An error is shown only when the procedure returns a message. A non-1 code with
                 // an empty message still returns the table.
-                if (result.ResultCode != 1 && !string.IsNullOrEmpty(result.ResultMessage))
+                if (result.ResultCode != ObjProcedureResult.RESULT_OK && !string.IsNullOrEmpty(result.ResultMessage))
                 {
                     KnDevexpressFunc.showMessage(result.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return null;

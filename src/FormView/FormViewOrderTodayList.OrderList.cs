@@ -159,7 +159,7 @@ namespace BelleNor.CompanyUserPc.FormView
                     objResult.setResult(itemSource);
                     // Only a non-success code that also carries a message stops the load. A non-1
                     // code with an empty message still falls through and merges the rows.
-                    if (objResult.ResultCode != 1 && !string.IsNullOrEmpty(objResult.ResultMessage))
+                    if (objResult.ResultCode != ObjProcedureResult.RESULT_OK && !string.IsNullOrEmpty(objResult.ResultMessage))
                     {
                         hidePanelControl_load();
 

@@ -213,7 +213,7 @@ namespace BelleNor.CompanyUserPc.FormView
             }
 
             // execute 함수에서 자체 팝업 처리
-            if (1 == result1.ResultCode)
+            if (Object.ObjProcedureResult.RESULT_OK == result1.ResultCode)
             {
                 onObjChange(order_id);
             }
@@ -222,7 +222,7 @@ namespace BelleNor.CompanyUserPc.FormView
             if (0 < result1.ResultMessage.Length)
             {
                 // Any code other than 1 is shown with the error icon.
-                Lanlabex.Utility.KnDevexpressFunc.showMessage(result1.ResultMessage, (1 != result1.ResultCode ? System.Windows.Forms.MessageBoxIcon.Error : System.Windows.Forms.MessageBoxIcon.Information));
+                Lanlabex.Utility.KnDevexpressFunc.showMessage(result1.ResultMessage, (Object.ObjProcedureResult.RESULT_OK != result1.ResultCode ? System.Windows.Forms.MessageBoxIcon.Error : System.Windows.Forms.MessageBoxIcon.Information));
             }
         }
 

@@ -300,7 +300,7 @@ namespace BelleNor.CompanyUserPc.FormView
               // any other code shows as an error.
               if ("" != prResult.ResultMessage)
               {
-                Lanlabex.Utility.KnDevexpressFunc.showMessage(prResult.ResultMessage, (1 == prResult.ResultCode ? MessageBoxIcon.Information : MessageBoxIcon.Error));
+                Lanlabex.Utility.KnDevexpressFunc.showMessage(prResult.ResultMessage, (Object.ObjProcedureResult.RESULT_OK == prResult.ResultCode ? MessageBoxIcon.Information : MessageBoxIcon.Error));
               }
             }
             else

@@ -460,7 +460,7 @@ namespace BelleNor.CompanyUserPc.FormView
                     result.setResult(dt);
                     // Only a result code other than 1 together with a message counts as an error.
                     // A code other than 1 with an empty message is still bound to the grid.
-                    if (result.ResultCode != 1 && (!string.IsNullOrEmpty(result.ResultMessage)))
+                    if (result.ResultCode != ObjProcedureResult.RESULT_OK && (!string.IsNullOrEmpty(result.ResultMessage)))
                     {
                         Cursor = Cursors.Default;
                         showMessage(result.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);

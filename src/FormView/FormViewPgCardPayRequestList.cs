@@ -133,7 +133,7 @@ namespace BelleNor.CompanyUserPc.FormView
                         {
                             ObjProcedureResult procResult = new ObjProcedureResult(0, 0L, "");
                             procResult.setResult(results);
-                            if (1 != procResult.ResultCode && !string.IsNullOrEmpty(procResult.ResultMessage))
+                            if (ObjProcedureResult.RESULT_OK != procResult.ResultCode && !string.IsNullOrEmpty(procResult.ResultMessage))
                             {
                                 KnDevexpressFunc.showMessage(procResult.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 return;

@@ -345,7 +345,7 @@ namespace BelleNor.CompanyUserPc.FormView
                         _result_obj.setResult(_result_dt);
                         // The call is treated as failed only when the code is not 1 and a message
                         // is present. A result without a message is merged as ordinary data.
-                        if (_result_obj.ResultCode != 1 && string.IsNullOrEmpty(_result_obj.ResultMessage) == false)
+                        if (_result_obj.ResultCode != ObjProcedureResult.RESULT_OK && string.IsNullOrEmpty(_result_obj.ResultMessage) == false)
                         {
                             // Ends the batch loop after the error. The progress panel is hidden
                             // first so the buttons are enabled again behind the message box.

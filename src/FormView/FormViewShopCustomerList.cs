@@ -753,7 +753,7 @@ namespace BelleNor.CompanyUserPc.FormView
                             // The load counts as an error only when the code is not 1 and a
                             // message exists. A non-1 code with an empty message still binds the
                             // table.
-                            if (1 != result.ResultCode && (!string.IsNullOrEmpty(result.ResultMessage)))
+                            if (ObjProcedureResult.RESULT_OK != result.ResultCode && (!string.IsNullOrEmpty(result.ResultMessage)))
                             {
                                 // The early return skips the cursor reset further down, so the
                                 // cursor is reset here before the message box.
@@ -938,7 +938,7 @@ namespace BelleNor.CompanyUserPc.FormView
             // The grid is touched only on code 1. If the call throws, result keeps the (0, 0) it
             // was built with and nothing changes. Delete removes the row, and other states reload
             // it.
-            if (1 == result.ResultCode)
+            if (ObjProcedureResult.RESULT_OK == result.ResultCode)
             {
                 this.onChangeObj(obj_id, (ObjShopCustomer.STATE_CD.DELETE == (ObjShopCustomer.STATE_CD)_state_cd ? true : false));
             }
@@ -947,7 +947,7 @@ namespace BelleNor.CompanyUserPc.FormView
             {
                 // The message is shown with an information icon on code 1 and an error icon
                 // otherwise.
-                KnDevexpressFunc.showMessage(result.ResultMessage, (MessageBoxIcon)(1 == result.ResultCode ? MessageBoxIcon.Information : MessageBoxIcon.Error));
+                KnDevexpressFunc.showMessage(result.ResultMessage, (MessageBoxIcon)(ObjProcedureResult.RESULT_OK == result.ResultCode ? MessageBoxIcon.Information : MessageBoxIcon.Error));
             }
         }
 

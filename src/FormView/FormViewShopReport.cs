@@ -1453,7 +1453,7 @@ namespace BelleNor.CompanyUserPc.FormView
                             // A non-1 result code is reported only when it comes with a message.
                             // The early return still runs the finally block below, which clears
                             // isProcessing.
-                            if (procedureResultObject.ResultCode != 1 &&
+                            if (procedureResultObject.ResultCode != ObjProcedureResult.RESULT_OK &&
                                 string.IsNullOrEmpty(procedureResultObject.ResultMessage) == false)
                             {
                                 this.Cursor = Cursors.Default;

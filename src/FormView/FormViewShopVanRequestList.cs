@@ -775,7 +775,7 @@ namespace BelleNor.CompanyUserPc.FormView
 
                     // A result code other than 1 that comes with an empty message still binds the
                     // table.
-                    if ((objProcResult.ResultCode != 1) && !string.IsNullOrEmpty(objProcResult.ResultMessage))
+                    if ((objProcResult.ResultCode != ObjProcedureResult.RESULT_OK) && !string.IsNullOrEmpty(objProcResult.ResultMessage))
                     {
                         KnDevexpressFunc.showMessage(objProcResult.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;

@@ -416,7 +416,7 @@ namespace BelleNor.CompanyUserPc.FormView
                     dbres.setResult(dtResult);
                     // The error message is shown only when the result code is not 1 and a message
                     // is present. Otherwise dtResult is bound as the list.
-                    if (dbres.ResultCode != 1 && !String.IsNullOrEmpty(dbres.ResultMessage))
+                    if (dbres.ResultCode != ObjProcedureResult.RESULT_OK && !String.IsNullOrEmpty(dbres.ResultMessage))
                     {
                         this.Cursor = Cursors.Default;
                         KnDevexpressFunc.showMessage(dbres.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -348,7 +348,7 @@ namespace BelleNor.CompanyUserPc.FormView
                             procResult.setResult(results);
                             // A result code other than 1 with no message still falls through and
                             // binds the returned rows.
-                            if (1 != procResult.ResultCode)
+                            if (ObjProcedureResult.RESULT_OK != procResult.ResultCode)
                             {
                                 if (null != procResult.ResultMessage && true != string.IsNullOrEmpty(procResult.ResultMessage))
                                 {

@@ -130,7 +130,7 @@ namespace BelleNor.CompanyUserPc.Manager
                             ObjProcedureResult result = new ObjProcedureResult();
                             result.setResult(_dt_company);
                             //result value  check
-                            if (1 != result.ResultCode && !String.IsNullOrEmpty(result.ResultMessage))
+                            if (ObjProcedureResult.RESULT_OK != result.ResultCode && !String.IsNullOrEmpty(result.ResultMessage))
                             {
                                 KnDevexpressFunc.showMessage(result.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 return null;

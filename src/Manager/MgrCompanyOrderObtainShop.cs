@@ -42,7 +42,7 @@ namespace BelleNor.CompanyUserPc.Manager
                             ObjProcedureResult result = new ObjProcedureResult();
                             result.setResult(_dt_obtainshop);
                             //result value  check
-                            if(1 != result.ResultCode && !String.IsNullOrEmpty(result.ResultMessage))
+                            if(ObjProcedureResult.RESULT_OK != result.ResultCode && !String.IsNullOrEmpty(result.ResultMessage))
                             {
                                 KnDevexpressFunc.showMessage(result.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 // An error result with a message loads nothing for this call.

@@ -1376,7 +1376,7 @@ namespace BelleNor.CompanyUserPc.Object
 			}
 			// Any code other than 1, including the default when the connection did not open,
 			// counts as not available.
-			if (1 == objProcedureResult.ResultCode)
+			if (ObjProcedureResult.RESULT_OK == objProcedureResult.ResultCode)
 			{
 				return true;
 			}
@@ -1405,9 +1405,9 @@ namespace BelleNor.CompanyUserPc.Object
 			// Nothing is shown when the server returns an empty message, even on failure.
 			if ("" != objProcedureResult.ResultMessage)
 			{
-				KnDevexpressFunc.showMessage(objProcedureResult.ResultMessage, (1 == objProcedureResult.ResultCode) ? MessageBoxIcon.Information : MessageBoxIcon.Error);
+				KnDevexpressFunc.showMessage(objProcedureResult.ResultMessage, (ObjProcedureResult.RESULT_OK == objProcedureResult.ResultCode) ? MessageBoxIcon.Information : MessageBoxIcon.Error);
 			}
-			if (1 == objProcedureResult.ResultCode)
+			if (ObjProcedureResult.RESULT_OK == objProcedureResult.ResultCode)
 			{
 				return true;
 			}
@@ -1435,7 +1435,7 @@ namespace BelleNor.CompanyUserPc.Object
 						objProcedureResult.setResult(dataTable);
 						// The result-code row and the data rows come from the same table, so an
 						// error code is only treated as a failure when a message comes with it.
-						if (objProcedureResult.ResultCode != 1 && !string.IsNullOrEmpty(objProcedureResult.ResultMessage))
+						if (objProcedureResult.ResultCode != ObjProcedureResult.RESULT_OK && !string.IsNullOrEmpty(objProcedureResult.ResultMessage))
 						{
 							KnDevexpressFunc.showMessage(objProcedureResult.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 							return list;

@@ -541,7 +541,7 @@ namespace BelleNor.CompanyUserPc.Object
             }
             // True only when the procedure's result code is exactly 1. Every other code, including
             // 0 from a connection that did not open, gives false.
-            if (obj_result.ResultCode == 1) return true;
+            if (obj_result.ResultCode == ObjProcedureResult.RESULT_OK) return true;
             return false;
         }
 
@@ -569,7 +569,7 @@ namespace BelleNor.CompanyUserPc.Object
                     obj_result.setResult(result_dr);
                 }
             }
-            if (obj_result.ResultCode == 1) return true;
+            if (obj_result.ResultCode == ObjProcedureResult.RESULT_OK) return true;
             return false;
         }
 
@@ -597,7 +597,7 @@ namespace BelleNor.CompanyUserPc.Object
                     obj_result.setResult(result_dr);
                 }
             }
-            if (obj_result.ResultCode == 1) return true;
+            if (obj_result.ResultCode == ObjProcedureResult.RESULT_OK) return true;
             return false;
         }
         //  --------------------------------------------------------------------

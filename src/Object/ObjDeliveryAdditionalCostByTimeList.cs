@@ -130,7 +130,7 @@ namespace BelleNor.CompanyUserPc.Object
                             // A failure is shown only when the procedure sets a message. If
                             // ResultCode is not 1 but the message is empty, the rows are still
                             // loaded as data.
-                            if ( result.ResultCode != 1 && string.IsNullOrEmpty( result.ResultMessage ) == false )
+                            if ( result.ResultCode != ObjProcedureResult.RESULT_OK && string.IsNullOrEmpty( result.ResultMessage ) == false )
                             {
                                 KnDevexpressFunc.showMessage( result.ResultMessage );
                                 // Returning here skips the reset at the end of the method, so
@@ -226,7 +226,7 @@ namespace BelleNor.CompanyUserPc.Object
                             //결과 값 확인
                             ObjProcedureResult result = new ObjProcedureResult();
                             result.setResult( dt_result );
-                            if ( result.ResultCode != 1 && string.IsNullOrEmpty( result.ResultMessage ) == false )
+                            if ( result.ResultCode != ObjProcedureResult.RESULT_OK && string.IsNullOrEmpty( result.ResultMessage ) == false )
                             {
                                 KnDevexpressFunc.showMessage( result.ResultMessage );
                                 return;
@@ -307,7 +307,7 @@ namespace BelleNor.CompanyUserPc.Object
                             //결과 값 확인
                             ObjProcedureResult result = new ObjProcedureResult();
                             result.setResult( dt_result );
-                            if ( result.ResultCode != 1 && string.IsNullOrEmpty( result.ResultMessage ) == false )
+                            if ( result.ResultCode != ObjProcedureResult.RESULT_OK && string.IsNullOrEmpty( result.ResultMessage ) == false )
                             {
                                 KnDevexpressFunc.showMessage( result.ResultMessage );
                                 return;

@@ -102,7 +102,7 @@ namespace BelleNor.CompanyUserPc.Object
                             // The result is treated as an error only when ResultCode is not 1 and
                             // a message is present. On that path the early return leaves IS_CHANGE
                             // as it was.
-                            if ( result.ResultCode != 1 && string.IsNullOrEmpty( result.ResultMessage ) == false )
+                            if ( result.ResultCode != ObjProcedureResult.RESULT_OK && string.IsNullOrEmpty( result.ResultMessage ) == false )
                             {
                                 KnDevexpressFunc.showMessage( result.ResultMessage );
                                 return;
@@ -155,7 +155,7 @@ namespace BelleNor.CompanyUserPc.Object
                             //결과 값 확인
                             ObjProcedureResult result = new ObjProcedureResult();
                             result.setResult( dt_result );
-                            if ( result.ResultCode != 1 && string.IsNullOrEmpty( result.ResultMessage ) == false )
+                            if ( result.ResultCode != ObjProcedureResult.RESULT_OK && string.IsNullOrEmpty( result.ResultMessage ) == false )
                             {
                                 KnDevexpressFunc.showMessage( result.ResultMessage );
                                 return;
@@ -208,7 +208,7 @@ namespace BelleNor.CompanyUserPc.Object
                             //결과 값 확인
                             ObjProcedureResult result = new ObjProcedureResult();
                             result.setResult( dt_result );
-                            if ( result.ResultCode != 1 && string.IsNullOrEmpty( result.ResultMessage ) == false )
+                            if ( result.ResultCode != ObjProcedureResult.RESULT_OK && string.IsNullOrEmpty( result.ResultMessage ) == false )
                             {
                                 KnDevexpressFunc.showMessage( result.ResultMessage );
                                 return;

@@ -117,7 +117,7 @@ namespace BelleNor.CompanyUserPc.Object
                             // The error is shown only when the code is not 1 and a message exists.
                             // A failing code with an empty message goes on to read the rows as fee
                             // entries.
-                            if (1 != proc_result.ResultCode && false == string.IsNullOrEmpty(proc_result.ResultMessage))
+                            if (ObjProcedureResult.RESULT_OK != proc_result.ResultCode && false == string.IsNullOrEmpty(proc_result.ResultMessage))
                             {
                                 KnDevexpressFunc.showMessage(proc_result.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 return;
@@ -194,7 +194,7 @@ namespace BelleNor.CompanyUserPc.Object
                         {
                             ObjProcedureResult proc_result = new ObjProcedureResult();
                             proc_result.setResult(resultTable);
-                            if (1 != proc_result.ResultCode && false == string.IsNullOrEmpty(proc_result.ResultMessage))
+                            if (ObjProcedureResult.RESULT_OK != proc_result.ResultCode && false == string.IsNullOrEmpty(proc_result.ResultMessage))
                             {
                                 KnDevexpressFunc.showMessage(proc_result.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 return;
@@ -269,7 +269,7 @@ namespace BelleNor.CompanyUserPc.Object
                         {
                             ObjProcedureResult proc_result = new ObjProcedureResult();
                             proc_result.setResult(resultTable);
-                            if (1 != proc_result.ResultCode && false == string.IsNullOrEmpty(proc_result.ResultMessage))
+                            if (ObjProcedureResult.RESULT_OK != proc_result.ResultCode && false == string.IsNullOrEmpty(proc_result.ResultMessage))
                             {
                                 KnDevexpressFunc.showMessage(proc_result.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 return;

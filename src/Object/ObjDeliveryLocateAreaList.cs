@@ -99,7 +99,7 @@ namespace BelleNor.CompanyUserPc.Object
                             // An error is shown only when the code is not 1 and a message is
                             // present. A failing code with an empty message falls through, and its
                             // rows are parsed as areas.
-                            if (result.ResultCode != 1 && false == string.IsNullOrEmpty(result.ResultMessage))      //1 : 데이터 처리 성공
+                            if (result.ResultCode != ObjProcedureResult.RESULT_OK && false == string.IsNullOrEmpty(result.ResultMessage))      //1 : 데이터 처리 성공
                             {
                                 KnDevexpressFunc.showMessage(result.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Hand);      //확인버튼 클릭 시 닫힘
                                 // This early return skips the IS_CHANGE reset below, so the flag
@@ -150,7 +150,7 @@ namespace BelleNor.CompanyUserPc.Object
                         {
                             ObjProcedureResult result = new ObjProcedureResult();
                             result.setResult(res_table);
-                            if (result.ResultCode != 1 && false == string.IsNullOrEmpty(result.ResultMessage))      //1 : 데이터 처리 성공
+                            if (result.ResultCode != ObjProcedureResult.RESULT_OK && false == string.IsNullOrEmpty(result.ResultMessage))      //1 : 데이터 처리 성공
                             {
                                 KnDevexpressFunc.showMessage(result.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Hand);      //확인버튼 클릭 시 닫힘      
                                 return;
@@ -195,7 +195,7 @@ namespace BelleNor.CompanyUserPc.Object
                         {
                             ObjProcedureResult result = new ObjProcedureResult();
                             result.setResult(res_table);
-                            if (result.ResultCode != 1 && false == string.IsNullOrEmpty(result.ResultMessage))      //1 : 데이터 처리 성공
+                            if (result.ResultCode != ObjProcedureResult.RESULT_OK && false == string.IsNullOrEmpty(result.ResultMessage))      //1 : 데이터 처리 성공
                             {
                                 KnDevexpressFunc.showMessage(result.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Hand);      //확인버튼 클릭 시 닫힘
                                 return;

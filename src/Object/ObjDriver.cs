@@ -858,7 +858,7 @@ namespace BelleNor.CompanyUserPc.Object
             }
             // Only result code 1 returns true. Any other code, or a connection that never opened
             // (code 0), gives false.
-            if (result.ResultCode == 1)
+            if (result.ResultCode == ObjProcedureResult.RESULT_OK)
             {
                 return true;
             }
@@ -885,7 +885,7 @@ namespace BelleNor.CompanyUserPc.Object
                 }
             }
             // Only result code 1 returns true. A failed open leaves code 0 and gives false.
-            if (result.ResultCode == 1)
+            if (result.ResultCode == ObjProcedureResult.RESULT_OK)
             {
                 return true;
             }

@@ -263,7 +263,7 @@ namespace BelleNor.CompanyUserPc.Object
                                 // A result code other than 1 is only treated as an error when it
                                 // comes with a message; a failing code with an empty message falls
                                 // through and the row is still read as driver data.
-                                if (rst.ResultCode != 1)
+                                if (rst.ResultCode != ObjProcedureResult.RESULT_OK)
                                 {
                                     if (string.IsNullOrEmpty(rst.ResultMessage) == false)
                                     {

@@ -349,7 +349,7 @@ namespace BelleNor.CompanyUserPc.Object
                             // An error is shown only when the procedure supplies a message; a
                             // failure code with no message falls through and its rows are read as
                             // areas.
-                            if (proc_res.ResultCode != 1 && String.IsNullOrEmpty(proc_res.ResultMessage) == false)
+                            if (proc_res.ResultCode != ObjProcedureResult.RESULT_OK && String.IsNullOrEmpty(proc_res.ResultMessage) == false)
                             {
                                 KnDevexpressFunc.showMessage(proc_res.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 return;
@@ -448,7 +448,7 @@ namespace BelleNor.CompanyUserPc.Object
                             ObjProcedureResult proc_res = new ObjProcedureResult(0, 0, "");
                             proc_res.setResult(dt);
 
-                            if (proc_res.ResultCode != 1 && String.IsNullOrEmpty(proc_res.ResultMessage) == false)
+                            if (proc_res.ResultCode != ObjProcedureResult.RESULT_OK && String.IsNullOrEmpty(proc_res.ResultMessage) == false)
                             {
                                 KnDevexpressFunc.showMessage(proc_res.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 return;
@@ -539,7 +539,7 @@ namespace BelleNor.CompanyUserPc.Object
                             ObjProcedureResult proc_res = new ObjProcedureResult(0, 0, "");
                             proc_res.setResult(dt);
 
-                            if (proc_res.ResultCode != 1 && String.IsNullOrEmpty(proc_res.ResultMessage) == false)
+                            if (proc_res.ResultCode != ObjProcedureResult.RESULT_OK && String.IsNullOrEmpty(proc_res.ResultMessage) == false)
                             {
                                 KnDevexpressFunc.showMessage(proc_res.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 return;

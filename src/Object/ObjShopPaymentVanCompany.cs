@@ -75,7 +75,7 @@ namespace BelleNor.CompanyUserPc.Object
                     ObjProcedureResult proc_res = new ObjProcedureResult(0, 0, "");
                     proc_res.setResult(dt);
 
-                    if (proc_res.ResultCode != 1 && string.IsNullOrEmpty(proc_res.ResultMessage) == false)
+                    if (proc_res.ResultCode != ObjProcedureResult.RESULT_OK && string.IsNullOrEmpty(proc_res.ResultMessage) == false)
                     {
                         KnDevexpressFunc.showMessage(proc_res.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;

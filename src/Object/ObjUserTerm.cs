@@ -100,7 +100,7 @@ namespace BelleNor.CompanyUserPc.Object
                     ObjProcedureResult proc_res = new ObjProcedureResult(0, 0, "");
                     proc_res.setResult(psrs_res);
 
-                    if (proc_res.ResultCode != 1)
+                    if (proc_res.ResultCode != ObjProcedureResult.RESULT_OK)
                     {
                         KnDevexpressFunc.showMessage(!string.IsNullOrEmpty(proc_res.ResultMessage) ? proc_res.ResultMessage : "약관 동의 처리에 실패하였습니다.", "알림", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return false;

@@ -85,7 +85,7 @@ namespace BelleNor.CompanyUserPc.Object
             ObjProcedureResult pres = _vacc_info.resetToDB();
             // Only ResultCode 1 counts as success; the procedure's own message is not copied into
             // m_last_error_message.
-            if (null != pres && 1 == pres.ResultCode)
+            if (null != pres && ObjProcedureResult.RESULT_OK == pres.ResultCode)
             {
                 return true;
             }

@@ -194,7 +194,7 @@ namespace BelleNor.CompanyUserPc.UserControl
                     kn_result.setResult(dt_list);
                     // Any result code other than 1 that carries a message is shown and nothing is
                     // bound; a code without a message still binds the table.
-                    if (1 != kn_result.ResultCode && !string.IsNullOrEmpty(kn_result.ResultMessage))
+                    if (ObjProcedureResult.RESULT_OK != kn_result.ResultCode && !string.IsNullOrEmpty(kn_result.ResultMessage))
                     {
                         // The cursor is reset here because the early return skips the reset at the
                         // end.

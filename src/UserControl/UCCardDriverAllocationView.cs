@@ -110,7 +110,7 @@ namespace BelleNor.CompanyUserPc.UserControl
                     result.setResult(dt);
                     // An error is shown only when the code isn't 1 and a message exists.
                     // Otherwise, rows are read.
-                    if (result.ResultCode != 1 && !string.IsNullOrEmpty(result.ResultMessage))
+                    if (result.ResultCode != ObjProcedureResult.RESULT_OK && !string.IsNullOrEmpty(result.ResultMessage))
                     {
                         this.Cursor = Cursors.Default;
                         KnDevexpressFunc.showMessage(result.ResultMessage, MessageBoxButtons.OK, MessageBoxIcon.Error);
