@@ -130,7 +130,7 @@ namespace BelleNor.CompanyUserPc
                 // The timer restarts at a 2000 ms period, so the tick counters below count in
                 // steps of about two seconds.
                 stopWatchDogTimer();
-                startWatchDogTimer(2000);
+                startWatchDogTimer(Consts.TIMER_TICK_INTERVAL);
             }
             else if (m_curr_mode == FORM_MODE.MODE_RUNNING)
             {
@@ -142,7 +142,7 @@ namespace BelleNor.CompanyUserPc
                     if(0 >= m_tick_sync_server_alive--)
                     {
                         m_sync_server.sendAlive();
-                        m_tick_sync_server_alive = 15;
+                        m_tick_sync_server_alive = Consts.TIMER_TICK_ALIVE;
                     }
                     status_sync_server.Caption = "통신:연결";
 
@@ -214,7 +214,7 @@ namespace BelleNor.CompanyUserPc
                 // tick (5 down to 0), about every 12 seconds.
                 if (0 >= m_tick_main_window_report--)
                 {
-                    m_tick_main_window_report = 5;
+                    m_tick_main_window_report = Consts.TIMER_TICK_MAIN_WND_REPORT;
 
                     if (AppCore.Instance.LoginUser.isHaveAuthority(ObjCompanyUserAuthority.TYPE.COMPANY_CASH_AMOUNT))
                     {

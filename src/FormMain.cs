@@ -52,7 +52,7 @@ namespace BelleNor.CompanyUserPc
 		/// <summary>
 		/// Starting countdown value for the sync-server alive check.
 		/// </summary>
-		private int m_tick_sync_server_alive = 15;
+		private int m_tick_sync_server_alive = Consts.TIMER_TICK_ALIVE;
 		ThreadSocketKeyphoneServer m_client_socket_keyphone_server;
 
 		ObjKeyphoneServerConfig m_keyphone_server_conf = new ObjKeyphoneServerConfig();

@@ -271,8 +271,8 @@ namespace BelleNor.CompanyUserPc.FormDialog {
             KnDevexpressFunc.ComboBoxSetSelectByKey(ctr_cbx_work_type_flag, "-1", true);
 
             // Key 0 is a fixed amount in won and key 1 is a percentage, for example 3000 or 10.
-            KnDevexpressFunc.ComboBoxAddItem(ctr_cbx_driver_order_fee_measure, ((int)0).ToString(), "원");
-            KnDevexpressFunc.ComboBoxAddItem(ctr_cbx_driver_order_fee_measure, ((int)1).ToString(), "%");
+            KnDevexpressFunc.ComboBoxAddItem(ctr_cbx_driver_order_fee_measure, ((int)MEASURE_TYPE.INT).ToString(), "원");
+            KnDevexpressFunc.ComboBoxAddItem(ctr_cbx_driver_order_fee_measure, ((int)MEASURE_TYPE.DOUBLE).ToString(), "%");
             KnDevexpressFunc.ComboBoxSetSelectByKey(ctr_cbx_driver_order_fee_measure,0, true);
 
             // Code "1" marks the driver as covered and "9" as excluded.
