@@ -219,14 +219,14 @@ namespace BelleNor.CompanyUserPc.FormDialog
 
             // Each text box's EditValue is converted with ToString() without a null check. A box
             // whose EditValue is null throws a NullReferenceException here.
-            m_obj_company.company_name = ((BaseEdit)this.ctr_tbx_company_name).EditValue.ToString();
-            m_obj_company.company_num = ((BaseEdit)this.ctr_tbx_company_num).EditValue.ToString();
-            m_obj_company.tel_num = ((BaseEdit)this.ctr_tbx_company_tel_num).EditValue.ToString();
-            m_obj_company.locate_memo = ((BaseEdit)this.ctr_tbx_locate_memo).EditValue.ToString();
+            m_obj_company.company_name = this.ctr_tbx_company_name.EditValue.ToString();
+            m_obj_company.company_num = this.ctr_tbx_company_num.EditValue.ToString();
+            m_obj_company.tel_num = this.ctr_tbx_company_tel_num.EditValue.ToString();
+            m_obj_company.locate_memo = this.ctr_tbx_locate_memo.EditValue.ToString();
 
-            m_obj_company.manager_name = ((BaseEdit)this.ctr_tbx_manager_name).EditValue.ToString();
-            m_obj_company.manager_contact_num = ((BaseEdit)this.ctr_tbx_manager_contact_num).EditValue.ToString();
-            m_obj_company.manager_email = ((BaseEdit)this.ctr_tbx_manager_email).EditValue.ToString();
+            m_obj_company.manager_name = this.ctr_tbx_manager_name.EditValue.ToString();
+            m_obj_company.manager_contact_num = this.ctr_tbx_manager_contact_num.EditValue.ToString();
+            m_obj_company.manager_email = this.ctr_tbx_manager_email.EditValue.ToString();
 
             m_obj_company.account_bank_code = KnDevexpressFunc.ComboBoxGetSelectedItemKey(ctr_cbx_account_bank_name);
             // Any bank key containing "000" is stored as an empty bank code, so a placeholder such
@@ -238,29 +238,29 @@ namespace BelleNor.CompanyUserPc.FormDialog
             }
             m_obj_company.account_bank_name = KnDevexpressFunc.ComboBoxGetSelectedItemValue(ctr_cbx_account_bank_name);
 
-            m_obj_company.account_num = ((BaseEdit)this.ctr_tbx_account_num).EditValue.ToString();
-            m_obj_company.account_person_name = ((BaseEdit)this.ctr_tbx_account_person_name).EditValue.ToString();
+            m_obj_company.account_num = this.ctr_tbx_account_num.EditValue.ToString();
+            m_obj_company.account_person_name = this.ctr_tbx_account_person_name.EditValue.ToString();
             
             // The minimum remain text is parsed as a number. The result depends on
             // KnUtil.parseInt32 for blank or non-numeric input.
-            m_obj_company.company_withdraw_min_remain = KnUtil.parseInt32(((BaseEdit)this.ctr_tbx_company_withdraw_min_remain).EditValue.ToString());
+            m_obj_company.company_withdraw_min_remain = KnUtil.parseInt32(this.ctr_tbx_company_withdraw_min_remain.EditValue.ToString());
             m_obj_company.setCompanyConfigFlag(ObjCompany.COMPANY_CONFIG_FLAG.ACCOUNT_WITHDRAW, ctr_check_company_config_flag_account_withdraw.Checked);
 
-            m_obj_company.biz_name = ((BaseEdit)this.ctr_tbx_biz_name).EditValue.ToString();
-            m_obj_company.biz_num = ((BaseEdit)this.ctr_tbx_biz_num).EditValue.ToString();
-            m_obj_company.biz_type = ((BaseEdit)this.ctr_tbx_biz_type).EditValue.ToString();
-            m_obj_company.biz_condition = ((BaseEdit)this.ctr_tbx_biz_condition).EditValue.ToString();
-            m_obj_company.biz_representative_name = ((BaseEdit)this.ctr_tbx_biz_representative_name).EditValue.ToString();
+            m_obj_company.biz_name = this.ctr_tbx_biz_name.EditValue.ToString();
+            m_obj_company.biz_num = this.ctr_tbx_biz_num.EditValue.ToString();
+            m_obj_company.biz_type = this.ctr_tbx_biz_type.EditValue.ToString();
+            m_obj_company.biz_condition = this.ctr_tbx_biz_condition.EditValue.ToString();
+            m_obj_company.biz_representative_name = this.ctr_tbx_biz_representative_name.EditValue.ToString();
             // Only the representative phone number is passed through parseNormalString. The other
             // contact numbers are stored as typed.
-            m_obj_company.biz_representative_tel = KnUtil.parseNormalString(((BaseEdit)this.ctr_tbx_biz_representative_tel).EditValue.ToString());
+            m_obj_company.biz_representative_tel = KnUtil.parseNormalString(this.ctr_tbx_biz_representative_tel.EditValue.ToString());
 
-            m_obj_company.biz_email = ((BaseEdit)this.ctr_tbx_biz_email).EditValue.ToString();
+            m_obj_company.biz_email = this.ctr_tbx_biz_email.EditValue.ToString();
             // The display text "미신청" (not applied) is saved as an empty string, so it is never
             // stored as a real number.
-            m_obj_company.biz_open_num = ((BaseEdit)this.ctr_tbx_biz_open_num).EditValue.ToString() == "미신청" ? "" : ((BaseEdit)this.ctr_tbx_biz_open_num).EditValue.ToString();
+            m_obj_company.biz_open_num = this.ctr_tbx_biz_open_num.EditValue.ToString() == "미신청" ? "" : this.ctr_tbx_biz_open_num.EditValue.ToString();
             m_obj_company.setCompanyConfigFlag(ObjCompany.COMPANY_CONFIG_FLAG.USE_VACCOUNT_NONE_FEE_OPTION, ctr_check_company_config_flag_use_vaccount_none_fee_option.Checked);
-            m_obj_company.memo = ((BaseEdit)this.ctr_tbx_memo).EditValue.ToString();
+            m_obj_company.memo = this.ctr_tbx_memo.EditValue.ToString();
 
             //CheckListBox 값으로 van config flag 설정
             foreach (DevExpress.XtraEditors.Controls.CheckedListBoxItem listItem in ctr_clb_van_company_flag.Items)
@@ -271,7 +271,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                 m_obj_company.setVanConfigFlag(KnUtil.parseInt32(item.m_tag.ToString()), listItem.CheckState == CheckState.Checked ? true : false);
             }
 
-            m_obj_company.order_notify_memo = ((BaseEdit)this.ctr_tbx_order_notify_memo).EditValue.ToString();
+            m_obj_company.order_notify_memo = this.ctr_tbx_order_notify_memo.EditValue.ToString();
             
         }
         #endregion
