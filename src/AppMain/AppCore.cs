@@ -361,7 +361,7 @@ namespace BelleNor.CompanyUserPc.AppMain
             DirectoryInfo directoryInfo = new DirectoryInfo(Path.Combine(Application.StartupPath, "temp_export"));
             if (directoryInfo.Exists)
                 directoryInfo.Delete(true);
-            AppCore._instance = (AppCore)null;
+            AppCore._instance = null;
         }
         /// <summary>
         /// Needs a logged-in user, because every loader uses LoginKey or the company id. The time
@@ -443,7 +443,7 @@ namespace BelleNor.CompanyUserPc.AppMain
             if (!this.LoadApplicationBrandCode())
             {
                 KnDevexpressFunc.showMessage("설치된 파일이 손상(E102)되었습니다. 프로그램을 재설치 해주세요.", "알림", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                return (ApplicationContext)null;
+                return null;
             }
             // The trimmed first line of the brand file must equal one TenantType key exactly.
             // Anything else is reported as E103.
@@ -463,16 +463,16 @@ namespace BelleNor.CompanyUserPc.AppMain
             else
             {
                 KnDevexpressFunc.showMessage("설치된 파일이 손상(E103)되었습니다. 프로그램을 재설치 해주세요.", "알림", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                return (ApplicationContext)null;
+                return null;
             }
             // The order matters here. RefreshTenantUrlInfo overwrites apiSslUrl, and
             // AcquireAppMode then builds its version request from WebRestApiSslUrl. Swapping the
             // two calls would query the configured address instead of the tenant's.
             this.RefreshTenantUrlInfo();
             if (string.IsNullOrWhiteSpace(this.RemoteHelperUrl))
-                return (ApplicationContext)null;
+                return null;
             AppCore.ApplicationLaunchMode _app_mode = this.AcquireAppMode();
-            return _app_mode == AppCore.ApplicationLaunchMode.None ? (ApplicationContext)null : this.SetAppMode(_app_mode);
+            return _app_mode == AppCore.ApplicationLaunchMode.None ? null : this.SetAppMode(_app_mode);
         }
         private AppCore.ApplicationLaunchMode AcquireAppMode()
         {
@@ -592,7 +592,7 @@ namespace BelleNor.CompanyUserPc.AppMain
                         AppCore.TenantInfo tenantInfo1 = JsonConvert.DeserializeObject<AppCore.TenantInfo>(streamReader.ReadToEnd());
                         if (string.IsNullOrWhiteSpace(tenantInfo1.b_rest))
                         {
-                            tenantInfo = (AppCore.TenantInfo)null;
+                            tenantInfo = null;
                             return false;
                         }
                         tenantInfo = tenantInfo1;
@@ -602,7 +602,7 @@ namespace BelleNor.CompanyUserPc.AppMain
             }
             catch
             {
-                tenantInfo = (AppCore.TenantInfo)null;
+                tenantInfo = null;
                 return false;
             }
         }
@@ -630,30 +630,18 @@ namespace BelleNor.CompanyUserPc.AppMain
         {
             if (this._appContext == null)
                 this._appContext = new ApplicationContext();
-            Form form;
-            if (this._appContext == null)
-            {
-                form = (Form)null;
-            }
-            else
-            {
-                ApplicationContext appContext = this._appContext;
-                form = appContext != null ? appContext.MainForm : (Form)null;
-            }
-            if (form == null)
-                form = (Form)null;
             // This captures the form that is current before the switch, so it can be hidden and
             // closed once the new mode's form is in place.
-            Form mainForm = form;
+            Form mainForm = this._appContext.MainForm;
             switch (_app_mode)
             {
                 case AppCore.ApplicationLaunchMode.Login:
                     this.CurrentAppMode = AppCore.ApplicationLaunchMode.Login;
-                    this._appContext.MainForm = (Form)new FormDlgLogin(null);
+                    this._appContext.MainForm = new FormDlgLogin(null);
                     break;
                 case AppCore.ApplicationLaunchMode.Update:
                     this.CurrentAppMode = AppCore.ApplicationLaunchMode.Update;
-                    this._appContext.MainForm = (Form)new FormDlgUpdate(null, this._updateUrl, this._updateKey, this._updateVersion, this._updateSkipPossible, this.UpdateNoticeUrl);
+                    this._appContext.MainForm = new FormDlgUpdate(null, this._updateUrl, this._updateKey, this._updateVersion, this._updateSkipPossible, this.UpdateNoticeUrl);
                     break;
                 case AppCore.ApplicationLaunchMode.Main:
                     // Main mode reads per-user settings keyed by the login id, so it is only
@@ -679,7 +667,7 @@ namespace BelleNor.CompanyUserPc.AppMain
                     // The stored skin_mode value is cast straight to SkinMode. The default 0 gives
                     // LIGHT, whose description is "Foggy". If no description comes back, the skin
                     // still falls back to "Foggy".
-                    string description = EnumHelper.GetDescription((Enum)(AppCore.SkinMode)num);
+                    string description = EnumHelper.GetDescription((AppCore.SkinMode)num);
                     this._skinName = string.IsNullOrWhiteSpace(description) ? "Foggy" : description;
                     DevExpress.LookAndFeel.UserLookAndFeel.Default.SetSkinStyle(this._skinName);
                     // The stored map_type maps by position: 0 is KAKAO and 1 is NAVER. Any other
@@ -688,12 +676,12 @@ namespace BelleNor.CompanyUserPc.AppMain
                     this.MapType = (AppCore.MapVendor)modelDevice.readConfigInt("PROGRAM_SETUP", this._loginUser.m_login_id, "map_type", 0);
                     this.CurrentAppMode = AppCore.ApplicationLaunchMode.Main;
                     FormMain formMain = new FormMain();
-                    this._appContext.MainForm = (Form)formMain;
+                    this._appContext.MainForm = formMain;
                     this.MainForm = formMain;
                     break;
                 case AppCore.ApplicationLaunchMode.None:
                     this.CurrentAppMode = AppCore.ApplicationLaunchMode.None;
-                    this._appContext.MainForm = (Form)null;
+                    this._appContext.MainForm = null;
                     break;
                 // Exit returns at once, leaving the current form open and nothing new shown.
                 case AppCore.ApplicationLaunchMode.Exit:

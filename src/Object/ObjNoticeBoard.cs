@@ -438,9 +438,7 @@ namespace BelleNor.CompanyUserPc.Object
       {
         // Clearing clears only the given bit: with show_flag 3 and END_DATETIME (2), the mask is
         // ~2, leaving 1 so the begin bit stays set.
-        int num1 = (int) _flag;
-        int num2 = ~num1;
-        this.show_flag &= num2;
+        this.show_flag &= ~(int) _flag;
       }
     }
 
