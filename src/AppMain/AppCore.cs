@@ -98,7 +98,7 @@ namespace BelleNor.CompanyUserPc.AppMain
         {
             get
             {
-                return 1;
+                return Consts.GridLayoutVersion;
             }
         }
         public string WebRestApiSslUrl

@@ -321,78 +321,78 @@ namespace BelleNor.CompanyUserPc.FormDialog
         {
             // 배달 요청시 요금 측정 방식
             // 0 : 원, 1 : %
-            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_basic_shop_order_fee_measure, ((int)0).ToString(), "원 (건)");
-            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_basic_shop_order_fee_measure, ((int)1).ToString(), "% (배달요금)");
-            KnDevexpressFunc.ComboBoxSetSelectByKey(this.ctr_cbx_basic_shop_order_fee_measure, ((int)0).ToString(), true);
+            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_basic_shop_order_fee_measure, 0.ToString(), "원 (건)");
+            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_basic_shop_order_fee_measure, 1.ToString(), "% (배달요금)");
+            KnDevexpressFunc.ComboBoxSetSelectByKey(this.ctr_cbx_basic_shop_order_fee_measure, 0.ToString(), true);
 
             // 프로그램 요금 : 월단위 요금
-            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_monthly_fee_to_level_1_measure, ((int)0).ToString(), "원");
-            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_monthly_fee_to_level_1_measure, ((int)1).ToString(), "%");
-            KnDevexpressFunc.ComboBoxSetSelectByKey(this.ctr_cbx_shop_monthly_fee_to_level_1_measure, ((int)0).ToString(), true);
+            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_monthly_fee_to_level_1_measure, 0.ToString(), "원");
+            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_monthly_fee_to_level_1_measure, 1.ToString(), "%");
+            KnDevexpressFunc.ComboBoxSetSelectByKey(this.ctr_cbx_shop_monthly_fee_to_level_1_measure, 0.ToString(), true);
 
-            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_monthly_fee_to_level_2_measure, ((int)0).ToString(), "원");
-            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_monthly_fee_to_level_2_measure, ((int)1).ToString(), "%");
-            KnDevexpressFunc.ComboBoxSetSelectByKey(this.ctr_cbx_shop_monthly_fee_to_level_2_measure, ((int)0).ToString(), true);
+            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_monthly_fee_to_level_2_measure, 0.ToString(), "원");
+            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_monthly_fee_to_level_2_measure, 1.ToString(), "%");
+            KnDevexpressFunc.ComboBoxSetSelectByKey(this.ctr_cbx_shop_monthly_fee_to_level_2_measure, 0.ToString(), true);
 
-            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_monthly_fee_to_level_3_measure, ((int)0).ToString(), "원");
-            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_monthly_fee_to_level_3_measure, ((int)1).ToString(), "%");
-            KnDevexpressFunc.ComboBoxSetSelectByKey(this.ctr_cbx_shop_monthly_fee_to_level_3_measure, ((int)0).ToString(), true);
+            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_monthly_fee_to_level_3_measure, 0.ToString(), "원");
+            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_monthly_fee_to_level_3_measure, 1.ToString(), "%");
+            KnDevexpressFunc.ComboBoxSetSelectByKey(this.ctr_cbx_shop_monthly_fee_to_level_3_measure, 0.ToString(), true);
 
-            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_monthly_fee_to_level_4_measure, ((int)0).ToString(), "원");
-            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_monthly_fee_to_level_4_measure, ((int)1).ToString(), "%");
-            KnDevexpressFunc.ComboBoxSetSelectByKey(this.ctr_cbx_shop_monthly_fee_to_level_4_measure, ((int)0).ToString(), true);
+            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_monthly_fee_to_level_4_measure, 0.ToString(), "원");
+            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_monthly_fee_to_level_4_measure, 1.ToString(), "%");
+            KnDevexpressFunc.ComboBoxSetSelectByKey(this.ctr_cbx_shop_monthly_fee_to_level_4_measure, 0.ToString(), true);
 
 
             // 프로그램 요금 : 날짜 단위 요금
-            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_daily_fee_to_level_1_measure, ((int)0).ToString(), "원");
-            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_daily_fee_to_level_1_measure, ((int)1).ToString(), "%");
-            KnDevexpressFunc.ComboBoxSetSelectByKey(this.ctr_cbx_shop_daily_fee_to_level_1_measure, ((int)0).ToString(), true);
+            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_daily_fee_to_level_1_measure, 0.ToString(), "원");
+            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_daily_fee_to_level_1_measure, 1.ToString(), "%");
+            KnDevexpressFunc.ComboBoxSetSelectByKey(this.ctr_cbx_shop_daily_fee_to_level_1_measure, 0.ToString(), true);
 
-            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_daily_fee_to_level_2_measure, ((int)0).ToString(), "원");
-            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_daily_fee_to_level_2_measure, ((int)1).ToString(), "%");
-            KnDevexpressFunc.ComboBoxSetSelectByKey(this.ctr_cbx_shop_daily_fee_to_level_2_measure, ((int)0).ToString(), true);
+            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_daily_fee_to_level_2_measure, 0.ToString(), "원");
+            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_daily_fee_to_level_2_measure, 1.ToString(), "%");
+            KnDevexpressFunc.ComboBoxSetSelectByKey(this.ctr_cbx_shop_daily_fee_to_level_2_measure, 0.ToString(), true);
 
-            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_daily_fee_to_level_3_measure, ((int)0).ToString(), "원");
-            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_daily_fee_to_level_3_measure, ((int)1).ToString(), "%");
-            KnDevexpressFunc.ComboBoxSetSelectByKey(this.ctr_cbx_shop_daily_fee_to_level_3_measure, ((int)0).ToString(), true);
+            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_daily_fee_to_level_3_measure, 0.ToString(), "원");
+            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_daily_fee_to_level_3_measure, 1.ToString(), "%");
+            KnDevexpressFunc.ComboBoxSetSelectByKey(this.ctr_cbx_shop_daily_fee_to_level_3_measure, 0.ToString(), true);
 
-            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_daily_fee_to_level_4_measure, ((int)0).ToString(), "원");
-            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_daily_fee_to_level_4_measure, ((int)1).ToString(), "%");
-            KnDevexpressFunc.ComboBoxSetSelectByKey(this.ctr_cbx_shop_daily_fee_to_level_4_measure, ((int)0).ToString(), true);
+            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_daily_fee_to_level_4_measure, 0.ToString(), "원");
+            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_daily_fee_to_level_4_measure, 1.ToString(), "%");
+            KnDevexpressFunc.ComboBoxSetSelectByKey(this.ctr_cbx_shop_daily_fee_to_level_4_measure, 0.ToString(), true);
 
             // 가맹점 요금
-            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_order_fee_to_level_1_measure, ((int)0).ToString(), "원");
-            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_order_fee_to_level_1_measure, ((int)1).ToString(), "%");
-            KnDevexpressFunc.ComboBoxSetSelectByKey(this.ctr_cbx_shop_order_fee_to_level_1_measure, ((int)0).ToString(), true);
+            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_order_fee_to_level_1_measure, 0.ToString(), "원");
+            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_order_fee_to_level_1_measure, 1.ToString(), "%");
+            KnDevexpressFunc.ComboBoxSetSelectByKey(this.ctr_cbx_shop_order_fee_to_level_1_measure, 0.ToString(), true);
 
-            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_order_fee_to_level_2_measure, ((int)0).ToString(), "원");
-            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_order_fee_to_level_2_measure, ((int)1).ToString(), "%");
-            KnDevexpressFunc.ComboBoxSetSelectByKey(this.ctr_cbx_shop_order_fee_to_level_2_measure, ((int)0).ToString(), true);
+            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_order_fee_to_level_2_measure, 0.ToString(), "원");
+            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_order_fee_to_level_2_measure, 1.ToString(), "%");
+            KnDevexpressFunc.ComboBoxSetSelectByKey(this.ctr_cbx_shop_order_fee_to_level_2_measure, 0.ToString(), true);
 
-            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_order_fee_to_level_3_measure, ((int)0).ToString(), "원");
-            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_order_fee_to_level_3_measure, ((int)1).ToString(), "%");
-            KnDevexpressFunc.ComboBoxSetSelectByKey(this.ctr_cbx_shop_order_fee_to_level_3_measure, ((int)0).ToString(), true);
+            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_order_fee_to_level_3_measure, 0.ToString(), "원");
+            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_order_fee_to_level_3_measure, 1.ToString(), "%");
+            KnDevexpressFunc.ComboBoxSetSelectByKey(this.ctr_cbx_shop_order_fee_to_level_3_measure, 0.ToString(), true);
 
-            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_order_fee_to_level_4_measure, ((int)0).ToString(), "원");
-            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_order_fee_to_level_4_measure, ((int)1).ToString(), "%");
-            KnDevexpressFunc.ComboBoxSetSelectByKey(this.ctr_cbx_shop_order_fee_to_level_4_measure, ((int)0).ToString(), true);
+            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_order_fee_to_level_4_measure, 0.ToString(), "원");
+            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_shop_order_fee_to_level_4_measure, 1.ToString(), "%");
+            KnDevexpressFunc.ComboBoxSetSelectByKey(this.ctr_cbx_shop_order_fee_to_level_4_measure, 0.ToString(), true);
 
             // 라이더 요금
-            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_driver_order_fee_to_level_1_measure, ((int)0).ToString(), "원");
-            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_driver_order_fee_to_level_1_measure, ((int)1).ToString(), "%");
-            KnDevexpressFunc.ComboBoxSetSelectByKey(this.ctr_cbx_driver_order_fee_to_level_1_measure, ((int)0).ToString(), true);
+            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_driver_order_fee_to_level_1_measure, 0.ToString(), "원");
+            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_driver_order_fee_to_level_1_measure, 1.ToString(), "%");
+            KnDevexpressFunc.ComboBoxSetSelectByKey(this.ctr_cbx_driver_order_fee_to_level_1_measure, 0.ToString(), true);
 
-            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_driver_order_fee_to_level_2_measure, ((int)0).ToString(), "원");
-            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_driver_order_fee_to_level_2_measure, ((int)1).ToString(), "%");
-            KnDevexpressFunc.ComboBoxSetSelectByKey(this.ctr_cbx_driver_order_fee_to_level_2_measure, ((int)0).ToString(), true);
+            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_driver_order_fee_to_level_2_measure, 0.ToString(), "원");
+            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_driver_order_fee_to_level_2_measure, 1.ToString(), "%");
+            KnDevexpressFunc.ComboBoxSetSelectByKey(this.ctr_cbx_driver_order_fee_to_level_2_measure, 0.ToString(), true);
 
-            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_driver_order_fee_to_level_3_measure, ((int)0).ToString(), "원");
-            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_driver_order_fee_to_level_3_measure, ((int)1).ToString(), "%");
-            KnDevexpressFunc.ComboBoxSetSelectByKey(this.ctr_cbx_driver_order_fee_to_level_3_measure, ((int)0).ToString(), true);
+            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_driver_order_fee_to_level_3_measure, 0.ToString(), "원");
+            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_driver_order_fee_to_level_3_measure, 1.ToString(), "%");
+            KnDevexpressFunc.ComboBoxSetSelectByKey(this.ctr_cbx_driver_order_fee_to_level_3_measure, 0.ToString(), true);
 
-            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_driver_order_fee_to_level_4_measure, ((int)0).ToString(), "원");
-            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_driver_order_fee_to_level_4_measure, ((int)1).ToString(), "%");
-            KnDevexpressFunc.ComboBoxSetSelectByKey(this.ctr_cbx_driver_order_fee_to_level_4_measure, ((int)0).ToString(), true);
+            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_driver_order_fee_to_level_4_measure, 0.ToString(), "원");
+            KnDevexpressFunc.ComboBoxAddItem(this.ctr_cbx_driver_order_fee_to_level_4_measure, 1.ToString(), "%");
+            KnDevexpressFunc.ComboBoxSetSelectByKey(this.ctr_cbx_driver_order_fee_to_level_4_measure, 0.ToString(), true);
 
             // Fee fields are locked by the login company's level. A login can only edit fees owed
             // to levels at or below its own: Level2 locks level 1, Level3 locks levels 1 and 2,

@@ -642,18 +642,18 @@ namespace BelleNor.CompanyUserPc.FormView
 				if (m_is_show_work_type_flag_1 && m_is_show_work_type_flag_2)
 				{
 					gridView.Columns["work_type_flag"].FilterInfo =
-				   new ColumnFilterInfo("[work_type_flag] <> " + (int)1 +
-					" AND [work_type_flag] <> " + (int)2 );
+				   new ColumnFilterInfo("[work_type_flag] <> " + 1 +
+					" AND [work_type_flag] <> " + 2 );
 				}
 				else if (m_is_show_work_type_flag_1)
 				{
 					gridView.Columns["work_type_flag"].FilterInfo =
-				   new ColumnFilterInfo("[work_type_flag] <> " + (int)1 );
+				   new ColumnFilterInfo("[work_type_flag] <> " + 1 );
 				}
 				else if (m_is_show_work_type_flag_2)
 				{
 					gridView.Columns["work_type_flag"].FilterInfo =
-				   new ColumnFilterInfo("[work_type_flag] <> " + (int)2);
+				   new ColumnFilterInfo("[work_type_flag] <> " + 2);
 				}
 				else
 				{
@@ -685,7 +685,7 @@ namespace BelleNor.CompanyUserPc.FormView
 				if (m_is_show_work_type_cd_2)
 				{
 					gridView.Columns["work_type_cd"].FilterInfo =
-				   new ColumnFilterInfo("[work_type_cd] <> " + (int)2);
+				   new ColumnFilterInfo("[work_type_cd] <> " + 2);
 				}
 				else
 				{

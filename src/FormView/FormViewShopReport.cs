@@ -703,7 +703,7 @@ namespace BelleNor.CompanyUserPc.FormView
         {
             ComboBoxEdit cbx = this.ctr_cbx_가맹점구분;
 
-            cbx.AddItem((int)-1, "전체");
+            cbx.AddItem(-1, "전체");
             foreach (ObjShop.SHOP_TYPE item in EnumHelper.GetOrderedList<ObjShop.SHOP_TYPE>())
             {
                 int value = (int)item;

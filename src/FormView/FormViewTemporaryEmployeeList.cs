@@ -313,7 +313,7 @@ namespace BelleNor.CompanyUserPc.FormView
                 {
                     // Hyphens are removed for display only, e.g. "123456-1234567" shows as
                     // "1234561234567". Null or empty shows as "".
-                    e.DisplayText = ((e.Value == null || ((object)e.Value).ToString().Length == 0) ? "" : ((object)e.Value).ToString().Replace("-", ""));
+                    e.DisplayText = ((e.Value == null || e.Value.ToString().Length == 0) ? "" : e.Value.ToString().Replace("-", ""));
                     return;
                 }
             }
@@ -333,7 +333,7 @@ namespace BelleNor.CompanyUserPc.FormView
                     case ("driver_name"):
                         // A null driver_name_verified throws on ToString. The exception is logged
                         // below and the cell keeps default drawing.
-                        if (KnUtil.parseBoolean(((object)gridView.GetRowCellValue(e.RowHandle, "driver_name_verified")).ToString()))
+                        if (KnUtil.parseBoolean(gridView.GetRowCellValue(e.RowHandle, "driver_name_verified").ToString()))
                         {
                             var image = Resources.apply_16x16;
                             // The text is shifted past the icon. A 16 px icon gives 4 + 16 = 20

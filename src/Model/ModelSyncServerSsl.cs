@@ -158,7 +158,7 @@ namespace BelleNor.CompanyUserPc.Model
             {
                 m_conn_socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                 // 10초간(10000)
-                m_conn_socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.SendTimeout, (int)10000);
+                m_conn_socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.SendTimeout, 10000);
                 try
                 {
                     // Only the first address DNS returns is tried.
