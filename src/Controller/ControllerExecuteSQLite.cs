@@ -1159,11 +1159,11 @@ AND [order_type_cd] = {0}", 0);
 
                     command.Parameters.AddWithValue("company_id", company_id);
 
-                    var result2 = command.ExecuteScalar();
+                    var scalar = command.ExecuteScalar();
 
                     // COUNT always returns a row, so null only arises if the driver returns none;
                     // a failed query leaves the result at 0.
-                    result = result2 == null ? 0 : Lanlabex.Utility.KnUtil.parseInt32(result2.ToString());
+                    result = scalar == null ? 0 : Lanlabex.Utility.KnUtil.parseInt32(scalar.ToString());
 
                 }
             }

@@ -87,19 +87,19 @@ namespace BelleNor.CompanyUserPc.FormPopup
 
 		private void LoadView(ObjShopOrderDeliveryCost _obj_shop_order_delivery_cost, ObjOrderShop _obj_order_shop)
 		{
-			DataTable dataTable = new DataTable();
-			KnUtil.insureTableColumn(ref dataTable, "delivery_cost", typeof(int));
-			KnUtil.insureTableColumn(ref dataTable, "basic_cost", typeof(int));
-			KnUtil.insureTableColumn(ref dataTable, "added_cost", typeof(int));
-			KnUtil.insureTableColumn(ref dataTable, "calculated_extra_cost", typeof(int));
-			KnUtil.insureTableColumn(ref dataTable, "area_added_cost", typeof(int));
-			KnUtil.insureTableColumn(ref dataTable, "area_extra_cost", typeof(int));
-			gridControl.SetDataSourceAllowNullAndReadOnly(dataTable);
-			DataTable dataTable2 = new DataTable();
-			KnUtil.insureTableColumn(ref dataTable2, "extra_type", typeof(string));
-			KnUtil.insureTableColumn(ref dataTable2, "extra_cost_by_type", typeof(int));
-			KnUtil.insureTableColumn(ref dataTable2, "extra_memo", typeof(string));
-			gridControl_extra_detail.SetDataSourceAllowNullAndReadOnly(dataTable2);
+			DataTable cost_table = new DataTable();
+			KnUtil.insureTableColumn(ref cost_table, "delivery_cost", typeof(int));
+			KnUtil.insureTableColumn(ref cost_table, "basic_cost", typeof(int));
+			KnUtil.insureTableColumn(ref cost_table, "added_cost", typeof(int));
+			KnUtil.insureTableColumn(ref cost_table, "calculated_extra_cost", typeof(int));
+			KnUtil.insureTableColumn(ref cost_table, "area_added_cost", typeof(int));
+			KnUtil.insureTableColumn(ref cost_table, "area_extra_cost", typeof(int));
+			gridControl.SetDataSourceAllowNullAndReadOnly(cost_table);
+			DataTable extra_detail_table = new DataTable();
+			KnUtil.insureTableColumn(ref extra_detail_table, "extra_type", typeof(string));
+			KnUtil.insureTableColumn(ref extra_detail_table, "extra_cost_by_type", typeof(int));
+			KnUtil.insureTableColumn(ref extra_detail_table, "extra_memo", typeof(string));
+			gridControl_extra_detail.SetDataSourceAllowNullAndReadOnly(extra_detail_table);
 			// Exactly one source object is supplied by each constructor, so every value is read
 			// from the delivery-cost object when present and from the order object otherwise. If
 			// both were null, the fallback would throw.
@@ -227,10 +227,10 @@ namespace BelleNor.CompanyUserPc.FormPopup
 					{
 						// A null area value would make ToString throw; the catch then leaves this
 						// cell with its earlier text.
-						int num2 = Lanlabex.Utility.KnUtil.parseInt32(gridView.GetRowCellValue(e.RowHandle, "area_added_cost").ToString());
-						if (num2 > 0)
+						int area_added_cost = Lanlabex.Utility.KnUtil.parseInt32(gridView.GetRowCellValue(e.RowHandle, "area_added_cost").ToString());
+						if (area_added_cost > 0)
 						{
-							e.DisplayText = $"{Lanlabex.Utility.KnUtil.formatMoney(Lanlabex.Utility.KnUtil.parseInt32(e.CellValue.ToString()))}(+{Lanlabex.Utility.KnUtil.formatMoney(num2)})";
+							e.DisplayText = $"{Lanlabex.Utility.KnUtil.formatMoney(Lanlabex.Utility.KnUtil.parseInt32(e.CellValue.ToString()))}(+{Lanlabex.Utility.KnUtil.formatMoney(area_added_cost)})";
 						}
 						else
 						{
@@ -239,10 +239,10 @@ namespace BelleNor.CompanyUserPc.FormPopup
 					}
 					else if (fieldName == "calculated_extra_cost")
 					{
-						int num = Lanlabex.Utility.KnUtil.parseInt32(gridView.GetRowCellValue(e.RowHandle, "area_extra_cost").ToString());
-						if (num > 0)
+						int area_extra_cost = Lanlabex.Utility.KnUtil.parseInt32(gridView.GetRowCellValue(e.RowHandle, "area_extra_cost").ToString());
+						if (area_extra_cost > 0)
 						{
-							e.DisplayText = $"{Lanlabex.Utility.KnUtil.formatMoney(Lanlabex.Utility.KnUtil.parseInt32(e.CellValue.ToString()))}(+{Lanlabex.Utility.KnUtil.formatMoney(num)})";
+							e.DisplayText = $"{Lanlabex.Utility.KnUtil.formatMoney(Lanlabex.Utility.KnUtil.parseInt32(e.CellValue.ToString()))}(+{Lanlabex.Utility.KnUtil.formatMoney(area_extra_cost)})";
 						}
 						else
 						{
@@ -265,12 +265,12 @@ namespace BelleNor.CompanyUserPc.FormPopup
 					if (e.Column.FieldName == "extra_memo")
 					{
 						string text = gridView_extra_detail.GetRowCellValue(e.RowHandle, "extra_type").ToString();
-						int num = Lanlabex.Utility.KnUtil.parseInt32(gridView_extra_detail.GetRowCellValue(e.RowHandle, "extra_cost_by_type").ToString());
+						int extra_cost_by_type = Lanlabex.Utility.KnUtil.parseInt32(gridView_extra_detail.GetRowCellValue(e.RowHandle, "extra_cost_by_type").ToString());
 						// A weather surcharge memo is replaced by fixed text only when a brand
 						// company id above zero was given and the weather amount is positive. The
 						// stored weather memo is always blank, so otherwise the cell shows empty
 						// text.
-						if (m_brand_company_id > 0 && text == "날씨할증" && num > 0)
+						if (m_brand_company_id > 0 && text == "날씨할증" && extra_cost_by_type > 0)
 						{
 							e.DisplayText = "배달 수행 대리점 기준";
 						}

@@ -350,10 +350,10 @@ namespace BelleNor.CompanyUserPc.FormView
                             return;
                         }
 
-                        ObjNoticeBoard obj1 = new ObjNoticeBoard();
-                        obj1.setObj(dr1);
+                        ObjNoticeBoard target_notice = new ObjNoticeBoard();
+                        target_notice.setObj(dr1);
 
-                        e.DisplayText = obj1.target_name;
+                        e.DisplayText = target_notice.target_name;
                         break;
 
                     case "reg_user":
@@ -364,14 +364,14 @@ namespace BelleNor.CompanyUserPc.FormView
                             return;
                         }
 
-                        ObjNoticeBoard obj2 = new ObjNoticeBoard();
-                        obj2.setObj(dr2);
+                        ObjNoticeBoard reg_notice = new ObjNoticeBoard();
+                        reg_notice.setObj(dr2);
 
                         // "login [name]" is shown only for a positive user id. Otherwise "-" is
                         // shown.
-                        if (0 < obj2.reg_user_id)
+                        if (0 < reg_notice.reg_user_id)
                         {
-                            e.DisplayText = string.Format("{0} [{1}]", obj2.reg_user_login_id, obj2.reg_user_name);
+                            e.DisplayText = string.Format("{0} [{1}]", reg_notice.reg_user_login_id, reg_notice.reg_user_name);
                         }
                         else
                         {
@@ -388,12 +388,12 @@ namespace BelleNor.CompanyUserPc.FormView
                             return;
                         }
 
-                        ObjNoticeBoard obj3 = new ObjNoticeBoard();
-                        obj3.setObj(dr3);
+                        ObjNoticeBoard del_notice = new ObjNoticeBoard();
+                        del_notice.setObj(dr3);
 
-                        if (0 < obj3.del_user_id)
+                        if (0 < del_notice.del_user_id)
                         {
-                            e.DisplayText = string.Format("{0} [{1}]", obj3.del_user_login_id, obj3.del_user_name);
+                            e.DisplayText = string.Format("{0} [{1}]", del_notice.del_user_login_id, del_notice.del_user_name);
                         }
                         else
                         {

@@ -71,13 +71,13 @@ namespace BelleNor.CompanyUserPc.FormView
             {
                 case Object.ObjOrder.STATE_TYPE.ORDER_STATE_1:
                     // 물건접수 선택 시 시간 설정 창 보여줌
-                    FormPopup.FormPopupOrderStateChange_1 popup = new FormPopup.FormPopupOrderStateChange_1(Lanlabex.Utility.KnUtil.parseDateTime(this.gridView.GetFocusedRowCellValue("date_1").ToString()));
+                    FormPopup.FormPopupOrderStateChange_1 time_popup = new FormPopup.FormPopupOrderStateChange_1(Lanlabex.Utility.KnUtil.parseDateTime(this.gridView.GetFocusedRowCellValue("date_1").ToString()));
                     // The time popup opens at the mouse pointer, next to where the change was
                     // requested.
-                    popup.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
-                    popup.Location = System.Windows.Forms.Control.MousePosition;
+                    time_popup.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
+                    time_popup.Location = System.Windows.Forms.Control.MousePosition;
 
-                    if (System.Windows.Forms.DialogResult.OK != popup.ShowDialog())
+                    if (System.Windows.Forms.DialogResult.OK != time_popup.ShowDialog())
                     {
                         return;
                     }
@@ -85,7 +85,7 @@ namespace BelleNor.CompanyUserPc.FormView
                     // For state 1, the chosen time goes to the procedure as text in
                     // extra_data_var, at minute precision in 24-hour form. The popup starts from
                     // the row's date_1.
-                    _extra_data_var = popup.STATE_1_TIME.ToString("yyyy-MM-dd HH:mm");
+                    _extra_data_var = time_popup.STATE_1_TIME.ToString("yyyy-MM-dd HH:mm");
                     break;
                 case Object.ObjOrder.STATE_TYPE.ORDER_STATE_2:
                     break;
@@ -95,30 +95,30 @@ namespace BelleNor.CompanyUserPc.FormView
                     // 배차 상태로 이동할 시 배차 기사 선택 창 보여줌
                     if (_extra_data_int == 0)
                     {
-                        FormPopup.FormPopupDriverSelect popup2 = new FormPopup.FormPopupDriverSelect(
+                        FormPopup.FormPopupDriverSelect driver_popup = new FormPopup.FormPopupDriverSelect(
                             this,
                             company_id,
                             shop_id,
                             Object.ObjDriver.STATE_TYPE.RUNNING,
                             Object.ObjDriver.WORKING_STATE.ACTIVE,
                             false, true, true, false);
-                        popup2.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+                        driver_popup.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 
-                        if (System.Windows.Forms.DialogResult.OK != popup2.ShowDialog())
+                        if (System.Windows.Forms.DialogResult.OK != driver_popup.ShowDialog())
                         { return; }
 
                         // Cancelling the picker, or getting no driver or a driver id of 0 or less,
                         // aborts the change.
-                        if (null == popup2.SelectedDriver || 0 >= popup2.SelectedDriver.driver_id)
+                        if (null == driver_popup.SelectedDriver || 0 >= driver_popup.SelectedDriver.driver_id)
                         { return; }
 
                         // The warning appears only for state 4 when the chosen driver's
                         // working_state_cd is not 1. Its text says the driver's state becomes
                         // active. State 3 goes ahead without asking.
-                        if (popup2.SelectedDriver.working_state_cd != 1 && _new_state_cd == Object.ObjOrder.STATE_TYPE.ORDER_STATE_4)
+                        if (driver_popup.SelectedDriver.working_state_cd != 1 && _new_state_cd == Object.ObjOrder.STATE_TYPE.ORDER_STATE_4)
                         {
                             if (Lanlabex.Utility.KnDevexpressFunc.showMessage(@"지정배차 진행 시 기사상태가 [활동]으로 변경됩니다." +
-                                Environment.NewLine + @"선택한 콜을 " + popup2.SelectedDriver.driver_name + " 기사님에게" +
+                                Environment.NewLine + @"선택한 콜을 " + driver_popup.SelectedDriver.driver_name + " 기사님에게" +
                                 Environment.NewLine + @"배차하시겠습니까?",
                                 System.Windows.Forms.MessageBoxButtons.OKCancel,
                                 System.Windows.Forms.MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.Cancel)
@@ -129,7 +129,7 @@ namespace BelleNor.CompanyUserPc.FormView
 
                         // For states 3 and 4, extra_data_int carries the driver id to the
                         // procedure.
-                        _extra_data_int = popup2.SelectedDriver.driver_id;
+                        _extra_data_int = driver_popup.SelectedDriver.driver_id;
                     }
                     break;
                 case Object.ObjOrder.STATE_TYPE.ORDER_STATE_5:
@@ -160,15 +160,15 @@ namespace BelleNor.CompanyUserPc.FormView
                     break;
                 // 주문취소 상태로 이동할 시
                 case Object.ObjOrder.STATE_TYPE.ORDER_STATE_7:
-                    FormPopup.FormPopupOrderCancelReasonSelect popup3 = new FormPopup.FormPopupOrderCancelReasonSelect(0);
+                    FormPopup.FormPopupOrderCancelReasonSelect cancel_popup = new FormPopup.FormPopupOrderCancelReasonSelect(0);
 
 
-                    if (System.Windows.Forms.DialogResult.OK == popup3.ShowDialog())
+                    if (System.Windows.Forms.DialogResult.OK == cancel_popup.ShowDialog())
                     {
                         // For state 7, the cancel type code goes in extra_data_int and the reason
                         // text in extra_data_var. Closing the popup without OK aborts the change.
-                        _extra_data_int = popup3.m_selected_order_cancel_reason.cancel_type_code;
-                        _extra_data_var = popup3.m_selected_order_cancel_reason.cancel_reason;
+                        _extra_data_int = cancel_popup.m_selected_order_cancel_reason.cancel_type_code;
+                        _extra_data_var = cancel_popup.m_selected_order_cancel_reason.cancel_reason;
                     }
                     else
                     {
@@ -181,13 +181,13 @@ namespace BelleNor.CompanyUserPc.FormView
             }
 
             // 계산 (상태변경)
-            Object.ObjProcedureResult result1 = new Object.ObjProcedureResult(0, 0, "");
+            Object.ObjProcedureResult state_result = new Object.ObjProcedureResult(0, 0, "");
 
             try
             {
                 using (Model.ModelDBServer.MyDbConnection con = Model.ModelDBServer.getConnection())
                 {
-                    // If the connection does not open, result1 keeps its initial values.
+                    // If the connection does not open, state_result keeps its initial values.
                     if (con.openDB())
                     {
                         con.addParameter("login_key", AppMain.AppCore.Instance.LoginKey);
@@ -201,28 +201,28 @@ namespace BelleNor.CompanyUserPc.FormView
 
                         System.Data.DataTable dt = con.execDatatableProcedure("ccp_Order_StateChange2");
 
-                        result1.setResult(dt);
+                        state_result.setResult(dt);
                     }
                 }
             }
             catch (Exception ex)
             {
                 // The exception is reported and not rethrown, so the result checks below still run
-                // on whatever result1 holds.
+                // on whatever state_result holds.
                 AppMain.AppCore.detectException(ex.Message, false, false);
             }
 
             // execute 함수에서 자체 팝업 처리
-            if (Object.ObjProcedureResult.RESULT_OK == result1.ResultCode)
+            if (Object.ObjProcedureResult.RESULT_OK == state_result.ResultCode)
             {
                 onObjChange(order_id);
             }
 
             // 결과 메시지가 있으면 알림창 보여줌
-            if (0 < result1.ResultMessage.Length)
+            if (0 < state_result.ResultMessage.Length)
             {
                 // Any code other than 1 is shown with the error icon.
-                Lanlabex.Utility.KnDevexpressFunc.showMessage(result1.ResultMessage, (Object.ObjProcedureResult.RESULT_OK != result1.ResultCode ? System.Windows.Forms.MessageBoxIcon.Error : System.Windows.Forms.MessageBoxIcon.Information));
+                Lanlabex.Utility.KnDevexpressFunc.showMessage(state_result.ResultMessage, (Object.ObjProcedureResult.RESULT_OK != state_result.ResultCode ? System.Windows.Forms.MessageBoxIcon.Error : System.Windows.Forms.MessageBoxIcon.Information));
             }
         }
 
