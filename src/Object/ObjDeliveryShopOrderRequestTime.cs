@@ -122,9 +122,9 @@ namespace BelleNor.CompanyUserPc.Object
             catch (Exception e_1)
             {
                 AppCore.detectException(e_1.Message, false, false);
+                return false;
             }
-            // Returns true in every case, even when nothing was loaded. Callers cannot tell a
-            // failure from all-zero settings.
+            // Returns true also when nothing was loaded; an exception returns false.
             return true;
         }
         //상사 DB로 보내서 상사 일별 오더 처리  ccp_Shop_ShopOrderRequestTime_Set(로그인키, 상사번호, 처리시간 체크요소)
@@ -174,6 +174,7 @@ namespace BelleNor.CompanyUserPc.Object
             catch (Exception e_1)
             {
                 AppCore.detectException(e_1.Message, false, false);
+                return false;
             }
             return true;
         }
@@ -224,6 +225,7 @@ namespace BelleNor.CompanyUserPc.Object
             catch (Exception e_1)
             {
                 AppCore.detectException(e_1.Message, false, false);
+                return false;
             }
             return true;
         }
