@@ -135,6 +135,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
                 if (shopCost == 0)
                 {
                     KnDevexpressFunc.showMessage("운영할증 금액을 설정하지 않았습니다.", MessageBoxIcon.Information);
+                    return null;
                 }
 
                 using (ModelDBServer.MyDbConnection conn = ModelDBServer.getConnection())
