@@ -78,7 +78,7 @@ namespace BelleNor.CompanyUserPc.UserControl
             {
                 this.uCDefaultFilterString = value;
                 // This has no effect unless UCAllowStateFilter is true. initPopupGrid also assigns
-                // OnlyRunningFilter to the column when the control loads.
+                // this filter to the column when the control loads.
                 this.ResetStateFilterString(value);
             }
         }
@@ -210,7 +210,7 @@ namespace BelleNor.CompanyUserPc.UserControl
             this.gridView.Columns["state_cd"].OptionsFilter.FilterPopupMode = FilterPopupMode.CheckedList;
             this.gridView.Columns["state_cd"].FilterMode = ColumnFilterMode.Value;
 
-            ColumnFilterInfo cfi = new ColumnFilterInfo(OnlyRunningFilter, "");
+            ColumnFilterInfo cfi = new ColumnFilterInfo(this.uCDefaultFilterString, "");
             this.gridView.Columns["state_cd"].FilterInfo = cfi;
         }
         /// <summary>
