@@ -173,7 +173,7 @@ namespace BelleNor.CompanyUserPc.Model
                         // in ValidateServerCertificate fails.
                         m_ssl_stream.AuthenticateAsClient(m_sync_server_ip);
                     }
-                    catch (AuthenticationException ex)
+                    catch (Exception ex) when (ex is AuthenticationException || ex is IOException)
                     {
                         Lanlabex.Utility.KnLog.writeLog(ex.Message);
                         m_ssl_stream.Close();

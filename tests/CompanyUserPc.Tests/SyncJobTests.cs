@@ -1,7 +1,11 @@
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading.Tasks;
 using BelleNor.CompanyUserPc;
 using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.FormView;
+using BelleNor.CompanyUserPc.Model;
 using BelleNor.CompanyUserPc.Object;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
@@ -37,6 +41,18 @@ namespace CompanyUserPc.Tests
                 Assert.True(Job.WaitFor(() => Enumerable.Range(0, grid.RowCount)
                     .Any(i => (grid.GetRowCellValue(i, "arv_locate_address") as string) == order.arv_locate_address), 10));
             });
+        }
+
+        [Fact]
+        public void AServerThatDropsTheHandshakeEndsTheLinkWithoutAnError()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            listener.AcceptSocketAsync().ContinueWith(t => t.Result.Close());
+            ModelSyncServerSsl link = new ModelSyncServerSsl("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+            Assert.Null(Record.Exception(() => link.runningLoop()));
+            Assert.False(link.isRunning());
+            listener.Stop();
         }
     }
 }
