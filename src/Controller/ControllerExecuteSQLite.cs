@@ -86,6 +86,7 @@ namespace BelleNor.CompanyUserPc.Controller
                 return _resultSelect;
 
 
+            lock (connection)
             try
             {
                 // SQLite에서 테이블을 생성할 때, shop_additional_cost와 elapsed_time 컬럼을 제외시킵니다.
@@ -157,11 +158,12 @@ namespace BelleNor.CompanyUserPc.Controller
         {
             try
             {
-                // The whole loop runs on a thread-pool thread while the one shared connection
-                // stays usable from other callers, so a concurrent call on this object can
-                // interleave with this transaction.
-                await Task.Run(async () => //여기서는 await를 사용해도 UI 스레드를 차단하지 않습니다. Task.Run 내부에서 await는 스레드 풀의 스레드를 참조합니다.
+                // The whole loop runs on a thread-pool thread. It holds the connection's lock, as
+                // every other method of this object does, so a concurrent call waits for this
+                // transaction instead of interleaving with it.
+                await Task.Run(() => //여기서는 UI 스레드를 차단하지 않습니다. Task.Run 내부는 스레드 풀의 스레드에서 실행됩니다.
                 {
+                    lock (connection)
                     using (SQLiteTransaction connectionTransaction = connection.BeginTransaction())
                     {
                         using (SQLiteCommand command = connection.CreateCommand())
@@ -203,7 +205,7 @@ namespace BelleNor.CompanyUserPc.Controller
                                     command.Parameters.AddWithValue(col.ColumnName, row[col.ColumnName]);
                                 }
 
-                                await command.ExecuteNonQueryAsync();
+                                command.ExecuteNonQuery();
 
                                 // Parameters are rebuilt per row because AddWithValue appends;
                                 // without clearing, the second row would add duplicate names.
@@ -228,6 +230,7 @@ namespace BelleNor.CompanyUserPc.Controller
         /// <param name="dr"></param>
         public void insertIntoOrderListSQLite(DataRow dr)
         {
+            lock (connection)
             try
             {
                 using (SQLiteCommand command = connection.CreateCommand())
@@ -326,6 +329,7 @@ namespace BelleNor.CompanyUserPc.Controller
         /// <param name="packet"></param>
         public void updateOrderListSQLite(ProtocolCompanyUserPc.PK_ORDER_STATE_CHANGE packet)
         {
+            lock (connection)
             try
             {
                 using (SQLiteCommand command = connection.CreateCommand())
@@ -449,6 +453,7 @@ WHERE  order_id = :order_id";
         /// <param name="not_share_company_ids"></param>
         public void deleteNotShareOrderListSQLite(IEnumerable<int> not_share_company_ids)
         {
+            lock (connection)
             try
             {
                 // The ids are joined straight into SQL, so they must be plain integers; an empty
@@ -477,6 +482,7 @@ AND [state_cd] < 4";
         /// <param name="_not_order_show_flag_company_ids"></param>
         public void deleteNotShowFlagOrderListSQLite(IEnumerable<int> _not_order_show_flag_company_ids)
         {
+            lock (connection)
             try
             {
                 string company_ids = string.Join(",", _not_order_show_flag_company_ids);
@@ -508,6 +514,7 @@ AND [state_cd] < 4";
         {
             DataTable __result1 = new DataTable();
 
+            lock (connection)
             try
             {
                 using (SQLiteCommand command = connection.CreateCommand())
@@ -619,6 +626,7 @@ LIMIT :limit OFFSET :offset";
         {
             DataTable __result = new DataTable();
 
+            lock (connection)
             try
             {
                 using (SQLiteCommand command = connection.CreateCommand())
@@ -726,6 +734,7 @@ WHERE (
         {
             DataTable __result = new DataTable();
 
+            lock (connection)
             try
             {
                 using (SQLiteCommand command = connection.CreateCommand())
@@ -774,6 +783,7 @@ WHERE (
             if (schemaTable == null)
                 return _resultSelect;
 
+            lock (connection)
             try
             {
                 var columns = schemaTable.Columns.Cast<DataColumn>();
@@ -823,6 +833,7 @@ WHERE (
         /// <param name="dt"></param>
         public void insertIntoDriverControlSQLite(DataTable dt)
         {
+            lock (connection)
             try
             {
                 using (SQLiteTransaction connectionTransaction = connection.BeginTransaction())
@@ -883,6 +894,7 @@ WHERE (
         /// <param name="dr"></param>
         public void insertIntoDriverControlSQLite(DataRow dr)
         {
+            lock (connection)
             try
             {
                 using (SQLiteCommand command = connection.CreateCommand())
@@ -927,6 +939,7 @@ WHERE (
         {
             DataTable __result = new DataTable();
 
+            lock (connection)
             try
             {
                 using (SQLiteCommand command = connection.CreateCommand())
@@ -957,6 +970,7 @@ WHERE (
         /// <returns></returns>
         public void deleteDriverList()
         {
+            lock (connection)
             try
             {
                 using (SQLiteCommand command = connection.CreateCommand())
@@ -991,6 +1005,7 @@ WHERE (
 
             DataTable __result = new DataTable();
 
+            lock (connection)
             try
             {
                 using (SQLiteCommand command = connection.CreateCommand())
@@ -1048,6 +1063,7 @@ WHERE
             //주선사용 오더 Dispatch
             DataTable __result = new DataTable();
 
+            lock (connection)
             try
             {
                 using (SQLiteCommand command = connection.CreateCommand())
@@ -1098,6 +1114,7 @@ AND [driver_id] = :driver_id";
             //수주중인화물
             DataTable __result = new DataTable();
 
+            lock (connection)
             try
             {
                 using (SQLiteCommand command = connection.CreateCommand())
@@ -1138,6 +1155,7 @@ WHERE (
         {
             int result = 0;
 
+            lock (connection)
             try
             {
                 using (SQLiteCommand command = connection.CreateCommand())
