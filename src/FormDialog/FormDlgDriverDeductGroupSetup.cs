@@ -68,11 +68,6 @@ namespace BelleNor.CompanyUserPc.FormDialog
         // 폼로드
         private void FormDlgDriverDeductGroup_Load(object sender, EventArgs e)
         {
-            // The login user's agency is selected first, which already loads its groups. The
-            // combos are filled afterwards.
-            selectCompany(AppCore.Instance.LoginUserCompanyID);
-
-
             // The range 0..31 inclusive gives 32 items, with 0 standing for every day.
             for (int i = 0; i <= 31; i++)
             {
@@ -92,6 +87,10 @@ namespace BelleNor.CompanyUserPc.FormDialog
             KnDevexpressFunc.ComboBoxAddItem(ctr_cbx_deduct_type, "0", "차감");
             KnDevexpressFunc.ComboBoxAddItem(ctr_cbx_deduct_type, "1", "적립");
             KnDevexpressFunc.ComboBoxSetSelectByKey(ctr_cbx_deduct_type, "0");
+
+            // The login user's agency is selected last, once the combos are filled, so the setting
+            // focused when its groups load shows its own day and type.
+            selectCompany(AppCore.Instance.LoginUserCompanyID);
         }
 
         //대리점 선택 값 변경 이벤트 핸들러
