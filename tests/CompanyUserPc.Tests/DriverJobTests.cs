@@ -178,6 +178,13 @@ namespace CompanyUserPc.Tests
                 Job.Field<SimpleButton>(dialog, "ctr_btn_group_setting_insert").PerformClick();
                 Assert.Equal(new[] { "10일 차감 3,000 본사 배송센터 보험료" },
                     rows(Job.Field<GridView>(dialog, "gridView_deduct_setting"), "deduct_day", "deduct_type", "deduct_amount", "target_company_name", "memo"));
+
+                // Opened again, the inputs show the setting focused at load (the one group's only one).
+                dialog.Close();
+                Job.Ribbon(main, "기사 그룹차감");
+                dialog = Job.Find<FormDlgDriverDeductGroupSetup>();
+                Assert.Equal("10일", Job.Field<ComboBoxEdit>(dialog, "ctr_cbx_deduct_day").Text);
+                Assert.Equal("차감", Job.Field<ComboBoxEdit>(dialog, "ctr_cbx_deduct_type").Text);
             });
         }
 
