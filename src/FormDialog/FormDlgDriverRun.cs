@@ -557,12 +557,9 @@ namespace BelleNor.CompanyUserPc.FormDialog
 						if (null == form_driver_select.SelectedDriver || 0 >= form_driver_select.SelectedDriver.driver_id)
 							return;
 
-						if (_new_state_cd != (int)ObjOrder.STATE_TYPE.ORDER_STATE_4)
-							return;
-
-						// Only OK continues. The prompt warns that the driver's state becomes
-						// active.
-						if (DialogResult.OK != KnDevexpressFunc.showMessage(
+						// For state 4 only OK continues. The prompt warns that the driver's state
+						// becomes active.
+						if (_new_state_cd == (int)ObjOrder.STATE_TYPE.ORDER_STATE_4 && DialogResult.OK != KnDevexpressFunc.showMessage(
 							"지정배차 진행 시 기사상태가 [활동]으로 변경됩니다." + Environment.NewLine +
 							"선택한 콜을 " + form_driver_select.SelectedDriver.driver_name + " 기사님에게" + Environment.NewLine + "배차하시겠습니까?"
 							, MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation))
