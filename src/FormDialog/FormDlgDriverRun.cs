@@ -612,7 +612,7 @@ namespace BelleNor.CompanyUserPc.FormDialog
 						conn.addParameter("order_id", order_id);
 						conn.addParameter("req_old_state_cd", old_state_cd);
 						conn.addParameter("req_new_state_cd", _new_state_cd);
-						conn.addParameter("extra_data_int", final_selected_driver_id);
+						conn.addParameter("extra_data_int", 0 != final_selected_driver_id ? final_selected_driver_id : _extra_data_int);
 						conn.addParameter("extra_data_var", _extra_data_var);
 
 						DataTable dt_res = conn.execDatatableProcedure("ccp_Order_StateChange2");
