@@ -184,6 +184,22 @@ namespace CompanyUserPc.Tests
                 Assert.Equal("박기사", Job.Field<Control>(run, "ctr_driver_info_driver_name").Text);
                 Assert.Equal(new[] { "남산분식" }, column(run, "shop_name", "gridview_order"));
                 Assert.Equal(new[] { "010-5000-0002" }, column(run, "arv_person_tel_num", "gridview_order"));
+
+                // 요청 with the driver picked, then 취소 with a reason, from 기사현황's bar.
+                Func<Newtonsoft.Json.Linq.JObject> order = () => standIn.Rows("Order").Single(r => (string)r["arv_person_tel_num"] == "01050000002");
+                grid(run, "gridview_order").FocusedRowHandle = 0;
+                Job.WhenShown<FormPopupDriverSelect>(popup => pickDriver(popup, "박기사"));
+                Job.Field<SimpleButton>(run, "bar_ctr_btn_state_3").PerformClick();
+                Assert.Equal(3L, (long)order()["state_cd"]);
+
+                Job.WhenShown<FormPopupOrderCancelReasonSelect>(popup =>
+                {
+                    grid(popup).FocusedRowHandle = column(popup, "cancel_reason").IndexOf("가맹점 요청 취소");
+                    Job.Field<Button>(popup, "ctr_btn_select").PerformClick();
+                });
+                Job.Field<SimpleButton>(run, "bar_ctr_btn_state_7").PerformClick();
+                // state, then 가맹점 요청 취소's cancel_type_code and its text
+                Assert.Equal("7|2|가맹점 요청 취소", order()["state_cd"] + "|" + order()["cancel_type_code"] + "|" + order()["cancel_reason"]);
             });
         }
 
