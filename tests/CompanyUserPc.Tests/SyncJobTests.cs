@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Threading.Tasks;
 using BelleNor.CompanyUserPc;
 using BelleNor.CompanyUserPc.AppMain;
 using BelleNor.CompanyUserPc.FormView;
